@@ -1,0 +1,12 @@
+namespace SELROTEC.Automatchic.Domain
+{
+    /// <summary>
+    /// Implicit values start at 0, so reordering members changes stored numbers.
+    /// </summary>
+    public enum IlluminantType
+    {
+        D65,
+        A,
+        F11
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using SELROTEC.Automatchic.Common.Exception;
+
+namespace SELROTEC.Instruments
+{
+    /// <summary>
+    /// Base for instrument failures; error code and message pass unchanged to AutomatchicException.
+    /// </summary>
+    public class InstrumentException : AutomatchicException
+    {
+        public InstrumentException(int errorCode, String msg)
+            : base(errorCode, msg)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Narrower type so callers can catch Macbeth-specific failures separately.
+    /// </summary>
+    public class MacbethException : InstrumentException 
+    {
+        public MacbethException(int errorCode, String msg) : base(errorCode, msg) { }
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using SELROTEC.LANTALIA.Conversion.Interfaces;
+
+namespace SELROTEC.LANTALIA.Conversion.Products
+{
+    /// <summary>
+    /// Represents the derived Aerodur5000 product.
+    /// </summary>
+    public sealed class Aerodur5000 : ColorStrengthConversion, IConversionHandler
+    {
+        /// <summary>
+        /// Default ctor.
+        /// </summary>
+        public Aerodur5000()
+            : base(new ProductEntry("Aerodur 5000 27343", 212),
+                   new ProductEntry("Aerodur 5000 27343", 212),
+                   DateTime.MinValue,
+                   null)
+        {
+        }
+
+        /// <summary>
+        /// Maps the colorants of Aerodur 5000 (212) to themselves at strength 100. The tinter codes
+        /// and slots 1 to 32 match the 646-58 and 656-58 tables exactly, and only slot 33 differs.
+        /// </summary>
+        protected override void InitializeConversionFactors()
+        {
+            Add(new ColorantConversion("40-4", 1, "40-4", 1, 100));
+            Add(new ColorantConversion("40-13", 2, "40-13", 2, 100));
+            Add(new ColorantConversion("40-14", 3, "40-14", 3, 100));
+            Add(new ColorantConversion("40-21", 4, "40-21", 4, 100));
+            Add(new ColorantConversion("40-22", 5, "40-22", 5, 100));
+            Add(new ColorantConversion("40-27", 6, "40-27", 6, 100));
+            Add(new ColorantConversion("40-28", 7, "40-28", 7, 100));
+            Add(new ColorantConversion("40-30", 8, "40-30", 8, 100));
+            Add(new ColorantConversion("40-33", 10, "40-33", 10, 100));
+            Add(new ColorantConversion("40-41", 12, "40-41", 12, 100));
+            Add(new ColorantConversion("40-44", 13, "40-44", 13, 100));
+            Add(new ColorantConversion("40-45", 14, "40-45", 14, 100));
+            Add(new ColorantConversion("40-48", 15, "40-48", 15, 100));
+            Add(new ColorantConversion("40-55", 17, "40-55", 17, 100));
+            Add(new ColorantConversion("40-56", 18, "40-56", 18, 100));
+            Add(new ColorantConversion("40-61", 20, "40-61", 20, 100));
+            Add(new ColorantConversion("40-65", 22, "40-65", 22, 100));
+            Add(new ColorantConversion("40-67", 23, "40-67", 23, 100));
+            Add(new ColorantConversion("40-202", 25, "40-202", 25, 100));
+            // Slots 9, 11, 16, 19, 21, 24, 26 and 27 are not in the table.
+            Add(new ColorantConversion("40-306", 28, "40-306", 28, 100));
+            Add(new ColorantConversion("40-307", 29, "40-307", 29, 100));
+            Add(new ColorantConversion("40-309", 30, "40-309", 30, 100));
+            Add(new ColorantConversion("40-401", 31, "40-401", 31, 100));
+            // 40-1 takes slot 32 even though its code is lower than the others. Slots go with
+            // individual entries and not with the order of the codes.
+            Add(new ColorantConversion("40-1", 32, "40-1", 32, 100));
+            // K661 in slot 33 is the entry that belongs to this product alone. 646-58 puts K614 in
+            // the same slot and 656-58 puts K615 there.
+            Add(new ColorantConversion("K661", 33, "K661", 33, 100));
+        }
+
+        /// <summary>
+        /// The explicit interface members only forward to the inherited base members.
+        /// </summary>
+        IProductEntry IConversionHandler.MotherProduct
+        {
+            get { return MotherProduct; }
+        }
+
+        IProductEntry IConversionHandler.DerivedProduct
+        {
+            get { return DerivedProduct; }
+        }
+
+        string IConversionHandler.Specification
+        {
+            get { return Specification; }
+        }
+
+        DateTime IConversionHandler.DerivedCreationDate
+        {
+            get { return DerivedCreationDate; }
+        }
+
+        IColorantEntry[] IConversionHandler.AdditionalToners
+        {
+            get { return AdditionalToners; }
+        }
+
+        IImitation IConversionHandler.Apply(IImitation imitation)
+        {
+            return Apply(imitation);
+        }
+
+        IImitation IConversionHandler.Invert(IImitation imitation)
+        {
+            return Invert(imitation);
+        }
+
+        /// <summary>
+        /// System.Collections.Generic is written out in full because this file does not import it.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IColorantEntry> IConversionHandler.ApplyAll(string sourceTonerName)
+        {
+            return ApplyAll(sourceTonerName);
+        }
+
+        System.Collections.Generic.IEnumerable<IColorantEntry> IConversionHandler.InvertAll(string targetTonerName)
+        {
+            return InvertAll(targetTonerName);
+        }
+
+        System.Collections.Generic.List<IColorantConversion> IConversionHandler.GetAll()
+        {
+            return GetAll();
+        }
+
+        bool IConversionHandler.IsCompatible(IImitation imitation)
+        {
+            return IsCompatible(imitation);
+        }
+    }
+}

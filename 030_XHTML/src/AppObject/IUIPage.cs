@@ -1,0 +1,9 @@
+using XHTML;
+
+namespace AppObject
+{
+  public interface IUIPage
+  {
+    IDocument Render();
+  }
+}

@@ -1,0 +1,8 @@
+namespace Database
+{
+  public interface IColumnInformation
+  {
+    int this[string columnname] { get; }
+    int Count { get; }
+  }
+}

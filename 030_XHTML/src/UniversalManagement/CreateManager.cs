@@ -1,0 +1,4 @@
+namespace UniversalManagement
+{
+  public delegate IUniversalManager CreateManagerFunction();
+}

@@ -1,0 +1,236 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+
+namespace UniversalObject
+{
+
+	/// <summary>
+	/// A list of Measure from the data store.
+	/// <see cref="Measure">Measure</see>
+	/// </summary>
+	[Serializable]
+	public class MeasureList : List<Measure> , BaseObject.IPropertyObjectList
+	{
+		#region IPropertyListConstructors
+		/// <summary>
+		/// Copies the items of another property list; each must be a Measure or the cast throws.
+		/// </summary>
+		public MeasureList( BaseObject.IPropertyObjectList lst )
+		{
+			foreach( Measure o in lst )
+				Add( o );
+		}
+
+		/// <summary>
+		/// Wraps a single Measure in a list taken from the active map.
+		/// </summary>
+		public static implicit operator MeasureList( Measure o )
+		{
+			MeasureList newOne = ObjectMap.ActiveMap.ListMeasure;
+			newOne.Add( o );
+			return newOne;
+		}
+		#endregion IPropertyListConstructors
+
+		#region IPropertyList
+		/// <summary>
+		/// Builds one Measure per child node, in node order, appending to the current items.
+		/// </summary>
+		public void FromNode( BaseObject.ObjectNode nd )
+		{
+			foreach( BaseObject.ObjectNode odn in nd.SubNodes )
+			{
+				Measure o = ObjectMap.ActiveMap.Measure;
+				o.FromNode( odn );
+				Add( o );
+			}
+		}
+
+		/// <summary>
+		/// Each item is wrapped in a Measure tag and ends with CRLF; an empty list gives an empty
+		/// string.
+		/// </summary>
+		public string ToStringList()
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach( Measure o in this )
+				sb.Append( "<Measure>" + o.ToString() + "</Measure>\r\n" );
+			return sb.ToString();
+		}
+
+		public void AddToStringList( StringBuilder sb )
+		{
+			foreach( Measure o in this )
+				sb.Append( "<Measure>" + o.ToString() + "</Measure>\r\n" );
+		}
+
+		public void AddFromStrings( string[] values )
+		{
+			Measure o = ObjectMap.ActiveMap.Measure;
+			o.FromStrings( values );
+			Add( o );
+		}
+
+		#region IList
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			return base.GetEnumerator() as System.Collections.IEnumerator;
+		}
+
+		public object[] List
+		{
+			get
+			{
+				List<object> newOne = new List<object>();
+				foreach( Measure o in this )
+					newOne.Add( o );
+				return newOne.ToArray();
+			}
+		}
+		#endregion IList
+
+		public object EmptyObject
+		{
+			get
+			{
+				return ObjectMap.ActiveMap.Measure;
+			}
+		}
+		#endregion IPropertyList
+
+		protected MeasureList(){}
+
+		public static MeasureList CreateMeasureList()
+		{
+			return new MeasureList();
+		}
+
+		#region Sort IComparers
+		/// <summary>
+		/// Compares two Measures by a comma-separated list of field names, each optionally prefixed
+		/// with '-' to reverse that field.
+		/// </summary>
+		public class MeasureSorter : IComparer< Measure>
+		{
+			public delegate int HandleCompare(Measure x, Measure y);
+			HandleCompare CompareMethod = null;
+
+			private string[] Sorters;
+			public MeasureSorter( string sortby ) 
+			{
+				Sorters = sortby.Split( new char[] {','} );
+				for( int i = 0; i < Sorters.Length; i++ )
+				{
+					Sorters[i] = Sorters[i].Trim();
+				}
+				CompareMethod = new HandleCompare( ComplexCompare );
+			}
+
+			public MeasureSorter( string sortby, bool useAlphaCompare ) 
+			{
+				Sorters = sortby.Split( new char[] {','} );
+				for( int i = 0; i < Sorters.Length; i++ )
+				{
+					Sorters[i] = Sorters[i].Trim();
+				}
+
+				if( !useAlphaCompare )
+					CompareMethod = new HandleCompare(  ComplexCompare );
+				else
+					CompareMethod = new HandleCompare( DefaultCompare );
+			}
+
+			public MeasureSorter( HandleCompare hc )
+			{
+				CompareMethod = hc;
+			}
+
+			public int Compare( Measure x, Measure y )
+			{
+				return CompareMethod( x,y );
+			}
+
+			/// <summary>
+			/// Plain culture-aware string compare of each field in turn; the first unequal field
+			/// decides.
+			/// </summary>
+			private int DefaultCompare( Measure x, Measure y )
+			{
+				foreach( string sorter in Sorters )
+				{
+					string s = sorter;
+					int dir = 1;
+					if( s.IndexOf( '-' ) == 0 )
+					{
+						dir = -1;
+						s = s.Substring(1);
+					}
+
+					int res = string.Compare( x[s].ToString(), y[s].ToString() );
+					if( res != 0 )
+						return res * dir;
+				}
+				return 0;
+			}
+
+			/// <summary>
+			/// For each field, numbers sort before non-numbers, then numbers by value, then dates,
+			/// then text ignoring case.
+			/// </summary>
+			private int ComplexCompare( Measure x, Measure y )
+			{
+				foreach( string sorter in Sorters )
+				{
+					string s = sorter;
+					int dir = 1;
+					if( s.IndexOf( '-' ) == 0 )
+					{
+						dir = -1;
+						s = s.Substring(1);
+					}
+
+					double dres = 0.0d;
+					string one = x[s].ToString();
+					string two = y[s].ToString();
+
+					// A numeric value on one side only decides at once, so numbers always precede
+					// text when ascending.
+					if( double.TryParse( one, out dres ) && !double.TryParse( two, out dres ) )
+						return -1 * dir;
+
+					if( !double.TryParse( one, out dres ) && double.TryParse( two, out dres ) )
+						return 1 * dir;
+
+					DateTime d1;
+					DateTime d2;
+
+					if( double.TryParse(one, out dres) && double.TryParse(two, out dres) )
+					{
+						double ddres = double.Parse(one) - double.Parse(two);
+						if( ddres < 0.0d )
+							return -1 * dir;
+						if( ddres > 0.0d )
+							return 1 * dir;
+					}
+					else if( DateTime.TryParse(one, out d1) && DateTime.TryParse(two, out d2) )
+					{
+                        // Ticks are taken as d2 minus d1, so a later x gives -1, the reverse sign
+                        // of the numeric branch.
+                        if ( d2.Ticks-d1.Ticks > 0 ) return 1 * dir;
+                        if ( d2.Ticks-d1.Ticks < 0 ) return -1 * dir;
+
+					}else
+					{
+						int res = string.Compare( one, two, true );
+						if( res != 0 )
+							return res * dir;
+					}
+				}
+				return 0;
+			}
+		}
+		#endregion Sort IComparers
+	}
+}

@@ -1,0 +1,7 @@
+namespace XHTML
+{
+  public interface IDocument
+  {
+    string ToString();
+  }
+}

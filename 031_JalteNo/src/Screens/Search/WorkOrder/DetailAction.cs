@@ -1,0 +1,111 @@
+using System;
+using JalteNo;
+using JalteNo.Controls;
+using System.Windows.Forms;
+using PaintObject;
+
+namespace JalteNo.Screens.Search.WorkOrder
+{
+    /// <summary>
+    /// Popup that lists the actions allowed for the session's current mix, given its status and the
+    /// user's StartMix right.
+    /// </summary>
+    class DetailAction : ScreenBase
+    {
+        public override View Start()
+        {
+            Popup = new TPanel(tScreen, 40, 40, 240, 160, true);
+
+            TPanel PHead = AddStandardHeader(Popup);
+            TButton btnNull = AddbtnInactiveInitials(PHead);
+            TLabel lblHead = new TLabel(PHead, 10, 5, 180, 30, "Select Action", 24);
+
+            TPanel PBody = AddStandardBody(Popup);
+            sbMenu = new TCustomSelectBox(PBody, "sbMenu", 10, 6, 200, 179, false, "", 24);
+            sbMenu.Indent = 5;
+
+            // Menu item numbers are 1-based and UsedCommands maps item number minus one to a
+            // command code: 1 Mix RTS, 2 Resume, 3 Cancel, 4 Print. Example: for an incomplete
+            // mix, item 3 maps to code 4.
+            int counter = 0;
+            // Resume and Cancel share the same condition, so they always appear together or not at
+            // all.
+            if (Data.currentSession.Mix.MixStatus.ToLower() == "incomplete" && Data.currentSession.user.Settings.RoleAuthorizationSetting.StartMix)
+            {
+                UsedCommands[counter] = 2;
+                counter++;
+                sbMenu.AddwithExit("Resume Mix", counter);
+            }
+
+            if (Data.currentSession.Mix.MixStatus.ToLower() == "incomplete" && Data.currentSession.user.Settings.RoleAuthorizationSetting.StartMix)
+            {
+                UsedCommands[counter] = 3;
+                counter++;
+                sbMenu.AddwithExit("Cancel Mix", counter);
+            }
+
+            if (Data.currentSession.Mix.MixStatus.ToLower() != "cancelled")
+            {
+                UsedCommands[counter] = 4;
+                counter++;
+                sbMenu.AddwithExit("Print Mix Label", counter);
+            }
+
+            TPanel PFooter = AddStandardFooter(Popup);
+            TButton btnEsc = AddbtnEsc(PFooter);
+            TButton btnContinue = AddbtnEnter(PFooter, "Select");
+
+            return base.Start();
+        }
+
+        public override View Show()
+        {
+            sbMenu.AutoClear = true;
+            // Saves the screen area under the popup, one pixel wider on each side, so it can be
+            // restored when the popup closes.
+            tScreen.StoreBitmap(Popup.Left - 1, Popup.Top - 1, Popup.Width + 2, Popup.Height + 2, "popup");
+            Popup.Render();
+            int key;
+            while (true)
+            {
+                key = sbMenu.Focus();
+                if (key == (int)TKeys.Enter)
+                {
+                    // Codes follow the order items were added, so the selected item indexes
+                    // straight into UsedCommands.
+                    switch (UsedCommands[sbMenu.SelectedItem - 1])
+                    {
+                        case 1:
+                            data.SetWorkFlow("MixRTS", this);
+                            return KillStandardPopup(WizardNext(View.NoWhere));
+                        case 2:
+                            data.SetWorkFlow("ResumeMix", this);
+                            return KillStandardPopup(WizardNext(View.NoWhere));
+                        case 3:
+                            return KillStandardPopup(View.CancelMix);
+                        case 4:
+                            PrintMixLabel(true);
+                            return KillStandardPopup(View.Backup);
+                        default:
+                            break;
+                    }
+                }
+                else if (key == (int)TKeys.Escape)
+                {
+                    return KillStandardPopup(View.Backup);
+                }
+            }
+        }
+
+        protected override void SetGlobalExitKeys()
+        {
+
+        }
+
+        private TCustomSelectBox sbMenu = null;
+        /// <summary>
+        /// Sized for the four command codes; no more than four items may be added.
+        /// </summary>
+        private int[] UsedCommands = new int[4];
+    }
+}

@@ -1,0 +1,11 @@
+namespace JalriTec.Drivers.AutomatchicVision
+{
+    /// <summary>
+    /// Transport used to reach an instrument.
+    /// </summary>
+    public enum ConnectionType
+    {
+        Usb,
+        TcpIp
+    }
+}

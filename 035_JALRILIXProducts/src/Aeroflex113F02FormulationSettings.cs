@@ -1,0 +1,34 @@
+using JALRILIX.Common.Engines;
+using JALRILIX.Common.Services;
+using JALRILIX.Products;
+
+namespace JALRILIX.Products
+{
+    internal sealed class Aeroflex113F02FormulationSettings : AeroflexFamilyFormulationSettings
+    {
+        private object context = null!;
+  
+        /// <summary>
+        /// This stores the context without selecting a subset.
+        /// </summary>
+        public override object Context
+        {
+            get { return this.context; }
+            set { this.context = value; }
+        }
+
+        private string defaultSubsetKM = null!;
+        /// <summary>
+        /// This is never assigned, so it is always null.
+        /// </summary>
+        public override string DefaultSubsetKM => this.defaultSubsetKM;
+
+        private string defaultSubsetSSM = null!;
+        public override string DefaultSubsetSSM => this.defaultSubsetSSM;
+
+        /// <summary>
+        /// The empty name means no binder ingredient.
+        /// </summary>
+        public override string BinderIngredient => "";
+    }
+}

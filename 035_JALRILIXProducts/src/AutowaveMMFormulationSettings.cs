@@ -1,0 +1,65 @@
+using JALRILIX.Common;
+using JALRILIX.Common.DataTypes;
+using JALRILIX.Common.Entities;
+
+namespace JALRILIX.Products
+{
+	internal sealed class AutowaveMMFormulationSettings : AutowaveMMFamilyFormulationSettings
+	{
+		private object context;
+		public override object Context
+		{
+			get
+			{
+				return this.context;
+			}
+			set
+			{
+				this.context = value;
+				// Only an ICPPProduct context updates the defaults. Setting a different product
+				// later never clears a default found earlier.
+				var product = value as ICPPProduct;
+				if (product != null)
+				{
+					// A default subset is set only if the product has that subset. Otherwise
+					// DefaultSubsetKM stays null.
+					if (product.GetSubset(this.guess_defaultSubsetKM) != null)
+					{
+						this.defaultSubsetKM = this.guess_defaultSubsetKM;
+					}
+					if (product.GetSubset(this.guess_defaultSubsetSSM) != null)
+					{
+						this.defaultSubsetSSM = this.guess_defaultSubsetSSM;
+					}
+				} } }
+		/// <summary>
+		/// This is only a candidate name; the Context setter uses it only once the product has
+		/// confirmed it.
+		/// </summary>
+		private string guess_defaultSubsetKM = "AWMM AWMM STD";
+		private string defaultSubsetKM;
+		public override string DefaultSubsetKM
+		{
+			get
+			{
+				return this.defaultSubsetKM;
+			}
+		}
+		private string guess_defaultSubsetSSM = "AWMM AWMM STD SSM";
+		private string defaultSubsetSSM;
+		public override string DefaultSubsetSSM
+		{
+			get
+			{
+				return this.defaultSubsetSSM;
+			}
+		}
+		public override string BinderIngredient
+		{
+			get
+			{
+				return "666";
+			}
+		}
+	}
+}

@@ -1,0 +1,132 @@
+using System.Collections.Generic;
+using JALRILIX.Common.Entities;
+using JALRILIX.Common.Engines.FormulaConversion;
+using JALRILIX.Common.Engines.FormulaConversion.Rules;
+using System;
+
+namespace JALRILIX.Products.Customizations.FormulaConversion
+{
+    /// <summary>
+    /// Defines a primer conversion lookup used by sales 
+    /// </summary>
+    internal static class AutowaveMM20NAEasyGreyshadeConversionHandler
+    {
+        #region Methods
+
+        /// <summary>
+        /// Maps a primer code to an EGS level. Returns null for null, empty or unknown codes, so
+        /// callers must handle null.
+        /// </summary>
+        public static string Convert(string primercode)
+        {
+            string convertedPrimerCode;
+
+            // The input is upper-cased before lookup because the dictionary uses the default
+            // case-sensitive comparer and all of its keys are upper case. ToUpper is
+            // culture-sensitive.
+            if (primercode == null ||
+                string.IsNullOrEmpty(primercode) ||
+                !PrimerConversionData.TryGetValue(primercode.ToUpper(), out convertedPrimerCode))
+            {
+                // Null, empty and unmatched codes are all reported as null, so they cannot be told
+                // apart from one another.
+                return null;
+            }
+
+            return convertedPrimerCode;
+        }
+
+        #endregion
+
+        #region Member
+
+        /// <summary>
+        /// Defines a primer conversion lookup used by sales 
+        /// </summary>
+        private static readonly Dictionary<string, string> PrimerConversionData =
+            new Dictionary<string, string>
+                {
+                    {"CBP001", "EGS-100"}, 
+                    {"CBP002", "EGS-100"},
+                    {"CBP003", "EGS-100"},
+                    {"CBP004", "EGS-100"},
+                    {"CBP008", "EGS-100"},
+                    {"CBP022", "EGS-100"},
+                    {"CBP023", "EGS-100"},
+                    {"CBP024", "EGS-100"},
+                    {"CBP025", "EGS-100"},
+                    {"CBP005", "EGS-150"},
+                    {"CBP006", "EGS-150"},
+                    {"CBP007", "EGS-150"},
+                    {"CBP009", "EGS-150"},
+                    {"CBP010", "EGS-150"},
+                    {"CBP011", "EGS-150"},
+                    {"CBP012", "EGS-150"},
+                    {"CBP014", "EGS-150"},
+                    {"CBP026", "EGS-150"},
+                    {"CBP045", "EGS-150"},
+                    {"CBP046", "EGS-150"},
+                    {"CBP055", "EGS-150"},
+                    {"CBP056", "EGS-150"},
+                    {"CBP303", "EGS-150"},
+                    {"CBP305", "EGS-150"},
+                    {"CBP013", "EGS-200"},
+                    {"CBP015", "EGS-200"},
+                    {"CBP019", "EGS-200"},
+                    {"CBP027", "EGS-200"},
+                    {"CBP028", "EGS-200"},
+                    {"CBP029", "EGS-200"},
+                    {"CBP030", "EGS-200"},
+                    {"CBP031", "EGS-200"},
+                    {"CBP038", "EGS-200"},
+                    {"CBP039", "EGS-200"},
+                    {"CBP040", "EGS-200"},
+                    {"CBP042", "EGS-200"},
+                    {"CBP044", "EGS-200"},
+                    {"CBP047", "EGS-200"},
+                    {"CBP048", "EGS-200"},
+                    {"CBP054", "EGS-200"},
+                    {"CBP057", "EGS-200"},
+                    {"CBP301", "EGS-200"},
+                    {"CBP302", "EGS-200"},
+                    {"CBP032", "EGS-250"},
+                    {"CBP037", "EGS-250"},
+                    {"CBP041", "EGS-250"},
+                    {"CBP043", "EGS-250"},
+                    {"CBP049", "EGS-250"},
+                    {"CBP058", "EGS-250"},
+                    {"CBP016", "EGS-300"},
+                    {"CBP017", "EGS-300"},
+                    {"CBP018", "EGS-300"},
+                    {"CBP020", "EGS-300"},
+                    {"CBP021", "EGS-300"},
+                    {"CBP033", "EGS-300"},
+                    {"CBP034", "EGS-300"},
+                    {"CBP035", "EGS-300"},
+                    {"CBP036", "EGS-300"},
+                    {"CBP050", "EGS-300"},
+                    {"CBP051", "EGS-300"},
+                    {"CBP052", "EGS-300"},
+                    {"CBP053", "EGS-300"},
+                    {"CBP059", "EGS-300"},
+                    {"CBP060", "EGS-300"},
+                    { "EGS-100", "EGS-100" },
+                    { "EGS-150", "EGS-150" },
+                    { "EGS-200", "EGS-200" },
+                    { "EGS-250", "EGS-250" },
+                    { "EGS-300", "EGS-300" },
+                    { "B------", "EGS-300" },
+                    { "G/B----", "EGS-250" },
+                    { "G------", "EGS-200" },
+                    { "W/G----", "EGS-150" },
+                    { "W------", "EGS-100" },
+                    { "W---ADV", "EGS-100" },
+                    { "W/G-ADV", "EGS-150" },
+                    { "G---ADV", "EGS-200" },
+                    { "B---ADV", "EGS-300" },
+                    { "G/B-ADV", "EGS-250" }
+                };
+
+        #endregion
+    }
+}

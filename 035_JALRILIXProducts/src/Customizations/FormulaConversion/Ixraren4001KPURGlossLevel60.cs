@@ -1,0 +1,63 @@
+using System.Runtime.InteropServices;
+using JALRILIX.Common.Entities;
+using JALRILIX.Common.Entities.Helpers;
+using JALRILIX.Common.Interfaces.Helpers;
+
+namespace JALRILIX.Products.Customizations.FormulaConversion
+{
+    /// <summary>
+    /// Gloss level 60 rules. The layout matches the gloss 30 class, and only the matt and clear
+    /// split differs.
+    /// </summary>
+    [ComVisible(false)]
+    public class Ixraren4001KPURGlossLevel60 : ZalnenoIxrarenRuleBase
+    {
+        //Member vars
+        protected override string ConverterFamilyNameRule1 { get { return "GK46-2103"; } }
+        /// <summary>
+        /// The rule 1 derived amounts add up to this value: 0.26 + 0.39 = 0.65.
+        /// </summary>
+        protected override double ConverterFamilyConcRule1 { get { return 0.65; } }
+        protected override string ConverterDerivedNameRule1Toner1 { get { return "FTAA11"; } }
+        /// <summary>
+        /// The matt share at gloss 60 is 40 percent of 0.65, which gives 0.26.
+        /// </summary>
+        protected override double ConverterDerivedConcRule1Toner1 { get { return 0.26; } }
+        protected override string ConverterDerivedNameRule1Toner2 { get { return "AXAA03"; } }
+        /// <summary>
+        /// The clear share is 60 percent of 0.65, which gives 0.39.
+        /// </summary>
+        protected override double ConverterDerivedConcRule1Toner2 { get { return 0.39; } }
+
+        protected override string ConverterFamilyNameRule2 { get { return "GK46-2403"; } }
+        /// <summary>
+        /// The split matches rule 1, and the white tint is added on top of it.
+        /// </summary>
+        protected override double ConverterFamilyConcRule2 { get { return 0.98; } }
+        protected override string ConverterDerivedNameRule2Toner1 { get { return "FTAA11"; } }
+        protected override double ConverterDerivedConcRule2Toner1 { get { return 0.26; } }
+        protected override string ConverterDerivedNameRule2Toner2 { get { return "AXAA03"; } }
+        protected override double ConverterDerivedConcRule2Toner2 { get { return 0.39; } }
+        protected override string ConverterDerivedNameRule2Toner3 { get { return "GJ50-0001"; } }
+        /// <summary>
+        /// This white amount is the same at every gloss level. Keep it in step with the other
+        /// classes.
+        /// </summary>
+        protected override double ConverterDerivedConcRule2Toner3 { get { return 0.44361333333333333; } }
+
+        protected override string ConverterFamilyNameRule3 { get { return "GK39-2301"; } }
+        protected override double ConverterFamilyConcRule3 { get { return 0.85; } }
+        protected override string ConverterDerivedNameRule3Toner1 { get { return "AXAA03"; } }
+        /// <summary>
+        /// A zero amount adds no clear tint for this rule at gloss 60.
+        /// </summary>
+        protected override double ConverterDerivedConcRule3Toner1 { get { return 0.00; } }
+
+        //Constructor
+        public Ixraren4001KPURGlossLevel60(ProductFamily familyProduct, ZENBEZAProduct derivedProduct)
+            : base(familyProduct, derivedProduct, "Gloss level 60")
+        {
+            Version = new Common.Engines.LogicalVersion("1.1.0.0", new System.DateTime(2019, 7, 26), "Gloss-level implementation");
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System.Runtime.InteropServices;
+using JALRILIX.Common.Entities;
+using JALRILIX.Common.Entities.Helpers;
+using JALRILIX.Common.Interfaces.Helpers;
+
+namespace JALRILIX.Products.Customizations.FormulaConversion
+{
+    /// <summary>
+    /// Gloss level 60 rules for the range with the baseface seal.
+    /// </summary>
+    [ComVisible(false)]
+    public class Ixraren442GlossLevel60 : ZalnenoIxraren240SeriesRuleBase
+    {
+        //Member vars
+        protected override string FamilyTransparentConverter => "GK46-2103";
+        /// <summary>
+        /// The matt and clear amounts add up to this value: 0.26 + 0.39 = 0.65.
+        /// </summary>
+        protected override double FamilyTransparentConverterConc => 0.65;
+
+        protected override string FamilyFullWhiteConverter => "GK46-2403";
+        protected override double FamilyFullWhiteConverterConc => 0.98;
+
+        protected override string DerivedMattBaseToner => "FTAA11";
+        /// <summary>
+        /// The matt share is 40 percent of 0.65, which gives 0.26.
+        /// </summary>
+        protected override double DerivedMattBaseTonerConc => 0.26;
+
+        protected override string DerivedClearBaseToner => "AXAA03";
+        /// <summary>
+        /// The clear share is 60 percent of 0.65, which gives 0.39.
+        /// </summary>
+        protected override double DerivedClearBaseTonerConc => 0.39;
+
+        protected override string DerivedTextureBaseToner => "MEDTEX";
+        /// <summary>
+        /// The texture amount does not change with gloss level.
+        /// </summary>
+        protected override double DerivedTextureBaseTonerConc => 0.175;
+
+        protected override string DerivedWhiteToner => "GJ50-0001";
+        protected override double DerivedWhiteTonerConc => 0.44361333333333333;
+
+        //Constructor
+        public Ixraren442GlossLevel60(ProductFamily familyProduct, ZENBEZAProduct derivedProduct)
+            : base(familyProduct, derivedProduct, "Gloss level 60")
+        {
+            Version = new Common.Engines.LogicalVersion("1.1.0.0", new System.DateTime(2019, 5, 13), "Gloss-level implementation");
+        }
+    }
+}

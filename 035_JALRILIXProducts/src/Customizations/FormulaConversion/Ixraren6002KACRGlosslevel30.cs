@@ -1,0 +1,61 @@
+using System.Runtime.InteropServices;
+using JALRILIX.Common.Entities;
+using JALRILIX.Common.Entities.Helpers;
+using JALRILIX.Common.Interfaces.Helpers;
+
+namespace JALRILIX.Products.Customizations.FormulaConversion
+{
+    /// <summary>
+    /// Gloss level 30 rules for this range, with an 80/20 matt to clear split.
+    /// </summary>
+    [ComVisible(false)]
+    public class Ixraren6002KACRGlosslevel30 : ZalnenoIxrarenRuleBase
+    {
+        //Member vars
+        protected override string ConverterFamilyNameRule1 { get { return "GK46-2103"; } }
+        /// <summary>
+        /// The rule 1 derived amounts add up to this value: 0.52 + 0.13 = 0.65.
+        /// </summary>
+        protected override double ConverterFamilyConcRule1 { get { return 0.65; } }
+        protected override string ConverterDerivedNameRule1Toner1 { get { return "FACA09"; } }
+        /// <summary>
+        /// The matt share is 80 percent of 0.65, which gives 0.52.
+        /// </summary>
+        protected override double ConverterDerivedConcRule1Toner1 { get { return 0.52; } }
+        protected override string ConverterDerivedNameRule1Toner2 { get { return "RC1A23"; } }
+        /// <summary>
+        /// The clear share is 20 percent of 0.65, which gives 0.13.
+        /// </summary>
+        protected override double ConverterDerivedConcRule1Toner2 { get { return 0.13; } }
+
+        protected override string ConverterFamilyNameRule2 { get { return "GK46-2403"; } }
+        /// <summary>
+        /// The split matches rule 1, and the white tint is added on top of it.
+        /// </summary>
+        protected override double ConverterFamilyConcRule2 { get { return 0.98; } }
+        protected override string ConverterDerivedNameRule2Toner1 { get { return "FACA09"; } }
+        protected override double ConverterDerivedConcRule2Toner1 { get { return 0.52; } }
+        protected override string ConverterDerivedNameRule2Toner2 { get { return "RC1A23"; } }
+        protected override double ConverterDerivedConcRule2Toner2 { get { return 0.13; } }
+        protected override string ConverterDerivedNameRule2Toner3 { get { return "GJ50-0001"; } }
+        /// <summary>
+        /// This white amount is the same at every gloss level.
+        /// </summary>
+        protected override double ConverterDerivedConcRule2Toner3 { get { return 0.44361333333333333; } }
+
+        protected override string ConverterFamilyNameRule3 { get { return "GK39-2301"; } }
+        protected override double ConverterFamilyConcRule3 { get { return 0.85; } }
+        protected override string ConverterDerivedNameRule3Toner1 { get { return "RC1A23"; } }
+        /// <summary>
+        /// A zero amount adds no clear tint for this rule at gloss 30.
+        /// </summary>
+        protected override double ConverterDerivedConcRule3Toner1 { get { return 0.00; } }
+
+        //Constructor
+        public Ixraren6002KACRGlosslevel30(ProductFamily familyProduct, ZENBEZAProduct derivedProduct)
+            : base(familyProduct, derivedProduct, "Gloss level 30")
+        {
+            Version = new Common.Engines.LogicalVersion("1.1.0.0", new System.DateTime(2019, 6, 17), "Gloss-level implementation");
+        }
+    }
+}

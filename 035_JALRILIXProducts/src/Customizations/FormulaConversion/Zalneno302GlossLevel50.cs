@@ -1,0 +1,105 @@
+namespace JALRILIX.Products.Customizations.FormulaConversion
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using JALRILIX.Common.Engines;
+    using JALRILIX.Common.Entities;
+
+    /// <summary>
+    /// The zalneno 302 gloss level 50 profile
+    /// </summary>
+    [ComVisible(false)]
+    public class Zalneno302GlossLevel50 : ZalnenoSingleConverterBase
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Zalneno302GlossLevel50"/> class.
+        /// </summary>
+        /// <param name="familyProduct">The family product.</param>
+        /// <param name="derivedProduct">The derived product.</param>
+        public Zalneno302GlossLevel50(ProductFamily familyProduct, ZENBEZAProduct derivedProduct)
+            : base(familyProduct, derivedProduct, "Gloss level 50")
+        {
+            // Version label for the gloss level 50 rule set of this range.
+            this.Version = new LogicalVersion("1.0.0.0", new DateTime(2021, 3, 29), "Glosslevel rule changes");
+        }
+
+        #endregion
+
+        #region Protected Constants
+
+        /// <summary>
+        /// Gets the name of the converter family.
+        /// </summary>
+        /// <value>
+        /// The name of the converter family.
+        /// </value>
+        protected override string ConverterFamilyNameRule1
+        {
+            // Family toner that this profile replaces by the two derived toners below.
+            get { return "GK46-2103"; }
+        }
+
+        /// <summary>
+        /// Gets the conc.
+        /// </summary>
+        /// <value>
+        /// The conc.
+        /// </value>
+        protected override double ConverterFamilyConcRule1
+        {
+            // Family concentration of 0.65 that maps to the derived split; derived toner
+            // concentrations add up to this value.
+            get { return 0.65; }
+        }
+
+        /// <summary>
+        /// Gets the name of the converter derived toner1 rule1.
+        /// </summary>
+        /// <value>
+        /// The name of the converter derived toner1 rule1.
+        /// </value>
+        protected override string ConverterDerivedNameRule1Toner1
+        {
+            get { return "GK11-1302"; }
+        }
+
+        /// <summary>
+        /// Gets the conc toner1 rule1.
+        /// </summary>
+        /// <value>
+        /// The conc toner1 rule1.
+        /// </value>
+        protected override double ConverterDerivedConcRule1Toner1
+        {
+            // 0.3575 is 55% of 0.65; with 0.2925 (45%) the split sums to 0.65.
+            get { return 0.3575; }
+        }
+
+        /// <summary>
+        /// Gets the name of the converter derived toner2 rule1.
+        /// </summary>
+        /// <value>
+        /// The name of the converter derived toner2 rule1.
+        /// </value>
+        protected override string ConverterDerivedNameRule1Toner2
+        {
+            get { return "GK41-1102"; }
+        }
+
+        /// <summary>
+        /// Gets the conc toner2 rule1.
+        /// </summary>
+        /// <value>
+        /// The conc toner2 rule1.
+        /// </value>
+        protected override double ConverterDerivedConcRule1Toner2
+        {
+            // 0.2925 + 0.3575 = 0.65, so the total converter amount is kept.
+            get { return 0.2925; }
+        }
+
+        #endregion
+    }
+}

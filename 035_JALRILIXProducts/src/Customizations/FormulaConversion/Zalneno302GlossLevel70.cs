@@ -1,0 +1,104 @@
+namespace JALRILIX.Products.Customizations.FormulaConversion
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using JALRILIX.Common.Engines;
+    using JALRILIX.Common.Entities;
+
+    /// <summary>
+    /// The zalneno 302 gloss level 70 profile
+    /// </summary>
+    [ComVisible(false)]
+    public class Zalneno302GlossLevel70 : ZalnenoSingleConverterBase
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Zalneno302GlossLevel70"/> class.
+        /// </summary>
+        /// <param name="familyProduct">The family product.</param>
+        /// <param name="derivedProduct">The derived product.</param>
+        public Zalneno302GlossLevel70(ProductFamily familyProduct, ZENBEZAProduct derivedProduct)
+            : base(familyProduct, derivedProduct, "Gloss level 70")
+        {
+            // Version label for the gloss level 70 rule set of this range.
+            this.Version = new LogicalVersion("1.0.0.0", new DateTime(2021, 3, 29), "Glosslevel rule changes");
+        }
+
+        #endregion
+
+        #region Protected Constants
+
+        /// <summary>
+        /// Gets the name of the converter family.
+        /// </summary>
+        /// <value>
+        /// The name of the converter family.
+        /// </value>
+        protected override string ConverterFamilyNameRule1
+        {
+            // Same family toner as the other gloss levels; only the derived split differs.
+            get { return "GK46-2103"; }
+        }
+
+        /// <summary>
+        /// Gets the conc.
+        /// </summary>
+        /// <value>
+        /// The conc.
+        /// </value>
+        protected override double ConverterFamilyConcRule1
+        {
+            // Family concentration 0.65 that the derived pair must add up to.
+            get { return 0.65; }
+        }
+
+        /// <summary>
+        /// Gets the name of the converter derived toner1 rule1.
+        /// </summary>
+        /// <value>
+        /// The name of the converter derived toner1 rule1.
+        /// </value>
+        protected override string ConverterDerivedNameRule1Toner1
+        {
+            get { return "GK11-1302"; }
+        }
+
+        /// <summary>
+        /// Gets the conc toner1 rule1.
+        /// </summary>
+        /// <value>
+        /// The conc toner1 rule1.
+        /// </value>
+        protected override double ConverterDerivedConcRule1Toner1
+        {
+            // 0.195 is 30% of 0.65; the level 70 split leans to GK41-1102.
+            get { return 0.195; }
+        }
+
+        /// <summary>
+        /// Gets the name of the converter derived toner2 rule1.
+        /// </summary>
+        /// <value>
+        /// The name of the converter derived toner2 rule1.
+        /// </value>
+        protected override string ConverterDerivedNameRule1Toner2
+        {
+            get { return "GK41-1102"; }
+        }
+
+        /// <summary>
+        /// Gets the conc toner2 rule1.
+        /// </summary>
+        /// <value>
+        /// The conc toner2 rule1.
+        /// </value>
+        protected override double ConverterDerivedConcRule1Toner2
+        {
+            // 0.195 + 0.455 = 0.65, keeping the total equal to the family concentration.
+            get { return 0.455; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Linq;
+
+namespace JALRILIX.Products.Customizations.MixingRules.DynacoatBasecoatWB
+{
+    using JALRILIX.Common.Engines.MixingRules;
+    using JALRILIX.Common.Engines.MixingRules.Exceptions;
+    using JALRILIX.Common.Engines.MixingRules.Models;
+    using JALRILIX.Common.Entities;
+
+    [System.Runtime.InteropServices.ComVisible(false)]  
+    public sealed class TonerListUpdateEngineDynacoatBasecoatWB : MixingEngineBase<MixingTonerListInput, MixingTonerListOutput>
+    {
+        private readonly ZENBEZAProduct _derivedProduct;
+
+        public TonerListUpdateEngineDynacoatBasecoatWB(ZENBEZAProduct derivedProduct)
+        {
+            _derivedProduct = derivedProduct;
+        }
+
+        protected override void Validate(MixingTonerListInput input)
+        {
+            if (_derivedProduct == null)
+            {
+                throw new TonerListUpdateEngineException("_derivedProduct cannot be null");
+            }
+        }
+
+        protected override MixingTonerListOutput Process(MixingTonerListInput input)
+        {
+            var updatedList = input.TonersInStock.Distinct(StringComparer.InvariantCultureIgnoreCase).ToList();
+
+            if (input.SelectedToners != null && input.SelectedToners.Any())
+            {
+                // The comparison is case-sensitive, while the de-duplication above ignores case.
+                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t))).ToList();
+            }
+
+            return new MixingTonerListOutput { TonerList = updatedList };
+        }   
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+
+namespace JALRILIX.Products.Customizations.MixingRules.Hidrosonne_EVO
+{
+    using JALRILIX.Common.Engines.MixingRules;
+    using JALRILIX.Common.Engines.MixingRules.Exceptions;
+    using JALRILIX.Common.Engines.MixingRules.Models;
+    using JALRILIX.Common.Entities;
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public sealed class TonerListUpdateEngineHidrosonneEVO : MixingEngineBase<MixingTonerListInput, MixingTonerListOutput>
+    {
+        private readonly ZENBEZAProduct _derivedProduct;
+
+        public TonerListUpdateEngineHidrosonneEVO(ZENBEZAProduct derivedProduct)
+        {
+            _derivedProduct = derivedProduct;
+        }
+
+        protected override void Validate(MixingTonerListInput input)
+        {
+            if (_derivedProduct == null)
+            {
+                throw new TonerListUpdateEngineException("_derivedProduct cannot be null");
+            }
+        }
+
+        protected override MixingTonerListOutput Process(MixingTonerListInput input)
+        {
+            //for the remove
+            input.TonersInStock.RemoveAll(c => c.Equals("HI102C", StringComparison.InvariantCultureIgnoreCase));
+            var updatedList = input.TonersInStock.Distinct(StringComparer.InvariantCultureIgnoreCase).ToList();
+
+            if (input.SelectedToners != null && input.SelectedToners.Any())
+            {
+                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t))).ToList();
+            }
+
+
+            return new MixingTonerListOutput { TonerList = updatedList };
+        }
+    }
+}

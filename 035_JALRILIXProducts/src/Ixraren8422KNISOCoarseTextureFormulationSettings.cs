@@ -1,0 +1,64 @@
+using JALRILIX.Common;
+using JALRILIX.Common.Entities;
+
+namespace JALRILIX.Products
+{
+    /// <summary>
+    /// Default subsets for this product are chosen only when the product actually has them. Until a
+    /// product context is set, both default subset names are null, not the family's "STD" and
+    /// "Effect".
+    /// </summary>
+    sealed class Ixraren8422KNISOCoarseTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
+    {
+        object context;
+
+        string guess_defaultSubsetKM = "842S STD";
+        string guess_defaultSubsetSSM = "842S Effect";
+
+        string defaultSubsetKM;
+        string defaultSubsetSSM;
+
+        public override object Context
+        {
+            get { return context;}
+            set
+            {
+                context = value;
+
+                // A context that is not an ICPPProduct is stored but changes no subset. A name
+                // found earlier stays in place even if a later product lacks that subset.
+                var product = value as ICPPProduct;
+
+                if (product != null)
+                {
+                    if (product.GetSubset(guess_defaultSubsetKM) != null)
+                    {
+                        defaultSubsetKM = guess_defaultSubsetKM;
+                    }
+
+                    if (product.GetSubset(guess_defaultSubsetSSM) != null)
+                    {
+                        defaultSubsetSSM = guess_defaultSubsetSSM;
+                    }
+                }
+            }
+        }
+
+        public override string DefaultSubsetKM
+        {
+            get { return defaultSubsetKM; }
+        }
+
+        public override string DefaultSubsetSSM
+        {
+            get { return defaultSubsetSSM; }
+        }
+
+        // Product specific properties
+
+        public override string BinderIngredient
+        {
+            get { return "GJ50-0002"; } 
+        }
+    }
+}

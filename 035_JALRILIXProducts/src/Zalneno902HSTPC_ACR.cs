@@ -1,0 +1,268 @@
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+
+using JALRILIX.Common.Entities;
+using JALRILIX.Common.Engines;
+using JALRILIX.Common.Engines.FormulaConversion;
+using JALRILIX.Common.Engines.MixingRules;
+using JALRILIX.Common.Engines.MixingRules.Models;
+
+using SELROTEC.DDC.Fractal;
+
+namespace JALRILIX.Products
+{
+    using JALRILIX.Products.Customizations.FormulaConversion;
+    using JALRILIX.Products.Customizations.MixingRules;
+
+    /// <summary>
+    /// The class is hidden from COM even though it is public.
+    /// </summary>
+    [ComVisible(false)]
+    public sealed class Zalneno902HSTPC_ACR: ZENBEZAProduct
+    {
+        #region Construction
+        /// <summary>
+        /// The constructor is internal, so instances are created only inside this assembly. The
+        /// values 323, the display name and "S902" are passed to the base product as given.
+        /// </summary>
+        internal Zalneno902HSTPC_ACR()
+            :base(323, "Zalneno 902 HS TPC-ACR", "S902")
+        {
+            // The custom registrations run before the formulation settings are registered; keep
+            // this order when adding more registrations to the constructor.
+            InitCustomRegistrations();
+
+            // The formulation settings for this product are resolved by type through
+            // IFormulationSettings.
+            RegisterServiceByType<IFormulationSettings, Zalneno902HSTPC_ACRFormulationSettings>();
+        }
+
+        private void InitCustomRegistrations()
+        {
+            // Formula conversion for this line is handled by the Zalneno902 handler from the
+            // customizations namespace. It is written fully qualified so the type cannot be
+            // confused with another Zalneno902 brought in by the other using directives.
+            RegisterServiceByType<FormulaConversionHandlerBase, JALRILIX.Products.Customizations.FormulaConversion.Zalneno902>();
+
+            // Binder correction is registered as an explicit instance that rejects the service,
+            // rather than being left unregistered, so a request for it resolves to this rejecting
+            // engine.
+            RegisterServiceInstanceBy<MixingEngineBase<MixingBinderCorrectInput, MixingBinderCorrectOutput>>(new BinderCorrectionNotSupported());
+            // Toner list updates are rejected the same way, by registering a dedicated instance
+            // for the toner list engine.
+            RegisterServiceInstanceBy<MixingEngineBase<MixingTonerListInput, MixingTonerListOutput>>(new TonerListUpdateNotSupported());
+        }
+        #endregion
+
+        #region PROPERTIES
+        /// <summary>
+        /// This product reports that it is not primary derived.
+        /// </summary>
+        public override bool IsPrimaryDerived { get { return false; } }
+
+        /// <summary>
+        /// The introduction date is fixed and built on every access.
+        /// </summary>
+        public override DateTime IntroductionDate { get { return new DateTime(2016, 11, 14); } }
+        #endregion
+
+        #region METHODS
+        /// <summary>
+        /// Each ingredient is keyed by a constant from Toners and carries a numeric id that differs
+        /// from every other entry here. Keep both the key and the id distinct when adding entries.
+        /// specificGravity ranges from 0.980 for the texturing paste up to 1.84 for the extender.
+        /// Entries that pass iterations, deltaE and the coil and loading values set them
+        /// explicitly; the others use the IngredientInfo defaults.
+        /// </summary>
+        protected override void InitializeIngredients()
+        {
+            //Main cyans
+            AddIngredient(Toners._GJ50_5002, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.030, colorGroup: ColorGroup.BLUE_CYAN, availability: Availability.Available, id: 4970, name: "CYAN BLUE 74"));
+            AddIngredient(Toners._GJ50_5007, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.060, colorGroup: ColorGroup.BLUE_CYAN, availability: Availability.Available, id: 4972, name: "SEA BLUE"));
+            AddIngredient(Toners._GJ50_5008, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.070, colorGroup: ColorGroup.BLUE_CYAN, availability: Availability.Available, id: 4973, name: "VERSAILLES BLUE"));
+            AddIngredient(Toners._GJ50_5014, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.060, colorGroup: ColorGroup.BLUE_CYAN, availability: Availability.Available, id: 4974, name: "PHTALO BLUE II"));
+
+            //Main yellows
+            AddIngredient(Toners._GJ50_1103, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.09, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4547, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Yellow"));
+            // This toner has a high specific gravity, 1.70, so it weighs 1.7 kg per litre against
+            // about 1.03 kg for most cyans. A change here shifts weight-to-volume results
+            // noticeably.
+            AddIngredient(Toners._GJ50_1001, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.70, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4947, name: "OCRA YELLOW"));
+            AddIngredient(Toners._GJ50_1003, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.11, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4948, name: "KLONDIKE YELLOW 21"));
+            AddIngredient(Toners._GJ50_1004, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.36, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4949, name: "CITROUS YELLOW 19"));
+            AddIngredient(Toners._GJ50_1015, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.11, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4951, name: "SPRINGLIKE YELLOW 11"));
+            AddIngredient(Toners._GJ50_1016, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.07, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4952, name: "DAWSON YELLOW"));
+            AddIngredient(Toners._GJ50_1019, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.048, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4953, name: "SHARP YELLOW"));
+            AddIngredient(Toners._GJ50_1020, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.121, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4954, name: "YOT"));
+
+            //Main Magentas
+            AddIngredient(Toners._GJ50_3003, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.76, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4959, name: "IRON RED 48"));
+            AddIngredient(Toners._GJ50_3006, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.02, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4960, name: "ROSA LITCHI"));
+            AddIngredient(Toners._GJ50_3013, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.02, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4961, name: "MARKET LIGHT RED"));
+            AddIngredient(Toners._GJ50_3014, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.18, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4962, name: "ROT 32"));
+            AddIngredient(Toners._GJ50_3015, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 0.99, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4963, name: "ROSSO RUBINO"));
+            AddIngredient(Toners._GJ50_3017, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.11, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4964, name: "SPORT RED 44"));
+            AddIngredient(Toners._GJ50_3032, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.053, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4965, name: "FAST MAROON"));
+            AddIngredient(Toners._GJ50_3047, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.03, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4967, name: "SCARLETTO RED PLUS"));
+
+            AddIngredient(Toners._GJ50_2037, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.13, colorGroup: ColorGroup.ORANGE, availability: Availability.Available, id: 4958, name: "SUNSET ORANGE"));
+            AddIngredient(Toners._GJ50_2010, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.01, colorGroup: ColorGroup.ORANGE, availability: Availability.Available, id: 4956, name: "MAE WEST ORANGE 31"));
+            // Two ingredients carry the display name "Red": this one in MAGENTA_RED with id 4601
+            // and GJ50-2101 in ORANGE with id 4574. Tell them apart by key or id, not by name.
+            AddIngredient(Toners._GJ50_3102, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.174, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4601, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Red"));
+            AddIngredient(Toners._GJ50_2101, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.122, colorGroup: ColorGroup.ORANGE, availability: Availability.Available, id: 4574, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Red"));
+
+            //Black
+            AddIngredient(Toners._GJ50_9002, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.04, colorGroup: ColorGroup.BLACK, availability: Availability.Available, id: 4977, name: "LONDON BLACK"));
+            AddIngredient(Toners._GJ50_9005, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.05, colorGroup: ColorGroup.BLACK, availability: Availability.Available, id: 4978, name: "DARK 5"));
+            AddIngredient(Toners._GJ50_9008, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.07, colorGroup: ColorGroup.BLACK, availability: Availability.Available, id: 4979, name: "WENGE BLACK"));
+
+            AddIngredient(Toners._GJ50_4029, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.02, colorGroup: ColorGroup.VIOLET, availability: Availability.Available, id: 4968, name: "VIOLETTO II"));
+            AddIngredient(Toners._GJ50_4043, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.03, colorGroup: ColorGroup.PINK_MAGENTA, availability: Availability.Available, id: 4969, name: "MAGENTA 43"));
+
+            AddIngredient(Toners._GJ50_6005, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.09, colorGroup: ColorGroup.GREEN, availability: Availability.Available, id: 4975, name: "SCOTLAND GREEN 62"));
+            AddIngredient(Toners._GJ50_6006, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.094, colorGroup: ColorGroup.GREEN, availability: Availability.Available, id: 4976, name: "LEAF GREEN"));
+
+            //White
+            AddIngredient(Toners._GJ50_0001, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.74, colorGroup: ColorGroup.WHITE, availability: Availability.Available, id: 4945, name: "WHITE"));
+            // The extender is registered as BaseExtender in the BASE group, not as a toner, even
+            // though it sits under the White heading.
+            AddIngredient(Toners._GJ50_0002, new IngredientInfo(IngredientType.BaseExtender, specificGravity: 1.84, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 4946, name: "Extender"));
+
+            //Convertor
+            AddIngredient(Toners._GK46_2407, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.45, colorGroup: ColorGroup.WHITE, availability: Availability.Available, id: 16290, isOverprint: false, deltaE: 0, iterations: 1, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Convertor FW"));
+            // Both convertors use iterations 1 while the other explicit entries use 10. GK46-2407
+            // is a FlexoToner in WHITE and GK46-2107 is a BaseExtender in BASE. Neither appears in
+            // InitializeConversionFactors.
+            AddIngredient(Toners._GK46_2107, new IngredientInfo(IngredientType.BaseExtender, specificGravity: 1.37, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 16289, isOverprint: false, deltaE: 0, iterations: 1, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Convertor"));
+
+            // GJ50-0032 and GJ50-0030 are the only ingredients of type Texturing; their conversion
+            // factors skip rounding.
+            AddIngredient(Toners._GJ50_0032, new IngredientInfo(IngredientType.Texturing, specificGravity: 0.980, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 16398, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Texturing Paste"));
+            AddIngredient(Toners._GJ50_0067, new IngredientInfo(IngredientType.BaseExtender, specificGravity: 1.030, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 16429, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Zalneno Thickener"));
+            AddIngredient(Toners._GJ50_0030, new IngredientInfo(IngredientType.Texturing, specificGravity: 1.006, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 16460, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "TXT Flow"));
+        }
+
+        /// <summary>
+        /// Each toner must appear at most once as a fromToner and toToner pair; a repeated pair
+        /// makes the whole method throw.
+        /// </summary>
+        protected override void InitializeConversionFactors()
+        {
+            // The array initializer evaluates every AddConversionFactor call before Contains runs,
+            // so all factors are attempted even when an earlier one returns false, and the
+            // exception is raised once at the end. A false return is reported as a duplicate, so
+            // adding a second entry for the same fromToner and toToner pair aborts initialization
+            // of this product. Every factor here maps a toner to itself at 1.0, so a converted
+            // amount equals the input: 12.5 of GJ50-1001 stays 12.5 of GJ50-1001. skipRounding is
+            // true only for GJ50-0030, GJ50-0032, GJ50-0067, GJ50-1103, GJ50-2101 and GJ50-3102;
+            // all other toners keep the default rounding.
+            if ((new bool[] { 
+                AddConversionFactor(fromToner: Toners._GJ50_0001, toToner: Toners._GJ50_0001, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_0002, toToner: Toners._GJ50_0002, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_0030, toToner: Toners._GJ50_0030, factor: 1.0, skipRounding: true),
+                AddConversionFactor(fromToner: Toners._GJ50_0032, toToner: Toners._GJ50_0032, factor: 1.0, skipRounding: true),
+                AddConversionFactor(fromToner: Toners._GJ50_0067, toToner: Toners._GJ50_0067, factor: 1.0, skipRounding: true),
+                AddConversionFactor(fromToner: Toners._GJ50_1001, toToner: Toners._GJ50_1001, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_1003, toToner: Toners._GJ50_1003, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_1004, toToner: Toners._GJ50_1004, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_1015, toToner: Toners._GJ50_1015, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_1016, toToner: Toners._GJ50_1016, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_1019, toToner: Toners._GJ50_1019, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_1020, toToner: Toners._GJ50_1020, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_1103, toToner: Toners._GJ50_1103, factor: 1.0, skipRounding: true),
+                AddConversionFactor(fromToner: Toners._GJ50_2010, toToner: Toners._GJ50_2010, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_2037, toToner: Toners._GJ50_2037, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_2101, toToner: Toners._GJ50_2101, factor: 1.0, skipRounding: true),
+                AddConversionFactor(fromToner: Toners._GJ50_3003, toToner: Toners._GJ50_3003, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_3006, toToner: Toners._GJ50_3006, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_3013, toToner: Toners._GJ50_3013, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_3014, toToner: Toners._GJ50_3014, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_3015, toToner: Toners._GJ50_3015, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_3017, toToner: Toners._GJ50_3017, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_3032, toToner: Toners._GJ50_3032, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_3047, toToner: Toners._GJ50_3047, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_3102, toToner: Toners._GJ50_3102, factor: 1.0, skipRounding: true),
+                AddConversionFactor(fromToner: Toners._GJ50_4029, toToner: Toners._GJ50_4029, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_4043, toToner: Toners._GJ50_4043, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_5002, toToner: Toners._GJ50_5002, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_5007, toToner: Toners._GJ50_5007, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_5008, toToner: Toners._GJ50_5008, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_5014, toToner: Toners._GJ50_5014, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_6005, toToner: Toners._GJ50_6005, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_6006, toToner: Toners._GJ50_6006, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_9002, toToner: Toners._GJ50_9002, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_9005, toToner: Toners._GJ50_9005, factor: 1.0, skipRounding: false),
+                AddConversionFactor(fromToner: Toners._GJ50_9008, toToner: Toners._GJ50_9008, factor: 1.0, skipRounding: false),
+            }).Contains((false))) { throw new Exception("Duplicate conversion factor found."); }
+        }
+        #endregion
+
+        #region TONERS
+        /// <summary>
+        /// These constants are the product codes used as ingredient keys and as conversion factor
+        /// endpoints. The field name is the code with a leading underscore and the hyphen replaced
+        /// by an underscore, because identifiers cannot contain a hyphen. Renaming a value changes
+        /// the key used by both methods above.
+        /// </summary>
+        internal static class Toners
+        {
+            //Main cyans
+            internal const string _GJ50_5002 = "GJ50-5002";
+            internal const string _GJ50_5007 = "GJ50-5007";
+            internal const string _GJ50_5008 = "GJ50-5008";
+            internal const string _GJ50_5014 = "GJ50-5014";
+
+            //Main yellows
+            internal const string _GJ50_1103 = "GJ50-1103";
+            internal const string _GJ50_1001 = "GJ50-1001";
+            internal const string _GJ50_1003 = "GJ50-1003";
+            internal const string _GJ50_1004 = "GJ50-1004";
+            internal const string _GJ50_1015 = "GJ50-1015";
+            internal const string _GJ50_1016 = "GJ50-1016";
+            internal const string _GJ50_1019 = "GJ50-1019";
+            internal const string _GJ50_1020 = "GJ50-1020";
+
+            //Main Magentas
+            internal const string _GJ50_3003 = "GJ50-3003";
+            internal const string _GJ50_3006 = "GJ50-3006";
+            internal const string _GJ50_3013 = "GJ50-3013";
+            internal const string _GJ50_3014 = "GJ50-3014";
+            internal const string _GJ50_3015 = "GJ50-3015";
+            internal const string _GJ50_3017 = "GJ50-3017";
+            internal const string _GJ50_3032 = "GJ50-3032";
+            internal const string _GJ50_3047 = "GJ50-3047";
+
+            internal const string _GJ50_2037 = "GJ50-2037";
+            internal const string _GJ50_2010 = "GJ50-2010";
+            internal const string _GJ50_3102 = "GJ50-3102";
+            internal const string _GJ50_2101 = "GJ50-2101";
+
+            //Black
+            internal const string _GJ50_9002 = "GJ50-9002";
+            internal const string _GJ50_9005 = "GJ50-9005";
+            internal const string _GJ50_9008 = "GJ50-9008";
+
+            internal const string _GJ50_4029 = "GJ50-4029";
+            internal const string _GJ50_4043 = "GJ50-4043";
+
+            internal const string _GJ50_6005 = "GJ50-6005";
+            internal const string _GJ50_6006 = "GJ50-6006";
+
+            //White
+
+            internal const string _GJ50_0001 = "GJ50-0001";
+            internal const string _GJ50_0002 = "GJ50-0002";
+
+            //Convertor
+            internal const string _GK46_2407 = "GK46-2407";
+            internal const string _GK46_2107 = "GK46-2107";
+
+            internal const string _GJ50_0032 = "GJ50-0032";
+            internal const string _GJ50_0067 = "GJ50-0067";
+            internal const string _GJ50_0030 = "GJ50-0030";
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,20 @@
+using AppObject;
+using XHTML;
+using ApplicationManagement;
+using UniversalObject;
+
+namespace MixLogic.Ajax
+{
+    class GetSessionGuid : App.StandardPage, IUIPage
+    {
+        #region IUIPage Members
+
+        public XHTML.IDocument Render()
+        {
+            return new XHTML.TextDocument { Text = PageState.SessionInformation.SessionGUID };
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,24 @@
+using System.Xml.Serialization;
+using UniversalObject;
+using ao = ApplicationObject;
+using UniversalManagement;
+using XHTML;
+using GeneralObject;
+using BaseObject;
+using DataPreferences;
+using Preferences;
+
+namespace MixLogic.Measurement
+{
+	/// <summary>
+	/// Internal contract for measurement preferences laid out into an XHTML document.
+	/// </summary>
+	internal interface IMeasurementPreferences
+    {
+        void InitComponents();
+        /// <summary>
+        /// Layout adds content under parent, so InitComponents should run first.
+        /// </summary>
+        void Layout(XHTMLDocument doc, Element parent);
+    }
+}

@@ -1,0 +1,176 @@
+using BaseObject;
+using DB;
+using Settings;
+using System;
+using System.Collections.Generic;
+namespace caldafen
+{
+    /// <summary>
+    /// A list of Account
+    /// </summary>
+    [Serializable]
+    public partial class AccountList : System.Collections.Generic.List<Account>, BaseObject.IPropertyObjectList, System.Collections.IList, System.Collections.ICollection, System.Collections.IEnumerable
+    {
+        /// <summary>
+        /// Sorts accounts by a comma-separated list of property names; a leading '-' on a name
+        /// reverses that key, and later keys only break ties left by earlier ones.
+        /// </summary>
+        public class AccountSorter : IComparer<Account>
+        {
+            private string[] Sorters;
+            /// <summary>
+            /// HandleCompare
+            /// </summary>
+            public delegate int HandleCompare(Account x, Account y);
+
+            private HandleCompare CompareMethod;
+
+            public AccountSorter(string sortby)
+            {
+                // Names are split on commas and trimmed, so "Name, -Id" yields the keys "Name" and
+                // "-Id".
+                this.Sorters = sortby.Split(new char[] { ',' });
+                for (int i = 0; i < this.Sorters.Length; ++i)
+                {
+                    this.Sorters[i] = this.Sorters[i].Trim();
+                }
+                // Without a flag, the typed comparison that tries numbers and dates first is used.
+                CompareMethod = new HandleCompare(this.ComplexCompare);
+            }
+
+            public AccountSorter(string sortby, bool useAlphaCompare)
+            {
+                this.Sorters = sortby.Split(new char[] { ',' });
+                for (int i = 0; i < this.Sorters.Length; ++i)
+                {
+                    this.Sorters[i] = this.Sorters[i].Trim();
+                }
+
+                if (useAlphaCompare)
+                    this.CompareMethod = new HandleCompare(this.DefaultCompare);
+                else
+                    this.CompareMethod = new HandleCompare(this.ComplexCompare);
+            }
+
+            /// <summary>
+            /// Lets the caller supply any comparison; Sorters stays null here, so only the supplied
+            /// delegate is used.
+            /// </summary>
+            public AccountSorter(HandleCompare hc)
+            {
+                CompareMethod = hc;
+            }
+
+            public int Compare(Account x, Account y)
+            {
+                return CompareMethod(x, y);
+            }
+
+            /// <summary>
+            /// Plain culture-sensitive string comparison of each key's ToString value, so "10"
+            /// sorts before "9".
+            /// </summary>
+            private int DefaultCompare(Account x, Account y)
+            {
+                foreach (string s in Sorters)
+                {
+                    string val = s;
+                    int reverseMod = 1;
+                    // Only a '-' at position 0 counts as the reverse marker; it is removed before
+                    // the property lookup.
+                    if (val.IndexOf('-') == 0)
+                    {
+                        reverseMod = -1;
+                        val = val.Substring(1);
+                    }
+
+                    int result = string.Compare(x[val].ToString(), y[val].ToString());
+                    if (result != 0)
+                    {
+                        return result * reverseMod;
+                    }
+                }
+
+                return 0;
+            }
+
+            /// <summary>
+            /// Per key, numbers sort before non-numbers, two numbers compare by value, two dates
+            /// compare by time, and anything else compares as case-insensitive text.
+            /// </summary>
+            private int ComplexCompare(Account x, Account y)
+            {
+                foreach (string s in Sorters)
+                {
+                    string val = s;
+                    int reverseMod = 1;
+                    if (val.IndexOf('-') == 0)
+                    {
+                        reverseMod = -1;
+                        val = val.Substring(1);
+                    }
+
+                    double dblval = 0;
+                    string xString = x[val].ToString();
+                    string yString = y[val].ToString();
+
+                    // If only one side parses as a number, the numeric side comes first, e.g. "5"
+                    // before "abc"; reversing the key flips this too.
+                    if (Double.TryParse(xString, out dblval) && !Double.TryParse(yString, out dblval))
+                    {
+                        return -1 * reverseMod;
+                    }
+                    if (!Double.TryParse(xString, out dblval) && Double.TryParse(yString, out dblval))
+                    {
+                        return 1 * reverseMod;
+                    }
+
+                    if (Double.TryParse(xString, out dblval) && Double.TryParse(yString, out dblval))
+                    {
+                        double diffdouble = Double.Parse(xString) - Double.Parse(yString);
+                        if (diffdouble < 0)
+                        {
+                            return -1 * reverseMod;
+                        }
+                        if (diffdouble > 0)
+                        {
+                            return 1 * reverseMod;
+                        }
+
+                        // Equal numbers fall through to the next key and are not compared as text.
+                        continue;
+                    }
+
+                    DateTime xdt;
+                    DateTime ydt;
+                    if (DateTime.TryParse(xString, out xdt) && DateTime.TryParse(yString, out ydt))
+                    {
+                        // The difference is taken as y minus x, so the sign tests below are
+                        // mirrored: a later x gives a negative diff and returns 1.
+                        long diff = ydt.Ticks - xdt.Ticks;
+                        if (diff > 0)
+                            return 1 * reverseMod;
+                        if (diff < 0)
+                            return -1 * reverseMod;
+
+                        continue;
+                    }
+
+                    // Text is the last resort and ignores case, so "abc" and "ABC" tie on this
+                    // key.
+                    int result = string.Compare(xString, yString, true);
+                    if (result != 0)
+                    {
+                        return result * reverseMod;
+                    }
+                }
+
+                return 0;
+            }
+
+        }
+
+    }
+
+
+}

@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using BaseObject;
+
+namespace caldafen
+{
+    /// <summary>
+    /// List of SyncUpSync records that loads from object nodes, writes each item as tagged text and
+    /// can be sorted by named fields.
+    /// </summary>
+    [Serializable]
+    public class SyncUpSyncList : List<SyncUpSync>, IPropertyObjectList
+    {
+        #region Constructors
+		protected SyncUpSyncList()
+        {
+        }
+		
+		/// <summary>
+		/// Every item in the source list must be a SyncUpSync or the cast throws.
+		/// </summary>
+		public SyncUpSyncList(IPropertyObjectList lst)
+		{
+            foreach (SyncUpSync o in lst)
+			{
+				base.Add(o);
+			}
+		}
+
+		public static SyncUpSyncList CreateSyncUpSyncList()
+		{
+            return new SyncUpSyncList();
+		}
+
+        #endregion
+
+        #region Implicit Operator
+        /// <summary>
+        /// Adds the record to the list the active map hands out, so the result holds whatever that
+        /// list held before plus this record.
+        /// </summary>
+        public static implicit operator SyncUpSyncList(SyncUpSync o)
+        {
+            SyncUpSyncList ol = ObjectMap.ActiveMap.ListSyncUpSync;
+            ol.Add(o);
+            return ol;
+        }
+        #endregion
+        
+        #region Serialization of a list
+        /// <summary>
+        /// Appends to the current contents without clearing, so loading twice gives duplicates.
+        /// </summary>
+        public void FromNode(ObjectNode nd)
+        {
+            foreach (ObjectNode sn in nd.SubNodes)
+            {
+                SyncUpSync o = ObjectMap.ActiveMap.SyncUpSync;
+                o.FromNode(sn);
+                base.Add(o);
+			}
+		}
+
+		public string ToStringList()
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach (SyncUpSync o in this)
+            {
+                // One tag pair per record, each ending with CRLF; an empty list yields an empty
+                // string.
+                sb.Append("<SyncUpSync>" + o.ToString() + "</SyncUpSync>\r\n");
+			}
+			return sb.ToString();
+		}
+
+        /// <summary>
+        /// Same format as ToStringList, written into the caller's builder.
+        /// </summary>
+        public void AddToStringList(StringBuilder sb)
+        {
+			foreach (SyncUpSync o in this)
+            {
+                sb.Append("<SyncUpSync>" + o.ToString() + "</SyncUpSync>\r\n");
+			}
+		}
+
+		/// <summary>
+		/// Builds one record from the given values and appends it.
+		/// </summary>
+		public void AddFromStrings(string[] values)
+		{
+            SyncUpSync o = ObjectMap.ActiveMap.SyncUpSync;
+			o.FromStrings(values);
+			base.Add(o);
+		}
+        #endregion
+
+        #region IEnumerator GetEnumerator
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			return base.GetEnumerator();
+		}
+        #endregion
+
+        #region IPropertyObjectList
+        /// <summary>
+        /// Snapshot array; changing it does not change the list.
+        /// </summary>
+        public object[] List
+        {
+            get
+            {
+                List<object> lst = new List<object>();
+                foreach (SyncUpSync o in this)
+                {
+                    lst.Add(o);
+                }
+                return lst.ToArray();
+            }
+        }
+        #endregion
+
+        #region IList
+        /// <summary>
+        /// A fresh record from the active map, used as a template for this list's item type.
+        /// </summary>
+        public object EmptyObject
+        {
+            get 
+            {
+                return ObjectMap.ActiveMap.SyncUpSync;
+            }
+        }
+        #endregion
+
+        #region Sorter
+        /// <summary>
+        /// Sorts by comma-separated field names, with a leading minus for descending; the first
+        /// field that differs decides.
+        /// </summary>
+        public class SyncUpSyncSorter : IComparer<SyncUpSync>
+        {
+            public delegate int HandleCompare(SyncUpSync x, SyncUpSync y);
+            private string[] Sorters;
+            private HandleCompare CompareMethod;
+            public SyncUpSyncSorter(string sortby)
+            {
+                Sorters = sortby.Split(',');
+                for (int i = 0; i < Sorters.Length; i++)
+                    Sorters[i] = Sorters[i].Trim();
+                CompareMethod = ComplexCompare;
+            }
+            public SyncUpSyncSorter(string sortby, bool useAlphaCompare)
+            {
+                Sorters = sortby.Split(',');
+                for (int i = 0; i < Sorters.Length; i++)
+                    Sorters[i] = Sorters[i].Trim();
+                if (useAlphaCompare == false)
+                    CompareMethod = ComplexCompare;
+                else
+                    CompareMethod = DefaultCompare;
+            }
+            /// <summary>
+            /// Custom comparison; the field list is unused on this path.
+            /// </summary>
+            public SyncUpSyncSorter(HandleCompare hc)
+            {
+                CompareMethod = hc;
+            }
+
+            public int Compare(SyncUpSync x, SyncUpSync y)
+            {
+                return CompareMethod(x, y);
+            }
+
+            /// <summary>
+            /// Culture-sensitive, case-counted text comparison of each field.
+            /// </summary>
+            private int DefaultCompare(SyncUpSync x, SyncUpSync y)
+            {
+                foreach (string sortby in Sorters)
+                {
+                    string s = sortby;
+                    int desc = 1;
+                    if (s.IndexOf('-') == 0)
+                    {
+                        desc = -1;
+                        s = s.Substring(1);
+                    }
+                    int r = string.Compare(x[s].ToString(), y[s].ToString());
+                    if (r != 0)
+                        return r * desc;
+                }
+                return 0;
+            }
+
+            /// <summary>
+            /// Numbers sort before non-numbers, numbers by value, dates by time, and other text
+            /// case-insensitively.
+            /// </summary>
+            private int ComplexCompare(SyncUpSync x, SyncUpSync y)
+            {
+                foreach (string sortby in Sorters)
+                {
+                    string s = sortby;
+                    int desc = 1;
+                    if (s.IndexOf('-') == 0)
+                    {
+                        desc = -1;
+                        s = s.Substring(1);
+                    }
+                    double d = 0;
+                    string a = x[s].ToString();
+                    string b = y[s].ToString();
+                    bool isIndoubleA = double.TryParse(a, out d);
+                    bool isIndoubleB = double.TryParse(b, out d);
+                    // When only one side is numeric, the numeric one sorts first.
+                    if (isIndoubleA == true && isIndoubleB == false)
+                        return -1 * desc;
+                    if (isIndoubleA == false && isIndoubleB == true)
+                        return desc;
+                    DateTime x1, y1;
+                    bool isInDateTimeA = DateTime.TryParse(a, out x1);
+                    bool isInDateTimeB = DateTime.TryParse(b, out y1);
+                    if(isIndoubleA == true && isIndoubleB == true)
+                    {
+                         // Compared by value, so "10" sorts after "9".
+                         double c = double.Parse(a)-double.Parse(b);
+                         if(c < 0)    
+                             return -1 * desc;
+                         else if(c >0)
+			                 return desc;
+                    }
+                    else if(isInDateTimeA == true && isInDateTimeB == true)
+                    {
+                         // An earlier date sorts first when ascending; equal dates move on to the
+                         // next field.
+                         if(y1.Ticks-x1.Ticks > 0)
+    			             return desc;
+                         else if(y1.Ticks-x1.Ticks < 0)
+    			             return -1 * desc;
+                    }
+                    else
+                    {
+                        // Case-insensitive, so values differing only in case tie.
+                        int r = string.Compare(a, b, true);
+                        if (r != 0)
+                            return r * desc;
+                    }
+                }
+                return 0;
+            }
+        }
+        #endregion
+    }
+}

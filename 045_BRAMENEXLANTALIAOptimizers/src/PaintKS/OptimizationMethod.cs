@@ -1,0 +1,11 @@
+namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
+{
+	/// <summary>
+	/// Algorithm choice for the PaintKS optimizers.
+	/// </summary>
+	public enum OptimizationMethod
+	{
+		LevenbergMarquardt,
+		DampedGaussNewton
+	}
+}

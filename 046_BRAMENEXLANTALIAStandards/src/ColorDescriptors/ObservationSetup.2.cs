@@ -1,0 +1,112 @@
+namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
+	/// <summary>
+	/// Specification of basic color groups.
+	/// </summary>
+	public enum ColorGroup {
+		/// <summary>
+		/// The values form a three-bit code, with red as 1, green as 2 and blue as 4. Each
+		/// secondary colour is the sum of its parts, and white is 7.
+		/// </summary>
+		Black	= 0,
+		Red		= 1,
+		Green	= 2,
+		Yellow	= 3,
+		Blue	= 4,
+		Magenta	= 5,
+		Cyan	= 6,
+		White	= 7
+	}
+	
+	/// <summary>
+	/// Specification of standard observervation conditions.
+	/// </summary>
+	public enum Observers {
+		/// <summary>
+		/// The CIE 2 degree observer setup.
+		/// </summary>
+		CIE2degree = 0,
+		/// <summary>
+		/// The CIE 10 degree observer setup.
+		/// </summary>
+		CIE10degree = 1
+	}
+
+	/// <summary>
+	/// Specification of standard Illuminants.
+	/// </summary>
+	public enum Illuminants {
+		
+		/// <summary>
+		/// Illuminant A
+		/// </summary>
+		A		= 0,
+		/// <summary>
+		/// Illuminant D65
+		/// </summary>
+		D65		= 1,
+		/// <summary>
+		/// Illuminant D50
+		/// </summary>
+		D50		= 2,
+		/// <summary>
+		/// Illuminant D55
+		/// </summary>
+		D55		= 3,
+		/// <summary>
+		/// Illuminant C
+		/// </summary>
+		C		= 4,
+		/// <summary>
+		/// Illuminant D75
+		/// </summary>
+		D75		= 5,
+		/// <summary>
+		/// Illuminant F1
+		/// </summary>
+		F1		= 6,
+		/// <summary>
+		/// Illuminant F2
+		/// </summary>
+		F2		= 7,
+		/// <summary>
+		/// Illuminant F3
+		/// </summary>
+		F3		= 8,
+		/// <summary>
+		/// Illuminant F7
+		/// </summary>
+		F7		= 9,
+		/// <summary>
+		/// Illuminant F11
+		/// </summary>
+		F11		= 10,
+		/// <summary>
+		/// Illuminant F12
+		/// </summary>
+		F12		= 11,
+		/// <summary>
+		/// Illuminant MFIT
+		/// </summary>
+		MFIT	= 12,
+		/// <summary>
+		/// Illuminant SCWF
+		/// </summary>
+		SCWF	= 13,
+		/// <summary>
+		/// Illuminant SWWF
+		/// </summary>
+		SWWF	= 14,
+		/// <summary>
+		/// Illuminant TL84
+		/// </summary>
+		TL84	= 15,
+		/// <summary>
+		/// Illuminant U30
+		/// </summary>
+		U30		= 16,
+		/// <summary>
+		/// Illuminant F11b
+		/// </summary>
+		F11b    = 17,
+	}
+}
