@@ -23,5 +23,14 @@ namespace SELROTEC.Automatchic.Domain
         Cyan = 9,
         
         Unknown = 99,
+        Aluminoid = 10,
+        BlueAlidade = 11,
+        Bronze = 12,
+        ElectricBlue = 13,
+        GreenAlidade = 14,
+        Gunmetal = 15,
+        HardGreen = 16,
+        Pewter = 17,
+        Undefined = Unknown,
     }
 }

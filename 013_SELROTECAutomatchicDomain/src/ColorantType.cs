@@ -14,5 +14,11 @@ namespace SELROTEC.Automatchic.Domain
         Metallic = 5,
         Pearl = 6,
         Solid = 7,
+        Pseudo = 8,
+        // Other names for the types above.
+        Undefined = Unknown,
+        Colorant = Solid,
+        Special = Metallic,
+        Effect = Pearl,
     }
 }

@@ -7,6 +7,8 @@ namespace SELROTEC.Automatchic.Domain
     {
         D65,
         A,
-        F11
+        F11,
+        F2,
+        CIED65 = D65
     }
 }

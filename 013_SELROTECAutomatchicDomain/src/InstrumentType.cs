@@ -14,5 +14,13 @@ namespace SELROTEC.Automatchic.Domain
     {
         G3,
         G6,
+        None,
+        Unknown,
+        AM3,
+        AM6,
+        BYK_AM2,
+        BYK_AM6,
+        GretagMacbethNonMAxx,
+        Diffuse8,
     }
 }

@@ -7,5 +7,9 @@ namespace SELROTEC.Automatchic.Domain
     {
         Absolute,
         Relative,
+        // Names the loaders and filters use for the influences they select; data loads as Absolute.
+        Strength = Absolute,
+        Type1 = Absolute,
+        ColorIndexMass = Absolute,
     }
 }

@@ -14,6 +14,16 @@ namespace SELROTEC.Automatchic.Domain
         SolidBankSearchG3 = 2,
         EffectBankSearchG3 = 5,
         SolidCorrectionG3 = 8,
-        EffectCorrectionG3 = 9
+        EffectCorrectionG3 = 9,
+        // Names the formulation methods use, one per method kind.
+        Generate = SolidGenerateG3,
+        Search = SolidBankSearchG3,
+        RawBankSearch = SolidBankSearchG3,
+        SimpleCorrect = SolidCorrectionG3,
+        Mixin = SolidCorrectionG3,
+        MethodA_Effect = EffectBankSearchG3,
+        SmartSearch = EffectBankSearchG3,
+        MethodC_Effect = EffectCorrectionG3,
+        SmartCorrect = EffectCorrectionG3
     }
 }

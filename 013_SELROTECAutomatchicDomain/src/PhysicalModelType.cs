@@ -7,5 +7,17 @@ namespace SELROTEC.Automatchic.Domain
     {
         KM = 1,
         SSM = 2,
+        // Solid (Kubelka-Munk) and effect (SSM) names used by the callers.
+        Solid = KM,
+        Kubelka = KM,
+        KubelkaMunkAndSaunderson = KM,
+        Tcc = KM,
+        Effect = SSM,
+        KS = SSM,
+        Ks = SSM,
+        SSMVariableIndex = SSM,
+        Impression = SSM,
+        DoubleKM = SSM,
+        KUEBELKA = SSM,
     }
 }

@@ -268,12 +268,4 @@ namespace SELROTEC.Automatchic.Domain
        
     }
 
-    public class Saunderson
-    {
-        public bool CEqualsC { get; set; }
-
-        public double M21Value { get; set; }
-
-        public double GValue { get; set; }
-    }
 }

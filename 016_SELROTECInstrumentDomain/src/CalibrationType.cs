@@ -17,6 +17,16 @@ namespace SELROTEC.Instrument.Domain
 
         BlackAndWhite,
 
-        GreenTile
+        GreenTile,
+        // Names the instrument drivers use for the calibrations above.
+        WhiteTile = White,
+        WhiteCalibration = White,
+        BlackTrap = Black,
+        TrapTile = Black,
+        CyanCheck = CyanTile,
+        BlackTrapAndWhiteTile = BlackAndWhite,
+        All = BlackAndWhite,
+        Normal = BlackAndWhite,
+        GreenTileCheck = GreenTile
     }
 }

@@ -1,3 +1,4 @@
+using SELROTEC.TCC.Conversion.Interfaces;
 namespace SELROTEC.TCC.Conversion.Products
 {
     /// <summary>

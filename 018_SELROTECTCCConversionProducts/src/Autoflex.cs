@@ -1,5 +1,4 @@
 using System;
-using SELROTEC.TCC.Conversion.Base.ColorStrength;
 using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SELROTEC.TCC.Conversion.Base.ColorStrength;
 using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products

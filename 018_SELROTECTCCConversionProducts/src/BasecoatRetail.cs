@@ -1,3 +1,4 @@
+using SELROTEC.TCC.Conversion.Interfaces;
 #region Using
 #endregion
 namespace SELROTEC.TCC.Conversion.Products

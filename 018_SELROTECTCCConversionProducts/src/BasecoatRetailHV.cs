@@ -1,7 +1,6 @@
 #region Using
 using System;
-using System.Collections.Generic;
-using SELROTEC.TCC.Conversion.Products.BinderHandlers;
+using SELROTEC.TCC.Conversion.Interfaces;
 #endregion
 namespace SELROTEC.TCC.Conversion.Products
 {

@@ -1,6 +1,7 @@
 #region Using
 using System;
 using System.Collections.Generic;
+using SELROTEC.TCC.Conversion.Interfaces;
 #endregion
 namespace SELROTEC.TCC.Conversion.Products
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
 
-using SELROTEC.TCC.Conversion;
 using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products

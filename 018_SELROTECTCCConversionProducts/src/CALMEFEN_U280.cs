@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products
 {

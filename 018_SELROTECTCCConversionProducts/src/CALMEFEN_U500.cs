@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using SELROTEC.TCC.Simulation;
 using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products

@@ -1,8 +1,6 @@
 using System;
 using SELROTEC.TCC.Conversion.Interfaces;
-using SELROTEC.TCC.Conversion.Products.BinderHandlers;
 using System.Linq;
-using System.Collections.Generic;
 
 namespace SELROTEC.TCC.Conversion.Products
 {

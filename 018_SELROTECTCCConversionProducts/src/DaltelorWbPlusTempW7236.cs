@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using SELROTEC.TCC.Conversion.Interfaces;
-using SELROTEC.TCC.Conversion.Products.BinderHandlers;
 
 namespace SELROTEC.TCC.Conversion.Products
 {

@@ -1,5 +1,5 @@
 using System;
-using SELROTEC.TCC.Conversion.Products;
+using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products
 {

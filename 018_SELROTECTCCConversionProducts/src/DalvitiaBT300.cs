@@ -1,6 +1,5 @@
 using System;
 
-using SELROTEC.TCC.Simulation;
 using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products

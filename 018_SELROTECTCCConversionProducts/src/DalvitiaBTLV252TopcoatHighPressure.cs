@@ -1,6 +1,7 @@
 namespace SELROTEC.TCC.Conversion.Products;
 
 using System;
+using SELROTEC.TCC.Conversion.Interfaces;
 
 /// <summary>
 /// Solid topcoat conversion with the B252C binder. Unlike the LV352 handler, it also converts a

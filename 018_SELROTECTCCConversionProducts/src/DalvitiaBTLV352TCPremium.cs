@@ -1,4 +1,5 @@
 using System;
+using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products
 {

@@ -1,6 +1,7 @@
 namespace SELROTEC.TCC.Conversion.Products;
 
 using System;
+using SELROTEC.TCC.Conversion.Interfaces;
 
 /// <summary>
 /// Converts solid topcoat recipes between the two product lines. On the way there the B606/B608

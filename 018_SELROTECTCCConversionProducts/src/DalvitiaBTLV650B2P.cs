@@ -2,7 +2,7 @@ namespace SELROTEC.TCC.Conversion.Products;
 
 using System;
 using System.Collections.Generic;
-using System.Linq;
+using SELROTEC.TCC.Conversion.Interfaces;
 
 /// <summary>
 /// Basecoat conversion. Toners map one to one. A reducer share derived from the recipe volume is

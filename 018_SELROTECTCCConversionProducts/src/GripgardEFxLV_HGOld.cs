@@ -2,8 +2,7 @@ namespace SELROTEC.TCC.Conversion.Products
 {
 	using System;
 	using System.Collections.Generic;
-	using Data.Recipe;
-	using Data.Recipe.Fad;
+	using Interfaces;
 
 	public sealed class GripgardEFxLV_HGOld : ColorStrengthConversion, IConversionHandler
 	{

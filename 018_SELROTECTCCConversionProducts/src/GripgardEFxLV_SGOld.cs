@@ -3,6 +3,7 @@ namespace SELROTEC.TCC.Conversion.Products
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using Interfaces;
 
     public sealed class GripgardEFxLV_SGOld : ColorStrengthConversion, IConversionHandler
     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products
 {

@@ -1,5 +1,4 @@
 using System;
-using SELROTEC.TCC.Conversion;
 using SELROTEC.TCC.Conversion.Interfaces;
 
 namespace SELROTEC.TCC.Conversion.Products

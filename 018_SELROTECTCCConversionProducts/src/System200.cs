@@ -1,7 +1,6 @@
 using SELROTEC.TCC.Conversion.Interfaces;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace SELROTEC.TCC.Conversion.Products
 {

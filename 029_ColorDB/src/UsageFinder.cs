@@ -268,7 +268,7 @@ namespace ColorDB
                             }
                         }
 
-                        SqlPipe pipe = SqlContext.Pipe;
+                        SqlContext.SqlPipe pipe = SqlContext.Pipe;
 
                         using (SqlCommand cmd = new SqlCommand(query.ToString(), conn))
                         {
@@ -648,7 +648,7 @@ namespace ColorDB
                         }
 
 
-                        SqlPipe pipe = SqlContext.Pipe;
+                        SqlContext.SqlPipe pipe = SqlContext.Pipe;
 
                         using (SqlCommand cmd = new SqlCommand(query.ToString(), conn))
                         {

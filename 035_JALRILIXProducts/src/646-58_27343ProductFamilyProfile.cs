@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using JALRILIX.Common;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Agents;
 using SELROTEC.DDC.Fractal;
 

@@ -6,8 +6,6 @@ using System.ComponentModel.Composition;
 
 using JALRILIX.Common.Composition;
 using System.Security.Permissions;
-using JALRILIX.Common.Facades;
-using JALRILIX.Common.BusinessLogic;
 using System.Runtime.InteropServices;
 
 namespace JALRILIX.Products

@@ -9,8 +9,7 @@ namespace JALRILIX.Products
     /// density, colour group, ordering number and display name used when recipes are built and
     /// weighed. The only member is the list of registrations below.
     /// </summary>
-    [ComVisible(false)]
-    public sealed class APCESB_585_587 : ZENBEZAProduct
+    public sealed partial class APCESB_585_587 : ZENBEZAProduct
     {
         /// <summary>
         /// Inicializa los componentes del producto

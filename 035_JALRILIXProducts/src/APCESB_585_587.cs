@@ -5,7 +5,7 @@ using JALRILIX.Common.Engines;
 namespace JALRILIX.Products
 {
     [System.Runtime.InteropServices.ComVisible(false)]
-    public sealed class APCESB_585_587 : ZENBEZAProduct
+    public sealed partial class APCESB_585_587 : ZENBEZAProduct
     {
         /// <summary>
         /// Internal, so instances can only be created inside this assembly; the id 56 and both

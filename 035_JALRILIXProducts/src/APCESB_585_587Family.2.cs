@@ -1,7 +1,6 @@
 namespace JALRILIX.Products
 {
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Interfaces;
     using System;
     using System.IO;
 

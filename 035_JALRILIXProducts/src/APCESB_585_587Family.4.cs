@@ -7,8 +7,7 @@ namespace JALRILIX.Products
     /// <summary>
     /// This class is kept out of COM so that it is only used from .NET code.
     /// </summary>
-    [System.Runtime.InteropServices.ComVisible(false)]
-    public sealed class APCESB_585_587Family : ProductFamily
+    public sealed partial class APCESB_585_587Family : ProductFamily
     {
 
         /// <summary>

@@ -9,7 +9,7 @@ using JALRILIX.Common.Exceptions;
 namespace JALRILIX.Products
 {
 	[ComVisible(false)]
-	public sealed class APCESB_585_587Family : ProductFamily
+	public sealed partial class APCESB_585_587Family : ProductFamily
 	{
 		private static readonly byte[] ProductStream;
 

@@ -1,12 +1,7 @@
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Helpers;
-using SELROTEC.DDC.Fractal.Services;
-using SELROTEC.DDC.Fractal.Utilities;
-using JALRILIX.Common.Entities.Enums;
 using System.Linq.Expressions;
-using SELROTEC.DDC.Fractal.FormulaEvaluator;
 
 namespace JALRILIX.Products
 {

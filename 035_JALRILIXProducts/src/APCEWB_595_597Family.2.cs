@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Engines;
 using SELROTEC.DDC.Fractal;

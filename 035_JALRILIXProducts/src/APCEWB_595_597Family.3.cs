@@ -8,8 +8,7 @@ namespace JALRILIX.Products
 	/// COM visibility is switched off for this family, so the catalogue is reached only from .NET
 	/// callers and not through any COM interop surface the assembly may expose.
 	/// </summary>
-	[ComVisible(false)]
-	public sealed class APCEWB_595_597Family : ProductFamily
+	public sealed partial class APCEWB_595_597Family : ProductFamily
 	{
 		/// <summary>
 		/// Fills this family's ingredient table. It runs as one linear list: every new entry is

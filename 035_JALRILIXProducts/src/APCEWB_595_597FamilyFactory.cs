@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Runtime.InteropServices;
 
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Entities.Extensions;
 using JALRILIX.Common.Composition;
 
 namespace JALRILIX.Products

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Entities.Extensions;
 using JALRILIX.Common.Composition;
 
 using JALRILIX.Common.Agents;

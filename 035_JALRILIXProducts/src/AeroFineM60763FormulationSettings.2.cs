@@ -10,6 +10,7 @@ namespace JALRILIX.Products
         /// exact name.
         /// </summary>
         private string guess_defaultSubsetKM = "60763 BASE09";
+        private string guess_defaultSubsetSSM = "60763 BASE09";
 
         private object context = null!;
 
@@ -26,6 +27,10 @@ namespace JALRILIX.Products
                 {
                     this.defaultSubsetKM = this.guess_defaultSubsetKM;
                 }
+                if (product != null && product.GetSubset(this.guess_defaultSubsetSSM) != null)
+                {
+                    this.defaultSubsetSSM = this.guess_defaultSubsetSSM;
+                }
             }
         }
 
@@ -38,10 +43,15 @@ namespace JALRILIX.Products
 
         private string defaultSubsetSSM = null!;
         /// <summary>
-        /// This is null rather than the base class's empty string.
+        /// This is null rather than the base class's empty string until the context setter assigns it.
         /// </summary>
         public override string DefaultSubsetSSM => this.defaultSubsetSSM;
 
         public override string BinderIngredient => "BASE03";
+        public override bool EffectBinderhandling => false;
+        public override bool FilterHiding => true;
+        public override bool AddBinder => true;
+        public override bool RemoveBinder => false;
+        public override double? MaxBinderConcentration => 1;
     }
 }

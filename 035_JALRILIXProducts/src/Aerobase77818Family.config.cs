@@ -8,7 +8,6 @@ namespace JALRILIX.Products
 	using JALRILIX.Common.Engines;
 	using JALRILIX.Common.Entities;
 	using JALRILIX.Common.Exceptions;
-	using JALRILIX.Common.Interfaces;
 	using JALRILIX.Common.Services;
 	using Fractal = SELROTEC.DDC.Fractal;
 	

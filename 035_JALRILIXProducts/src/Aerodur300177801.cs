@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Enums;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Interfaces;

@@ -1,8 +1,6 @@
 using System.Runtime.InteropServices;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Enums;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products;
 
 namespace JALRILIX.Products

@@ -6,7 +6,6 @@ using SELROTEC.DDC.Fractal;
 using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Utilities;
 
 namespace JALRILIX.Products
 {

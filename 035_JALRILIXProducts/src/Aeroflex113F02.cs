@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using SELROTEC.DDC.Fractal;
 
 using JALRILIX.Common;
-using JALRILIX.Common.Utilities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 

@@ -7,7 +7,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Interfaces;
 using SELROTEC.DDC.Fractal.Model;

@@ -13,7 +13,7 @@ namespace JALRILIX.Products {
         // minimum amount for any ingredient in grams. This is used to doing cost calculation before pack and pallet weights are known.
         public double? MinimumAmount { get { return 0.00003;  } }// 0.03 / 1000
         
-        public object Context { get; set; }
+        public virtual object Context { get; set; }
 
         #region Controls 
         
@@ -61,12 +61,12 @@ namespace JALRILIX.Products {
 
         public int? OCCMethodEffect { get { return 1; } } // Kuebelka-Munk the default
 
-        public string DefaultSubsetKM { get { return "Available toners"; } }
+        public virtual string DefaultSubsetKM { get { return "Available toners"; } }
 
-        public string DefaultSubsetSSM { get { return "Special Effect"; } }
+        public virtual string DefaultSubsetSSM { get { return "Special Effect"; } }
 
         // Binder Ingredient used for the target amount
-        public string BinderIngredient { get { return "K678"; } }
+        public virtual string BinderIngredient { get { return "K678"; } }
 
         #endregion Controls
 

@@ -78,16 +78,16 @@ namespace JALRILIX.Products
         {
 			if ((new[]
 			    {
-                AddConversionFactor(Toners._Black, Toners._Black, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._Blue, Toners._Blue, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._Brown, Toners._Brown, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._Farblos, Toners._Farblos, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._Green, Toners._Green, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._Orange, Toners._Orange, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._Red, Toners._Red, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._Signalred, Toners._Signalred, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._White, Toners._White, 1.000, reciprocal: true),
-                AddConversionFactor(Toners._Yellow, Toners._Yellow, 1.000, reciprocal: true)}).Contains(false))
+                AddConversionFactor(Toners._Black, Toners._Black, 1.000, true),
+                AddConversionFactor(Toners._Blue, Toners._Blue, 1.000, true),
+                AddConversionFactor(Toners._Brown, Toners._Brown, 1.000, true),
+                AddConversionFactor(Toners._Farblos, Toners._Farblos, 1.000, true),
+                AddConversionFactor(Toners._Green, Toners._Green, 1.000, true),
+                AddConversionFactor(Toners._Orange, Toners._Orange, 1.000, true),
+                AddConversionFactor(Toners._Red, Toners._Red, 1.000, true),
+                AddConversionFactor(Toners._Signalred, Toners._Signalred, 1.000, true),
+                AddConversionFactor(Toners._White, Toners._White, 1.000, true),
+                AddConversionFactor(Toners._Yellow, Toners._Yellow, 1.000, true)}).Contains(false))
                 throw new Exception(@"Duplicate conversion factor found.");
         }
     }

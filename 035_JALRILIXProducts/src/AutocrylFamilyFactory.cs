@@ -8,7 +8,7 @@ using JALRILIX.Products;
 namespace JALRILIX.Products
 {
     [System.Runtime.InteropServices.ComVisible(false)]
-    [ColorProductProfileFactoryInfo(number: 1002, name: "Autocryl Family")]
+    [ColorProductProfileFactoryInfo(1002, "Autocryl Family")]
     public sealed class AutocrylFamilyFactory : ProductProfileFactory
     {
         private static ProductFamily family;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 using SELROTEC.DDC.Fractal;
 

@@ -6,9 +6,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Entities.Diagnostics;
-using JALRILIX.Common.Entities.Filters;
-using JALRILIX.Common.Entities.Validators;
 using JALRILIX.Common.Agents;
 
 namespace JALRILIX.Products

@@ -3,10 +3,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Entities.Diagnostics;
-using JALRILIX.Common.Entities.Filters;
-using JALRILIX.Common.Entities.Validators;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 
 namespace JALRILIX.Products

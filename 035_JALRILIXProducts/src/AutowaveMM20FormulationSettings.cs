@@ -1,7 +1,6 @@
 using System;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products.Customizations.FormulaConversion;
 using SELROTEC.DDC.Fractal;
 

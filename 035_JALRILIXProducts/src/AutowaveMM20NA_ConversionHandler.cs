@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using JALRILIX.Common;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Engines.Extensibility;
-using JALRILIX.Common.Engines.FormulaConversion.BaseRules;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using SELROTEC.DDC.Fractal.Extensions;

@@ -1,7 +1,6 @@
 using System.Linq;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products
 {

@@ -1,11 +1,9 @@
 using JALRILIX.Common.Engines;
-using JALRILIX.Products.PD;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Interfaces.Metadata;
 
 namespace JALRILIX.Products
 {

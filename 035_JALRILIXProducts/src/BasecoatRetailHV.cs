@@ -3,7 +3,6 @@ using System.Linq;
 
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Entities;
-using JALRILIX.Products.Customizations.FormulationSettings;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 

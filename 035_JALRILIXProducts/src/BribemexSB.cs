@@ -9,7 +9,6 @@ using JALRILIX.Common.Engines.MixingRules.Models;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
-using JALRILIX.Common.Extensions;
 
 namespace JALRILIX.Products
 {

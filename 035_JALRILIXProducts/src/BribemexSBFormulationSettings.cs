@@ -1,5 +1,4 @@
 using JALRILIX.Common;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal.Interfaces;
 
 namespace JALRILIX.Products

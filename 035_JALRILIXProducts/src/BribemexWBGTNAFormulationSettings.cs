@@ -4,7 +4,6 @@ using SELROTEC.DDC.Fractal.Interfaces;
 
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Management;
 using JALRILIX.Common.Agents;
 
 namespace JALRILIX.Products

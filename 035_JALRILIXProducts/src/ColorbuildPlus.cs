@@ -9,9 +9,7 @@ using JALRILIX.Common.Composition;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Messages;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Tracing;
 
 using SELROTEC.DDC.Fractal;
 
@@ -86,12 +84,12 @@ namespace JALRILIX.Products
 			
 			var duplicate = new[]
 			{
-				AddConversionFactor(Toners._Black, Toners._Black, conversionFactor: 1.0000, conversionIsDurable: false),
-				AddConversionFactor(Toners._Blue,  Toners._Blue,  conversionFactor: 1.0000, conversionIsDurable: false),
-				AddConversionFactor(Toners._Green, Toners._Green, conversionFactor: 1.0000, conversionIsDurable: false),
-				AddConversionFactor(Toners._Red,   Toners._Red,   conversionFactor: 1.0000, conversionIsDurable: false),
-				AddConversionFactor(Toners._White, Toners._White, conversionFactor: 1.0000, conversionIsDurable: false),
-				AddConversionFactor(Toners._Yellow,Toners._Yellow,conversionFactor: 1.0000, conversionIsDurable: false)
+				AddConversionFactor(Toners._Black, Toners._Black, 1.0000, false),
+				AddConversionFactor(Toners._Blue,  Toners._Blue,  1.0000, false),
+				AddConversionFactor(Toners._Green, Toners._Green, 1.0000, false),
+				AddConversionFactor(Toners._Red,   Toners._Red,   1.0000, false),
+				AddConversionFactor(Toners._White, Toners._White, 1.0000, false),
+				AddConversionFactor(Toners._Yellow,Toners._Yellow,1.0000, false)
 			};
 
 

@@ -10,9 +10,7 @@ using JALRILIX.Common.Composition;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Messages;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Tracing;
 
 using SELROTEC.DDC.Fractal;
 

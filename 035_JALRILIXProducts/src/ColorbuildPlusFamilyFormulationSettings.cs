@@ -6,9 +6,7 @@ using JALRILIX.Common.Composition;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Messages;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Tracing;
 
 
 

@@ -17,7 +17,7 @@ namespace JALRILIX.Products
         #region Constructor(s)
         /// <summary>Gets the ZENBEZA product.</summary>
         internal DORLETRAProtect422AK()
-            : base(productId: 715,productName: "DORLETRA Protect 422 AK",productCode: "422" )
+            : base(715,"DORLETRA Protect 422 AK","422" )
         {
             // Custom engine registrations run before the formulation settings are registered. The
             // engines registered there replace the default binder-correction and toner-list

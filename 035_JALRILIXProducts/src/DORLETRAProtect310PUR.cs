@@ -3,17 +3,8 @@
 using System;
 using System.Linq;
 
-using JALRILIX.Common.Core.Entities;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
-using JALRILIX.Customizations.Products;
-using JALRILIX.Customizations.EntitySettings;
-using JALRILIX.Customizations.MathModels;
-using JALRILIX.Customizations.Check;
-using JALRILIX.Common.Engines.Check;
-using JALRILIX.Common.Engines.Check.Models;
-using JALRILIX.Common.Core.Models;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Products.Customizations.MixingRules;
 using JALRILIX.Common.Engines.MixingRules.Models;

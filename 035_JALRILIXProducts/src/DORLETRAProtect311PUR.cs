@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Entities.MixingRules;
 using JALRILIX.Products;
 using JALRILIX.Products.Customizations.MixingRules;
 using JALRILIX.Common.Engines.MixingRules;

@@ -4,7 +4,6 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Common.Engines.MixingRules.Models;
 using JALRILIX.Common.Entities;
-using JALRILIX.Interfaces;
 using JALRILIX.Products.Customizations.MixingRules;
 using SELROTEC.DDC.Fractal;
 using static JALRILIX.Products.DORLETRAProtect326EPFormulationSettings;

@@ -75,39 +75,39 @@ namespace JALRILIX.Products
         {
             var duplicateRecorded = false;
 
-            if (!this.AddConversionFactor("484-C1", "484-C1", 1, allowOverride: true))
+            if (!this.AddConversionFactor("484-C1", "484-C1", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("484-C3", "484-C3", 1, allowOverride: true))
+            if (!this.AddConversionFactor("484-C3", "484-C3", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("BH9", "BH9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("BH9", "BH9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("CH9", "CH9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("CH9", "CH9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("CL9", "CL9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("CL9", "CL9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("EX9", "EX9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("EX9", "EX9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("GH9", "GH9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("GH9", "GH9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("MH9", "MH9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("MH9", "MH9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("OH9", "OH9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("OH9", "OH9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("RH9", "RH9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("RH9", "RH9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("RX9", "RX9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("RX9", "RX9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("VH9", "VH9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("VH9", "VH9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("WX9", "WX9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("WX9", "WX9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("YH9", "YH9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("YH9", "YH9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("YS8", "YS8", 1, allowOverride: true))
+            if (!this.AddConversionFactor("YS8", "YS8", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("YS9", "YS9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("YS9", "YS9", 1, true))
                 duplicateRecorded = true;
-            if (!this.AddConversionFactor("YX9", "YX9", 1, allowOverride: true))
+            if (!this.AddConversionFactor("YX9", "YX9", 1, true))
                 duplicateRecorded = true;
 
             // Throws only after every factor has been attempted, so one call reports all rejected

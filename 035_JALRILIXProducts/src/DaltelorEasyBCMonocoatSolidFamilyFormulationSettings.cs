@@ -1,5 +1,4 @@
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal.Interfaces;
 

@@ -1,5 +1,4 @@
 using JALRILIX.Common;
-using JALRILIX.Common.DataTypes;
 using JALRILIX.Common.Entities;
 
 namespace JALRILIX.Products

@@ -1,7 +1,6 @@
 using JALRILIX.Common;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products;
 using SELROTEC.DDC.Fractal.Interfaces;
 

@@ -1,7 +1,6 @@
 namespace JALRILIX.Products {
     using SELROTEC.DDC.Fractal;
     using JALRILIX.Common.Entities;
-	using JALRILIX.Common.Interfaces;
     using JALRILIX.Common.Engines;
     using JALRILIX.Common.Engines.FormulaConversion;
     using JALRILIX.Products.Customizations.FormulaConversion;

@@ -7,7 +7,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 
-using SELROTEC.DDC;
 using SELROTEC.DDC.Fractal;
 
 namespace JALRILIX.Products

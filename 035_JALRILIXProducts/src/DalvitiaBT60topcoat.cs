@@ -7,7 +7,6 @@ namespace JALRILIX.Products
     using JALRILIX.Common.Composition;
     using JALRILIX.Common.Engines;
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Interfaces;
     using JALRILIX.Common.Services;
     using SELROTEC.DDC.Fractal;
 

@@ -13,7 +13,6 @@ namespace JALRILIX.Products
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using JALRILIX.Common.Engines;
-    using JALRILIX.Common.Entities.Services;
     
     [ComVisible(false)]
     public sealed class DalvitiaBT80TopcoatFamily : ProductFamily

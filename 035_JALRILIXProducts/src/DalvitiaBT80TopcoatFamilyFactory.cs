@@ -7,9 +7,9 @@ using System.Collections.Generic;
 namespace JALRILIX.Products
 {
     /// <summary>
-    /// 0x493 equals 1147, the number used for registration and lookup.
+    /// 0x47B equals 1147, the number used for registration and lookup.
     /// </summary>
-    [ColorProductProfileFactoryInfo(0x493, "Dalvitia BT 80 Topcoat Family")]
+    [ColorProductProfileFactoryInfo(0x47B, "Dalvitia BT 80 Topcoat Family")]
     [ComVisible(false)]
     public sealed class DalvitiaBT80TopcoatFamilyFactory : ProductProfileFactory
     {

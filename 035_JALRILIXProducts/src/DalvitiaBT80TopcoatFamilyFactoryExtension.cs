@@ -29,7 +29,7 @@ namespace JALRILIX.Products
 			return factory.GetDerivedProduct(147) as DalvitiaBT80Topcoat;
 		}
 		/// <summary>
-		/// 1147 here has to agree with the lookup below, with Number, and with the 0x493 attribute
+		/// 1147 here has to agree with the lookup below, with Number, and with the 0x47B attribute
 		/// on the factory.
 		/// </summary>
 		public static void RegisterDalvitiaBT80TopcoatFamilyFactory(this ColorProductProfileAgent agent)

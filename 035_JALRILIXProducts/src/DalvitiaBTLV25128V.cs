@@ -31,7 +31,7 @@ namespace JALRILIX.Products
             // The conversion handler is registered before the formulation settings. Both are
             // registered by type against this product instance during construction.
             InitCustomRegistrations();
-            RegisterServiceByType<IFormulationSettings, DalvitiaBTLV25128V.DalvitiaBTLV25128VFormulationSettings>();
+            RegisterServiceByType<IFormulationSettings, DalvitiaBTLV25128VFormulationSettings>();
         }
 
         /// <summary>

@@ -10,7 +10,6 @@ namespace JALRILIX.Products
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using JALRILIX.Common.Engines;
-    using JALRILIX.Common.Entities.Services;
     using SELROTEC.DDC.Fractal;
     using SELROTEC.DDC.Fractal.Model;
 

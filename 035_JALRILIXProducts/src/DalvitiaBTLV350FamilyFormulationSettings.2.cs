@@ -1,7 +1,6 @@
 using JALRILIX.Common;
 using JALRILIX.Common.Services;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Methods;
 
 namespace JALRILIX.Products
 {	
@@ -9,7 +8,7 @@ namespace JALRILIX.Products
 	/// Base defaults for the family; derived settings override single members, and every member is
 	/// virtual for that reason.
 	/// </summary>
-	class DalvitiaBTLV350FamilyFormulationSettings : IFormulationSettings, IExtensionContext
+	partial class DalvitiaBTLV350FamilyFormulationSettings : IFormulationSettings, IExtensionContext
 	{
 		public virtual object Context
 		{ 

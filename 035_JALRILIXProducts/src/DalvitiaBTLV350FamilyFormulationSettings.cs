@@ -6,7 +6,7 @@ namespace JALRILIX.Products {
     /// IFormulationSettings service. Every property has a public setter, so these values are only
     /// starting values.
     /// </summary>
-    public class DalvitiaBTLV350FamilyFormulationSettings : IFormulationSettings {
+    public partial class DalvitiaBTLV350FamilyFormulationSettings : IFormulationSettings {
         public DalvitiaBTLV350FamilyFormulationSettings() {
             this.MaximumWeightForRemainderingSubset = 1.175719149866564d;
             this.MinimumWeight = 0.005d;

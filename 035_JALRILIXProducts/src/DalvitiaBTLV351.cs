@@ -5,11 +5,7 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Methods;
 using System.Runtime.InteropServices;
-using JALRILIX.Common.Methods.Inclusion;
-using JALRILIX.Common.Extensions;
-using JALRILIX.Common.Methods.CodedConcepts;
 namespace JALRILIX.Products
 {
 	[ComVisible(false)]

@@ -9,7 +9,6 @@ namespace JALRILIX.Products
     using JALRILIX.Common.Engines;
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Exceptions;
-    using JALRILIX.Common.Interfaces;
     using SELROTEC.DDC.Fractal;
     using SELROTEC.DDC.Fractal.Model;
 

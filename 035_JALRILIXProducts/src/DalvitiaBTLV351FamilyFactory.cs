@@ -8,7 +8,6 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Methods;
 using System.Runtime.InteropServices;
 
 namespace JALRILIX.Products

@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using JALRILIX.Common;
 using JALRILIX.Common.Services;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Methods;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Agents;
 using SELROTEC.DDC.Fractal;

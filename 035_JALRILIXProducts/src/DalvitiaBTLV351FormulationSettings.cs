@@ -2,7 +2,6 @@ using System;
 using JALRILIX.Common;
 using JALRILIX.Common.Services;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Methods;
 namespace JALRILIX.Products
 {	
 	/// <summary>

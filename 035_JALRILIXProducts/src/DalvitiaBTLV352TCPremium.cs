@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 using JALRILIX.Products.Customizations.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion;

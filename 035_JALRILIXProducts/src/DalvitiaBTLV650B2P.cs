@@ -4,8 +4,6 @@ using System.Linq;
 using JALRILIX;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Interfaces.BusinessEntities;
-using JALRILIX.Common.Entities.Engines.Factories;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Interfaces;
 using JALRILIX.Common.Engines.FormulaConversion;

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using JALRILIX.Common;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products
 {

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products

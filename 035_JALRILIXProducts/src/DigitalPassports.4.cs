@@ -7,7 +7,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Agents;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal.Interfaces;

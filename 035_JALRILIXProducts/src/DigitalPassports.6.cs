@@ -8,8 +8,6 @@ using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
-using JALRILIX.Common.Logging;
-using JALRILIX.Common.Messaging;
 using JALRILIX.Products;
 using JALRILIX.Products.Customizations.FormulaConversion;
 

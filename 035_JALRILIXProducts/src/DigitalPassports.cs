@@ -6,7 +6,6 @@ using JALRILIX.Common.Composition;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Extensions;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common;
 using System.Runtime.InteropServices;

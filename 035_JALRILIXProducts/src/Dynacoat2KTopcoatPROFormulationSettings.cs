@@ -4,7 +4,6 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products
 {

@@ -4,7 +4,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Helpers;
 using System.Runtime.InteropServices;
 
 namespace JALRILIX.Products

@@ -4,7 +4,7 @@ using System;
 using System.Linq;
 
 using JALRILIX.Common.Entities;
-using SELROTEC.GALMEREX.Fractal;
+using SELROTEC.DDC.Fractal;
 
 #endregion
 

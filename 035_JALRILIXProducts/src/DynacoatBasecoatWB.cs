@@ -6,7 +6,6 @@ using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Products.Customizations.FormulaConversion;

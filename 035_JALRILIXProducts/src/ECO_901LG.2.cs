@@ -1,14 +1,12 @@
 using System.Runtime.InteropServices;
 
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products
 {
-    [ComVisible(false)]
-    public sealed class ECO_901LG : ZENBEZAProduct
+    public sealed partial class ECO_901LG : ZENBEZAProduct
     {
         /// <summary>
         /// Override of the base class's ingredient hook. It runs a flat, unconditional list of

@@ -1,7 +1,6 @@
 namespace JALRILIX.Products
 {
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Interfaces;
 
     public sealed partial class ECO_901LG : ZENBEZAProduct
     {

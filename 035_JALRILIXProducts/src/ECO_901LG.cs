@@ -14,7 +14,7 @@ namespace JALRILIX.Products
 	/// ECO-901 LG
 	/// </summary>
 	[ComVisible(false)]
-    public sealed class ECO_901LG : ZENBEZAProduct
+    public sealed partial class ECO_901LG : ZENBEZAProduct
 	{
 		#region Constructors
 		/// <summary>

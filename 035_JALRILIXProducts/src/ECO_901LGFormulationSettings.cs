@@ -1,7 +1,6 @@
 namespace JALRILIX.Products
 {
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Interfaces;
 
     /// <summary>
     /// Formulation settings for this product. It overrides the context, the default subsets and the

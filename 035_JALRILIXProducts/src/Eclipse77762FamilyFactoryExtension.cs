@@ -3,7 +3,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces.Entities;
 using JALRILIX.Products;
 
 namespace JALRILIX.Products

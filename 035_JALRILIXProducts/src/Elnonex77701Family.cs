@@ -4,7 +4,6 @@ using System.Reflection;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Model;
 using JALRILIX.Common.Engines;

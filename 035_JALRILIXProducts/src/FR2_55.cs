@@ -7,7 +7,6 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Resources.Properties;
 
 
 using JALRILIX.Common.Engines;

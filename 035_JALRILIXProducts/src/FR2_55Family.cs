@@ -9,7 +9,6 @@ using JALRILIX.Common.Entities;
 using System.Runtime.InteropServices;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Resources.Properties;
 
 using JALRILIX.Common.Engines;
 

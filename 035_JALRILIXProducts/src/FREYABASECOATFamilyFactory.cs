@@ -5,7 +5,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
-using JALRILIX.Common.Interfaces;
 using System.Runtime.InteropServices;
 namespace JALRILIX.Products
 {

@@ -5,7 +5,6 @@ using System.Reflection;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Model;
 

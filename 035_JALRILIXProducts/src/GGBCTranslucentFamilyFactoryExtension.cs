@@ -1,7 +1,6 @@
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using System.Runtime.InteropServices;
 
 namespace JALRILIX.Products

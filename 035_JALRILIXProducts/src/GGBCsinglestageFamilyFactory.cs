@@ -5,7 +5,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products
 {

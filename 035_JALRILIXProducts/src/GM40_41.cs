@@ -3,7 +3,6 @@ using System.Linq;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Agents;
 using System.Runtime.InteropServices;

@@ -1,6 +1,5 @@
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Engines;

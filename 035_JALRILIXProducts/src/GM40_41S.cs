@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Engines;
 

@@ -8,7 +8,6 @@ namespace JALRILIX.Products
   using JALRILIX.Common.Entities;
   using JALRILIX.Common.Exceptions;
   using SELROTEC.DDC.Fractal;
-  using JALRILIX.Products.Resources;
 
   [System.Runtime.InteropServices.ComVisible(false)]
   public sealed class GW34_35Family : ProductFamily

@@ -7,8 +7,6 @@ using JALRILIX.Common;
 using SELROTEC.DDC.Fractal;
 using System.Xml.Serialization;
 using JALRILIX.Common.Engines;
-using JALRILIX.Products.Common;
-using JALRILIX.Common.Expressions;
 
 namespace JALRILIX.Products
 {

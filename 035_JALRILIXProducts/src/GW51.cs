@@ -3,7 +3,6 @@ using System.Linq;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Expressions;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products

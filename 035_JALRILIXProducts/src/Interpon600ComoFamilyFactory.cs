@@ -1,9 +1,7 @@
-using JALRILIX.Applications;
 using JALRILIX.Common;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Fractal;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System.Linq;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Engines;

@@ -1,4 +1,3 @@
-using JALRILIX.Applications;
 using JALRILIX.Common;
 using System;
 using System.Runtime.InteropServices;

@@ -6,7 +6,6 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products.Customizations.FormulaConversion;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Common.Engines.MixingRules.Models;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Common.Engines.MixingRules.Models;

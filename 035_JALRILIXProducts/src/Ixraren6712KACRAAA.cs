@@ -191,178 +191,178 @@ namespace JALRILIX.Products
             if (new bool[]{
 			AddConversionFactor("GJ50-0001",
 			"GJ50-0001",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-0002",
 			"GJ50-0002",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-0004",
 			"GJ50-0004",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-0049",
 			"GJ50-0049",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-1001",
 			"GJ50-1001",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-1003",
 			"GJ50-1003",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-1004",
 			"GJ50-1004",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-1015",
 			"GJ50-1015",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-1016",
 			"GJ50-1016",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-1019",
 			"GJ50-1019",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-1020",
 			"GJ50-1020",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-1103",
 			"GJ50-1103",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-2010",
 			"GJ50-2010",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-2037",
 			"GJ50-2037",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-2101",
 			"GJ50-2101",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3003",
 			"GJ50-3003",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3006",
 			"GJ50-3006",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3013",
 			"GJ50-3013",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3014",
 			"GJ50-3014",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3015",
 			"GJ50-3015",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3017",
 			"GJ50-3017",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3032",
 			"GJ50-3032",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3047",
 			"GJ50-3047",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-3102",
 			"GJ50-3102",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-4029",
 			"GJ50-4029",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-4043",
 			"GJ50-4043",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-5002",
 			"GJ50-5002",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-5007",
 			"GJ50-5007",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-5008",
 			"GJ50-5008",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-5014",
 			"GJ50-5014",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-6005",
 			"GJ50-6005",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-6006",
 			"GJ50-6006",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-9002",
 			"GJ50-9002",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-9005",
 			"GJ50-9005",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			),
 			AddConversionFactor("GJ50-9008",
 			"GJ50-9008",
-			factor: 1d,
-			add2Downdrop:true      
+			1d,
+			true      
 			)
 			}.Contains(false))
             {

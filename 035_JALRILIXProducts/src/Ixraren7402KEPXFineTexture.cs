@@ -20,9 +20,9 @@ namespace JALRILIX.Products
     public sealed class Ixraren7402KEPXFineTexture : ZENBEZAProduct
     {
         internal Ixraren7402KEPXFineTexture()
-            : base(productId: 526,
-                   productName: "Ixraren 740 2K EPX Fine Texture",
-                   productSeries: "740S")
+            : base(526,
+                   "Ixraren 740 2K EPX Fine Texture",
+                   "740S")
         {
             // Custom registrations run before the formulation settings are registered. If a later
             // registration uses the same service type as one in InitCustomRegistrations, the order
@@ -483,41 +483,41 @@ namespace JALRILIX.Products
             // false is what turns into the exception below.
             bool hasDuplicateConversionFactors = new bool[]
             {
-                this.AddConversionFactor(Toners._GJ50_0001, Toners._GJ50_0001, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_0002, Toners._GJ50_0002, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_0004, Toners._GJ50_0004, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_0049, Toners._GJ50_0049, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_1001, Toners._GJ50_1001, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_1003, Toners._GJ50_1003, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_1004, Toners._GJ50_1004, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_1015, Toners._GJ50_1015, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_1016, Toners._GJ50_1016, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_1019, Toners._GJ50_1019, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_1020, Toners._GJ50_1020, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_1103, Toners._GJ50_1103, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_2010, Toners._GJ50_2010, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_2037, Toners._GJ50_2037, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_2101, Toners._GJ50_2101, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3003, Toners._GJ50_3003, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3006, Toners._GJ50_3006, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3013, Toners._GJ50_3013, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3014, Toners._GJ50_3014, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3015, Toners._GJ50_3015, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3017, Toners._GJ50_3017, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3032, Toners._GJ50_3032, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3047, Toners._GJ50_3047, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_3102, Toners._GJ50_3102, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_4029, Toners._GJ50_4029, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_4043, Toners._GJ50_4043, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_5002, Toners._GJ50_5002, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_5007, Toners._GJ50_5007, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_5008, Toners._GJ50_5008, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_5014, Toners._GJ50_5014, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_6005, Toners._GJ50_6005, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_6006, Toners._GJ50_6006, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_9002, Toners._GJ50_9002, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_9005, Toners._GJ50_9005, 1.000, overwrite: true),
-                this.AddConversionFactor(Toners._GJ50_9008, Toners._GJ50_9008, 1.000, overwrite: true)
+                this.AddConversionFactor(Toners._GJ50_0001, Toners._GJ50_0001, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_0002, Toners._GJ50_0002, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_0004, Toners._GJ50_0004, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_0049, Toners._GJ50_0049, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_1001, Toners._GJ50_1001, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_1003, Toners._GJ50_1003, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_1004, Toners._GJ50_1004, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_1015, Toners._GJ50_1015, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_1016, Toners._GJ50_1016, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_1019, Toners._GJ50_1019, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_1020, Toners._GJ50_1020, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_1103, Toners._GJ50_1103, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_2010, Toners._GJ50_2010, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_2037, Toners._GJ50_2037, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_2101, Toners._GJ50_2101, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3003, Toners._GJ50_3003, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3006, Toners._GJ50_3006, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3013, Toners._GJ50_3013, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3014, Toners._GJ50_3014, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3015, Toners._GJ50_3015, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3017, Toners._GJ50_3017, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3032, Toners._GJ50_3032, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3047, Toners._GJ50_3047, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_3102, Toners._GJ50_3102, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_4029, Toners._GJ50_4029, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_4043, Toners._GJ50_4043, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_5002, Toners._GJ50_5002, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_5007, Toners._GJ50_5007, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_5008, Toners._GJ50_5008, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_5014, Toners._GJ50_5014, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_6005, Toners._GJ50_6005, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_6006, Toners._GJ50_6006, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_9002, Toners._GJ50_9002, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_9005, Toners._GJ50_9005, 1.000, true),
+                this.AddConversionFactor(Toners._GJ50_9008, Toners._GJ50_9008, 1.000, true)
             }.Contains(false);
 
             // A false from any identity factor aborts product setup with a plain Exception. A

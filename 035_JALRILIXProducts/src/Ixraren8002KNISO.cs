@@ -6,7 +6,6 @@ namespace JALRILIX.Products
     using SELROTEC.DDC.Fractal;
     using JALRILIX.Common.Engines.MixingRules;
     using JALRILIX.Common.Engines.MixingRules.Models;
-    using JALRILIX.Common.Interfaces;
     using JALRILIX.Products.Customizations.FormulaConversion;
     using JALRILIX.Products.Customizations.MixingRules;
     using System;

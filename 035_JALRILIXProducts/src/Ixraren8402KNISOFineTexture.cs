@@ -4,12 +4,9 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Engines.FormulaConversion;
-using JALRILIX.Common.Engines.Filters;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Common.Engines.MixingRules.Models;
-using JALRILIX.Common.Engines.Diagnostics;
 using JALRILIX.Products.Customizations.FormulaConversion;
-using JALRILIX.Common.Engines.ColorModel;
 using JALRILIX.Products.Customizations.MixingRules;
 
 namespace JALRILIX.Products

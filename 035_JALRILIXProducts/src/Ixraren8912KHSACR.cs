@@ -6,7 +6,6 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Common.Engines.MixingRules.Models;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products.Customizations.FormulaConversion; // For Colorant level customizations
 using JALRILIX.Products.Customizations.MixingRules; // For Target Color customizations
 using SELROTEC.DDC.Fractal;

@@ -7,11 +7,8 @@ using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Services;
-using JALRILIX.Services;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Resources;
 using System.Reflection.Emit;
-using JALRILIX.Engines;
 
 namespace JALRILIX.Products
 {

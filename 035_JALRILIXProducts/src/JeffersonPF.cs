@@ -9,7 +9,6 @@ namespace JALRILIX.Products
     using JALRILIX.Common.Engines;
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Exceptions;
-    using JALRILIX.Common.Extensions;
     using JALRILIX.Common.Services;
 
     using SELROTEC.DDC.Fractal;

@@ -2,9 +2,6 @@ using System.Runtime.InteropServices;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
-using JALRILIX.Common.Utilities;
-using JALRILIX.Extensibility;
 
 namespace JALRILIX.Products
 {

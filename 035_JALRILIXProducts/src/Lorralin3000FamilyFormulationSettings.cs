@@ -1,9 +1,7 @@
 using System.ComponentModel.Composition;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Resources;
 using JALRILIX.Common.Services;
-using JALRILIX.Extensibility;
 
 namespace JALRILIX.Products
 {

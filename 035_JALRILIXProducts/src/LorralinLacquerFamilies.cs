@@ -8,22 +8,13 @@ using System.Runtime.InteropServices;
 using SELROTEC.DDC.Fractal;
 
 using JALRILIX.Common;
-using JALRILIX.Common.Aspects;
 using JALRILIX.Common.Agents;
-using JALRILIX.Common.Activities;
 using JALRILIX.Common.Composition;
-using JALRILIX.Common.Configuration;
-using JALRILIX.Common.Data;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Equation;
-using JALRILIX.Common.Formulation;
-using JALRILIX.Common.Profile;
 using JALRILIX.Common.Services;
 
-using SSM = JALRILIX.Common.SpectrophotometricDataModel;
-using KM = JALRILIX.Common.KubelkaMunkDataModel;
 
 
 namespace JALRILIX.Products

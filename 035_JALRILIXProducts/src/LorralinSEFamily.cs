@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Model;

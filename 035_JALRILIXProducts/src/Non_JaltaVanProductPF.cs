@@ -55,10 +55,10 @@ namespace JALRILIX.Products
 
         internal Non_JaltaVanProductPF()
             : base(
-                id: 1998,
-                name: "Non-JaltaVan Product PF",
-                shortname: "NANPPF",
-                decodeContext: new DecodeContext(new MemoryStream(ProductStream)))
+                1998,
+                "Non-JaltaVan Product PF",
+                "NANPPF",
+                new DecodeContext(new MemoryStream(ProductStream)))
         {
             // Each instance of this family resolves IFormulationSettings to the fixed values
             // defined below.

@@ -2,7 +2,6 @@ namespace JALRILIX.Products
 {
     using JALRILIX.Common.Engines;
     using JALRILIX.Common.Exceptions;
-    using JALRILIX.Common.Interfaces;
     using JALRILIX.Common.Services;
     using System.Diagnostics.CodeAnalysis;
     using SELROTEC.DDC.Fractal;

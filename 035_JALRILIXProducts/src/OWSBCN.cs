@@ -1,6 +1,5 @@
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 using System;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Products.Strategies;
 
 namespace JALRILIX.Products
 {

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Extensions;
 
 namespace JALRILIX.Products
 {

@@ -1,5 +1,4 @@
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces.Entities;
 
 namespace JALRILIX.Products
 {

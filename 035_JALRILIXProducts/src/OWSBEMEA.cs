@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products

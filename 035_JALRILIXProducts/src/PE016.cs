@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 
 namespace JALRILIX.Products

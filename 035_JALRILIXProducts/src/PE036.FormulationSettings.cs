@@ -1,6 +1,5 @@
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Repositories;
 using JALRILIX.Common.Engines;
 using SELROTEC.DDC.Fractal;
 

@@ -1,5 +1,4 @@
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Repositories;
 using SELROTEC.DDC.Fractal;
 
 namespace JALRILIX.Products

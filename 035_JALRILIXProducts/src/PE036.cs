@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using JALRILIX.Common.Implementations;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 

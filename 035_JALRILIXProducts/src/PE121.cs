@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 
 namespace JALRILIX.Products

@@ -4,10 +4,7 @@ using SELROTEC.DDC.Fractal;
 using JALRILIX.Common;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products.Implementation;
-using JALRILIX.Products.PolyestersmoothFamily;
-using JALRILIX.Products.PolyestersmoothFamily.Implementation;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products

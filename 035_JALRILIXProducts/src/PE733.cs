@@ -3,7 +3,6 @@ using System.Linq;
 
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 
 namespace JALRILIX.Products

@@ -1,6 +1,5 @@
 using System;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Extensions;
 using JALRILIX.Common.Engines;
 using SELROTEC.DDC.Fractal;
 using System.Linq;

@@ -1,6 +1,4 @@
 using JALRILIX.Common;
-using JALRILIX.Common.Interfaces;
-using JALRILIX.Common.Extensions;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products

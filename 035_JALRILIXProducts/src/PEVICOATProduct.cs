@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common;
 using SELROTEC.DDC.Fractal;

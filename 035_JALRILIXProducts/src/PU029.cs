@@ -5,9 +5,7 @@ using System.Runtime.InteropServices;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Utilities;
 
-using JALRILIX.Products.Utilities;
 
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Interfaces;

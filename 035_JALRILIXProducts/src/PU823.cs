@@ -12,7 +12,7 @@ namespace JALRILIX.Products
 	{
 		// create the PU823 engine
 		internal PU823()
-			: base( id: 488, name: "PU823", shortName: "PU823" )
+			: base( 488, "PU823", "PU823" )
 		{
 			// override the IFormulationSettings with the PU823 specific settings
 			RegisterServiceByType<JALRILIX.Common.Engines.IFormulationSettings, PU823FormulationSettings>();

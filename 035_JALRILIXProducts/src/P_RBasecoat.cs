@@ -7,9 +7,7 @@ using SELROTEC.DDC.Fractal.Interfaces;
 
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Entities.Graph;
 
 namespace JALRILIX.Products
 {

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.IO;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Interfaces;
-using SELROTEC.DDC.Fractal.Interfaces.Extensions;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products

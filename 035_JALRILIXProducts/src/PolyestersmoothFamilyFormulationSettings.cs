@@ -1,7 +1,6 @@
 using System;
 
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Services;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;

@@ -6,7 +6,6 @@ using SELROTEC.DDC.Fractal.Model;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products

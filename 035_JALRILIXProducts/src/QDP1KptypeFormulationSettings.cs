@@ -1,7 +1,6 @@
 using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Warnings.Formula;
 using JALRILIX.Common.Entities;
 
 namespace JALRILIX.Products

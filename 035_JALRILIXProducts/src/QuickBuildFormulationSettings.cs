@@ -3,7 +3,6 @@ using JALRILIX.Common.Agents;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Messages;
 using JALRILIX.Common.Services;
 
 namespace JALRILIX.Products

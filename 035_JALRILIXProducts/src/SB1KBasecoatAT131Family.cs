@@ -7,7 +7,6 @@ namespace JALRILIX.Products {
     using JALRILIX.Common.Entities;                 // ProductFamily
     using JALRILIX.Common.Engines;                 // IFormulationSettings
     using JALRILIX.Common.Exceptions;              // ProductProfileInitializationException
-    using JALRILIX.Common.Interfaces;
 
     using SELROTEC.DDC.Fractal;                     // DecodeContext, IngredientInfo, IngredientType
 

@@ -4,7 +4,6 @@ using System.Reflection;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products;
 using PhysicalModel = JALRILIX.Common.PhysicalModel;
 using SELROTEC.DDC.Fractal;

@@ -11,10 +11,7 @@ using JALRILIX.Common.Composition;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
-using JALRILIX.Common.Productions;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Technology;
 
 namespace JALRILIX.Products
 {

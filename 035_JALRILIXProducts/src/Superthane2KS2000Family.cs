@@ -21,7 +21,7 @@ namespace JALRILIX.Products
 		/// </summary>
 		public Superthane2KS2000Family()
 			: base(1073, "Superthane 2K S2000 Family", DateTime.Parse("2011/01/03"),
-				DateTime.Parse("2011/01/05"), productionStartDate: DateTime.Parse("2011/01/03"))
+				DateTime.Parse("2011/01/05"), DateTime.Parse("2011/01/03"))
 		{
 		}
 	}

@@ -1,7 +1,6 @@
 using JALRILIX.Common;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
-using JALRILIX.Common.Datasets;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 

@@ -9,7 +9,6 @@ using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Entities;
-using JALRILIX.Exceptions;
 using JALRILIX.Products.Customizations.FormulaConversion;
 #endregion
 

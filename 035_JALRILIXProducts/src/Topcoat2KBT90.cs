@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Customizations;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Products.Customizations.FormulaConversion;
 using JALRILIX.Common.Engines;

@@ -12,7 +12,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 #endregion
 
 namespace JALRILIX.Products

@@ -3,7 +3,6 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Services;
 using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Instrumentation;
 using SELROTEC.DDC.Fractal.Interfaces;
 
 namespace JALRILIX.Products

@@ -5,7 +5,6 @@ using SELROTEC.DDC.Fractal;
 
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products
 {

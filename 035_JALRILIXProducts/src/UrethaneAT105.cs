@@ -4,7 +4,6 @@ namespace JALRILIX.Products
     using SELROTEC.DDC.Fractal.Interfaces;
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Engines;
-    using JALRILIX.Common.Interfaces;
     using System;
     using System.Collections.Generic;
     using System.Linq;

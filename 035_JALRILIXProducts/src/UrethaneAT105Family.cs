@@ -8,9 +8,7 @@ namespace JALRILIX.Products {
     using JALRILIX.Common;
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Exceptions;
-    using JALRILIX.Common.Interfaces;
 
-    using SELROTEC.DDC;
     using SELROTEC.DDC.Fractal;
     using SELROTEC.DDC.Fractal.Interfaces;
     using JALRILIX.Common.Engines;

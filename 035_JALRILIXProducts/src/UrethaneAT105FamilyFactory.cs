@@ -5,7 +5,6 @@ using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Properties;
 using SELROTEC.DDC.Fractal;
 using System.Runtime.InteropServices;
 

@@ -8,7 +8,6 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products
 {

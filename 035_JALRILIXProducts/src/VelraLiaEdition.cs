@@ -21,7 +21,7 @@ namespace JALRILIX.Products
         /// product ID, display name and formula table name are fixed here and cannot be changed by
         /// callers.
         /// </summary>
-        internal VelraLiaEdition() : base(productID: 506, name: "VelraLia Edition", formulaTableName: "CSE")
+        internal VelraLiaEdition() : base(506, "VelraLia Edition", "CSE")
         {
             // Formulation settings for this edition come from
             // VelraLiaEditionFormulationSettings. The service is registered by type in the

@@ -10,7 +10,7 @@ namespace JALRILIX.Products
     /// </summary>
     class VelraLiaEditionFamilyFormulationSettings : IFormulationSettings, IExtensionContext
     {
-        public object Context {
+        public virtual object Context {
 			get;
             set;
 		}
@@ -35,17 +35,17 @@ namespace JALRILIX.Products
 		/// <summary>
 		/// Empty strings here and in BinderIngredient mean no default is supplied.
 		/// </summary>
-		public string DefaultSubsetKM {
+		public virtual string DefaultSubsetKM {
 			get {
 				return "";
 			}
 		}
-		public string DefaultSubsetSSM {
+		public virtual string DefaultSubsetSSM {
 			get {
 				return "";
 			}
 		}
-		public string BinderIngredient {
+		public virtual string BinderIngredient {
 			get {
 				return "";
 			}

@@ -6,13 +6,10 @@ using System.Linq;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Composition;
-using JALRILIX.Common.Utility;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Rescinds.ProductCommon;
 
 #endregion
 
-using JALRILIX.Rescinds.ProductCommon;
 
 namespace JALRILIX.Products
 {

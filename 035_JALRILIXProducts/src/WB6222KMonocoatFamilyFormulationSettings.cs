@@ -1,12 +1,6 @@
-using JALRILIX.Formulation;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
-using JALRILIX.Common.Entities.KubelkaMunk;
-using JALRILIX.Common.Entities.BykColorSpace;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Queries;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Logging;
 
 namespace JALRILIX.Products
 {

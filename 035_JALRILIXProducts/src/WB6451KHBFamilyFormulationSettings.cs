@@ -1,11 +1,6 @@
 using System;
-using JALRILIX.Common.Entities.Matching;
-using JALRILIX.Common.Entities.Formulation;
-using JALRILIX.Common.Entities.Measurement;
 
-using JALRILIX.Common.Entities.Exceptions;
 
-using JALRILIX.Common.Entities.Paint;
 using JALRILIX.Common.Services;
 using JALRILIX.Common.Engines;
 

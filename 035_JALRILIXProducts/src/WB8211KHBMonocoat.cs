@@ -1,7 +1,6 @@
 namespace JALRILIX.Products
 {
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Interfaces;
     using SELROTEC.DDC.Fractal;
     using System;
     using System.Linq;

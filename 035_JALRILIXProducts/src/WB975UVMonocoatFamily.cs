@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using SELROTEC.DDC;
 using SELROTEC.DDC.Fractal;
 
 // ReSharper disable InconsistentNaming

@@ -2,7 +2,6 @@ namespace JALRILIX.Products
 {
     using JALRILIX.Common.Agents;
     using JALRILIX.Common.Composition;
-    using JALRILIX.Common.Interfaces;
     using JALRILIX.Common.Entities;
     using System.Runtime.InteropServices;
 

@@ -2,7 +2,6 @@ using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Services;
-using JALRILIX.Resources.Properties;
 using JALRILIX.Common.Engines;
 namespace JALRILIX.Products
 {

@@ -588,8 +588,8 @@ namespace JALRILIX.Products
             // Leaves out SC620, SC646, the hardener and the thinner. Both Base entries are
             // included.
             DefineSubset(
-                formulaType: "KM",
-                ingredientNames: new[]
+                "KM",
+                new[]
                 {
                     "OC0310",
                     "SC610",
@@ -619,9 +619,9 @@ namespace JALRILIX.Products
                     "SC673",
                     "OC0300"
                 },
-                model: PhysicalModel.KM,
-                blackColorant: "SC615",
-                whiteHVColorant: "SC610");
+                PhysicalModel.KM,
+                "SC615",
+                "SC610");
         }
                 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products.Customizations.MixingRules;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.MixingRules;

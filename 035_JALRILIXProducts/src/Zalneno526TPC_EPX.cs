@@ -5,7 +5,6 @@ using System.Linq;
 using SELROTEC.DDC.Fractal.Extensions;
 using JALRILIX.Products.Customizations.FormulaConversion;
 using JALRILIX.Products.Customizations.MixingRules;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Common.Engines.MixingRules.Models;
 

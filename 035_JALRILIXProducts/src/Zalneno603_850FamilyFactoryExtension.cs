@@ -1,25 +1,11 @@
 using System.Linq;
 using JALRILIX.Common;
-using JALRILIX.Common.Core;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Exceptions;
 using System.ComponentModel.Composition;
 using System.Runtime.InteropServices;
-using JALRILIX.Binders;
-using JALRILIX.Borders;
-using JALRILIX.Quickenings;
-using JALRILIX.Colors;
-using JALRILIX.ExtGroupings;
-using JALRILIX.Accessories;
-using JALRILIX.Fractals;
-using JALRILIX.Frameworks;
-using JALRILIX.Mathematics;
-using JALRILIX.Extensibilities;
-using JALRILIX.Patterns.Extensible;
-using JALRILIX.Validation;
-using JALRILIX.Patterns.Observer;
 
 namespace JALRILIX.Products
 {

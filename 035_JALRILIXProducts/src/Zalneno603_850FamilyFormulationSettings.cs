@@ -1,22 +1,7 @@
-using JALRILIX.Common.Foundation;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Extensibilities;
-using JALRILIX.Validation;
 using SELROTEC.DDC.Fractal;
-using JALRILIX.Utility.CGAL;
-using JALRILIX.Binders;
-using JALRILIX.Borders;
-using JALRILIX.Quickenings;
-using JALRILIX.Colors;
-using JALRILIX.ExtGroupings;
-using JALRILIX.Accessories;
-using JALRILIX.Fractals;
-using JALRILIX.Frameworks;
-using JALRILIX.Mathematics;
-using JALRILIX.Patterns.Extensible;
-using JALRILIX.Patterns.Observer;
 
 namespace JALRILIX.Products
 {

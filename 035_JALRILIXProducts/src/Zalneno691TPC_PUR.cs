@@ -1,7 +1,6 @@
 namespace JALRILIX.Products
 {
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Interfaces.Dto;
     using JALRILIX.Products.Customizations.MixingRules;
     using SELROTEC.DDC.Fractal;
     using System;
@@ -25,8 +24,8 @@ namespace JALRILIX.Products
         internal Zalneno691TPC_PUR()
             : base(
                 333,
-                nameIdentifier: "Zalneno 691 TPC-PUR",
-                recommendedFamilyShortName: "S691")
+                "Zalneno 691 TPC-PUR",
+                "S691")
         {
             // The custom mixing-rule engines are registered before the formulation settings. Each
             // call registers one service, either under its engine type or under the settings

@@ -332,7 +332,7 @@ namespace JALRILIX.Products
 			/// </summary>
 			public Zalneno729Collection(ProductFamily family, ZENBEZAProduct derivedProduct)
 				:
-					base(family: family, derivedProduct: derivedProduct)
+					base(family, derivedProduct)
 			{
 				// Five handlers are added in ascending gloss order, 15, 30, 50, 70 and 90. Each
 				// receives the same family product and derived product name.

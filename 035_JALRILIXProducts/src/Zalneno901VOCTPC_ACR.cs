@@ -1,5 +1,4 @@
 using System;
-using JALRILIX.Products.Customizations.ColorShift;
 
 #region ConversionFactor Wizard Usings
 using System.Linq;
@@ -8,14 +7,9 @@ using JALRILIX.Products.Customizations.FormulaConversion;
 #endregion								
 
 								
-using JALRILIX.Products.Customizations.Texturing;
 using JALRILIX.Products.Customizations.MixingRules;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Entities.PropertyTests;
-using JALRILIX.Common.Engines.MetricsRules;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Engines;
-using SELROTEC.DDC.Fractal.ComponentServices.Entities;
 using SELROTEC.DDC.Fractal;
 using MixingModels = JALRILIX.Common.Engines.MixingRules.Models;
 using JALRILIX.Common.Engines.FormulaConversion;

@@ -4,7 +4,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Common.Agents;
 using SELROTEC.DDC.Fractal;
 

@@ -2,7 +2,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Interfaces;
 using SELROTEC.DDC.Fractal;
 
 namespace JALRILIX.Products

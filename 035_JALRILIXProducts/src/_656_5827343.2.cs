@@ -6,10 +6,7 @@ using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Model;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.OperationTracing;
-using JALRILIX.Common.PhysicalModel;
 using JALRILIX.Common.Services;
-using JALRILIX.Common.Utilities;
 
 
 namespace JALRILIX.Products

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 
 using SELROTEC.DDC.Fractal;
 

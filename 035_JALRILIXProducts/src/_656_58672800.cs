@@ -7,7 +7,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 
 using SELROTEC.DDC.Fractal;
 

@@ -1,18 +1,11 @@
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 using JALRILIX.Products;
-using JALRILIX.Products.Factories;
 using SELROTEC.DDC.Fractal;
 using System;
 using System.IO;
 using System.Reflection;
-using JALRILIX.Common.Entities.ColorimetryData;
-using JALRILIX.Common.Resources;
-using JALRILIX.Products.Commands;
-using JALRILIX.Common.Products;
-using JALRILIX.Common.Interfaces.Commands;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products
@@ -77,10 +70,10 @@ namespace JALRILIX.Products
         /// </summary>
         internal _902BCHGFamily()
             : base(
-               productCode: 1497,
-                name: "902BC HG Family",
-                shortName: "902BCHGF",
-                stream: new DecodeContext(new MemoryStream(ProductStream)))
+               1497,
+                "902BC HG Family",
+                "902BCHGF",
+                new DecodeContext(new MemoryStream(ProductStream)))
         {
             // Registers this family's own formulation settings type for IFormulationSettings. Code
             // that resolves that service through this family gets

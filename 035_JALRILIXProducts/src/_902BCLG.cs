@@ -2,7 +2,6 @@ namespace JALRILIX.Products
 {
     using SELROTEC.DDC.Fractal;
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Interfaces;
     using JALRILIX.Common.Engines;
     using System;
     using System.Linq;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Reflection;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Interfaces;
 using IngredientInfo = SELROTEC.DDC.Fractal.IngredientInfo;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using JALRILIX.Common;
-using JALRILIX.Common.Engines.Search;
 
 namespace JALRILIX.Products
 {

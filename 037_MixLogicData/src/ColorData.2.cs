@@ -6,8 +6,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using MixLogicData.PaintObject;
-using SELROTEC.Automatchic.Domain;
+using PaintObject;
 
 namespace MixLogicData
 {

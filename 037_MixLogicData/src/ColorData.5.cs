@@ -790,12 +790,12 @@ namespace MixLogicData
             return new Dictionary<string, string>();
         }
 
-        private static IDataReader ExecuteStoredProcedure(StoredProcedureWrap spw)
+        private IDataReader ExecuteStoredProcedure(StoredProcedureWrap spw)
         {
             return ExecuteStoredProcedure(spw.ProcedureName, spw.Parameters.ToArray());
         }
 
-        private static IDataReader ExecuteStoredProcedure(string procedurename, params SqlParameter[] parameters)
+        private IDataReader ExecuteStoredProcedure(string procedurename, params SqlParameter[] parameters)
         {
             // A fresh pipe is installed before each call, and its Close result is the reader that
             // is returned. Because the pipe is shared static state, one call must finish before

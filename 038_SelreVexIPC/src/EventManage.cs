@@ -42,7 +42,7 @@ namespace SelreVex.IPC {
                 "RaiseEvent IPC={0} Data={1}", ipcname, data);
             try {
                 string port =
-                    LanteLor.Settings.gs.IPCGetServerPort(ipcname);
+                    MixLogicSettings.Settings.gs.IPCGetServerPort(ipcname);
 
                 // An empty or non-numeric port means the listener is unknown, and nothing is sent.
                 if (port != "" && int.TryParse(port, out var iport)) {
@@ -114,7 +114,7 @@ namespace SelreVex.IPC {
 
             try {
                 string port =
-                    LanteLor.Settings.gs.IPCGetServerPort(ipcname);
+                    MixLogicSettings.Settings.gs.IPCGetServerPort(ipcname);
 
                 if (port != "" && int.TryParse(port, out var iport)) {
                     var ipAddress = IPAddress.Parse("127.0.0.1");
@@ -158,7 +158,7 @@ namespace SelreVex.IPC {
 
             try {
                 string port =
-                    LanteLor.Settings.gs.IPCGetServerPort(ipcname);
+                    MixLogicSettings.Settings.gs.IPCGetServerPort(ipcname);
 
                 if (port != "" && int.TryParse(port, out var iport)) {
                     var ipAddress = IPAddress.Parse("127.0.0.1");
@@ -199,7 +199,7 @@ namespace SelreVex.IPC {
 
             try {
                 string port =
-                    LanteLor.Settings.gs.IPCGetServerPort(ipcname);
+                    MixLogicSettings.Settings.gs.IPCGetServerPort(ipcname);
 
                 if (port != "" && int.TryParse(port, out var iport)) {
                     var ipAddress = IPAddress.Parse("127.0.0.1");

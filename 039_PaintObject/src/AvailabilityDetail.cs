@@ -1,6 +1,5 @@
 using System;
 using BaseObject;
-using ObjectSQL;
 using Conversion;
 
 namespace PaintObject

@@ -1,5 +1,5 @@
 using System;
-using SelreVex.Translation;
+using Translation;
 
 namespace PaintObject
 {

@@ -539,7 +539,7 @@ namespace PaintObject
             // combo-A components or a share of the total mix are left out, because they are later
             // computed from this sum. Percentage entries are stored as fractions, so they are
             // multiplied by 100 to match the basis scale.
-            foreach (var i in Ratio.Ingredients)
+            foreach (RTSIngredient i in Ratio.Ingredients)
             {
                 if (i.ComboAComponent || i.OfTotalMix) continue;
 
@@ -557,7 +557,7 @@ namespace PaintObject
                 fullDivisor = 100;
 
             // Calculate Full Divisor
-            foreach (var i in Ratio.Ingredients)
+            foreach (RTSIngredient i in Ratio.Ingredients)
             {
                 if (i.ComboAComponent == false && i.PartOfAComponent == true)
                 {
@@ -577,7 +577,7 @@ namespace PaintObject
             double componentDetAmount = fullDivisor;
 
             // Cleanup for Percent
-            foreach (var i in Ratio.Ingredients)
+            foreach (RTSIngredient i in Ratio.Ingredients)
             {
                 if (i.OfModifiedAComponent)
                 {
@@ -598,7 +598,7 @@ namespace PaintObject
             // Total-mix ingredients are added last because they are a share of
             // comboAComponentPercentages, which already covers the product and the stand-alone
             // parts.
-            foreach (var i in Ratio.Ingredients)
+            foreach (RTSIngredient i in Ratio.Ingredients)
             {
                 if (i.OfTotalMix == true)
                 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UniversalObject;
 using BaseObject;
-using Serialization;
 using System.Text;
 
 namespace PaintObject

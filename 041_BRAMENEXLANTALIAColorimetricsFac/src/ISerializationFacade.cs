@@ -97,6 +97,13 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade
         /// Denotes macBeth measurement type
         /// </summary>
         MacBethMeasurement = 86,
+
+        /// <summary>
+        /// Short names of the measurement types above.
+        /// </summary>
+        BykMac = BykMacMeasurement,
+        AM3 = AM3Measurement,
+        MacBeth = MacBethMeasurement,
     }
 
     /// <summary>
@@ -123,6 +130,16 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade
         /// Denotes Diffuse8 macBeth measurement type
         /// </summary>
         MacBethDiffuse8Measurement = 125,
+
+        /// <summary>
+        /// Other names of the Diffuse8 measurement types above.
+        /// </summary>
+        AM3 = AM3Diffuse8Measurement,
+        Diffuse8AutomativeAM3 = AM3Diffuse8Measurement,
+        BykMac = BykMacDiffuse8Measurement,
+        Diffuse8BykMac = BykMacDiffuse8Measurement,
+        MacBeth = MacBethDiffuse8Measurement,
+        Diffuse8MacBeth = MacBethDiffuse8Measurement,
     }
 }
 #pragma warning restore 1591

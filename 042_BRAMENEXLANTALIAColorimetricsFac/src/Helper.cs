@@ -610,10 +610,10 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
                 // The KM model has a single geometry with light source 0, detector 8, azimuth 0
                 // and diffuseness 1, and every colorant's K and S are attached to it.
                 BRAMENEX.LANTALIA.Standards.ProductPhysicalModelGeometry kmGeo = km.Geometries.Add(0, 8, 0, 1);
-                kmGeo.Characteristics.Add(ProductPhysicalModelCharacteristic.Types.Alpha, false).Values.Add(0, saunderson.Alpha);
-                kmGeo.Characteristics.Add(ProductPhysicalModelCharacteristic.Types.K1, false).Values.Add(0, saunderson.K1);
-                kmGeo.Characteristics.Add(ProductPhysicalModelCharacteristic.Types.K2, false).Values.Add(0, saunderson.K2);
-                kmGeo.Characteristics.Add(ProductPhysicalModelCharacteristic.Types.Theta, false).Values.Add(0, saunderson.Theta);
+                kmGeo.Characteristics.Add(ProductPhysicalModelCharacteristic.Types.SaundersonAlpha, false).Values.Add(0, saunderson.Alpha);
+                kmGeo.Characteristics.Add(ProductPhysicalModelCharacteristic.Types.SaundersonK1, false).Values.Add(0, saunderson.K1);
+                kmGeo.Characteristics.Add(ProductPhysicalModelCharacteristic.Types.SaundersonK2, false).Values.Add(0, saunderson.K2);
+                kmGeo.Characteristics.Add(ProductPhysicalModelCharacteristic.Types.fTheta, false).Values.Add(0, saunderson.Theta);
                 var kmWlRange = Helper.Convert(ksMap.Range);
                 for (int i = 0; i < ksMap.Count; i++)
                 {
@@ -705,13 +705,13 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
                             double k1, k2, theta;
                             // Saunderson factors are required; calculate them roughly
                             TheoreticalReflection.GetSaundersonValuesSSM(g.LightSourceAngle, g.DetectorAngle, out k1, out k2, out theta);
-                            pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.Alpha, false))
+                            pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.SaundersonAlpha, false))
                                 .Values.Add(0, 0);
-                            pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.K1, false))
+                            pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.SaundersonK1, false))
                                 .Values.Add(0, k1);
-                            pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.K2, false))
+                            pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.SaundersonK2, false))
                                 .Values.Add(0, k2);
-                            pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.Theta, false))
+                            pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.fTheta, false))
                                 .Values.Add(0, theta);
                         }
                         // 3. Create a new <code>BRAMENEX.TCC.Standards.ProductColorantGeometry</code> object in the SSM model
@@ -779,13 +779,13 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
                     double k1, k2, theta;
                     // Saunderson factors are required; calculate them roughly
                     TheoreticalReflection.GetSaundersonValuesSSM(g.LightSourceAngle, g.DetectorAngle, out k1, out k2, out theta);
-                    pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.Alpha, false))
+                    pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.SaundersonAlpha, false))
                         .Values.Add(0, 0);
-                    pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.K1, false))
+                    pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.SaundersonK1, false))
                         .Values.Add(0, k1);
-                    pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.K2, false))
+                    pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.SaundersonK2, false))
                         .Values.Add(0, k2);
-                    pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.Theta, false))
+                    pmGeometry.Characteristics.Add(new ProductPhysicalModelCharacteristic(ProductPhysicalModelCharacteristic.Types.fTheta, false))
                         .Values.Add(0, theta);
                 }
                 // 3. Create a new <code>BRAMENEX.TCC.Standards.ProductColorantGeometry</code> object in the SSM model
@@ -972,7 +972,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
                 var maybeKMGeo = maybeKM.Geometries[0];
                 double alpha, k1, k2;
                 maybeKMGeo.Characteristics.GetSaundersonParameters(out alpha, out k1, out k2);
-                var theta = maybeKMGeo.Characteristics[ProductPhysicalModelCharacteristic.Types.Theta].Values[0].Value;
+                var theta = maybeKMGeo.Characteristics[ProductPhysicalModelCharacteristic.Types.fTheta].Values[0].Value;
                 return alpha == saunderson.Alpha && k1 == saunderson.K1 && k2 == saunderson.K2 && theta == saunderson.Theta;
             }
         }

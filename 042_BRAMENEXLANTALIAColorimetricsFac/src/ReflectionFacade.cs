@@ -103,7 +103,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
             // map fails inside this call.
             if (!ksMap.CheckWithFormula(formula)) throw new ArgumentException("Not all components from the formula exist in the KSMap", "ksMap");
 
-            CS.ProductPhysicalModel ppm = Helper.CreateProductKM(ksMap, saunderson, formula).PhysicalModels[CS.ProductPhysicalModel.Types.Automatic];
+            CS.ProductPhysicalModel ppm = Helper.CreateProductKM(ksMap, saunderson, formula).PhysicalModels[CS.ProductPhysicalModel.Types.KM];
 
             //Taking only the first geometry on purpose.
             Geometry geometry = ksMap.RequiredGeometries[0];                        

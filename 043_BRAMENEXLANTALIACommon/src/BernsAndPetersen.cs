@@ -177,7 +177,7 @@ namespace BRAMENEX.LANTALIA.Common {
    /// <param name="targets">Target measurements</param>
 	/// <param name="range">Wavelength range associated with the source and target measurements</param>
    /// <param name="wave">Index in the range to be calculated</param>
-   private static void CalculateFor(BnPGeometry bgeo, ArrayList sources, ArrayList targets, ColorDescriptors.TRange range, int wave) {
+   private static void CalculateFor(BnPGeometry bgeo, ArrayList sources, ArrayList targets, Standards.ColorDescriptors.TRange range, int wave) {
       // One row per measurement pair and one column per factor; rows beyond five make the QR solve
       // a least squares fit.
       Matrix m = new Matrix(targets.Count, 5);
@@ -210,7 +210,7 @@ namespace BRAMENEX.LANTALIA.Common {
    /// <param name="fB2">R*(1-R) value</param>
    /// <param name="fB3">First derivative value</param>
    /// <param name="fB4">Second derivative value</param>
-   internal static void FactorsFor(ReflectionValueList source, ColorDescriptors.TRange range, int wave, out double fB0, out double fB1, out double fB2, out double fB3, out double fB4) {
+   internal static void FactorsFor(ReflectionValueList source, Standards.ColorDescriptors.TRange range, int wave, out double fB0, out double fB1, out double fB2, out double fB3, out double fB4) {
       // Factors are built only from the source curve, so the same function serves both fitting and
       // correction.
       double r = source[wave].Value;

@@ -4,11 +4,8 @@ using BRAMENEX.LANTALIA.Common.Interpolation;
 using BRAMENEX.LANTALIA.Standards.BaseBEOL;
 using BRAMENEX.LANTALIA.Standards.ColorDescriptors;
 using BRAMENEX.LANTALIA.Standards.Collections;
-using BRAMENEX.LANTALIA.Standards.Services;
-using BRAMENEX.LANTALIA.Standards.Converters;
 using System.Reflection;
 using System.Resources;
-using BRAMENEX.LANTALIA.Common.Correction;
 
 namespace BRAMENEX.LANTALIA.Common
 {

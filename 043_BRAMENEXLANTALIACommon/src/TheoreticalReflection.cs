@@ -241,7 +241,7 @@ namespace BRAMENEX.LANTALIA.Common
         {
             // Only an SsmStd model is accepted here. A KM model leaves _kmSaunderson unset and has
             // no per-geometry SSM meaning.
-            if (_model.Type != ProductPhysicalModel.Types.SsmStd)
+            if (_model.Type != ProductPhysicalModel.Types.SSM)
             {
                 throw new NotSupportedException("SSM theoretical reflection cannot be calculcated using KM model");
             }
@@ -494,7 +494,7 @@ namespace BRAMENEX.LANTALIA.Common
                 throw new ArgumentNullException("product");
             }
 
-            ProductPhysicalModel ssm = product.PhysicalModels[ProductPhysicalModel.Types.SsmStd];
+            ProductPhysicalModel ssm = product.PhysicalModels[ProductPhysicalModel.Types.SSM];
             if (ssm == null)
             {
                 throw new ArgumentException("The product has no SSM model", "product");

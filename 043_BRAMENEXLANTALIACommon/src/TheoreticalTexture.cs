@@ -18,7 +18,7 @@ namespace BRAMENEX.LANTALIA.Common
         /// characteristics and the predicted reflectance must both be sampled on it.
         /// </summary>
         private static readonly TRange PredictionRange = TRange.Default10nm;
-        private static readonly ObservationSetup PredictionOs = new ObservationSetup(Illuminants.Illuminant65, Observers.CIE1931TwoDegrees, PredictionRange);
+        private static readonly ObservationSetup PredictionOs = new ObservationSetup(Illuminants.D65, Observers.CIE1931TwoDegrees, PredictionRange);
         /// <summary>
         /// These key arrays look up geometries both in the colorant geometry lists and in the
         /// predicted measurement, so both must hold an entry under each key.
@@ -58,7 +58,7 @@ namespace BRAMENEX.LANTALIA.Common
 
             // The texture model reads its per-geometry characteristics from the SSM physical
             // model, so a product without one cannot be predicted.
-            if (product.PhysicalModels[ProductPhysicalModel.Types.Ssm] == null)
+            if (product.PhysicalModels[ProductPhysicalModel.Types.SSM] == null)
                 throw new ArgumentException("No SSM physical model found", "product.PhysicalModel");
 
             if (formula == null || formula.Colorants.Count == 0)
@@ -135,7 +135,7 @@ namespace BRAMENEX.LANTALIA.Common
             double totalD25 = 0;
             double totalG45 = 0;
             double totalD45 = 0;
-            ProductPhysicalModelColorantList ppmcs = product.PhysicalModels[ProductPhysicalModel.Types.Ssm].Colorants;
+            ProductPhysicalModelColorantList ppmcs = product.PhysicalModels[ProductPhysicalModel.Types.SSM].Colorants;
             foreach (SampleColorant sampleColorant in formula.Colorants)
             {
                 double concentration = sampleColorant.Concentration;

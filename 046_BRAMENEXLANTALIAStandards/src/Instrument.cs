@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using BRAMENEX.LANTALIA.Standards.Construction;
 
 // The following is to avoid problems with the build scripts. Do not change.
 using DEV=BRAMENEX.LANTALIA.Standards.DataObjects;

@@ -22,7 +22,12 @@ namespace BRAMENEX.LANTALIA.Standards
 		{
 			None=0,
 			Mandatory=1,
-			EqualSort=2
+			EqualSort=2,
+			// Names used by the callers: a cross check makes every source item mandatory;
+			// families and materials need no extra handling here.
+			PerformCrossCheck=Mandatory,
+			DropEmptyFamilies=None,
+			Material=None
 		}
 
 		/// <summary>
@@ -390,7 +395,9 @@ namespace BRAMENEX.LANTALIA.Standards
 			Colorants=0,
 			Geometry=1,
 			KandS=2,
-			Custom=3
+			Custom=3,
+			// K and S lists of the mapped colorants at the geometry given by GeometryKey.
+			ByGeometry=KandS
 		}
 
 		public Structure Layout;

@@ -10,7 +10,7 @@ namespace BRAMENEX.LANTALIA.Standards {
     /// </summary>
     public class ProductCharacteristic : BusinessEntityObject {
         // Enums ------------------------------------------------------------------
-        public enum Types : int { K, S, Custom }
+        public enum Types : int { K, S, Custom, Glint, DiffuseCoarseness }
 
         // Constructor ------------------------------------------------------------
         public ProductCharacteristic(string type): base(new Characteristic()) {

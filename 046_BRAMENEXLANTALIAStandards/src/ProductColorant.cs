@@ -11,7 +11,9 @@ namespace BRAMENEX.LANTALIA.Standards {
     public class ProductColorant : BusinessEntityObject {
         // Enums ------------------------------------------------------------------
         public enum Types : int {
-            Solid, Metal, Pearl, Desorienter, Glosscorrector, Filler, Additive, Custom
+            Solid, Metal, Pearl, Desorienter, Glosscorrector, Filler, Additive, Custom,
+            Diffuse8, MacBeth, BykMac, AM3, TCC, Sa434, SpectroChemicalAnalysis, Others,
+            Organic, Titanium, Pigment, Extender, Base, ScalarNonLinear
         }
 
         // Constructors -----------------------------------------------------------

@@ -18,7 +18,9 @@ namespace AppObject
         {
             Memory,
             DataStore,
-            FileSystem
+            FileSystem,
+            /// <summary>In memory like Memory, but entries expire TimedCacheLife minutes after their last use.</summary>
+            TimedCache
         }
 
         /// <summary>
@@ -95,10 +97,10 @@ namespace AppObject
             public readonly object Data;
             public readonly string Id;
             /// <summary>
-            /// ObjectLife is used as minutes: 129600000 minutes is roughly 246 years, so entries in
+            /// In Memory mode ObjectLife is used as minutes (TimedCache uses TimedCacheLife): 129600000 minutes is roughly 246 years, so entries in
             /// practice never expire.
             /// </summary>
-            public DateTime DtExpire = DateTime.Now.AddMinutes(ObjectLife);
+            public DateTime DtExpire = DateTime.Now.AddMinutes(Life);
 
             public StateObject(string id, object data)
             {
@@ -108,6 +110,8 @@ namespace AppObject
         }
 
         private const Double ObjectLife = 129600000;
+        public static Double TimedCacheLife = 20;
+        private static Double Life => SessionInformationLocation == SessionInformationStorageLocation.TimedCache ? TimedCacheLife : ObjectLife;
         private static DateTime _dtLastCheck = DateTime.Now;
         private static readonly List<StateObject> StateObjects = new List<StateObject>();
 
@@ -196,7 +200,7 @@ namespace AppObject
                 }
                 else
                 {
-                    if (SessionInformationLocation == SessionInformationStorageLocation.Memory)
+                    if (SessionInformationLocation == SessionInformationStorageLocation.Memory || SessionInformationLocation == SessionInformationStorageLocation.TimedCache)
                     {
                         lock (StateObjects)
                         {
@@ -280,7 +284,7 @@ namespace AppObject
                 }
                 else
                 {
-                    if (SessionInformationLocation == SessionInformationStorageLocation.Memory)
+                    if (SessionInformationLocation == SessionInformationStorageLocation.Memory || SessionInformationLocation == SessionInformationStorageLocation.TimedCache)
                     {
                         lock (StateObjects)
                         {
@@ -340,7 +344,7 @@ namespace AppObject
                             return true;
                     return false;
                 }
-                if (SessionInformationLocation == SessionInformationStorageLocation.Memory)
+                if (SessionInformationLocation == SessionInformationStorageLocation.Memory || SessionInformationLocation == SessionInformationStorageLocation.TimedCache)
                 {
                     lock (StateObjects)
                     {
@@ -349,7 +353,7 @@ namespace AppObject
                             {
                                 // A hit also pushes the entry's expiry forward, just as a read
                                 // does.
-                                so.DtExpire = DateTime.Now.AddMinutes(ObjectLife);
+                                so.DtExpire = DateTime.Now.AddMinutes(Life);
                                 return true;
                             }
                     }
@@ -437,10 +441,10 @@ namespace AppObject
                     }
                     return null;
                 }
-                if (SessionInformationLocation == SessionInformationStorageLocation.Memory)
+                if (SessionInformationLocation == SessionInformationStorageLocation.Memory || SessionInformationLocation == SessionInformationStorageLocation.TimedCache)
                 {
                     // EVERY now and then , need to clear cache of old stuff
-                    if (_dtLastCheck.AddMinutes(ObjectLife) < DateTime.Now)
+                    if (_dtLastCheck.AddMinutes(Life) < DateTime.Now)
                     {
                         lock (StateObjects)
                         {
@@ -464,7 +468,7 @@ namespace AppObject
                     foreach (var so in newList)
                         if (so.Id == id)
                         {
-                            so.DtExpire = DateTime.Now.AddMinutes(ObjectLife);
+                            so.DtExpire = DateTime.Now.AddMinutes(Life);
 
                             // if this was shared, need to re-make it's lists to avoid deadlock
                             if (so.Data.GetType().GetMethod("Revive") != null)

@@ -486,7 +486,7 @@ namespace Logger
         {
             get
             {
-                return new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LogFolder);
+                return new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LogFolder.Replace('\\', Path.DirectorySeparatorChar));
             }
         }
 

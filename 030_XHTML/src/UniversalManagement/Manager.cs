@@ -16,7 +16,7 @@ namespace UniversalManagement
     /// <summary>
     /// Summary description for Manager.
     /// </summary>
-    public class Manager
+    public class Manager : IUniversalManager
     {
         #region Private Members
         /// <summary>
@@ -1117,7 +1117,6 @@ namespace UniversalManagement
         /// Factory hook through which callers obtain a Manager. It stays null until something
         /// assigns it.
         /// </summary>
-        public delegate Manager CreateManagerFunction();
         public static CreateManagerFunction CreateManager = null;
         #endregion
     }

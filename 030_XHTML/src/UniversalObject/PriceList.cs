@@ -7,7 +7,6 @@ using System.Data.SqlTypes;
 using System.Text;
 using BaseObject;
 using Conversion;	
-using File;
 
 
 

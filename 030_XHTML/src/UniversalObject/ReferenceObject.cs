@@ -3,7 +3,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Conversion;	
-using File;
 using BaseObject;
 using BaseObject.Lists;
 

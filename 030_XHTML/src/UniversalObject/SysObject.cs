@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Web;
 using Conversion;	
-using File;
 using BaseObject;
 using BaseObject.Lists;
 

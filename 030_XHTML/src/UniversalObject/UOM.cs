@@ -158,16 +158,16 @@ namespace UniversalObject
 		{
 			string result;
 			
-			Translation.Translator.CurrentTranslator.PushTranslationContext(Translation.TranslationContext.AppData_UnitsOfMeasure);
+			global::Translation.Translator.CurrentTranslator.PushTranslationContext(global::Translation.TranslationContext.AppData_UnitsOfMeasure);
 				if(fp != null)
 				{
-					result = (Units.ToString(format,fp) + " " + (string)(Translation.trx)(abbreviated?DisplayABBMeasure():DisplayMeasure()));
+					result = (Units.ToString(format,fp) + " " + (string)(global::Translation.trx)(abbreviated?DisplayABBMeasure():DisplayMeasure()));
 				}
 				else
 				{
-					result = (Units.ToString(format)+ " " + (string)(Translation.trx)(abbreviated?DisplayABBMeasure():DisplayMeasure()));
+					result = (Units.ToString(format)+ " " + (string)(global::Translation.trx)(abbreviated?DisplayABBMeasure():DisplayMeasure()));
 				}
-			Translation.Translator.CurrentTranslator.PopTranslationContext();
+			global::Translation.Translator.CurrentTranslator.PopTranslationContext();
 
 			return result;
 		}
@@ -187,10 +187,10 @@ namespace UniversalObject
         {
             string result;
             string amnt = (multiplyer * Units).ToString("N2");
-			Translation.Translator.CurrentTranslator.PushTranslationContext(Translation.TranslationContext.AppData_UnitsOfMeasure);
-		result =	(amnt + " " + (string)(Translation.trx)(abbreviated ? DisplayABBMeasure() : DisplayMeasure()));
+			global::Translation.Translator.CurrentTranslator.PushTranslationContext(global::Translation.TranslationContext.AppData_UnitsOfMeasure);
+		result =	(amnt + " " + (string)(global::Translation.trx)(abbreviated ? DisplayABBMeasure() : DisplayMeasure()));
 		
-		Translation.Translator.CurrentTranslator.PopTranslationContext();
+		global::Translation.Translator.CurrentTranslator.PopTranslationContext();
 			return result;
 		}
         public string DisplayMeasure()

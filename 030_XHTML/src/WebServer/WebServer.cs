@@ -651,7 +651,7 @@ namespace WebServer
 		// Checks that the requested file lies within the working folder
 		private static bool IsInsideWorkingDir(FileInfo fi)
 		{
-			string baseDir = Path.GetFullPath(WorkingDir.TrimEnd('\\', '/') + "\\");
+			string baseDir = Path.GetFullPath(WorkingDir.TrimEnd('\\', '/') + Path.DirectorySeparatorChar);
 			return fi.FullName.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase);
 		}
 
@@ -794,7 +794,7 @@ namespace WebServer
 			{
 
 				string[] kv = reqs0[1].Split('?');
-				kv[0] = kv[0].Replace("/", "\\");
+				kv[0] = kv[0].Replace('/', Path.DirectorySeparatorChar);
 				kv[0] = kv[0].Replace("%2B", "+");
 				kv[0] = kv[0].Replace("%20", " ");
 

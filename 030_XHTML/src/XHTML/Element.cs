@@ -577,6 +577,11 @@ namespace XHTML
             SetAttribute("type", "text/javascript");
         }
 
+        public Script()
+            : this(null)
+        {
+        }
+
         public void AddInternalText(string text)
         {
             this.AddElement(new InternalScriptElement(null, text));

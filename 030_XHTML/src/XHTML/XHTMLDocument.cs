@@ -443,6 +443,14 @@ namespace XHTML
         /// <param name="a">A.</param>
         /// <param name="addSCRIPTS">if set to <c>true</c> [add SC RI PT S].</param>
         /// <param name="StringReplacements">The string replacements.</param>
+        /// <summary>
+        /// Adds a script from Resource file of the given assembly; the name carries its own leading dot and folder.
+        /// </summary>
+        public void AddScriptFromResource(string resourcename, Assembly a, params string[] StringReplacements)
+        {
+            AddScriptFromResource(resourcename, a, false, StringReplacements);
+        }
+
         public void AddScriptFromResource(string resourcename, Assembly a, bool addSCRIPTS, params string[] StringReplacements)
         {
             // The name is recorded before the stream is opened. A resource that fails to load is

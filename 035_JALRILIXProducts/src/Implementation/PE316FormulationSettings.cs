@@ -1,7 +1,6 @@
 using JALRILIX.Common.Entities;
 using JALRILIX.Common;
 using JALRILIX.Common.Engines;
-using JALRILIX.Products.PolyestersmoothFamily.Implementation;
 
 
 namespace JALRILIX.Products.Implementation

@@ -4,9 +4,8 @@ using JALRILIX.Common;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
-using JALRILIX.Common.Repositories;
 
-namespace JALRILIX.Products.PolyestersmoothFamily
+namespace JALRILIX.Products
 {
     /// <summary>
     /// Factory for creating Polyestersmooth family pattern instances.

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using AMI;
 using Database;
 using System.IO.Compression;
 using System.Security.Cryptography;

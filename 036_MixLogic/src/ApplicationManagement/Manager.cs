@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using BaseObject;
 using MixLogic;
+using caldafen;
 using UniversalObject;
 using DataStore;
 using MixLogicData;
@@ -12,11 +13,9 @@ using AppObject;
 using MixLogicSettings;
 using System.IO;
 using UniversalManagement;
-using ao = MixLogic;
-using ObjectMap = MixLogic.ObjectMap;
-using SelreVex;
+using ao = caldafen;
+using ObjectMap = caldafen.ObjectMap;
 using System.Management;
-using UserData;
 using System.Data.SqlClient;
 using System.Xml;
 using System.Xml.Serialization;
@@ -1387,9 +1386,9 @@ ORDER BY dbo.BaseRatio.BaseRatioNumber", EscapeSqlLiteral(accountguid));
         }
 
         //Gets all the labels stored in a directory
-        public List<ao.MixLabels.Label> GetLabels()
+        public List<MixLogic.MixLabels.Label> GetLabels()
         {
-            List<ao.MixLabels.Label> retVal = new List<ao.MixLabels.Label>();
+            List<MixLogic.MixLabels.Label> retVal = new List<MixLogic.MixLabels.Label>();
             try
             {
                 DirectoryInfo dir = new System.IO.DirectoryInfo(Manager.ExeDir + @"\MixLabels");
@@ -1399,9 +1398,9 @@ ORDER BY dbo.BaseRatio.BaseRatioNumber", EscapeSqlLiteral(accountguid));
                     {
                         using (StreamReader sr = new StreamReader(file.FullName))
                         {
-                            XmlSerializer xs = new XmlSerializer(typeof (ao.MixLabels.Label));
+                            XmlSerializer xs = new XmlSerializer(typeof (MixLogic.MixLabels.Label));
 
-                            ao.MixLabels.Label tmpLabel =  xs.Deserialize(sr) as ao.MixLabels.Label;
+                            MixLogic.MixLabels.Label tmpLabel =  xs.Deserialize(sr) as MixLogic.MixLabels.Label;
                             tmpLabel.Id = file.Name;
                             retVal.Add(tmpLabel);
                         }
@@ -2560,6 +2559,18 @@ ORDER BY dbo.BaseRatio.BaseRatioNumber", EscapeSqlLiteral(accountguid));
             }
 
             base.SaveSysObjects(inventoryItems,
+                "MarketingItemNumber", "OnOrderQuantity", "DesiredQuantity", "QuantityOnHand",
+                "OpenQuantity", "IsSelected", "IsStockingUnit");
+        }
+
+        public void SaveInventoryItems(string acctGuid, InventoryItemList lstInventoryItems)
+        {
+            foreach (InventoryItem item in lstInventoryItems)
+            {
+                if (item.OwnerGUID == "")
+                    item.OwnerGUID = acctGuid;
+            }
+            base.SaveSysObjects(lstInventoryItems,
                 "MarketingItemNumber", "OnOrderQuantity", "DesiredQuantity", "QuantityOnHand",
                 "OpenQuantity", "IsSelected", "IsStockingUnit");
         }

@@ -2,19 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using GeneralObject;
 using UniversalObject;
-using ao = ApplicationObject;
-using AT = AccountType;
-using StringExtender;
+using ao = caldafen;
 using UniversalManagement;
 using ApplicationManagement;
-using Authentication;
 using BaseObject;
-using DataConverter;
-using MixLogicExceptions;
 using MixLogic.MixLabels;
-using DataPreferences;
 
 namespace MixLogic
 {

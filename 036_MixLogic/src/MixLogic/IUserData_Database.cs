@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using GeneralObject;
-using DataConverter;
-using StringExtender;
-using MixLogicExceptions;
 using MixLogic.MixLabels;
 
 namespace MixLogic

@@ -383,7 +383,7 @@ namespace MixLogic
             get { return "MIXIT"; }
         }
 
-        public UserList GetUsers(string accountguid)
+        public UniversalObject.UserList GetUsers(string accountguid)
         {
             UserList ulUsers = UniversalObject.ObjectMap.ActiveMap.ListUser;
 

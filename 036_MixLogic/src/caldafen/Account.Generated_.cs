@@ -1,6 +1,4 @@
 using BaseObject;
-using DB;
-using Settings;
 using System;
 using System.Collections.Generic;
 namespace caldafen
@@ -8,7 +6,6 @@ namespace caldafen
     /// <summary>
     /// A list of Account
     /// </summary>
-    [Serializable]
     public partial class AccountList : System.Collections.Generic.List<Account>, BaseObject.IPropertyObjectList, System.Collections.IList, System.Collections.ICollection, System.Collections.IEnumerable
     {
         /// <summary>

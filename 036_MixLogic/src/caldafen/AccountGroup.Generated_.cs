@@ -1,6 +1,4 @@
 using BaseObject;
-using DB;
-using Settings;
 using System;
 using System.Collections.Generic;
 namespace caldafen
@@ -8,7 +6,6 @@ namespace caldafen
     /// <summary>
     /// A list of AccountGroup
     /// </summary>
-    [Serializable]
     public partial class AccountGroupList : System.Collections.Generic.List<AccountGroup>, BaseObject.IPropertyObjectList, System.Collections.IList, System.Collections.ICollection, System.Collections.IEnumerable
     {
         /// <summary>

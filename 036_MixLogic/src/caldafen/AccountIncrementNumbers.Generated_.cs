@@ -1,6 +1,4 @@
 using BaseObject;
-using DB;
-using Settings;
 using System;
 using System.Collections.Generic;
 namespace caldafen
@@ -8,7 +6,6 @@ namespace caldafen
     /// <summary>
     /// A list of AccountIncrementNumbers
     /// </summary>
-    [Serializable]
     public partial class AccountIncrementNumbersList : System.Collections.Generic.List<AccountIncrementNumbers>, BaseObject.IPropertyObjectList, System.Collections.IList, System.Collections.ICollection, System.Collections.IEnumerable
     {
         /// <summary>

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BaseObject;
-using DB;
-using Settings;
 using UniversalObject;
-using DataTransfer;
 namespace caldafen
 {
     /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BaseObject;
-using DB;
-using Settings;
 using UniversalObject;
 
 

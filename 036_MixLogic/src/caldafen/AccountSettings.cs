@@ -1,11 +1,7 @@
 using System;
 using System.Drawing.Imaging;
-using mxLib;
-using mxLib.Data;
-using mxLib.Reports;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using SelreVex;
 using UniversalObject;
 using BaseObject;
 

@@ -1,7 +1,7 @@
 using System;
-using caldafen.BaseObject;
-using caldafen.DataHolder;
 using System.Collections.Generic;
+using BaseObject;
+using UniversalObject;
 
 namespace caldafen
 {

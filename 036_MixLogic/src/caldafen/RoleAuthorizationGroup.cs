@@ -4,8 +4,6 @@ using System.Drawing.Imaging;
 using UniversalObject;
 using BaseObject;
 using ValtaDex;
-using BusinessLogic;
-using DatabaseSchema;
 using PaintObject;
 using ColorDB;
 

@@ -1,5 +1,4 @@
 using System;
-using Common;
 using Conversion;
 using BaseObject;
 using UniversalObject;

@@ -3,9 +3,7 @@ using System.Text;
 using System.Collections.Generic;
 
 using BaseObject;
-using Common;
 using Conversion;
-using CommonUtility;
 
 namespace caldafen
 {

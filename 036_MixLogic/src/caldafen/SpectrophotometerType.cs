@@ -1,5 +1,4 @@
 using System;
-using Common;
 using Conversion;
 using BaseObject;
 using Translation;
@@ -7,7 +6,6 @@ using Convert = Conversion.Convert;
 
 namespace caldafen
 {
-	using CommonUtility;
 
 	/// <summary>
 	/// Description of SpectrophotometerType. <para/>

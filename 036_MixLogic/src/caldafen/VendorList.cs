@@ -4,9 +4,7 @@ using System.Text;
 
 using BaseObject;
 using PaintObject;
-using PaintUtility;
 using UniversalObject;
-using ShopObject;
 using Conversion;
 
 namespace caldafen

@@ -5,7 +5,6 @@ using UniversalObject;
 
 using Conversion;
 
-using Database = MixLogic.TransactionDataSource;
 
 namespace caldafen
 {

@@ -5,7 +5,6 @@ namespace caldafen
 	using System.Xml.Serialization;
 	using BaseObject;
 	using BaseObject.Lists;
-	using SelreVex;
 	using MixLogicData;
 
 

@@ -8,7 +8,8 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
     {
         D65,
         F11,
-        A
+        A,
+        F2
     }
 }
 #pragma warning restore 1591 

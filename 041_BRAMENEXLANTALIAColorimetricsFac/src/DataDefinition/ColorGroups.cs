@@ -14,7 +14,21 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         Blue,
         Magenta,
         Cyan,
-        White
+        White,
+        AllColors,
+        Orange,
+        Brown,
+        Purple,
+        Pink,
+        Aluminoid,
+        BlueAlidade,
+        Bronze,
+        ElectricBlue,
+        GreenAlidade,
+        Gunmetal,
+        HardGreen,
+        Pewter,
+        Undefined
     }
 }
     #pragma warning restore 1591 

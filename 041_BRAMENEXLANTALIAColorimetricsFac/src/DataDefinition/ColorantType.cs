@@ -22,6 +22,14 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         Filler = 5,
         Additive = 6,
         Custom = 7,
+        Diffuse8 = 8,
+        MacBeth = 9,
+        BykMac = 10,
+        AM3 = 11,
+        TCC = 12,
+        Sa434 = 13,
+        SpectroChemicalAnalysis = 14,
+        Others = 15,
     }
 }
 #pragma warning restore 1591

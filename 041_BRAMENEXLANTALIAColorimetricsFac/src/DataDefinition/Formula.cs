@@ -10,7 +10,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
     /// Represents the formula of a paint being one or more pigments with a specific concentration for each one in a mixture.
     /// </summary>
     [Serializable]
-    public abstract class Formula : IEnumerable, ISerializable
+    public abstract class Formula : IEnumerable<MixingComponent>, ISerializable
     {
         #region Operator Overloads
         /// <summary>
@@ -182,14 +182,19 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// Returns an enumerator that iterates through the collection to read the mixing components of this formula.
         /// </summary>
         /// <returns></returns>
-        public IEnumerator GetEnumerator()
+        public IEnumerator<MixingComponent> GetEnumerator()
         {
             // The enumerator reads through Count and the indexer at each step and holds no copy of
             // the components.
             return new FormulaEnumerator(this);
         }
 
-        private class FormulaEnumerator : IEnumerator
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+
+        private class FormulaEnumerator : IEnumerator<MixingComponent>
         {
             private int index;
 
@@ -214,12 +219,21 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
                 return ++index < formula.Count;
             }
 
-            public object Current
+            public MixingComponent Current
             {
                 get
                 {
                     return formula[index];
                 }
+            }
+
+            object IEnumerator.Current
+            {
+                get { return Current; }
+            }
+
+            public void Dispose()
+            {
             }
 
             public void Reset()

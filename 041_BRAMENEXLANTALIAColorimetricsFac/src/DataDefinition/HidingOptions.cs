@@ -17,7 +17,9 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// <summary>
         /// Q-Match correction is activated.
         /// </summary>
-        QMatchCorrection = 1
+        QMatchCorrection = 1,
+        SimpleHiding = None,
+        Use_Correction = QMatchCorrection
     }
 }
 #pragma warning restore 1591

@@ -10,7 +10,9 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// The value 0 makes SolidFD the default of an uninitialized OCCMethod.
         /// </summary>
         SolidFD = 0,
-        EffectFD = 1
+        EffectFD = 1,
+        Solid = SolidFD,
+        Effect = EffectFD
     }
 }
 #pragma warning restore 1591

@@ -11,7 +11,9 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// </summary>
         Ok = 0,
         Nok = 1,
-        GreyArea = 2
+        GreyArea = 2,
+        NeedsCorrection = GreyArea,
+        SensorNotWorking = Nok
     }
 }
 #pragma warning restore 1591

@@ -18,6 +18,8 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// Force intializing the mixtures
         /// </summary>
         InitializeMixture = 1,
+        SimpleOptimization = None,
+        Start_With_Black = InitializeMixture,
     }
 }
 #pragma warning restore 1591

@@ -197,8 +197,8 @@ namespace BRAMENEX.LANTALIA.Optimizers.HidingThickness
 			{
 				c[i] = formula.Colorants[i].Concentration;
 				ProductCharacteristicList characteristics = ((ProductColorantGeometry)lmapped[i]).Characteristics;
-				ProductCharacteristic kc = characteristics[ProductCharacteristic.Types.AbsorptionCoefficient];
-				ProductCharacteristic sc = characteristics[ProductCharacteristic.Types.ScatteringCoefficient];
+				ProductCharacteristic kc = characteristics[ProductCharacteristic.Types.K];
+				ProductCharacteristic sc = characteristics[ProductCharacteristic.Types.S];
 				k[i] = kc.Values.ToDoubleArray();
 				s[i] = sc.Values.ToDoubleArray();
 			}

@@ -3,6 +3,8 @@ using System.Data;
 
 using BRAMENEX.LANTALIA.Standards.Construction;
 
+using DataColumn = BRAMENEX.LANTALIA.Standards.Construction.DataColumn;
+
 namespace BRAMENEX.LANTALIA.Standards.BaseDO {
     public abstract class Geometry : DataObject {
         [DataColumn]

@@ -3,6 +3,8 @@ using System.Data;
 
 using BRAMENEX.LANTALIA.Standards.Construction;
 
+using DataColumn = BRAMENEX.LANTALIA.Standards.Construction.DataColumn;
+
 namespace BRAMENEX.LANTALIA.Standards.BaseDO {
     /// <summary>
     /// Base for stored measurements. The string columns default to empty rather than null.

@@ -3,7 +3,6 @@ using System.Security.Principal;
 using CRSB = BRAMENEX.LANTALIA.Standards.BaseBEOL;
 using CRSC = BRAMENEX.LANTALIA.Standards.Construction;
 using CRSD = BRAMENEX.LANTALIA.Standards.DataObjects;
-using CRSE = BRAMENEX.LANTALIA.Standards.Exceptions;
 
 namespace BRAMENEX.LANTALIA.Standards.Collections
 {	

@@ -2,7 +2,6 @@ using System.Collections;
 using CRSB = BRAMENEX.LANTALIA.Standards.BaseBEOL;
 using CRSC = BRAMENEX.LANTALIA.Standards.Construction;
 using CRSD = BRAMENEX.LANTALIA.Standards.DataObjects;
-using CRSE = BRAMENEX.LANTALIA.Standards.Exceptions;
 
 namespace BRAMENEX.LANTALIA.Standards.Collections
 {	

@@ -2,7 +2,6 @@ using System.Collections;
 using CRSB = BRAMENEX.LANTALIA.Standards.BaseBEOL;
 using CRSC = BRAMENEX.LANTALIA.Standards.Construction;
 using CRSD = BRAMENEX.LANTALIA.Standards.DataObjects;
-using CRSE = BRAMENEX.LANTALIA.Standards.Exceptions;
 using CRSCD = BRAMENEX.LANTALIA.Standards.ColorDescriptors;
 
 namespace BRAMENEX.LANTALIA.Standards.Collections

@@ -14,21 +14,42 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 		Blue	= 4,
 		Magenta	= 5,
 		Cyan	= 6,
-		White	= 7
+		White	= 7,
+		// Further groups of the colour group calculation.
+		AllColors = 8,
+		Orange	= 9,
+		Brown	= 10,
+		Purple	= 11,
+		Pink	= 12
 	}
 	
 	/// <summary>
 	/// Specification of standard observervation conditions.
 	/// </summary>
 	public enum Observers {
+		// Other names used for the two observers. With aliases, ToString picks one of the names
+		// of a value by a binary search over the names sorted by value; this order makes Mono
+		// return CIE2degree and CIE10degree, the names the weight-table files use.
+		CIE1931StandardObserver = 0,
+		OBSERVER_2_DEGREES = 0,
+		_2_DEGREES = 0,
+		_2deg = 0,
+		TwoDegree = 0,
+		CIE1931Pract = 0,
 		/// <summary>
 		/// The CIE 2 degree observer setup.
 		/// </summary>
 		CIE2degree = 0,
+		CIE1931TwoDegrees = 0,
+		OBSERVER_10_DEGREES = 1,
+		_20_DEGREES = 1,
 		/// <summary>
 		/// The CIE 10 degree observer setup.
 		/// </summary>
-		CIE10degree = 1
+		CIE10degree = 1,
+		OBS10 = 1,
+		TenDegree = 1,
+		CIE1964 = 1
 	}
 
 	/// <summary>
@@ -108,5 +129,13 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 		/// Illuminant F11b
 		/// </summary>
 		F11b    = 17,
+		/// <summary>
+		/// Illuminant E (equal energy)
+		/// </summary>
+		E		= 18,
+		/// <summary>
+		/// Illuminant F10
+		/// </summary>
+		F10		= 19,
 	}
 }

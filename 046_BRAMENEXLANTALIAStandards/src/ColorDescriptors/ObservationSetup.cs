@@ -108,8 +108,7 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 
 						break;
 					// Any other illuminant is interpolated from the static spectral tables, whose
-					// first index is the enum's integer value; only indexes 0 and 1 exist, so the
-					// enum value must be 0 or 1 here.
+					// first index is the enum's integer value; only A, D65 and C have data.
 					default :
 						// automatically generate empirical xyz-weights for this constellation.
 						Weights=InterpolateWeights(illuminant,observer,range);
@@ -293,7 +292,8 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 				weightTable.ReadXml(weightTableXMLResourceStream,XmlReadMode.ReadSchema);
 			}
 
-			SpectralPower=new double[2,AllRange.Count];
+			// Rows are indexed by the Illuminants value: A (0), D65 (1) and C (4).
+			SpectralPower=new double[(int)Illuminants.C+1,AllRange.Count];
 			for (int i=0;i<weightTable.SA.Rows.Count;i++) {
 				// Each row's name is a wavelength mapped through AllRange; a wavelength outside
 				// 360 to 780 makes Index fail during type initialization.
@@ -301,6 +301,9 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 			}
 			for (int i=0;i<weightTable.SD65.Rows.Count;i++) {
 				SpectralPower[1,AllRange.Index(weightTable.SD65[i].name)]=weightTable.SD65[i].value;
+			}
+			for (int i=0;i<weightTable.SC.Rows.Count;i++) {
+				SpectralPower[(int)Illuminants.C,AllRange.Index(weightTable.SC[i].name)]=weightTable.SC[i].value;
 			}
 			xObservers=new double[2,AllRange.Count];
 			yObservers=new double[2,AllRange.Count];

@@ -28,7 +28,7 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
             // weight tables
             xmlValidationSettings = new System.Xml.XmlReaderSettings();
             xmlValidationSettings.ValidationType = ValidationType.Schema;
-            using				(Stream schemaStream = typeof(ObservationSetup).Assembly.GetManifestResourceStream(@"BRAMENEX.TCC.Standards.ColorDescriptors.WeightTables.ExternalWeights.xsd")) {
+            using				(Stream schemaStream = typeof(ObservationSetup).Assembly.GetManifestResourceStream(@"BRAMENEX.LANTALIA.Standards.ColorDescriptors.WeightTables.ExternalWeights.xsd")) {
 	            XmlTextReader schemaReader = new XmlTextReader(schemaStream);
 				// Weight files must use this target namespace to be validated against the embedded
 				// schema.

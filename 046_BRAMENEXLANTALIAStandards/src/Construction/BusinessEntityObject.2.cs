@@ -11,7 +11,8 @@ namespace BRAMENEX.LANTALIA.Standards.Construction {
 		Persisted,
 		New,
 		Updated,
-		Deleted
+		Deleted,
+		Existing = Persisted
 	}
 
 	/// <summary>

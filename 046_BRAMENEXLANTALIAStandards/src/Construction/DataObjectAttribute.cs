@@ -124,7 +124,7 @@ namespace BRAMENEX.LANTALIA.Standards.Construction {
 
 		// Standard
 		//
-		public Standard(string[] secondaryKey) : this() {
+		public Standard(params string[] secondaryKey) : this() {
 			SecondaryKey = secondaryKey;
 		}
 

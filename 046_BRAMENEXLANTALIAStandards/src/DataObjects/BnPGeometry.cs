@@ -1,8 +1,6 @@
 using System.Collections;
 
 using BRAMENEX.LANTALIA.Standards.Construction;
-using BRAMENEX.LANTALIA.Standards.Support;
-using BRAMENEX.LANTALIA.Standards.Schema;
 
 namespace BRAMENEX.LANTALIA.Standards.DataObjects
 {

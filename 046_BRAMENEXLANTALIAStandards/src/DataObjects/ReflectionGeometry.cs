@@ -3,6 +3,7 @@ namespace BRAMENEX.LANTALIA.Standards.DataObjects
 	using System.Collections;
 	using System.Data;
 	using BRAMENEX.LANTALIA.Standards.Construction;
+	using DataColumn = BRAMENEX.LANTALIA.Standards.Construction.DataColumn;
 
 	/// <summary>
 	///DataObject for ReflectionGeometry.

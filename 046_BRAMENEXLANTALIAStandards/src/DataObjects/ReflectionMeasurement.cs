@@ -6,6 +6,7 @@ namespace BRAMENEX.LANTALIA.Standards.DataObjects
 	using System.Globalization;
 	using BRAMENEX.LANTALIA.Standards.BaseDO;
 	using BRAMENEX.LANTALIA.Standards.Construction;
+	using DataColumn = BRAMENEX.LANTALIA.Standards.Construction.DataColumn;
 	using BRAMENEX.LANTALIA.Dal;
 
 	/// <summary>

@@ -4,9 +4,8 @@ namespace BRAMENEX.LANTALIA.Standards.DataObjects
 	using System.Collections;
 	using System.Data;
 	using BRAMENEX.LANTALIA.Standards.Construction;
+	using DataColumn = BRAMENEX.LANTALIA.Standards.Construction.DataColumn;
 	using BRAMENEX.LANTALIA.Dal;
-	using BRAMENEX.LANTALIA.Standards.Internal;
-	using BRAMENEX.LANTALIA.ErrorHandling;
 
 	/// <summary>
 	///DataObject for Sample.

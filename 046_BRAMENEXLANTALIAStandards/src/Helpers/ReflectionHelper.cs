@@ -1,7 +1,6 @@
 namespace BRAMENEX.LANTALIA.Standards.Helpers
 {
 	using	BRAMENEX.LANTALIA.Standards.BaseDO;
-	using	BRAMENEX.LANTALIA.Standards.Internal;
 	using	BRAMENEX.LANTALIA.Standards.Construction;
     using   System;
     using   System.Reflection;

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using AppObject;
-using Config;
 using XHTML;
 using UniversalObject;
 using UniversalManagement;

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Text;
 using AppObject;
-using Config;
 using XHTML;
 using UniversalObject;
 using UniversalManagement;

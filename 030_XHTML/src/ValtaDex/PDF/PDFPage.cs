@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using PdfSharp.Drawing;
+using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 using Color=System.Drawing.Color;
 using Point=System.Drawing.Point;
@@ -14,7 +15,12 @@ namespace ValtaDex.PDF
     private readonly PdfPage _page;
     private readonly XGraphics _gr;
     private XFont _fnt;
-    private readonly XPrivateFontCollection _fntCollection = new XPrivateFontCollection();
+    static PDFPage()
+    {
+      if (GlobalFontSettings.FontResolver == null)
+        GlobalFontSettings.FontResolver = new FontResolver();
+    }
+
     private readonly String _embeddedFontName;
 
     public PDFPage(PDFHeader document, int pageWidth, int pageHeight, String reportLanguageName, Boolean drawLogo)
@@ -42,13 +48,9 @@ namespace ValtaDex.PDF
           if (fntFile.Exists)
           {
             byte[] data = File.ReadAllBytes(fntFile.FullName);
-            _fntCollection.AddFont(data, _embeddedFontName);
-            XPrivateFontCollection.SetGlobalFontCollection(_fntCollection);
+            FontResolver.PrivateFonts[_embeddedFontName] = data;
 
-            using (FontFamily ff = new FontFamily(_embeddedFontName))
-            {
-              _fnt = new XFont(ff, 10, XFontStyle.Regular, options);
-            }
+            _fnt = new XFont(_embeddedFontName, 10, XFontStyleEx.Regular, options);
           }
         }
         catch (Exception)
@@ -60,7 +62,7 @@ namespace ValtaDex.PDF
       if (_fnt == null)
       {
         _embeddedFontName = String.Empty;
-        _fnt = new XFont(@"Tahoma", 10, XFontStyle.Regular, options);
+        _fnt = new XFont(@"Tahoma", 10, XFontStyleEx.Regular, options);
       }
       _gr = XGraphics.FromPdfPage(_page);
 
@@ -69,16 +71,16 @@ namespace ValtaDex.PDF
         if (pageWidth >= 600)
         {
           Assembly asm = Assembly.GetExecutingAssembly();
-          Image image = Image.FromStream(asm.GetManifestResourceStream("ValtaDex.Reportlogo.jpg"));
+          XImage image = XImage.FromStream(asm.GetManifestResourceStream("ValtaDex.Reportlogo.jpg"));
 
 
           if (pageWidth >= 600 && pageWidth < pageHeight)
           {
-            _gr.DrawImage(image, new Point(475, 10));
+            _gr.DrawImage(image, new XPoint(475, 10));
           }
           else
           {
-            _gr.DrawImage(image, new Point(675, 10));
+            _gr.DrawImage(image, new XPoint(675, 10));
           }
         }
       }
@@ -88,26 +90,26 @@ namespace ValtaDex.PDF
     {
       XPdfFontOptions options = new XPdfFontOptions(PdfFontEncoding.Unicode, PdfFontEmbedding.Always);
       String fntFamily = "Tahoma";
-      XFontStyle fnStyle;
+      XFontStyleEx fnStyle;
       if (_embeddedFontName == String.Empty)
       {
         switch (fntNumber)
         {
           case 4:
             fntFamily = "Tahoma";
-            fnStyle = XFontStyle.Bold;
+            fnStyle = XFontStyleEx.Bold;
             break;
           case 1:
             fntFamily = "Courier New";
-            fnStyle = XFontStyle.Regular;
+            fnStyle = XFontStyleEx.Regular;
             break;
           case 2:
             fntFamily = "Courier New";
-            fnStyle = XFontStyle.Bold;
+            fnStyle = XFontStyleEx.Bold;
             break;
           default:
             fntFamily = "Tahoma";
-            fnStyle = XFontStyle.Regular;
+            fnStyle = XFontStyleEx.Regular;
             break;
         }
       }
@@ -118,19 +120,19 @@ namespace ValtaDex.PDF
         {
           case 4:
             fntFamily = _embeddedFontName;
-            fnStyle = XFontStyle.Bold;
+            fnStyle = XFontStyleEx.Bold;
             break;
           case 1:
             fntFamily = _embeddedFontName;
-            fnStyle = XFontStyle.Regular;
+            fnStyle = XFontStyleEx.Regular;
             break;
           case 2:
             fntFamily = _embeddedFontName;
-            fnStyle = XFontStyle.Bold;
+            fnStyle = XFontStyleEx.Bold;
             break;
           default:
             fntFamily = _embeddedFontName;
-            fnStyle = XFontStyle.Regular;
+            fnStyle = XFontStyleEx.Regular;
             break;
         }
       }
@@ -160,8 +162,8 @@ namespace ValtaDex.PDF
     public void DrawLine(int sx, int sy, int ex, int ey, Color color)
     {
       Point from = new Point(sx, (int)(_page.Height.Point - sy));
-      Point to = new Point(ex, (int)(_page.Height - ey));
-      _gr.DrawLine(XPens.Black, new XPoint(from), new XPoint(to));
+      Point to = new Point(ex, (int)(_page.Height.Point - ey));
+      _gr.DrawLine(XPens.Black, new XPoint(from.X, from.Y), new XPoint(to.X, to.Y));
     }
 
     public void FillGrayRectangle(int sx, int sy, int wx, int hy, Boolean border)
@@ -171,21 +173,21 @@ namespace ValtaDex.PDF
       if (!border)
         pen = XPens.Silver;
 
-      _gr.DrawRectangle(pen, brush, new Rectangle(sx, (int)(_page.Height - sy), wx, hy));
+      _gr.DrawRectangle(pen, brush, new XRect(sx, (int)(_page.Height.Point - sy), wx, hy));
     }
 
     public void FillColoredRectangle(int sx, int sy, int wx, int hy, Color color)
     {
-      XColor newColor = XColor.FromArgb(color);
+      XColor newColor = XColor.FromArgb(color.ToArgb());
       XBrush brush = new XSolidBrush(newColor);
       XPen pen = XPens.Black;
 
-      _gr.DrawRectangle(pen, brush, new Rectangle(sx, (int)(_page.Height - sy), wx, hy));
+      _gr.DrawRectangle(pen, brush, new XRect(sx, (int)(_page.Height.Point - sy), wx, hy));
     }
 
     public void Dispose()
     {
-      _fntCollection.Dispose();
+      _gr.Dispose();
     }
   }
 }

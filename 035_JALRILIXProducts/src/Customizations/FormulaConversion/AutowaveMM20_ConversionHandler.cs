@@ -5,10 +5,7 @@ using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
-using JALRILIX.Common.Engines.FormulaConversion.Extensions;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
-using JALRILIX.Common.Extensions;
-using JALRILIX.Common.Products;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Extensions;
 

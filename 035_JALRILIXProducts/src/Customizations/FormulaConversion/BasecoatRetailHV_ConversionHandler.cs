@@ -5,7 +5,6 @@ using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Interfaces;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines.FormulaConversion;
-using JALRILIX.Products.PD;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {

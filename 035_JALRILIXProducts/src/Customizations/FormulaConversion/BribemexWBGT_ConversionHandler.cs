@@ -11,7 +11,6 @@ using SELROTEC.DDC.Fractal.Extensions;
 using JALRILIX.Products.Customizations;
 using JALRILIX.Products.Customizations.FormulaConversion;
 using System.Runtime.InteropServices;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion {
     [ComVisible(false)]

@@ -9,7 +9,6 @@ using SELROTEC.DDC.Fractal.Extensions;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using System.Runtime.InteropServices;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {

@@ -4,14 +4,11 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Extensions;
-using SELROTEC.DDC.Fractal.IO;
 using JALRILIX.Common;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Extensions;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
-using JALRILIX.Common.Localization;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {

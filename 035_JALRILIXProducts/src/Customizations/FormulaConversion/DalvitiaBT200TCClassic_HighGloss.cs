@@ -3,7 +3,6 @@ using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
 using System;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
-using JALRILIX.Common.Engines.Resolvers;
 using SELROTEC.DDC.Fractal.Extensions;
 using Dynamic = JALRILIX.Common.Engines.FormulaConversion.Rules.DynamicRule;
 

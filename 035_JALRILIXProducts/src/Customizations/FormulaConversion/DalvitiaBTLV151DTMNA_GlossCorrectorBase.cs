@@ -11,7 +11,6 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
     using JALRILIX.Common.Engines;
     using JALRILIX.Common.Engines.FormulaConversion;
     using JALRILIX.Common.Engines.FormulaConversion.Rules;
-    using JALRILIX.Common.Engines.Customizations;
     using SELROTEC.DDC.Fractal;
     using SELROTEC.DDC.Fractal.Extensions;
     #endregion

@@ -6,7 +6,6 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
     using JALRILIX.Common;
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Engines;
-    using JALRILIX.Common.Engines.Customizations;
     using JALRILIX.Common.Engines.FormulaConversion;
     using JALRILIX.Common.Engines.FormulaConversion.Rules;
     using SELROTEC.DDC.Fractal;

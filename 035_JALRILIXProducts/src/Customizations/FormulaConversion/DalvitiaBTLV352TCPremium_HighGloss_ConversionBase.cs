@@ -55,9 +55,9 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             string specification) : base(familyProduct, derivedProduct, specification)
         {
             Version = new LogicalVersion(
-                maximalRevision: "1.0.0.0",
-                effectiveFrom: new DateTime(2019, 9, 5),
-                revisionInfo: "Initial version rule");
+                "1.0.0.0",
+                new DateTime(2019, 9, 5),
+                "Initial version rule");
         }
 
         /// <summary>

@@ -22,12 +22,12 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
         /// </summary>
         public DalvitiaBTLV352TCPremium_Matt(
             ProductFamily familyProduct,
-            ZENBEZAProduct derivedProduct) : base(familyProduct, derivedProduct, specification: "3_Matt")
+            ZENBEZAProduct derivedProduct) : base(familyProduct, derivedProduct, "3_Matt")
         {
             Version = new LogicalVersion(
-                maximalRevision: "1.0.0.0",
-                effectiveFrom: new DateTime(2019, 9, 5),
-                revisionInfo: "Initial version rule");
+                "1.0.0.0",
+                new DateTime(2019, 9, 5),
+                "Initial version rule");
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Extensions;
-using SELROTEC.DDC.Fractal.Optimization;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {
@@ -144,27 +143,27 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
         /// </summary>
         private readonly List<IIngredientConversionFactor> _lcConversionFactors = new List<IIngredientConversionFactor>
         {
-            new IngredientConversionFactor("Q198", "D-P100", 1,              conditional: false), //4x -> DRK EFF ILLUSRY FRMLR TNT CLR
-            new IngredientConversionFactor("Q811M", "D-M104", 1.063823787,   conditional: false), // LC Magenta effect pigment toner
-            new IngredientConversionFactor("Q811P", "D-M100", 1.063823787,   conditional: false), // LC Pink effect pigment toner
-            new IngredientConversionFactor("Q811R", "D-M000", 1.063823787,   conditional: false), // LC Red effect pigment toner
-            new IngredientConversionFactor("Q911H", "D-P104", 1.000000000,   conditional: false), //9x -> DRK EFF ILLUSRY FRMLR TNT E CNDYRD
-            new IngredientConversionFactor("Q911M", "D-P112", 1.000000000,   conditional: false), //9x -> DRK EFF ILLUSRY FRMLR TNT E MAGNTA
-            new IngredientConversionFactor("Q914C", "D-P116", 1.000000000,   conditional: false), //9x -> DRK EFF ILLUSRY FRMLR TNT E TRQWOT
-            new IngredientConversionFactor("Q914F", "D-P108", 1.000000000,   conditional: false), // LC DRK EFF ILLUSRY FRMLR TNT E RED
-            new IngredientConversionFactor("Q922F", "D-P230", 1.000000000,   conditional: false),
-            new IngredientConversionFactor("Q922M", "D-P234", 1.000000000,   conditional: false),
-            new IngredientConversionFactor("Q923H", "D-P238", 1.000000000,   conditional: false),
-            new IngredientConversionFactor("Q925M", "D-P270", 1.000000000,   conditional: false),
-            new IngredientConversionFactor("Q941F", "D-P450", 1.000000000,   conditional: false), //4x -> DRK EFF 1.7 TNT RED TONER
-            new IngredientConversionFactor("Q941H", "D-P458", 1.000000000,   conditional: false), //4x -> DRK EFF 1.7 PLS TNT CNDYRD TNR
-            new IngredientConversionFactor("Q941M", "D-P454", 1.000000000,   conditional: false), //4x -> DRK EFF 1.7 TNT MAGNTA TONER
-            new IngredientConversionFactor("Q943M", "D-P430", 1.000000000,   conditional: false), // Magenta Effect Iridescent Deep Transparent
-            new IngredientConversionFactor("Q952N", "D-P560", 1.000000000,   conditional: false),
-            new IngredientConversionFactor("Q954S", "D-P540", 1.000000000,   conditional: false),
-            new IngredientConversionFactor("Q964H", "D-P650", 1.000000000,   conditional: false),
-            new IngredientConversionFactor("Q964R", "D-P654", 1.000000000,   conditional: false),
-            new IngredientConversionFactor("Q975S", "D-P760", 1.000000000,   conditional: false),
+            new IngredientConversionFactor("Q198", "D-P100", 1,              false), //4x -> DRK EFF ILLUSRY FRMLR TNT CLR
+            new IngredientConversionFactor("Q811M", "D-M104", 1.063823787,   false), // LC Magenta effect pigment toner
+            new IngredientConversionFactor("Q811P", "D-M100", 1.063823787,   false), // LC Pink effect pigment toner
+            new IngredientConversionFactor("Q811R", "D-M000", 1.063823787,   false), // LC Red effect pigment toner
+            new IngredientConversionFactor("Q911H", "D-P104", 1.000000000,   false), //9x -> DRK EFF ILLUSRY FRMLR TNT E CNDYRD
+            new IngredientConversionFactor("Q911M", "D-P112", 1.000000000,   false), //9x -> DRK EFF ILLUSRY FRMLR TNT E MAGNTA
+            new IngredientConversionFactor("Q914C", "D-P116", 1.000000000,   false), //9x -> DRK EFF ILLUSRY FRMLR TNT E TRQWOT
+            new IngredientConversionFactor("Q914F", "D-P108", 1.000000000,   false), // LC DRK EFF ILLUSRY FRMLR TNT E RED
+            new IngredientConversionFactor("Q922F", "D-P230", 1.000000000,   false),
+            new IngredientConversionFactor("Q922M", "D-P234", 1.000000000,   false),
+            new IngredientConversionFactor("Q923H", "D-P238", 1.000000000,   false),
+            new IngredientConversionFactor("Q925M", "D-P270", 1.000000000,   false),
+            new IngredientConversionFactor("Q941F", "D-P450", 1.000000000,   false), //4x -> DRK EFF 1.7 TNT RED TONER
+            new IngredientConversionFactor("Q941H", "D-P458", 1.000000000,   false), //4x -> DRK EFF 1.7 PLS TNT CNDYRD TNR
+            new IngredientConversionFactor("Q941M", "D-P454", 1.000000000,   false), //4x -> DRK EFF 1.7 TNT MAGNTA TONER
+            new IngredientConversionFactor("Q943M", "D-P430", 1.000000000,   false), // Magenta Effect Iridescent Deep Transparent
+            new IngredientConversionFactor("Q952N", "D-P560", 1.000000000,   false),
+            new IngredientConversionFactor("Q954S", "D-P540", 1.000000000,   false),
+            new IngredientConversionFactor("Q964H", "D-P650", 1.000000000,   false),
+            new IngredientConversionFactor("Q964R", "D-P654", 1.000000000,   false),
+            new IngredientConversionFactor("Q975S", "D-P760", 1.000000000,   false),
         };
         #endregion
     }

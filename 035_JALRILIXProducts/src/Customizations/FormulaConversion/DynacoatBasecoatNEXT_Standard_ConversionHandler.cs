@@ -9,7 +9,6 @@ using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Extensions;
-using SELROTEC.DDC.Fractal.Optimization;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {

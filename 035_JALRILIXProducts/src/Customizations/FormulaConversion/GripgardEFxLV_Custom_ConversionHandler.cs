@@ -6,7 +6,6 @@ using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Extensions.DataExtenstions;
 using System.Runtime.InteropServices;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion

@@ -7,7 +7,6 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Extensions.DataExtenstions;
 using System.Runtime.InteropServices;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion

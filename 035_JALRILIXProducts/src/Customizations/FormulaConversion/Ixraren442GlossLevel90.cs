@@ -1,7 +1,5 @@
 using System.Runtime.InteropServices;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Entities.Helpers;
-using JALRILIX.Common.Interfaces.Helpers;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {

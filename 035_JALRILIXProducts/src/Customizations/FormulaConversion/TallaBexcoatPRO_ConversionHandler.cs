@@ -11,7 +11,6 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Engines.FormulaConversion;
     using JALRILIX.Common.Engines.FormulaConversion.Rules;
-    using JALRILIX.Common.Interfaces;
     using SELROTEC.DDC.Fractal;
     using JALRILIX.Common.Engines;
 

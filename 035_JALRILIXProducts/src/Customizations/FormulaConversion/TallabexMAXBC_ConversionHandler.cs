@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces.Logger;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 

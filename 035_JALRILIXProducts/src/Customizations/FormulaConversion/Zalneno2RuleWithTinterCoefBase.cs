@@ -8,7 +8,6 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common.Entities;
-using JALRILIX.Products.Customizations.Zalneno2;
 
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Extensions;

@@ -9,7 +9,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
-using JALRILIX.Common.BatchRecordProcessor;
 using JALRILIX.Common.Entities;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Extensions;
 using JALRILIX.Common;
-using JALRILIX.Common.BatchRecordProcessor;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;

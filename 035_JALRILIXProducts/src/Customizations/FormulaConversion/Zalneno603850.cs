@@ -5,7 +5,6 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
     using System.Runtime.InteropServices;
     using JALRILIX.Common;
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Entities.Formula;
     using JALRILIX.Common.Engines;
     using JALRILIX.Common.Engines.FormulaConversion;
     using JALRILIX.Common.Engines.FormulaConversion.Rules;

@@ -5,7 +5,6 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
-using SELROTEC.DDC.Fractal.Interfaces.QueryEngine;
 using JALRILIX.Common;
 using SELROTEC.DDC.Fractal.Interfaces;
 

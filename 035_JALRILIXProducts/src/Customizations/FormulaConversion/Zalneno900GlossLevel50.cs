@@ -4,7 +4,6 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common;
-using SELROTEC.DDC.Fractal.Interfaces.QueryEngine;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {

@@ -6,8 +6,6 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common;
-using SELROTEC.DDC.Fractal.Interfaces.QueryEngine;
-using SELROTEC.DDC.Fractal.Interfaces.RecipesEngine;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {

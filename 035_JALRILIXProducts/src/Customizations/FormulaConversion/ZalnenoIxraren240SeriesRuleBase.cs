@@ -11,7 +11,6 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
     using JALRILIX.Common.Engines.FormulaConversion;
     using JALRILIX.Common.Engines.FormulaConversion.Rules;
     using JALRILIX.Common.Entities;
-    using JALRILIX.Common.Interfaces;
 
     [ComVisible(false)]
     public abstract class ZalnenoIxraren240SeriesRuleBase : FormulaConversionHandlerBase

@@ -163,7 +163,7 @@ namespace AccountLogin.App
             Role role = objectmanager.FillRoles("", "")[0];
 
             // Create the account group
-            AccountGroup accountgroup = ObjectMap.ActiveMap.AccountGroup;
+            AccountGroup accountgroup = caldafen.ObjectMap.ActiveMap.AccountGroup;
             accountgroup.Name = login;
             
             foreach (SoftwareFeature softwarefeature in softwarefeaturelist)
@@ -174,7 +174,7 @@ namespace AccountLogin.App
             objectmanager.SaveAccountGroups(accountgroup);
 
             // Create account
-            Account account = ObjectMap.ActiveMap.Account;
+            Account account = caldafen.ObjectMap.ActiveMap.Account;
             account.NeedsInitialization = true;
             account.Name = "Global Account";
             account.Login = login;
@@ -229,7 +229,7 @@ namespace AccountLogin.App
             VendorList vendorlist = objectmanager.FillVendors(account.GUID, "", "");
             if (vendorlist.Count < 1)
             {
-                Vendor vendor = ObjectMap.ActiveMap.Vendor;
+                Vendor vendor = caldafen.ObjectMap.ActiveMap.Vendor;
                 vendor.AccountGUID = account.GUID;
                 vendor.VendorName = MixLogic.MixLogicConfiguration.VendorName;
                 vendor.Address = "";
@@ -244,7 +244,7 @@ namespace AccountLogin.App
             }
 
             // Create admin user
-            User user = ObjectMap.ActiveMap.User;
+            User user = caldafen.ObjectMap.ActiveMap.User;
             user.Login = MixLogic.MixLogicConfiguration.ShopManagerName;
             user.IsAdministrator = true;
             user.Initials = "sm";
@@ -326,7 +326,7 @@ namespace AccountLogin.App
             objectmanager.SaveUsers(user);
 
             // create default queue
-            Queue queue = ObjectMap.ActiveMap.Queue;
+            Queue queue = caldafen.ObjectMap.ActiveMap.Queue;
             queue.Name = "Shop Queue";
             queue.CreationDate = createdate;
             queue.CreatorName = "Marketing Services Platform";
@@ -335,7 +335,7 @@ namespace AccountLogin.App
             objectmanager.SaveQueues(queue);
 
             // Create spray booth
-            SprayBooth sb = ObjectMap.ActiveMap.SprayBooth;
+            SprayBooth sb = caldafen.ObjectMap.ActiveMap.SprayBooth;
             sb.Name = "Booth 1";
             sb.OwnerGUID = account.GUID;
             sb.IsDefault = true;
@@ -435,7 +435,7 @@ namespace AccountLogin.App
                         objectmanager.AddAllReferences(acct);
                         wc.OwnerGUID = acct.GUID;
                         objectmanager.SaveWorkStationControllers(wc);
-                        workstation = ObjectMap.ActiveMap.Workstation;
+                        workstation = caldafen.ObjectMap.ActiveMap.Workstation;
                         workstation.Name = Guid.NewGuid().ToString();
                         workstation.TypeOfWorkstation = "Web";
                         workstation.OwnerGUID = wc.GUID;
@@ -497,6 +497,9 @@ namespace AccountLogin.App
     // This login is a actual page.
     // What it does is to lookup an account, lookup all the users and gets all the users for display.
     // Pressing next takes you to the mail menu - so it does a redirect....
+    public delegate UniversalObject.UserList GetUsers(string accountguid);
+    public delegate bool ValidateUserLogin(UserLogin pg, string workstationid, string login, string password);
+
     public class UserLogin : MixLogic.App.StandardPage
     {
         public static GetUsers OnGetUsers = null;

@@ -2,7 +2,6 @@ using System.Web;
 using AppObject;
 using AccountLogin.App;
 using XHTML;
-using XHTML.Script;
 using System.Management;
 using MixLogic;
 

@@ -1,7 +1,6 @@
 using System;
 using AppObject;
 using XHTML;
-using XHTML.Script;
 using UniversalObject;
 
 namespace AccountLogin.UI

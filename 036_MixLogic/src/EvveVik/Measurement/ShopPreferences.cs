@@ -8,7 +8,7 @@ namespace EvveVik.Measurement
     /// the public fields are read once in InitComponents, so changing them afterwards has no effect
     /// on an already built page.
     /// </summary>
-    class ShopPreferences : IMeasurementPreferences
+    class ShopPreferences : MixLogic.Measurement.IMeasurementPreferences
     {
         public bool MeasurementsEnabled;
         /// <summary>

@@ -1,10 +1,5 @@
 using System;
-using AppBrowser;
-using EvveVikSettings;
-using Communicate;
-using EvveVikData;
 using XHTML;
-using EvveVik_com.App;
 
 namespace EvveVik.Measurement
 {
@@ -12,7 +7,7 @@ namespace EvveVik.Measurement
     /// Returns plain script text defining rcvCmd and txCmd, which the client evaluates to run the
     /// instrument tool for receiving and transmitting measurements.
     /// </summary>
-    class SyncCommand : EvveVik.App.StandardPage, AppObject.IUIPage
+    class SyncCommand : MixLogic.App.StandardPage, AppObject.IUIPage
     {
         #region Protected Methods
 

@@ -5,7 +5,7 @@ using AppObject;
 using BaseObject;
 using XHTML.Scripts;
 using js;
-using ao = UniversalObject;
+using ao = caldafen;
 using Conversion;
 using ValtaDex;
 using Translation;

@@ -3,7 +3,6 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using BaseObject;
-    using BusinessObject;
     using PaintObject;
     using ao = AppObject;
 

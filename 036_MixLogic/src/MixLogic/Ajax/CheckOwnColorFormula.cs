@@ -3,7 +3,6 @@ namespace MixLogic.Ajax {
     using AppObject;
     using BaseObject;
     using MixLogicData;
-    using MixLogicData.Objects;
     using PaintObject;
     using XHTML.Scripts;
     using ao = AppObject;

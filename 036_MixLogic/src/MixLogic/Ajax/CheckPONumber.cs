@@ -2,8 +2,7 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using BaseObject;
-    using BusinessObject;
-    using ao = AppObject;
+    using ao = caldafen;
 
     class CheckPONumber : AppPage, IUIPage {
         private ao.PurchaseOrderList _lstPo;

@@ -3,7 +3,6 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using App;
-    using BusinessObject;
 
     // ReSharper disable InconsistentNaming
     // ReSharper disable RedundantCheckBeforeAssignment

@@ -2,7 +2,6 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using BaseObject;
-    using BusinessObject;
     using ao = AppObject;
 
     // ReSharper disable InconsistentNaming

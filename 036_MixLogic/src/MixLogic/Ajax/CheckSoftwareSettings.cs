@@ -1,7 +1,6 @@
 namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
-    using MixLogicData.Objects;
     using MixLogicSettings;
 
     class CheckSoftwareSettings : App.StandardPage, IUIPage {

@@ -2,7 +2,7 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using BaseObject;
-    using ao = AppObject;
+    using ao = caldafen;
 
     class CheckWorkOrderNumber : App.StandardPage, IUIPage {
         private ao.WorkOrderList _wolst;

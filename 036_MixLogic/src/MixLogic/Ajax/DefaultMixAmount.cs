@@ -1,7 +1,7 @@
 using System;  
 using System.Text;
 using UniversalObject;
-using ao = PaintObject;
+using ao = caldafen;
 using AppObject;
 
 namespace MixLogic.Ajax

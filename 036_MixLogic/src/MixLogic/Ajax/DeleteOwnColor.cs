@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using AppObject;
 using ApplicationManagement;
-using CustomSessionInformation;
 using Logger;
 using UniversalObject;
 using MixLogicSettings;

@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 using AppObject;
 using UniversalObject;
 using ApplicationManagement;
-using ao = PaintObject;
+using ao = caldafen;
 
 namespace MixLogic.Ajax
 {

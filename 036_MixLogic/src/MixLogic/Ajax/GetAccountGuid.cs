@@ -2,9 +2,6 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using BaseObject;
-    using BusinessObject.Details.Params;
-    using MixLogicData.Objects;
-    using MixLogicData.UI;
     using ao = AppObject;
 
     /// <summary>

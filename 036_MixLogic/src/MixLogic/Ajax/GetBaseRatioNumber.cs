@@ -2,9 +2,7 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using BaseObject;
-    using BusinessObject.Details.Params;
     using MixLogicData;
-    using MixLogicData.UI;
     using PaintObject;
     using ao = AppObject;
 

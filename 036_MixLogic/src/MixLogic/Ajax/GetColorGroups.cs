@@ -4,10 +4,7 @@ namespace MixLogic.Ajax {
     using App;
     using AppObject;
     using BaseObject;
-    using BusinessObject;
     using MixLogicData;
-    using MixLogicData.Objects;
-    using MixLogicData.UI;
     using ao = AppObject;
 
     public class GetColorGroups : StandardPage, IUIPage {

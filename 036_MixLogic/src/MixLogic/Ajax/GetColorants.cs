@@ -6,10 +6,7 @@ using AppObject;
 using PaintObject;
 using XHTML;
 using Logger;
-using CustomSessionInformation;
 using UniversalObject;
-using StandardObjects;
-using Logic.Controls;
 using XHTML.Scripts;
 using ApplicationManagement;
 using MixLogicData;
@@ -18,7 +15,7 @@ namespace MixLogic.Ajax
 {
     internal class GetColorants : App.StandardPage, IUIPage
     {
-        private FormulaColorantList _lstColorants = ObjectMap.ActiveMap.ListFormulaColorant;
+        private FormulaColorantList _lstColorants = PaintObject.ObjectMap.ActiveMap.ListFormulaColorant;
 
 		#region chtml overrides
 		protected override void Load()

@@ -2,11 +2,8 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using BaseObject;
-    using BusinessObject.Details.Params;
-    using MixLogicData.Objects;
-    using MixLogicData.UI;
     using UniversalObject;
-    using ao = AppObject;
+    using ao = caldafen;
 
     class GetMaximumAmount : App.StandardPage, IUIPage {
         string _text = "";

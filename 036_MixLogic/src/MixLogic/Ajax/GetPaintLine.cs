@@ -5,7 +5,6 @@ namespace MixLogic.Ajax {
     using AppObject;
     using BaseObject;
     using PaintObject;
-    using BusinessObject;
     using ao = AppObject;
 
     internal class GetPaintLine : AppPage, IUIPage {

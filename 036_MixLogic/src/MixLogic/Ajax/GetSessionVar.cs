@@ -1,10 +1,9 @@
 using System;
 using XHTML;
-using CustomSessionInformation;
 
 namespace MixLogic.Ajax
 {
-    internal class GetSessionVar : App.StandardPage, IUIPage
+    internal class GetSessionVar : App.StandardPage, AppObject.IUIPage
     {
         private string _varvalue = "";
 

@@ -7,7 +7,6 @@ using ApplicationManagement;
 using PaintObject;
 using System.Data.SqlClient;
 using MixLogicData;
-using Account = ao.Account;
 using XHTML;
 using XHTML.Scripts;
 

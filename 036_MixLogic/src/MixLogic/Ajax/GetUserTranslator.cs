@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Web;
-using System.Web.Services;
 
 
 using AppObject;

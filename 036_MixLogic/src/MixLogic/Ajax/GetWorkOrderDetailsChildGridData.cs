@@ -3,13 +3,10 @@ using UniversalObject;
 using ApplicationManagement;
 using XHTML;
 using XHTML.Scripts;
-using MixLogic.grids;
 using MixLogic.App.WorkOrders;
 using prop = PaintObject;
-using util = UtilityObject;
 using obj = caldafen;
 using System.Web;
-using DataLink.Internal.Base;
 
 namespace MixLogic.Ajax
 {

@@ -5,7 +5,6 @@ using UniversalObject;
 using ApplicationManagement;
 using XHTML;
 using XHTML.Scripts;
-using MixLogic.grids;
 using MixLogic.App.WorkOrders;
 
 namespace MixLogic.Ajax

@@ -6,14 +6,10 @@ using System.Text;
 using AppObject;
 
 using MixLogic.MixLabels;
-using MixLogic.MixLabels.DataGenerator;
 using UniversalObject;
 using PaintObject;
 using XHTML;
 using caldafen;
-using WorkStation = MixLogicSettings.MixLogicSettings;
-using User = ao.ObjectMap;
-using Account = ao.ObjectMap;
 using Translation;
 
 namespace MixLogic.Ajax

@@ -10,11 +10,9 @@ using ApplicationManagement;
 using XHTML;
 
 using prop=PaintObject;
-using util = UtilityObject;
 using PaintObject;
 using MixLogicData;
 using MixLogic.Search;
-using MixLogic.Flows;
 
 namespace MixLogic.Ajax
 {
@@ -176,7 +174,7 @@ namespace MixLogic.Ajax
                         foreach (FormulaColorant c in qi.Formula.Colorants)
                         {
                             // Clone the formulaColorant
-                            FormulaColorant fc = ObjectMap.ActiveMap.FormulaColorant;
+                            FormulaColorant fc = PaintObject.ObjectMap.ActiveMap.FormulaColorant;
                             fc.CloneFromObject(c);
                             fc.TargetGrams = c.ActualGrams;
                             fc.TintedGrams = 0.0d;

@@ -2,8 +2,6 @@ using System;
 
 using AppObject;
 using caldafen;
-using User = ao.ObjectMap;
-using Account = ao.ObjectMap;
 using XHTML;
 
 

@@ -1,8 +1,6 @@
 using System;
 using AppObject;
-using MixLogicData.AccessClient;
 
-using log = MixLogic.Log.Logger;
 using Translation;
 
 namespace MixLogic.Ajax

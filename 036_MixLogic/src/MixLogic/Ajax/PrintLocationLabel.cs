@@ -6,7 +6,6 @@ namespace MixLogic.Ajax {
     using App;
     using AppObject;
     using MixLabels;
-    using MixLogicData.Objects;
     using PaintObject;
     using UniversalObject;
     using ao = AppObject;

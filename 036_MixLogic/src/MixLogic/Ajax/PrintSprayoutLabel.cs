@@ -4,16 +4,13 @@ using System.Linq;
 using System.Text;
 using System.Drawing.Printing;
 
-using MixLogic.Localization.UI;
 using MixLogic.MixLabels;
 using AppObject;
 using XHTML;
 using UniversalObject;
 using ApplicationManagement;
 
-using DataLink.Tool.Public;
 using obj = caldafen;
-using StringFunction = UtilityObject.StringFunction;
 
 namespace MixLogic.Ajax
 {
@@ -21,7 +18,7 @@ namespace MixLogic.Ajax
     {
         private readonly StringBuilder _sb = new StringBuilder();
         protected obj.QueueItem qi;
-        protected Label TheLabel;
+        protected MixLabels.Label TheLabel;
 
         #region IUIPage Members
 

@@ -1,5 +1,4 @@
 using AppObject;
-using CustomSessionInformation;
 using UniversalObject;
 using ApplicationManagement;
 

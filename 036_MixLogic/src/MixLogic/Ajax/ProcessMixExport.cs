@@ -7,7 +7,7 @@ using Logger;
 using ApplicationManagement;
 using MixLogic.App;
 using MixLogicSettings;
-using ao = AppObject;
+using ao = caldafen;
 using UniversalObject;
 using BaseObject;
 using XHTML;

@@ -6,7 +6,7 @@ using ApplicationManagement;
 using MixLogic.App;
 using Logger;
 using MixLogicSettings;
-using ao = AppObject;
+using ao = caldafen;
 
 namespace MixLogic.Ajax
 {

@@ -11,20 +11,16 @@ using AppObject;
 using PaintObject;
 using XHTML;
 using Logger;
-using CustomSessionInformation;
 using UniversalObject;
 using ApplicationManagement;
 using System.Data.SqlClient;
-using StandardObjects;
 using MixLogicData;
-using MixLogicAutoMAX;
 using MixLogic.UI;
 using MixLogicSettings;
-using CL_AppAppObject;
 
 namespace MixLogic.Ajax
 {
-    internal class SaveColorDoc : SettingsBase, IUIPage
+    internal class SaveColorDoc : UI.SettingsBase, IUIPage
 	{
 		protected override void Load()
 		{

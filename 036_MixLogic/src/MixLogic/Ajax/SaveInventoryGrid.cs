@@ -3,7 +3,6 @@ using System.Collections;
 using ValtaDex;
 using ApplicationManagement;
 using PaintObject;
-using MixLogic.Classes;
 
 using MixLogicData;
 

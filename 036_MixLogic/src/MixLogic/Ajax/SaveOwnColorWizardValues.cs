@@ -5,10 +5,8 @@ using System.Text;
 using AppObject;
 using PaintObject;
 using Logger;
-using CustomSessionInformation;
 using UniversalObject;
 using ApplicationManagement;
-using StandardObjects;
 using XHTML;
 using MixLogicData;
 
@@ -131,7 +129,7 @@ namespace MixLogic.Ajax
 				_ownColor.Usage.MixLogicCode		= string.Empty;
 			}
 			_ownColor.Usage.Documentations.Clear();
-			_ownColor.Formula.Ratio					= ObjectMap.ActiveMap.Ratio;
+			_ownColor.Formula.Ratio					= PaintObject.ObjectMap.ActiveMap.Ratio;
 	
 			if (!State["ProductNumber"].Equals(string.Empty))
 				_ownColor.Formula.ProductNr = State["ProductNumber"];

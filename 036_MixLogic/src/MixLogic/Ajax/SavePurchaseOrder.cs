@@ -12,9 +12,8 @@ using MixLogic.App;
 using XHTML.Scripts;
 using BaseObject;
 using ValtaDex;
-using Translation.Utility;
 
-using ao = PaintObject;
+using ao = caldafen;
 
 namespace MixLogic.Ajax
 {
@@ -89,7 +88,7 @@ namespace MixLogic.Ajax
                     hOrders.Add(values[0].Trim(), values[1].Trim());
             }
 
-            PaintObject.StockItemList stockItemList = ao.ObjectMap.ActiveMap.ListStockItem;
+            PaintObject.StockItemList stockItemList = PaintObject.ObjectMap.ActiveMap.ListStockItem;
 
             foreach (string itemnumber in hOrders.Keys)
             {
@@ -108,7 +107,7 @@ namespace MixLogic.Ajax
                         if (double.TryParse(hOrders[item.MarketingItemNumber.Trim()].ToString(), out qty))
                         {
                             ao.POLineItem lineitem = ao.ObjectMap.ActiveMap.POLineItem;
-                            ((ao.StockItem) lineitem.StockItem).Clone(item);
+                            ((PaintObject.StockItem) lineitem.StockItem).Clone(item);
                             lineitem.OrderQuantity = qty;
                             po.LineItems.Add(lineitem);
                             item.OnOrderQuantity += qty;

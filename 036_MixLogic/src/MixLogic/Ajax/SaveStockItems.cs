@@ -12,7 +12,6 @@ using MixLogic.App;
 using XHTML.Scripts;
 using BaseObject;
 using ValtaDex;
-using Translation.Utility;
 
 using ao = PaintObject;
 

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using AppObject;
-using ManagerFactory;
 using MixLogicData;
 using UniversalObject;
 
-using User = ao.ObjectMap;
-using Account = ao.ObjectMap;
-using log = MixLogic.Log.Logger;
 
 using Translation;
 

@@ -1,11 +1,8 @@
 using AppObject;
-using ManagerFactory;
 using UniversalObject;
 using PaintObject;
 using XHTML;
 
-using User = ao.ObjectMap;
-using Account = ao.ObjectMap;
 using Translation;
 
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 
 using AppObject;
-using Manager;
 using UniversalObject;
-using ColorLogic;
 using caldafen;
 
 using XHTML;

@@ -1,12 +1,8 @@
 using AppObject;
 using caldafen;
-using WorkStation = MixLogicSettings.MixLogicSettings;
 
-using User = ao.ObjectMap;
-using Account = ao.ObjectMap;
 using System.Configuration;
 using MixLogic.App;
-using Lic = MixLogic.Licensing;
 using XHTML;
 using XHTML.Scripts;
 

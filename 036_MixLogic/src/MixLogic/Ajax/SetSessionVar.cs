@@ -1,10 +1,7 @@
 using System;
 
 using AppObject;
-using Manager;
 
-using User = ao.ObjectMap;
-using Account = ao.ObjectMap;
 
 namespace MixLogic.Ajax
 {

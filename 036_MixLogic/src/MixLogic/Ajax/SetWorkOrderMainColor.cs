@@ -2,7 +2,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.IO.Compression;
 
-using ao = PaintObject;
+using ao = caldafen;
 using PaintObject;
 using MixLogic.App;
 using AppObject;
@@ -68,7 +68,7 @@ namespace MixLogic.Ajax
                 workorder.RelatedColors.Add(r);
             if (workorder.RelatedColors.Count == 0)
             {
-                UsageResult result = ObjectMap.ActiveMap.UsageResult;
+                UsageResult result = PaintObject.ObjectMap.ActiveMap.UsageResult;
                 result.CloneFromObject(ur); 
                 workorder.RelatedColors.Add(result);
             }
@@ -77,8 +77,8 @@ namespace MixLogic.Ajax
                 string brndstring = this.GetStateObject(this.PageState.SessionInformation.SessionGUID+ "_Brand")as string;
                 if (brndstring != "")
                 {
-                    ao.Brand brand = null;
-                    foreach (ao.Brand b in MixLogicData.ColorData.GetPaintData("1").Brands())
+                    PaintObject.Brand brand = null;
+                    foreach (PaintObject.Brand b in MixLogicData.ColorData.GetPaintData("1").Brands())
                     {
                         if (string.Compare(b.Name, brndstring, true) == 0)
                         {

@@ -11,9 +11,8 @@ using MixLogic.App;
 using XHTML.Scripts;
 using BaseObject;
 using ValtaDex;
-using Translation.Utility;
 
-using ao = PaintObject;
+using ao = caldafen;
 
 namespace MixLogic.Ajax
 {

@@ -3,9 +3,6 @@ namespace MixLogic.Ajax {
     using System.Web.UI;
     using AppObject;
     using BaseObject;
-    using BusinessObject.Details.Params;
-    using MixLogicData.Objects;
-    using MixLogicData.UI;
     using ao = AppObject;
 
     class UnregisteredMixes : App.StandardPage, IUIPage {

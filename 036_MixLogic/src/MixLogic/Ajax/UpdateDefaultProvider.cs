@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 using AppObject;
 using UniversalObject;
 using ApplicationManagement;
-using ao = PaintObject;
+using ao = caldafen;
 using MixLogic.App;
 
 

@@ -1,4 +1,4 @@
-using ao = UniversalObject;
+using ao = caldafen;
 
 using XHTML;
 using AppObject;

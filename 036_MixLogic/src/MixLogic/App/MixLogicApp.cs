@@ -169,7 +169,7 @@ namespace MixLogic.App
 				return wps[0].Name;
 			}
 
-			protected void AddWorkOrder(ref MixLogic.XHTML.Scripts.ScriptBuilder sb, MixLogic.Translation.Translator translator, string accountguid, caldafen.WorkOrder wo, string localshortdatetimepattern)
+			protected void AddWorkOrder(ref XHTML.Scripts.ScriptBuilder sb, Translation.Translator translator, string accountguid, caldafen.WorkOrder wo, string localshortdatetimepattern)
 			{
 				int numMixes = 0;
 				int numCompleted = 0;
@@ -207,19 +207,19 @@ namespace MixLogic.App
 				}
 
 				sb.Append("o = new Object();");
-				sb.Append("o.guid='" + (MixLogic.js.JString)wo.GUID + "';");
-				sb.Append("o.brand='" + (MixLogic.js.JString)wo.Brand.Name + "';");
-				sb.Append("o.RGBColor='" + (MixLogic.js.JString)wo.MainColor.RGBColor + "';");
-				sb.Append("o.number='" + (MixLogic.js.JString)wo.Number + "';");
-				sb.Append("o.state='" + (MixLogic.js.JString)wo.Status + "';");
+				sb.Append("o.guid='" + (js.JString)wo.GUID + "';");
+				sb.Append("o.brand='" + (js.JString)wo.Brand.Name + "';");
+				sb.Append("o.RGBColor='" + (js.JString)wo.MainColor.RGBColor + "';");
+				sb.Append("o.number='" + (js.JString)wo.Number + "';");
+				sb.Append("o.state='" + (js.JString)wo.Status + "';");
 				translator.PushTranslationContext(Translation.TranslationContext.AppData_WorkOrderStatus);
 				sb.Append("o.statusdisplay='" + (Translation.strx)wo.Status + "';");
 				translator.PopTranslationContext();
-				sb.Append("o.make='" + (MixLogic.js.JString)wo.VehicleMake + "';");
-				sb.Append("o.model='" + (MixLogic.js.JString)wo.VehicleModel + "';");
-				sb.Append("o.year='" + (MixLogic.js.JString)wo.VehicleYear + "';");
-				sb.Append("o.licensePlate='" + (MixLogic.js.JString)wo.LicensePlate + "';");
-				sb.Append("o.customer='" + (MixLogic.js.JString)wo.Customer + "';");
+				sb.Append("o.make='" + (js.JString)wo.VehicleMake + "';");
+				sb.Append("o.model='" + (js.JString)wo.VehicleModel + "';");
+				sb.Append("o.year='" + (js.JString)wo.VehicleYear + "';");
+				sb.Append("o.licensePlate='" + (js.JString)wo.LicensePlate + "';");
+				sb.Append("o.customer='" + (js.JString)wo.Customer + "';");
 				sb.Append("o.numberscheduled=" + numScheduled.ToString() + ";");
 				sb.Append("o.numbercompleted=" + numCompleted.ToString() + ";");
 				sb.Append(ValtaDex.CultureFormatter.JavaFormatDateString("o", "dueDate", wo.DueDate, localshortdatetimepattern));
@@ -235,18 +235,18 @@ namespace MixLogic.App
 				sb.Append("o.createDateTicks='" + dt.Ticks.ToString() + "';");
 				dt = ValtaDex.CultureFormatter.ParseDate(wo.CloseDate);
 				sb.Append("o.closeDateTicks='" + dt.Ticks.ToString() + "';");
-				sb.Append("o.providerName='" + (MixLogic.js.JString)GetWorkProvider(accountguid, wo.WorkProviderGUID) + "';");
-				sb.Append("o.vin='" + (MixLogic.js.JString)wo.VehicleIdentificationNumber + "';");
-				sb.Append("o.colorCode='" + (MixLogic.js.JString)wo.MainColor.ColorCode + "';");
-				sb.Append("o.status='" + (MixLogic.js.JString)wo.Status + "';");
+				sb.Append("o.providerName='" + (js.JString)GetWorkProvider(accountguid, wo.WorkProviderGUID) + "';");
+				sb.Append("o.vin='" + (js.JString)wo.VehicleIdentificationNumber + "';");
+				sb.Append("o.colorCode='" + (js.JString)wo.MainColor.ColorCode + "';");
+				sb.Append("o.status='" + (js.JString)wo.Status + "';");
 				sb.Append("o.numOfPanels='" + wo.NumberOfPanels + "';");
 				translator.PushTranslationContext(Translation.TranslationContext.AppData_RepairType);
 				string rt = (Translation.strx)wo.RepairType;
 				sb.Append("o.repairType='" + rt + "';");
 				translator.PopTranslationContext();
 				sb.Append("o.note='" + (js.JString)wo.Notes.Replace("\\n", "\n") + "';");
-				sb.Append("o.providerGUID='" + (MixLogic.js.JString)wo.WorkProviderGUID + "';");
-				sb.Append("o.mainColor='" + (MixLogic.js.JString)wo.MainColor.ColorDescription + ", " + wo.MainColor.strxOTOP + "';");
+				sb.Append("o.providerGUID='" + (js.JString)wo.WorkProviderGUID + "';");
+				sb.Append("o.mainColor='" + (js.JString)wo.MainColor.ColorDescription + ", " + wo.MainColor.strxOTOP + "';");
 				sb.Append("o.arMainColor = null;");
 				sb.Append("o.arScheduled = null;");
 				sb.Append("o.arMixes = null;");
@@ -282,7 +282,7 @@ namespace MixLogic.App
 				return wps[0].Name;
 			}
 
-			public void GetMainColorGridScriptData(ref MixLogic.XHTML.Scripts.ScriptBuilder sb)
+			public void GetMainColorGridScriptData(ref XHTML.Scripts.ScriptBuilder sb)
 			{
 				if (_isVarNotWritten)
 				{
@@ -297,21 +297,21 @@ namespace MixLogic.App
 				foreach (PaintObject.UsageResult ur in _wo.RelatedColors)
 				{
 					sb.Append("o = new Object();");
-					sb.Append("o.RGBColor='" + (MixLogic.js.JString)ur.RGBColor + "';");
-					sb.Append("o.KindOfVariation='" + (MixLogic.js.JString)ur.KindOfVariation + "';");
-					sb.Append("o.VariantDescription='" + (MixLogic.js.JString)ur.trxVariantDescription + "';");
-					sb.Append("o.ColorDescription='" + (MixLogic.js.JString)ur.ColorDescription + "';");
-					sb.Append("o.ColorType='" + (MixLogic.js.JString)ur.trxOTOP + "';");
-					sb.Append("o.PartName='" + (MixLogic.js.JString)ur.trxPartName + "';");
-					sb.Append("o.ColorCode='" + (MixLogic.js.JString)ur.ColorCode + "';");
-					sb.Append("o.MixLogicCode='" + (MixLogic.js.JString)ur.MixLogicCode + "';");
-					sb.Append("o.ExternalColorID='" + (MixLogic.js.JString)ur.ExternalColorID + "';");
+					sb.Append("o.RGBColor='" + (js.JString)ur.RGBColor + "';");
+					sb.Append("o.KindOfVariation='" + (js.JString)ur.KindOfVariation + "';");
+					sb.Append("o.VariantDescription='" + (js.JString)ur.trxVariantDescription + "';");
+					sb.Append("o.ColorDescription='" + (js.JString)ur.ColorDescription + "';");
+					sb.Append("o.ColorType='" + (js.JString)ur.trxOTOP + "';");
+					sb.Append("o.PartName='" + (js.JString)ur.trxPartName + "';");
+					sb.Append("o.ColorCode='" + (js.JString)ur.ColorCode + "';");
+					sb.Append("o.MixLogicCode='" + (js.JString)ur.MixLogicCode + "';");
+					sb.Append("o.ExternalColorID='" + (js.JString)ur.ExternalColorID + "';");
 
 					sb.Append("arMainColor.push(o);");
 				}
 			}
 
-			public void GetScheduledGridScriptData(ref MixLogic.XHTML.Scripts.ScriptBuilder sb, string woNumber)
+			public void GetScheduledGridScriptData(ref XHTML.Scripts.ScriptBuilder sb, string woNumber)
 			{
 				if (_isVarNotWritten)
 				{
@@ -330,22 +330,22 @@ namespace MixLogic.App
 						continue;
 					caldafen.Billing bi = _mgr.FillBillings(_AccountGUID, qi.GUID, woNumber)[0];
 					sb.Append("o = new Object();");
-					sb.Append("o.guid='" + (MixLogic.js.JString)qi.GUID + "';");
-					sb.Append("o.Product='" + (MixLogic.js.JString)qi.MixProduct + "';");
-					sb.Append("o.Description='" + (MixLogic.js.JString)qi.MixDescription + "';");
-					sb.Append("o.MixType='" + (MixLogic.js.JString)qi.MixType + "';");
-					sb.Append("o.MixTypeDisplay='" + (MixLogic.js.JString)qi.trxMixType + "';");
-					sb.Append("o.MixOwner='" + (MixLogic.js.JString)qi.MixOwner + "';");
-					sb.Append("o.Brand='" + (MixLogic.js.JString)qi.Brand.Name + "';");
+					sb.Append("o.guid='" + (js.JString)qi.GUID + "';");
+					sb.Append("o.Product='" + (js.JString)qi.MixProduct + "';");
+					sb.Append("o.Description='" + (js.JString)qi.MixDescription + "';");
+					sb.Append("o.MixType='" + (js.JString)qi.MixType + "';");
+					sb.Append("o.MixTypeDisplay='" + (js.JString)qi.trxMixType + "';");
+					sb.Append("o.MixOwner='" + (js.JString)qi.MixOwner + "';");
+					sb.Append("o.Brand='" + (js.JString)qi.Brand.Name + "';");
 					sb.Append(ValtaDex.CultureFormatter.JavaFormatDateString("o", "QueueDate", qi.CreationDate, _DateFormat));
 					sb.Append("o.TargetAmount='" + qi.Amount.Units + "';");
-					sb.Append("o.Unit='" + (MixLogic.js.JString)qi.Amount.Measure.Singular + "';");
+					sb.Append("o.Unit='" + (js.JString)qi.Amount.Measure.Singular + "';");
 					sb.Append("o.WorkOrderAmount='" + bi.Percentage + "';");
 					sb.Append("arScheduled.push(o);");
 				}
 			}
 
-			public void GetMixesGridScriptData(ref MixLogic.XHTML.Scripts.ScriptBuilder sb, string woNumber)
+			public void GetMixesGridScriptData(ref XHTML.Scripts.ScriptBuilder sb, string woNumber)
 			{
 				if (_isVarNotWritten)
 				{
@@ -361,18 +361,18 @@ namespace MixLogic.App
 				{
 					caldafen.Billing bi = _mgr.FillBillings(_AccountGUID, qi.GUID, woNumber)[0];
 					sb.Append("o = new Object();");
-					sb.Append("o.guid='" + (MixLogic.js.JString)qi.GUID + "';");
+					sb.Append("o.guid='" + (js.JString)qi.GUID + "';");
 					sb.Append("o.MixNumber='" + qi.MixNumber + "';");
-					sb.Append("o.MixState='" + (MixLogic.js.JString)qi.MixStatus + "';");
-					sb.Append("o.Product='" + (MixLogic.js.JString)qi.MixProduct + "';");
-					sb.Append("o.Description='" + (MixLogic.js.JString)qi.MixDescription + "';");
-					sb.Append("o.MixType='" + (MixLogic.js.JString)qi.MixType + "';");
-					sb.Append("o.MixTypeDisplay='" + (MixLogic.js.JString)qi.trxMixType + "';");
+					sb.Append("o.MixState='" + (js.JString)qi.MixStatus + "';");
+					sb.Append("o.Product='" + (js.JString)qi.MixProduct + "';");
+					sb.Append("o.Description='" + (js.JString)qi.MixDescription + "';");
+					sb.Append("o.MixType='" + (js.JString)qi.MixType + "';");
+					sb.Append("o.MixTypeDisplay='" + (js.JString)qi.trxMixType + "';");
 					sb.Append(ValtaDex.CultureFormatter.JavaFormatDateString("o", "MixDate", qi.LastMixedDate, _DateFormat));
 					qi.AmountLeft.ConvertTo(_ReportUOMName);
 					qi.AmountLeft.Units = qi.AmountLeft.Units * (bi.Percentage / 100d);
-					sb.Append("o.MixAmount='" + (MixLogic.js.JString)qi.AmountLeft.Display("N2") + "';");
-					sb.Append("o.TrueMixAmount='" + (MixLogic.js.JString)qi.AmountLeft.Display("N6") + "';");
+					sb.Append("o.MixAmount='" + (js.JString)qi.AmountLeft.Display("N2") + "';");
+					sb.Append("o.TrueMixAmount='" + (js.JString)qi.AmountLeft.Display("N6") + "';");
 					sb.Append("o.WorkOrderAmount='" + bi.Percentage + "';");
 					double price = (bi.Percentage / 100d) * qi.MixValue;
 					sb.Append("o.Price='" + price.ToString("N2") + "';");
@@ -381,7 +381,7 @@ namespace MixLogic.App
 				}
 			}
 
-			public void GetRegisteredGridScriptData(ref MixLogic.XHTML.Scripts.ScriptBuilder sb, string woNumber)
+			public void GetRegisteredGridScriptData(ref XHTML.Scripts.ScriptBuilder sb, string woNumber)
 			{
 				if (_isVarNotWritten)
 				{
@@ -397,22 +397,22 @@ namespace MixLogic.App
 				{
 					caldafen.Billing bi = _mgr.FillBillings(_AccountGUID, qi.GUID, woNumber)[0];
 					sb.Append("o = new Object();");
-					sb.Append("o.guid='" + (MixLogic.js.JString)qi.GUID + "';");
+					sb.Append("o.guid='" + (js.JString)qi.GUID + "';");
 					sb.Append("o.MixNumber='" + qi.MixNumber + "';");
-					sb.Append("o.MixState='" + (MixLogic.js.JString)qi.MixStatus + "';");
-					sb.Append("o.Product='" + (MixLogic.js.JString)qi.MixProduct + "';");
-					sb.Append("o.Description='" + (MixLogic.js.JString)qi.MixDescription + "';");
-					sb.Append("o.MixType='" + (MixLogic.js.JString)qi.MixType + "';");
-					sb.Append("o.MixTypeDisplay='" + (MixLogic.js.JString)qi.trxMixType + "';");
+					sb.Append("o.MixState='" + (js.JString)qi.MixStatus + "';");
+					sb.Append("o.Product='" + (js.JString)qi.MixProduct + "';");
+					sb.Append("o.Description='" + (js.JString)qi.MixDescription + "';");
+					sb.Append("o.MixType='" + (js.JString)qi.MixType + "';");
+					sb.Append("o.MixTypeDisplay='" + (js.JString)qi.trxMixType + "';");
 					sb.Append(ValtaDex.CultureFormatter.JavaFormatDateString("o", "RegisteredDate", qi.RegisterDate, _DateFormat));
 					qi.AmountSprayed.ConvertTo(_ReportUOMName);
 					qi.AmountSprayed.Units = qi.AmountSprayed.Units * (bi.Percentage / 100d);
-					sb.Append("o.SprayedAmount='" + (MixLogic.js.JString)qi.AmountSprayed.Display("N2") + "';");
-					sb.Append("o.TrueSprayedAmount='" + (MixLogic.js.JString)qi.AmountSprayed.Display("N6") + "';");
+					sb.Append("o.SprayedAmount='" + (js.JString)qi.AmountSprayed.Display("N2") + "';");
+					sb.Append("o.TrueSprayedAmount='" + (js.JString)qi.AmountSprayed.Display("N6") + "';");
 					qi.AmountWasted.ConvertTo(_ReportUOMName);
 					qi.AmountWasted.Units = qi.AmountWasted.Units * (bi.Percentage / 100d);
-					sb.Append("o.WasteAmount='" + (MixLogic.js.JString)qi.AmountWasted.Display("N2") + "';");
-					sb.Append("o.TrueWasteAmount='" + (MixLogic.js.JString)qi.AmountWasted.Display("N6") + "';");
+					sb.Append("o.WasteAmount='" + (js.JString)qi.AmountWasted.Display("N2") + "';");
+					sb.Append("o.TrueWasteAmount='" + (js.JString)qi.AmountWasted.Display("N6") + "';");
 					sb.Append("o.WorkOrderAmount='" + bi.Percentage + "';");
 					double price = (bi.Percentage / 100d) * qi.MixValue;
 					sb.Append("o.Price='" + price.ToString("N2") + "';");

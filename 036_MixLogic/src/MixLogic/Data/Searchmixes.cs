@@ -7,11 +7,10 @@ namespace MixLogic.Data
     using Conversion;
     using MixLogicSettings;
 
-    using ao = UniversalObject;
+    using ao = caldafen;
     using MixLogicData;
     using AppObject;
     using XHTML;
-    using XML;
     using Translation;
     using System.Text;
 

@@ -9,11 +9,10 @@ namespace MixLogic.Data
     using System.Collections.Generic;
     using MixLogicSettings;
 
-    using ao = UniversalObject;
+    using ao = caldafen;
     using MixLogicData;
     using AppObject;
     using XHTML;
-    using XML;
     using Translation;
 
     #endregion

@@ -8,11 +8,10 @@ namespace MixLogic.Data
     using System.Collections.Generic;
     using MixLogicSettings;
 
-    using ao = UniversalObject;
+    using ao = caldafen;
     using MixLogicData;
     using AppObject;
     using XHTML;
-    using XML;
     using Translation;
 
     #endregion
@@ -637,7 +636,7 @@ namespace MixLogic.Data
             // The unit of measure is changed only if the lookup finds one; otherwise the current
             // unit stays.
             if (measureUnitList.Count > 0)
-                Account.Settings.ReportUnitOfMeasure.Clone(measureUnitList[0] as ao.Measure);
+                Account.Settings.ReportUnitOfMeasure.Clone(measureUnitList[0] as UniversalObject.Measure);
 
             foreach (UniversalObject.Language each in colordata.UILanguages())
             {

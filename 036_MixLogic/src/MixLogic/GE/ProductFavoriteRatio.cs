@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using PaintObject;
 using MixLogicData;
-using BriteriaPlugin;
 using caldafen;
 using System.Data.SqlClient;
 using AppObject;

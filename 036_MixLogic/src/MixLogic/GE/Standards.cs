@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using BriteriaPlugin;
 using PaintObject;
 using MixLogicData;
 using System.Data.SqlClient;

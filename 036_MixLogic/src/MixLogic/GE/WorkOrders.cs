@@ -3,10 +3,7 @@ using System.Text;
 using System.Web.UI;
 using System.Collections;
 using AppObject;
-using AMI;
-using MixLogic.CommonPages;
 using XHTML;
-using Jayrock;
 
 namespace MixLogic.GE
 {

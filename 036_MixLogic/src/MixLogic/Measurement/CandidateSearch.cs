@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using XHTML;
 using XHTML.JSControl;
 using Translation;
-using ao = AppObject;
+using ao = caldafen;
 
 namespace MixLogic.Measurement
 {
 	/// <summary>
 	/// This class is used to search for a candidate formula.
 	/// </summary>
-	internal class CandidateSearch : MixLogic.App.StandardPage, ao.IUIPage
+	internal class CandidateSearch : MixLogic.App.StandardPage, AppObject.IUIPage
 	{
 		/// <summary>
 		/// Builds the whole search page in one pass; Load must already have filled the product

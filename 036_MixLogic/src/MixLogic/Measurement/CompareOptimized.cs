@@ -4,15 +4,13 @@ using System.Collections;
 using MixLogic.App;
 using AppObject;
 using XHTML;
-using XHTML.Content;
 
 using UniversalObject;
 using PaintObject;
 
-using ao = ApplicationObject;
+using ao = caldafen;
 
 using MixLogic;
-using HtmlTemplate;
 using System.Collections.Generic;
 
 namespace MixLogic.Measurement

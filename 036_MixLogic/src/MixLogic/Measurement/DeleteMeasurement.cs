@@ -1,5 +1,4 @@
 using MixLogic.App;
-using ApplicationObject;
 using AppObject;
 using XHTML;
 

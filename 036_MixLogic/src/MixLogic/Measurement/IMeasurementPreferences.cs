@@ -1,12 +1,8 @@
 using System.Xml.Serialization;
 using UniversalObject;
-using ao = ApplicationObject;
 using UniversalManagement;
 using XHTML;
-using GeneralObject;
 using BaseObject;
-using DataPreferences;
-using Preferences;
 
 namespace MixLogic.Measurement
 {

@@ -72,7 +72,7 @@ namespace MixLogic.Measurement
                     _exists = true;
                     return;
                 }
-                SpectroWorkItem wi = ObjectMap.ActiveMap.SpectroWorkItem;
+                SpectroWorkItem wi = caldafen.ObjectMap.ActiveMap.SpectroWorkItem;
                 wi.Status = "Sample Measured";
                 wi.PanelName = panelName;
                 wi.BrandName = brand;

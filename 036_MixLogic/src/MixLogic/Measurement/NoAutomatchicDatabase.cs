@@ -1,12 +1,8 @@
 using System.Web;
 using XHTML;
-using XHTML.ClientAPI;
-using XHTML.ClientAPI.Elements;
-using XHTML.ClientAPI.Scripts.ClientMethods;
 using AppObject;
 using MixLogic.App;
 using MixLogicData;
-using ao = UniversalObject.ApplicationObjects;
 using ApplicationManagement;
 
 namespace MixLogic.Measurement

@@ -11,7 +11,6 @@ namespace MixLogic.Measurement
 
     using MixLogic;
     using MixLogic.App;
-    using MixLogic.Popup;
 
     using MixLogicData;
 

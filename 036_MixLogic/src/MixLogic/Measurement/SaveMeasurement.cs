@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using XHTML;
-using XHTML.ClientAPI;
-using XHTML.ClientAPI.Elements;
-using XHTML.ClientAPI.Parsers;
-using XHTML.ClientAPI.Scripts.ClientMethods;
 using ApplicationManagement;
 using AppObject;
 using MixLogic.App;
 using MixLogicData;
-using ao = UniversalObject.ApplicationObjects;
+using ao = caldafen;
 
 namespace MixLogic.Measurement
 {

@@ -2,16 +2,12 @@ using System;
 using System.Linq;
 using System.Text;
 using XHTML;
-using XHTML.ClientAPI;
-using XHTML.ClientAPI.Elements;
-using XHTML.ClientAPI.Parsers;
-using XHTML.ClientAPI.Scripts.ClientMethods;
 using ApplicationManagement;
 using AppObject;
 using MixLogic.App;
 using MixLogicData;
 using PaintObject;
-using ao = UniversalObject.ApplicationObjects;
+using ao = caldafen;
 
 namespace MixLogic.Measurement
 {

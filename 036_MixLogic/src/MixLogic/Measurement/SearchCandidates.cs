@@ -4,14 +4,10 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using XHTML;
-using XHTML.Attributes;
-using XHTML.ClientAPI;
-using XHTML.ClientAPI.Attributes;
-using XHTML.ClientAPI.Elements;
 using AppObject;
 using MixLogic.App;
 using MixLogicData;
-using ao = UniversalObject.ApplicationObjects;
+using ao = caldafen;
 using ApplicationManagement;
 
 namespace MixLogic.Measurement

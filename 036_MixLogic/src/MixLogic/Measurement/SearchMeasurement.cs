@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using XHTML;
-using XHTML.ClientAPI;
-using XHTML.ClientAPI.Elements;
-using XHTML.ClientAPI.Scripts.ClientMethods;
 using AppObject;
 using MixLogic.App;
 using MixLogicData;
-using ao = UniversalObject.ApplicationObjects;
+using ao = caldafen;
 using ApplicationManagement;
 using MixLogicSettings;
 

@@ -7,9 +7,7 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Resources;
 using System.Windows.Forms;
-using AMI;
 using AppObject;
-using Jayrock;
 using UniversalObject;
 
 namespace MixLogic.Measurement

@@ -5,7 +5,6 @@ using System.Text;
 using MixLogic.App;
 using caldafen;
 using AppObject;
-using LayoutObject;
 using PaintObject;
 using UniversalObject;
 using XHTML;

@@ -3,12 +3,7 @@ using System.Drawing.Imaging;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Content;
 using PdfSharp.Pdf.IO;
-using PdfSharp.Pdf.Xobject;
 using PdfSharp.Drawing;
-using XMessage;
-using StringExtender;
-using VariableDataPrinting;
-using VariableDataPrinting.Calculate;
 
 namespace MixLogic.MixLabels
 {

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Text;
 using System.Threading;
 
-using ao = MixLogic.UniversalObject;
+using ao = caldafen;
 
 namespace MixLogic.NetworkScale
 {

@@ -8,24 +8,15 @@ using System.Text;
 using System.Threading;
 using System.Linq;
 
-using JaltaVan.Mixlogic.Server.ihr;
 
 using ApplicationManagement;
-using AutomatedMixerInterface;
 using ColorDB;
 using ValtaDex;
-using HighPrecisionScaleInterface;
-using ImportOpenSprayout;
 using MixLogic.MixLabels;
 using MixLogicData;
 using MixLogicSettings;
-using MixLocker;
-using MixLogic.HighPrecisionScale;
-using MixLogic.MobileScale;
 using MixLogic.NetworkScale;
-using MixLogic.RFID;
 using PaintObject;
-using Spectrophotometer;
 using UniversalObject;
 
 

@@ -2,17 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using ao = AppObject;
+using ao = caldafen;
 using ValtaDex;
 using ValtaDex.PDF;
 using MixLogic.Data;
-using MixLogic.Settings;
 using PaintObject;
 using System.Web;
 using UniversalObject;
 using System.Management;
 
-using Translation = MixLogic.Settings.Languages;
 
 namespace MixLogic.Reports;
 
@@ -457,16 +455,16 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 		_columns = new int[] { 36, 144, 216, 288, 360, 432, 504, 576 };
 
 		PrColumnHeader();
-		UOM uom3 = ObjectMap.ActiveMap.UOM;
-		UOM uom4 = ObjectMap.ActiveMap.UOM;
-		UOM uom5 = ObjectMap.ActiveMap.UOM;
+		UOM uom3 = UniversalObject.ObjectMap.ActiveMap.UOM;
+		UOM uom4 = UniversalObject.ObjectMap.ActiveMap.UOM;
+		UOM uom5 = UniversalObject.ObjectMap.ActiveMap.UOM;
 		double num = 0.0;
 		List<string> list2 = [];
 		foreach (Group group in _gList.SubGroups)
 		{
-			UOM _completed = ObjectMap.ActiveMap.UOM;
-			UOM _inProgress = ObjectMap.ActiveMap.UOM;
-			UOM _cancelled = ObjectMap.ActiveMap.UOM;
+			UOM _completed = UniversalObject.ObjectMap.ActiveMap.UOM;
+			UOM _inProgress = UniversalObject.ObjectMap.ActiveMap.UOM;
+			UOM _cancelled = UniversalObject.ObjectMap.ActiveMap.UOM;
 			double num2 = 0.0;
 			foreach (ReportItem item2 in group.Items)
 			{

@@ -4,17 +4,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Web.UI;
-using AMI;
 using MixLogic.App;
 using ColorDB;
 using PaintObject;
 using UniversalObject;
-using ao = AppObject;
+using ao = caldafen;
 using AppObject;
-using AppObject.Query;
 using ValtaDex;
 using ValtaDex.PDF;
-using ColorCalibration;
 using MixLogicSettings;
 using MixLogicData;
 

@@ -2,24 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using ao = AppObject;
-using AMI;
+using ao = caldafen;
 using BaseObject;
 using ValtaDex;
-using ValtaDex.ColorDB;
-using ValtaDex.Configuration;
-using ValtaDex.Computer;
 using ValtaDex.PDF;
-using DataProvider;
 using MixLogic.App;
 using PaintObject;
 using UniversalObject;
-using RatioObject;
 using MixLogicSettings;
 using Formula = PaintObject.Formula;
-using AlterationCoding = PaintObject.AlterationCoding;
-using g = FormObject.SharedFunctions;
-using CustomerPackage;
 
 namespace MixLogic.Reports
 {

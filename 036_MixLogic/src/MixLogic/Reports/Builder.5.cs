@@ -12,15 +12,10 @@ using MixLogic.App;
 using MixLogicData;
 using MixLogicSettings;
 using PaintObject;
-using Account=MixLogic.App.Account;
-using Category=PaintObject.Category;
-using SelreVex.Security.Cryptography;
 using ValtaDex;
 using Translation;
 using UniversalObject;
-using IPresentation=ao.IPresentation;
 using Brand=PaintObject.Brand;
-using FillFormat=PaintObject.FillFormat;
 using Ratio=PaintObject.Ratio;
 
 #endregion

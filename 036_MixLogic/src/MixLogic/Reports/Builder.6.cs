@@ -4,8 +4,6 @@ using System.Linq;
 using AppObject;
 using ValtaDex;
 using ValtaDex.PDF;
-using Logger = ValtaDex.Logger;
-using Translation = ValtaDex.Translation;
 using MixLogicSettings;
 using PaintObject;
 

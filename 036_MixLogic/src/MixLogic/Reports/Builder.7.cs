@@ -5,16 +5,12 @@ using System.IO.Compression;
 using System.Linq;
 using System.Web;
 
-using AMI;
-using AO.Translation;
 using ValtaDex;
 using ValtaDex.PDF;
-using InventoryData;
 using MixLogic.App;
 using MixLogicSettings;
 using PaintObject;
 using UniversalObject;
-using UserObject;
 using AppObject;
 
 namespace MixLogic.Reports

@@ -9,12 +9,9 @@ namespace MixLogic.Reports
     using System.Text;
     using System.Windows.Forms;
 
-    using AMI;
     using AppObject;
     using ValtaDex;
     using ValtaDex.PDF;
-    using ValtaDex.Utility;
-    using ValtaDex.Utility.Types;
     using ColorDB;
     using PaintObject;
     using UniversalObject;
@@ -23,13 +20,11 @@ namespace MixLogic.Reports
     using MixLogicData;
     using MixLogic.App;
 
-    using SpraySystemObject;
 
-    using ao = PaintObject;
+    using ao = caldafen;
 
     using MixLogicSettings;
 
-    using Mixlogic.Database;
 
     #endregion
 

@@ -1,6 +1,5 @@
 using AppObject;
-using ao=UniversalObject;
-using MixLogicConfiguration = MixLogicSettings.Config;
+using ao = caldafen;
 
 using XHTML;
 

@@ -4,8 +4,7 @@ using System.Drawing.Imaging;
 
 using MixLogic;
 using AppObject;
-using ao=UniversalObject;
-using MixLogicConfiguration = MixLogicSettings.Config;
+using ao = caldafen;
 using PdfHeader = ValtaDex.PDF.PDFHeader;
 using PdfPage = ValtaDex.PDF.PDFPage;
 using XHTML;

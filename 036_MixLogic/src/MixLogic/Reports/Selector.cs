@@ -1,8 +1,7 @@
 using System;
 
 using AppObject;
-using ao=UniversalObject;
-using MixLogicConfiguration = MixLogicSettings.Config;
+using ao = caldafen;
 
 using XHTML;
 

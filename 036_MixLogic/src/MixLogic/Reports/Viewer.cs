@@ -5,8 +5,7 @@ using AppObject;
 using XHTML;
 using XHTML.JSControl;
 
-using ao=UniversalObject;
-using MixLogicConfiguration = MixLogicSettings.Config;
+using ao = caldafen;
 
 
 namespace MixLogic.Reports

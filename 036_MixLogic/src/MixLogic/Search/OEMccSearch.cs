@@ -22,11 +22,9 @@ using MixLogicData.Exceptions;
 
 using Translation;
 
-using js=MixLogicData.Encoding.JavaScript;
 
 using ApplicationManagement;
 
-using ConfigurationManagement;
 
 using ValtaDex;
 
@@ -101,7 +99,7 @@ namespace MixLogic.Search
 				}
 				else
 				{
-					_results = ObjectMap.ActiveMap.ListUsageResult;
+					_results = PaintObject.ObjectMap.ActiveMap.ListUsageResult;
 					// The list is cached before it is filled, so if OEMUsageResults throws, the
 					// key still maps to the list without the missing rows.
 					_htCache.Add(cacheKey, this._results);

@@ -10,7 +10,6 @@ using PaintObject;
 using MixLogicData;
 using MixLogicData.Exceptions;
 using Translation;
-using js=MixLogicData.Encoding.JavaScript;
 using ApplicationManagement;
 using AppObject;
 
@@ -56,7 +55,7 @@ namespace MixLogic.Search
 					// that makes Render throw.
 					return; //No search on nothing (too many records)
 				}
-				this._results=ObjectMap.ActiveMap.ListUsageResult;
+				this._results=PaintObject.ObjectMap.ActiveMap.ListUsageResult;
 				_results.AddRange(
 					cd.FleetUsageResults(
 						ColorDescription,ColorCode,Make,Model,Country,"",

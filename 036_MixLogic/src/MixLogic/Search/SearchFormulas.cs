@@ -10,7 +10,6 @@ using PaintObject;
 using MixLogicData;
 using MixLogicData.Exceptions;
 using Translation;
-using js=MixLogicData.Encoding.JavaScript;
 using ApplicationManagement;
 using AppObject;
 
@@ -118,7 +117,7 @@ namespace MixLogic.Search
 				if(o!=null&&o is UsageResultList)
 					return o as UsageResultList;
 				else
-					return ObjectMap.ActiveMap.ListUsageResult;
+					return PaintObject.ObjectMap.ActiveMap.ListUsageResult;
 			}
 		}
 
@@ -229,7 +228,7 @@ namespace MixLogic.Search
 							UsageResultList urlTarget = this.SelectedUsages;
 							// The default is a new usage, used when no selected usage shares the
 							// formula's ExternalColorID.
-							UsageResult urTarget=ObjectMap.ActiveMap.UsageResult;
+							UsageResult urTarget=PaintObject.ObjectMap.ActiveMap.UsageResult;
 							foreach (UsageResult ur in urlTarget)
 							{
 								if (ur.ExternalColorID == f.ExternalColorID)

@@ -11,7 +11,7 @@ using UniversalObject;
 using XHTML;
 using XHTML.Scripts;
 using js;
-using ao = BusinessObject;
+using ao = caldafen;
 
 #endregion
 

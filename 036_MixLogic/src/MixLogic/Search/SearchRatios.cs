@@ -12,7 +12,7 @@ using UniversalObject;
 using XHTML;
 using XHTML.Scripts;
 using js;
-using ao = BusinessObject;
+using ao = caldafen;
 
 #endregion
 
@@ -85,10 +85,10 @@ namespace MixLogic.Search
                 }
             }
 
-            StockItemList li = ObjectMap.ActiveMap.ListStockItem;
+            StockItemList li = PaintObject.ObjectMap.ActiveMap.ListStockItem;
             if(productsUsed.Count > 0)
                 li = um.FillStockItems(this.PageState.SessionInformation.AccountGUID, productsUsed);
-            Formula formula = ObjectMap.ActiveMap.Formula;
+            Formula formula = PaintObject.ObjectMap.ActiveMap.Formula;
 
             foreach(ao.FavoriteRatio favRatio in ratios)
             {

@@ -17,7 +17,6 @@ using StringCollection = System.Collections.Specialized.StringCollection;
 using XmlDocument = System.Xml.XmlDocument;
 using XmlNode = System.Xml.XmlNode;
 using XmlNodeList = System.Xml.XmlNodeList;
-using XmlTextWriter = MixLogicData.xmlTextWriter;
 using PaintObject;
 #endregion
 
@@ -86,7 +85,7 @@ namespace MixLogic.Search
                     return;
                 // The shared list from the active map is appended to, not replaced, so earlier
                 // contents remain.
-                _results = ObjectMap.ActiveMap.ListUsageResult;
+                _results = PaintObject.ObjectMap.ActiveMap.ListUsageResult;
                 _results.AddRange(cd.StandardCollectionUsageResults(ld_colordescription, ld_otop, ld_standardcollection, ld_colorcode, "", ld_yearfirstused, ld_yearlastused, ld_colormap, ld_colorgroup, ld_MixLogicCode));
                 // The session keeps the full result list for later requests.
                 this.PageState.SessionInformation ["UsageResults"] = _results;

@@ -12,7 +12,6 @@ namespace MixLogic.Search
 	using MixLogicData;
 	using MixLogicSettings;
 	using PaintObject;
-	using PaintObject.Lists;
 	using Translation;
 	using UniversalObject;
 	using caldafen;

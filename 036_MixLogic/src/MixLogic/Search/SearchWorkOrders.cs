@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using ao = ValtaDex.ApplicationObject;
+using ao = caldafen;
 using ApplicationManagement;
 using MixLogicSettings;
 using XHTML.Scripts;
-using js = XHTML.Scripts.JSHelper;
 
 namespace MixLogic.Search
 {

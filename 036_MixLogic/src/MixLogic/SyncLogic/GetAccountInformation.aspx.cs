@@ -5,7 +5,7 @@ using XHTML;
 using Logger;
 using MixLogicData;
 using MixLogic.App;
-using ao = UniversalObject;
+using ao = caldafen;
 
 
 namespace MixLogic.SyncLogic

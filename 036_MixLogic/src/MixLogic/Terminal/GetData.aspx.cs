@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using AppObject;
 using XHTML;
-using ao = UniversalObject;
+using ao = caldafen;
 using System.Reflection;
 using MixLogicData;
 using BaseObject;
@@ -267,7 +267,7 @@ namespace MixLogic.Terminal
 
                 case "measures":
                     {
-                        foreach (ao.Measure measure in ao.Measure.Measures)
+                        foreach (UniversalObject.Measure measure in UniversalObject.Measure.Measures)
                         {
                             if (sb.Length > 0)
                             {

@@ -5,7 +5,6 @@ namespace MixLogic.Terminal {
    using AppObject;
    using BaseObject;
    using XHTML;
-   using TranslationSupport;
 
     /// <summary>
     /// Work order search by date window and by prefixes of number, customer, make, model and plate.

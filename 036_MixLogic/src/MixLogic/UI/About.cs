@@ -2,14 +2,11 @@ using System;
 using System.Linq;
 using System.Web;
 
-using ValtaDex.Data;
 using ApplicationManagement;
 
 using XHTML;
 using MixLogicSettings;
 using GUI = XHTML;
-using GS = MixLogicSettings;
-using Utilities;
 
 using ValtaDex;
 using UniversalObject;

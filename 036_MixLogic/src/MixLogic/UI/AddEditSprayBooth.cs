@@ -7,12 +7,10 @@ using System.Web.UI.HtmlControls;
 
 using AppObject;
 using XHTML;
+using JSControl = XHTML.JSControl;
 using GUI = XHTML;
 using UniversalObject;
-using MixLogicMap;
-using ValtaDex.Data;
-using ao = ValtaDex.Data;
-using GS = MixLogicSettings;
+using ao = caldafen;
 using cl=ValtaDex.Ajax;
 namespace MixLogic.UI
 {

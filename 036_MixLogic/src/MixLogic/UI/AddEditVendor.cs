@@ -3,11 +3,10 @@ using System.Web;
 
 using AppObject;
 using XHTML;
+using JSControl = XHTML.JSControl;
 using GUI = XHTML;
 using UniversalObject;
-using MixLogicMap;
-using ValtaDex.Data;
-using ao = ValtaDex.Data;
+using ao = caldafen;
 namespace MixLogic.UI
 {
     internal class AddEditVendor : AppPage, IUIPage

@@ -1,9 +1,10 @@
 using System;
 using System.Linq;
 using XHTML;
+using JSControl = XHTML.JSControl;
 using AppObject;
 using UniversalObject;
-using ao = UniversalObject;
+using ao = caldafen;
 using MixLogicData;
 using ColorDB;
 using js;

@@ -1,5 +1,4 @@
 using AppObject;
-using MixLogic.ao;
 using System;
 using System.Windows;
 using System.Linq;
@@ -13,11 +12,8 @@ using Element = XHTML.Element;
 using DateTimePicker = XHTML.JSControl.DatePicker;
 using Div = XHTML.Div;
 using IDocument = XHTML.IDocument;
-using cli = ClientSideObject;
 using UniversalObject;
-using ManagerForUierclDAL;
 using XHTML;
-using IUserData = ManagerForUierclDAL.IUserData;
 
 namespace MixLogic.UI
 {
@@ -31,7 +27,7 @@ namespace MixLogic.UI
         protected bool _isAddMode = false;
         protected string _providerGuid = "";
 
-        protected WorkProvider _wp = null;
+        protected caldafen.WorkProvider _wp = null;
       
        protected override void Load()
         {

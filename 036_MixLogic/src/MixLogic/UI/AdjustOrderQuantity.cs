@@ -4,12 +4,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using MixLogicMap;
-using ValtaDex.Data;
 using UniversalObject;
-using Utilities;
 
-using ao = ValtaDex.Data;
 
 using ValtaDex;
 using MixLogic.App;
@@ -18,7 +14,6 @@ using AppObject;
 
 using XHTML;
 using GUI = XHTML;
-using GS = MixLogicSettings;
 namespace MixLogic.UI
 {
     internal class AdjustOrderQuantity : AppPage, IUIPage

@@ -1,11 +1,8 @@
 using System;
 using System.Text;
 using System.Web;
-using ValtaDex.Data;
 using AppObject;
-using GS = MixLogicSettings;
 using XHTML;
-using Utilities;
 using ApplicationManagement;
 using UniversalObject;
 namespace MixLogic.UI

@@ -1,7 +1,5 @@
 using System.Web;
 using System.Net.Mail;
-using App;
-using Data;
 using XHTML;
 using AppObject;
 

@@ -9,7 +9,6 @@ using DocXHTML = XHTML.XHTMLDocument;
 using Element = XHTML.Element;
 using IDocument = XHTML.IDocument;
 using UniversalObject;
-using cli = ClientSideObject;
 using XHTML;
 
 namespace MixLogic.UI

@@ -5,8 +5,6 @@ using System.Text;
 using XHTML;
 using AppObject;
 using UniversalObject;
-using MixLogicPermissions;
-using SGContrib;
 using MixLogicData;
 using caldafen;
 

@@ -11,7 +11,7 @@ using XHTML;
 using XHTML.JSControl;
 using Translation;
 
-using ao = PaintObject;
+using ao = caldafen;
 using MixLogicSettings;
 using MixLogicData.Exceptions;
 using PaintObject;

@@ -9,7 +9,6 @@ using ApplicationManagement;
 using System.Data.SqlClient;
 using System.Data.Common;
 using ValtaDex;
-using UtilityCode;
 using BaseObject;
 using XHTML.JSControl;
 

@@ -8,9 +8,9 @@ using System.Text;
 using PaintObject;
 using XHTML;
 using XHTML.JSControl;
+using js;
 using UniversalObject;
 using ValtaDex.Ajax;
-using ValtaDex.UserControls;
 using Translation;
 
 namespace MixLogic.UI
@@ -128,13 +128,13 @@ namespace MixLogic.UI
             }
         }
 
-        private UniversalObject.DocumentationList _lstSelectedDocumentations = null;
+        private caldafen.DocumentationList _lstSelectedDocumentations = null;
         /// <summary>
         /// Loaded lazily, at most once per page instance, for the current Account. All four
         /// Has...Selected properties share this list. If the manager returns null, the fetch is
         /// repeated on every access.
         /// </summary>
-        private UniversalObject.DocumentationList DocumentationsSelected
+        private caldafen.DocumentationList DocumentationsSelected
         {
             get
             {

@@ -3,7 +3,6 @@ using AppObject;
 using XHTML;
 using ApplicationManagement;
 using UniversalObject;
-using UserIO;
 
 namespace MixLogic.UI
 {

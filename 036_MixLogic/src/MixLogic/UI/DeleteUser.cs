@@ -2,7 +2,6 @@ using AppObject;
 using XHTML;
 using ApplicationManagement;
 using UniversalObject;
-using UserIO;
 
 namespace MixLogic.UI
 {

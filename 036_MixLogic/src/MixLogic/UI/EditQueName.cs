@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 
 using AppObject; 
-using MixLogic.BusinessObjects;
-using MixLogic.UIComponents;
-using MixLogic.Common;
 using XHTML;
 
 #pragma warning disable 1591

@@ -5,11 +5,8 @@ using System.Linq;
 using System.Data.SqlClient;
 
 using XHTML;
-using XHTML.AMI;
 using XHTML.JSControl;
 
-using ao = ColorDB.Schema;
-using AM = AMI;
 
 using MixLogicData;
 

@@ -5,11 +5,9 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 
 using XHTML;
-using XHTML.AMI;
 using XHTML.JSControl;
 
-using ao = ColorDB.Schema;
-using AM = AMI;
+using ao = caldafen;
 using MixLogicData;
 
 

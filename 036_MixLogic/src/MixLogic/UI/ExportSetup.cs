@@ -1,11 +1,8 @@
 using System;
 
 using XHTML;
-using XHTML.AMI;
 using XHTML.JSControl;
 
-using ao = ColorDB.Schema;
-using AM = AMI;
 
 namespace MixLogic.UI
 {

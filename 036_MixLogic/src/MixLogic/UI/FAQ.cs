@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ao = UniversalObject;
 using bo = BaseObject;
 using po = PaintObject;
-using ui = UniversalInterface;
 using js = XHTML.JSControl;
 using AppObject;
 using MixLogic.App;

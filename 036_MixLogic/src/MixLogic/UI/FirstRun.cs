@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using ao = UniversalObject;
+using ao = caldafen;
 using po = PaintObject;
-using ui = UniversalInterface;
+using ui = MixLogic;
 using AppObject;
 using ValtaDex;
 using MixLogic.App;
@@ -259,7 +259,7 @@ namespace MixLogic.UI
                         account.Settings.PostalCode = setting2[1];
                         break;
                     case "reporting_reportingamount":
-                        foreach (ao.Measure measure in udm.FillMeasures())
+                        foreach (UniversalObject.Measure measure in udm.FillMeasures())
                         {
                             if (string.Compare(measure.Name, setting2[1], true) == 0
                                 && measure.TypeOfMeasure == "Volume")

@@ -6,11 +6,8 @@ using MixLogic;
 using Translation;
 using UniversalObject;
 using PaintObject;
-using UserIO;
 using MixLogic.UI.Wizard;
-using UI;
 using XHTML;
-using UI.Styles;
 
 namespace MixLogic.UI
 {

@@ -2,7 +2,7 @@ using System;
 using ao = UniversalObject;
 using bo = BaseObject;
 using po = PaintObject;
-using ui = UniversalInterface;
+using ui = MixLogic;
 using AppObject;
 using ApplicationManagement;
 using MixLogic.App;

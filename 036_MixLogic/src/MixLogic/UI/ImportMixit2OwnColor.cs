@@ -2,7 +2,6 @@ using System;
 using BaseObject;
 using AppObject;
 using XHTML;
-using XHTML.affectors;
 
 namespace MixLogic.UI
 {

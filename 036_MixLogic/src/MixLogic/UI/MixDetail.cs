@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using XHTML;
+using XHTML.JSControl;
 using AppObject;
 using caldafen;
 using Translation;
 using PaintObject;
-using MixLogic.XHTML.JSControl;
 using MixLogicData;
 using MixLogicSettings;
 
-using ApplicationData;
 using ApplicationManagement;
 
 
@@ -18,7 +17,7 @@ namespace MixLogic.UI
 {
     class MixDetail : MixWizardHeader, IUIPage
     {
-        protected QueueItem SplitFrom = ObjectMap.ActiveMap.QueueItem;
+        protected QueueItem SplitFrom = caldafen.ObjectMap.ActiveMap.QueueItem;
 
         private caldafen.QueueItemList _history = caldafen.ObjectMap.ActiveMap.ListQueueItem;
         private string _mixlist = "";

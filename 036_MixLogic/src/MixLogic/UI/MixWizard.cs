@@ -18,7 +18,7 @@ namespace MixLogic.UI
 {
 	internal class MixWizard : MixWizardHeader, IUIPage
 	{
-		private MixingScale _currentScale;
+		private caldafen.MixingScale _currentScale;
 		protected QueueList Queues = caldafen.ObjectMap.ActiveMap.ListQueue;
 
 		protected override void Load()

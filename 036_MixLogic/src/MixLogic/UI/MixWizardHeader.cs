@@ -2,9 +2,8 @@ using System;
 using System.Text;
 using BaseObject;
 using AppObject;
-using ao = AppObject;
+using ao = caldafen;
 using XHTML;
-using XHTML.affectors;
 
 namespace MixLogic.UI
 {

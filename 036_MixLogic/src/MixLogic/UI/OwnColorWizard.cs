@@ -10,10 +10,8 @@ using UniversalObject;
 using Translation;
 using ApplicationManagement;
 using XHTML;
-using MixLogicConfiguration;
-using TargetObject;
 
-using ao = MixLogicObject;
+using ao = caldafen;
 
 
 

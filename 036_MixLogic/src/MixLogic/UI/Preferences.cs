@@ -4,12 +4,10 @@ using System.IO;
 using System.Text;
 
 using XHTML;
+using JSControl = XHTML.JSControl;
 using AppObject;
-using Printing;
 using ApplicationManagement;
-using ApplicationActivation;
 using UniversalObject;
-using BusinessObject;
 using Translation;
 using MixLogic.Measurement;
 

@@ -4,8 +4,6 @@ using System.Text;
 using System.Web;
 
 using AppObject;
-using MixLogic.BusinessObjects;
-using MixLogic.Common;
 using XHTML;
 
 #pragma warning disable 1591

@@ -1,14 +1,7 @@
 using System;
 using MixLogic.App;
-using LogicCore.ColorPigments;
-using Logic.AMI;
-using MixLogicSetting;
-using CTX = ConnectionToXMLization;
 using HTML = XHTML;
-using Logic.XmlData;
-using ao = AppObject;
-using TECH = TechnicalSupport;
-using Db.db;
+using ao = caldafen;
 
 namespace MixLogic.UI
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Globals;
 using AppObject;
 using XHTML;
 using ApplicationManagement;

@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using MixLogic.App;
-using Logic.AMI;
-using MixLogicSetting;
-using Logic.XmlData;
 
-using TECH = TechnicalSupport;
 
 
 namespace MixLogic.UI

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using AppObject;
-using Resources;
 using XHTML;
 
 namespace MixLogic.UI

@@ -2,7 +2,6 @@ using System;
 using AppObject;
 using System.Web;
 using ValtaDex;
-using Resources;
 using System.Collections.Generic;
 
 using XHTML;

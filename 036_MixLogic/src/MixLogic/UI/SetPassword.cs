@@ -1,9 +1,6 @@
 using System;
 
 using AppObject;
-using MixLogic.UIComponents;
-using MixLogic.Common;
-using MixLogic.BusinessObjects;
 using XHTML;
 
 #pragma warning disable 1591

@@ -3,7 +3,6 @@ using System.Text;
 using System.Web;
 using ColorDB;
 using PaintObject;
-using Resources;
 
 using AppObject;
 using XHTML;

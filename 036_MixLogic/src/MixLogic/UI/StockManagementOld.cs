@@ -2,8 +2,6 @@ using System;
 using System.Web;
 using XHTML;
 using XHTML.JSControl;
-using Data;
-using AppActionType = Data.Action;
 
 namespace MixLogic.UI
 {

@@ -3,8 +3,6 @@ using System.Web;
 using System.Text;
 using System.Collections.Generic;
 using XHTML;
-using XHTML.UIControl;
-using Data;
 
 namespace MixLogic.UI
 {

@@ -5,10 +5,7 @@ using System.Web.UI;
 using System.Drawing.Imaging;
 using XHTML;
 using AppObject;
-using ApplLib;
-using WebLib.UI;
 using PaintObject;
-using PaintLib;
 
 namespace MixLogic.UI
 {

@@ -8,15 +8,13 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
 
-using ao = ApplicationObjects;
+using ao = caldafen;
 using UniversalObject;
 using XHTML;
 using XHTML.JSControl;
 using ApplicationManagement;
 using Translation;
-using BaseConnector;
 
-using ao_ba = ApplicationObjects.BaseAdapters;
 using w = System.Web;
 
 using AppObject;

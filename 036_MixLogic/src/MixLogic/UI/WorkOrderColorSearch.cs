@@ -4,7 +4,6 @@ using System.Web;
 using caldafen;
 using ColorDB;
 using PaintObject;
-using AMI;
 
 namespace MixLogic.UI
 {
@@ -86,7 +85,7 @@ namespace MixLogic.UI
 			// mixmore.
 			if (ld_ExternalColorId != "")
 			{
-				UsageResultList results = ObjectMap.ActiveMap.ListUsageResult;
+				UsageResultList results = PaintObject.ObjectMap.ActiveMap.ListUsageResult;
 				// The list from the active map is stored in session before matching results are
 				// added, so the session sees those additions.
 				PageState.SessionInformation["UsageResults"] = results;

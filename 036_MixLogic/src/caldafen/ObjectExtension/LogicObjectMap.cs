@@ -1,6 +1,5 @@
 using System;
 using BaseObject;
-using Serialization;
 using UniversalObject;
 
 namespace caldafen.ObjectExtension
@@ -91,13 +90,13 @@ namespace caldafen.ObjectExtension
             }
         }
 
-        public override UniversalObject.Account Account
+        public override caldafen.Account Account
         {
             get
             {
                 // Nothing is marked on an account, so its collections stay under the base map's
                 // defaults.
-                UniversalObject.Account a = base.Account;
+                caldafen.Account a = base.Account;
                 //don't shared anything with account...it gets complicated and won't be used
                 return a;
             }

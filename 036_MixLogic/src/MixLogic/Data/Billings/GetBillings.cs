@@ -6,7 +6,7 @@ using ApplicationManagement;
 using AppObject;
 using UniversalObject;
 using XHTML;
-using ao = ApplicationObjects;
+using ao = caldafen;
 
 namespace MixLogic.Data.Billings
 {

@@ -6,13 +6,11 @@ using MixLogic.App;
 
 using AppObject;
 
-using ao = UniversalObject;
+using ao = caldafen;
 
 using MixLogicData;
 using ApplicationManagement;
-using ColorFormulation;
 using PaintObject;
-using js = JavaScript;
 using Translation;
 
 namespace MixLogic.Data.Mixing

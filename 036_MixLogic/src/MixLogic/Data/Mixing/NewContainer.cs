@@ -6,12 +6,10 @@ using MixLogic.App;
 
 using AppObject;
 
-using ao = UniversalObject;
+using ao = caldafen;
 
 using ApplicationManagement;
-using ColorFormulation;
 using PaintObject;
-using js = JavaScript;
 
 namespace MixLogic.Data.Mixing
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using AppObject;
-using ao=ApplicationObjects;
+using ao = caldafen;
 using UniversalObject;
 using ApplicationManagement;
 using MixLogicData;
@@ -160,7 +160,7 @@ namespace MixLogic.Data.Mixing
 									if (olist[0].MainColor.ExternalColorID == string.Empty &&
 										this._mix.Usage.ExternalColorID != string.Empty &&!clr.ProductFamilyIsColorPrimer(this._mix.Formula.ProductNr))
 									{
-										UsageResult u = ObjectMap.ActiveMap.UsageResult;
+										UsageResult u = PaintObject.ObjectMap.ActiveMap.UsageResult;
 										u.CloneFromObject (this._mix.Usage);
 										
 										olist[0].MainColor.Clone(u);
@@ -230,7 +230,7 @@ namespace MixLogic.Data.Mixing
 								qlist[0].Usage.ExternalColorID != string.Empty 
 								&& !clr.ProductFamilyIsColorPrimer(qlist[0].Formula.ProductNr))
 							{
-								UsageResult u = ObjectMap.ActiveMap.UsageResult;
+								UsageResult u = PaintObject.ObjectMap.ActiveMap.UsageResult;
 								u.CloneFromObject (qlist [0].Usage);
 								
 								o.MainColor.Clone(u);
@@ -254,7 +254,7 @@ namespace MixLogic.Data.Mixing
 							}
 							if (!foundrel)
 							{
-								UsageResult ur = ObjectMap.ActiveMap.UsageResult;
+								UsageResult ur = PaintObject.ObjectMap.ActiveMap.UsageResult;
 								
 								if (ur.ExternalColorID != string.Empty)
 								{

@@ -1,6 +1,6 @@
 using System;
 using AppObject;
-using ao=ApplicationObjects;
+using ao = caldafen;
 using UniversalObject;
 using ApplicationManagement;
 using PaintObject;

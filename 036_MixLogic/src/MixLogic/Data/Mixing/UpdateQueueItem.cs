@@ -8,7 +8,7 @@ using AppObject;
 using PaintObject;
 using UniversalObject;
 using XHTML;
-using ao = ApplicationObjects;
+using ao = caldafen;
 
 namespace MixLogic.Data.Mixing
 {

@@ -1,6 +1,6 @@
 using System;
 using AppObject;
-using ao=ApplicationObjects;
+using ao = caldafen;
 using UniversalObject;
 using ApplicationManagement;
 using PaintObject;
@@ -34,7 +34,7 @@ namespace MixLogic.Data.Mixing
 				ao.QueueItemList qlist = m.FillQueueItems ("", favoriteGUID);
 				if (qlist.Count > 0)
 				{
-					_newRatio = ObjectMap.ActiveMap.Ratio;
+					_newRatio = PaintObject.ObjectMap.ActiveMap.Ratio;
 					_newRatio.CloneFromObject (qlist [0].Formula.Ratio);
 					_newRatio.ProductIngredient.ActualGrams = 0;
 					_newRatio.ProductIngredient.TargetGrams = _newRatio.ProductIngredient.OriginalGrams;

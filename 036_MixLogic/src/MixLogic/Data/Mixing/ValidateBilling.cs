@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using AppObject;
-using ao=ApplicationObjects;
+using ao = caldafen;
 using UniversalObject;
 using ApplicationManagement;
 using Translation;

@@ -5,10 +5,9 @@ using MixLogic.App;
 
 using AppObject;
 
-using ao = UniversalObject;
+using ao = caldafen;
 
 using ApplicationManagement;
-using ColorFormulation;
 
 
 namespace MixLogic.Data.ProductRatios

@@ -5,7 +5,7 @@ using MixLogic.App;
 
 using AppObject;
 
-using ao = UniversalObject;
+using ao = caldafen;
 
 using ApplicationManagement;
 using Translation;

@@ -3,7 +3,7 @@ using MixLogic.App;
 
 using AppObject;
 
-using ao = UniversalObject;
+using ao = caldafen;
 
 using ApplicationManagement;
 

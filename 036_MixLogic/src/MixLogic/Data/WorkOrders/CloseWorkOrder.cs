@@ -3,10 +3,9 @@ using MixLogic.App;
 
 using AppObject;
 
-using ao = UniversalObject;
+using ao = caldafen;
 
 using ApplicationManagement;
-using js = JavaScript;
 using Translation;
 
 namespace MixLogic.Data.WorkOrders

@@ -7,22 +7,11 @@ namespace MixLogic.UI.Wizard {
 
    using AppObject;
    using BaseObject;
-   using TranslationSupport;
-   using MIRALORBaseUI.BaseUIWidgets.Message;
-   using MIRALORBaseUI.BaseUIWidgets.Table;
-   using MIRALORBaseUI.BaseUIWidgets.TextDisplay;
-   using MIRALORBaseUI.BaseUIWidgets.ButtonGroup;
-   using ELGIELWebControls.UI.Control;
 
    using XHTML;
-   using LOG;
 
    using MixLogic;
-   using MixLogic.Settings;
-   using MixLogic.Settings.Notifications;
 
-   using State = MixLogic.Application.Terminal.State;
-   using MixLogic.Application.Terminal;
 
    /// <summary>
    /// Base for wizard pages. Set the header fields, then call CreateTemplate before reading

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SELROTEC.LANTALIA.Conversion.Interfaces;
+using SELROTEC.TCC.Conversion.Interfaces;
 
-namespace SELROTEC.LANTALIA.Conversion.Products
+namespace SELROTEC.TCC.Conversion.Products
 {
     /// <summary>
     /// Maps Autowave MM 2.0 onto itself. Colorants keep their codes at 100 percent strength, and

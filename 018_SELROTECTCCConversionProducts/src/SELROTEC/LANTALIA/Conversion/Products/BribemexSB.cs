@@ -1,8 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
+using SELROTEC.TCC.Conversion.Interfaces;
 
-namespace SELROTEC.LANTALIA.Conversion.Products
+namespace SELROTEC.TCC.Conversion.Products
 {
     /// <summary>
     /// Maps Bribemex SB formulas to Sydetra Plus and back. Q065 is the one colorant passed to the

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SELROTEC.LANTALIA.Conversion.Interfaces;
+using SELROTEC.TCC.Conversion.Interfaces;
 
-namespace SELROTEC.LANTALIA.Conversion.Products
+namespace SELROTEC.TCC.Conversion.Products
 {
     /// <summary>
     /// Converts formulas from Bribemex WBMM to Autowave MM. Each colorant row pairs a source code

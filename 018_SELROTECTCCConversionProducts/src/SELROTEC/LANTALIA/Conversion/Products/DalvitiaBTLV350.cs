@@ -1,6 +1,7 @@
 using System;
+using SELROTEC.TCC.Conversion.Interfaces;
 
-namespace SELROTEC.LANTALIA.Conversion.Products
+namespace SELROTEC.TCC.Conversion.Products
 {
     /// <summary>
     /// An identity conversion. Source and target are the same product with the same product number.

@@ -1,6 +1,7 @@
 using System;
+using SELROTEC.TCC.Conversion.Interfaces;
 
-namespace SELROTEC.LANTALIA.Conversion.Products
+namespace SELROTEC.TCC.Conversion.Products
 {
     /// <summary>
     /// An identity conversion like DalvitiaBTLV350, but for the LV351 product. The date is

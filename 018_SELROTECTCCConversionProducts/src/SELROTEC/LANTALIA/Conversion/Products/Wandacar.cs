@@ -1,7 +1,7 @@
 using System;
-using SELROTEC.LANTALIA.Conversion.Interfaces;
+using SELROTEC.TCC.Conversion.Interfaces;
 
-namespace SELROTEC.LANTALIA.Conversion.Products
+namespace SELROTEC.TCC.Conversion.Products
 {
     /// <summary>
     /// Represents the derived Wandacar product.

@@ -1,0 +1,85 @@
+CREATE DATABASE [MixitConfig]
+GO
+USE [MixitConfig]
+GO
+-- Configuration (master) database: market list, customers and their licences, market updates, sync log.
+-- The licence check (CustomerSecurity.SoftwareLicenseKey, read by 029 MXPVerifyAccount / MXPMarketDB) ships
+-- with no rows: no key passes it until the operator registers one.
+CREATE TABLE [dbo].[Region] (
+    [RegionId] [int] NOT NULL PRIMARY KEY,
+    [RegionCode] [nvarchar](50) NOT NULL,
+    [StandardDescription] [nvarchar](255) NULL
+)
+GO
+CREATE TABLE [dbo].[Brand] (
+    [BrandId] [int] NOT NULL PRIMARY KEY,
+    [BrandNumber] [nvarchar](50) NULL,
+    [StandardDescription] [nvarchar](255) NULL
+)
+GO
+CREATE TABLE [dbo].[Customer] (
+    [CustomerId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CustomerName] [nvarchar](255) NULL
+)
+GO
+CREATE TABLE [dbo].[CustomerSecurity] (
+    [CustomerSecurityId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CustomerId] [int] NOT NULL,
+    [MarketId] [int] NOT NULL,
+    [SoftwareLicenseKey] [nvarchar](100) NOT NULL,
+    [IsActive] [bit] NOT NULL DEFAULT (1)
+)
+GO
+CREATE TABLE [dbo].[Customer_Brand] (
+    [CustomerSecurityId] [int] NOT NULL,
+    [BrandId] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[MarketDB] (
+    [RegionCode] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NOT NULL,
+    [ConnectionString] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NOT NULL
+)
+GO
+-- read as: column 1 (update number) and column 5 (description) of the newest approved update of a market
+CREATE TABLE [dbo].[MarketUpdates] (
+    [MarketUpdateId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UpdateNumber] [nvarchar](50) NULL,
+    [Market] [nvarchar](50) NOT NULL,
+    [Approved] [nvarchar](10) NULL,
+    [ApprovedDate] [datetime] NULL,
+    [Description] [nvarchar](255) NULL
+)
+GO
+CREATE TABLE [dbo].[SyncLog] (
+    [SyncLogId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [LogTime] [datetime] NULL,
+    [AccountNumber] [nvarchar](50) NULL,
+    [Source] [nvarchar](255) NULL,
+    [Message] [nvarchar](1024) NULL,
+    [InputValues] [nvarchar](1024) NULL,
+    [OutputValues] [nvarchar](1024) NULL,
+    [Status] [nvarchar](50) NULL,
+    [ExceptionMessage] [nvarchar](1024) NULL
+)
+GO
+-- Automatchic (AM) database versions per region, read by GetLatestAMVersionNumberForRegion
+CREATE TABLE [dbo].[AMVersion] (
+    [AMVersionId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [RegionCode] [nvarchar](50) NOT NULL,
+    [VersionNumber] [nvarchar](50) NOT NULL,
+    [ScriptInAMConfig] [bit] NOT NULL DEFAULT (0),
+    [ReleaseDate] [datetime] NULL
+)
+GO
+CREATE PROCEDURE [dbo].[GetLatestAMVersionNumberForRegion]
+    @RegionCode nvarchar(50),
+    @ScriptInAMConfig bit = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 VersionNumber
+    FROM AMVersion
+    WHERE RegionCode = @RegionCode AND ScriptInAMConfig = @ScriptInAMConfig
+    ORDER BY ReleaseDate DESC, AMVersionId DESC
+END
+GO
