@@ -1,4 +1,5 @@
 using JALRILIX.Common.Services;
+using SELROTEC.DDC.Fractal;
 
 
 

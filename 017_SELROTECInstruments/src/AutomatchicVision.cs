@@ -4,6 +4,7 @@ using SELROTEC.Automatchic.Domain;
 using SELROTEC.Instrument.Domain;
 using JalriTec.Drivers.AutomatchicVision;
 using Reflection = SELROTEC.Automatchic.Domain.Reflection;
+using Measurement = SELROTEC.Automatchic.Domain.Measurement;
 
 namespace SELROTEC.Instruments
 {

@@ -31,6 +31,13 @@ namespace SELROTEC.Instruments
 
         #region IInstrument Members
 
+        /// <summary>
+        /// Nothing to release by default; drivers holding a device connection replace it.
+        /// </summary>
+        public virtual void Dispose()
+        {
+        }
+
         public virtual int GetWorkListItemsCount()
         {
             // -1 tells the caller that counting is not supported.

@@ -12,6 +12,19 @@ namespace SELROTEC.Instruments
             : base(errorCode, msg)
         {
         }
+
+        public InstrumentException(InstrumentExceptionReason reason, String msg)
+            : base((int)reason, msg)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Reason of an instrument failure, passed on as the error code.
+    /// </summary>
+    public enum InstrumentExceptionReason
+    {
+        SpecifiedError = 1
     }
 
     /// <summary>

@@ -7,7 +7,7 @@ namespace SELROTEC.Instruments
     /// <summary>
     /// Defines methods through which client can access the AM3 measurement device.
     /// </summary>
-    public interface IInstrument : ICalibrate, IStatus, IMeasure
+    public interface IInstrument : ICalibrate, IStatus, IMeasure, System.IDisposable
     {
 
        #region IInstrument

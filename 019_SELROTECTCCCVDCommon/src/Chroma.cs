@@ -36,6 +36,24 @@ namespace SELROTEC.TCC.CVD.Common
         /// <summary>
         /// Moderate-low Chroma
         /// </summary>
-        MLC = 16
+        MLC = 16,
+
+        // Names the CVD logic and controls use for these values.
+        SameChroma = N,
+        Indistinguishable = N,
+        Equal = N,
+        More = N,
+        Strongish = MC,
+        MoreChroma = MC,
+        Saturated = MC,
+        Stronger = MMC,
+        Extra_Saturated = MMC,
+        Weakish = LC,
+        LessChroma = LC,
+        Slightly_unsaturated = LC,
+        Weaker = MLC,
+        Unsaturated = MLC,
+        LowerChroma = LC | MLC,
+        HigherChroma = MC | MMC
     }
 }

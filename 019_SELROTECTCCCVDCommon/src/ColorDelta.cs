@@ -2,7 +2,7 @@ namespace SELROTEC.TCC.CVD.Common
 {
     using BRAMENEX.LANTALIA.Standards.ColorDescriptors;
     using System;
-    using BRAMENEX.LANTALIA.Common.Formulae;
+    using BRAMENEX.LANTALIA.Common;
 
     /// <summary>
     /// A collection of various color differences and corresponding weightning factors.

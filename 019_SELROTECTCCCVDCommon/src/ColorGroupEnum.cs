@@ -37,6 +37,22 @@ namespace SELROTEC.TCC.CVD.Common
         PurpleRed,
         BrownRed,
         Brown,
-        BrownYellow
+        BrownYellow,
+
+        // Names the CVD logic and controls use for these values.
+        Red_Purple = RedPurple,
+        Red_Orange = RedOrange,
+        Orange_Red = OrangeRed,
+        Orange_Yellow = OrangeYellow,
+        Yellow_Orange = YellowOrange,
+        Yellow_Green = YellowGreen,
+        Green_Yellow = GreenYellow,
+        Green_Blue = GreenBlue,
+        Blue_Green = BlueGreen,
+        Blue_Purple = BluePurple,
+        Purple_Blue = PurpleBlue,
+        Purple_Red = PurpleRed,
+        Brown_Red = BrownRed,
+        Brown_Yellow = BrownYellow
     }
 }

@@ -21,6 +21,11 @@ namespace SELROTEC.TCC.CVD.Common
         /// <summary>
         /// A chromatic and solid color
         /// </summary>
-        Solid = 2
+        Solid = 2,
+
+        // Names the CVD logic and controls use for these values.
+        NEUTRAL = Neutral,
+        CHROMATIC = Chromatic,
+        SOLID = Solid
     }
 }

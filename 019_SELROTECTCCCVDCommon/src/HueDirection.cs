@@ -82,6 +82,19 @@ namespace SELROTEC.TCC.CVD.Common
         /// <summary>
         /// Very Brownish
         /// </summary>
-        BrBr
+        BrBr,
+
+        // Names the CVD logic and controls use for these values.
+        None = N,
+        Indeterminate = N,
+        Undefined = N,
+        Br_Br = BrBr,
+        HueRed = R,
+        HueOrange = O,
+        HueYellow = Y,
+        HueGreen = G,
+        HueBlue = B,
+        HuePurple = P,
+        HueBrown = Br
     }
 }

@@ -35,6 +35,20 @@ namespace SELROTEC.TCC.CVD.Common
         /// <summary>
         /// Very Light
         /// </summary>
-        LL = 16
+        LL = 16,
+
+        // Names the CVD logic and controls use for these values.
+        SameLightness = N,
+        Indistinguishable = N,
+        Equal = N,
+        Light = N,
+        Lightish = L,
+        Lighter = LL,
+        Much_lighter = LL,
+        Darkish = D,
+        Darker = DD,
+        Much_darker = DD,
+        LowerLightness = D | DD,
+        HigherLightness = L | LL
     }
 }

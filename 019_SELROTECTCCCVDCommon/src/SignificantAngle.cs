@@ -24,6 +24,13 @@ namespace SELROTEC.TCC.CVD.Common
         /// Only the flop angle is significant.  
         /// All other angles are considered face.
         /// </summary>
-        Flop
+        Flop,
+
+        // Names the CVD logic and controls use for these values.
+        None = Both,
+        Gradient = Face,
+        Angle15 = Face,
+        Travel = Flop,
+        Angle30 = Flop
     }
 }

@@ -35,6 +35,25 @@ namespace SELROTEC.TCC.CVD.Common
         /// <summary>
         /// Very Fine
         /// </summary>
-        FF = 16
+        FF = 16,
+
+        // Names the CVD logic and controls use for these values.
+        SameTexture = N,
+        NoDifference = N,
+        Equal = N,
+        Absolute = N,
+        Diff = N,
+        More = C,
+        MoreTexture = C,
+        Slightly_coarse = C,
+        Excessive = CC,
+        Coarse = CC,
+        Less = F,
+        LessTexture = F,
+        Slightly_fine = F,
+        Insufficient = FF,
+        Fine = FF,
+        LowerTexture = F | FF,
+        HigherTexture = C | CC
     }
 }

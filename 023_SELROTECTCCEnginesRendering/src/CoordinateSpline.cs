@@ -25,7 +25,7 @@ namespace SELROTEC.TCC.Engines.Rendering {
       /// </summary>
       /// <param name="coordinates"><see cref="IEnumerable&lt;&gt;"/> containing the resembtivity coordinates</param>
       /// <param name="splineConfig">Additional constructor arguments for each spline.</param>
-      public CoordinateSpline(IEnumerable<KeyValuePair<Double, IEnumerable<Double>>> coordinates, Object[] splineConfig) {
+      public CoordinateSpline(IEnumerable<KeyValuePair<Double, IEnumerable<Double>>> coordinates, params Object[] splineConfig) {
          // -1 marks that no coordinate has been seen yet, so the first coordinate sets the
          // dimension count.
          Int32 numberOfDimensions = -1;

@@ -54,6 +54,7 @@ namespace SELROTEC.TCC.Engines.Rendering
         Flop = 4,
         FaceFlopSharp = 5,
         FaceFlopSmooth = 6,
+        FaceFlop = FaceFlopSharp,
         AnglesHorizontalAsc = 7,
         AnglesHorizontalDec = 8,
         AnglesVerticalAsc = 9,
@@ -71,6 +72,9 @@ namespace SELROTEC.TCC.Engines.Rendering
 
         /// <summary>D65, Daylight, 6500K</summary>
         D65 = 1,
+
+        /// <summary>D50, Daylight, 5000K</summary>
+        D50 = 2,
 
         /// <summary>CIE Standard Illuminant F11, Fluorescent (TL84), 4000K</summary>
         F11 = 10,
@@ -109,7 +113,10 @@ namespace SELROTEC.TCC.Engines.Rendering
         None,
         Coarseness = 1,
         Glints = 2,
-        Full = 3
+        Full = 3,
+        // Set by the palette with its textures; the renderer itself reads only the bits above.
+        Exposure = 4,
+        IgnoreAspectRatio = 8
     }
 
     /* Other stuff */

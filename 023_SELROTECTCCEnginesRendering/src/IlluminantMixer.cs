@@ -40,7 +40,7 @@ namespace SELROTEC.TCC.Engines.Rendering {
                }
                throw new NotSupportedException("SunGun illuminant is only supported for the range 400-700nm, with 10nm or 20nm steps, not for " + range.ToString());
             default:
-               return new ObservationSetup(illuminant, observer, range);
+               return new ObservationSetup((Illuminants)illuminant, observer, range);
          }
       }
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Net;
 using System.Threading.Tasks;
-using Byk.Instruments;
 
 namespace JalriTec.Drivers.AutomatchicVision
 {

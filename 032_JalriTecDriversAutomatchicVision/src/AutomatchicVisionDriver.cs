@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -6,7 +7,6 @@ using System.Security;
 using System.Text;
 using Byk.Data;
 using Byk.Data.Communication;
-using Byk.Instruments;
 using JalriTec.Drivers.AutomatchicVision.Commands;
 using JalriTec.Drivers.AutomatchicVision.Exceptions;
 using System.Threading;
@@ -265,6 +265,43 @@ namespace JalriTec.Drivers.AutomatchicVision
 				Trace.TraceInformation("|AMV|AutomatchicVisionDriver|Close()| Setting init is set to false");
 
 				
+			}
+		}
+
+		/// <summary>
+		/// Lists the attached instruments, one per line of the native list, fields separated by '|':
+		/// Instrument/Serial-Number | Connection Name | Attached | Instrument-State | Communication-State
+		/// | Firmware version | Internal number | Link type (USB or TCP_IP). Only attached instruments are returned.
+		/// </summary>
+		internal List<InstrumentInfo> ListAllInstrumentsEx()
+		{
+			lock (SyncLock)
+			{
+				var buffer = new byte[RECEIVE_BUFFER_SIZE];
+				int length;
+				int status = AutomatchicVisionNativeMethods.listAllInstruments(buffer, RECEIVE_BUFFER_SIZE, out length);
+				if (status != 0)
+				{
+					throw new AutomatchicVisionDriverException(status);
+				}
+
+				var instruments = new List<InstrumentInfo>();
+				foreach (var line in Encoding.UTF8.GetString(buffer, 0, length).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					var fields = line.Split('|');
+					if (fields.Length < 8 || fields[2] != "Attached") continue;
+					var nameAndSerial = fields[0].Split('/');
+					instruments.Add(new InstrumentInfo
+					{
+						Name = nameAndSerial[0],
+						SerialNumber = nameAndSerial.Length > 1 ? nameAndSerial[1] : string.Empty,
+						Identifier = fields[1],
+						FirmwareVersion = new Version(fields[5]),
+						InternalNumber = int.Parse(fields[6]),
+						LinkType = (LinkType)Enum.Parse(typeof(LinkType), fields[7])
+					});
+				}
+				return instruments;
 			}
 		}
 

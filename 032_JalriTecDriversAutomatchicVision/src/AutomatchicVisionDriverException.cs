@@ -1,5 +1,4 @@
 using Byk.Data.Communication;
-using Byk.Instruments;
 
 namespace JalriTec.Drivers.AutomatchicVision
 {

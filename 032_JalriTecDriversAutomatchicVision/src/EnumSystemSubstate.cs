@@ -33,6 +33,11 @@ namespace JalriTec.Drivers.AutomatchicVision
         /// <summary>
         /// In sync mode.
         /// </summary>
-        Sync = 5
+        Sync = 5,
+
+        /// <summary>
+        /// Not defined (reported while the state cannot be told).
+        /// </summary>
+        UNDEF = 6
     }
 }

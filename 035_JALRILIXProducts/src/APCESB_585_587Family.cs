@@ -36,5 +36,15 @@ namespace JALRILIX.Products
 				Array.Copy(ProductStream, 8, ProductStream, 2, ProductStream.Length - 8);
 			}
 		}
+		/// <summary>
+		/// The family carries the ingredient catalogue of its product APCESB_585_587 (APCESB_585_587.2.cs), whose
+		/// conversion factors map every code to itself.
+		/// </summary>
+		protected override void InitializeIngredients()
+		{
+			var product = new APCESB_585_587();
+			foreach (string name in product.GetIngredients())
+				AddIngredient(name, product.GetIngredient(name));
+		}
 	}
 }

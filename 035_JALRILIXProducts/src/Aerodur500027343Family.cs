@@ -6,7 +6,7 @@ using JALRILIX.Common;
 using JALRILIX.Common.Exceptions;
 using SELROTEC.DDC.Fractal;
 // ReSharper disable RedundantUsingDirective
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 // ReSharper restore RedundantUsingDirective
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Services;

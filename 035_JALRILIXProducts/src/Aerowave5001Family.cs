@@ -163,7 +163,7 @@ namespace JALRILIX.Products
         {
             // These three use AddIngredient, while the rest use UpdateIngredient on entries
             // expected to come from the profile.
-            this.AddIngredient(Toners._550535, new IngredientInfo(IngredientType.OptionalToner, 1.29, ColorGroup.Adjunct, Availability.Locked, 14136, comment: "Brown"));
+            this.AddIngredient(Toners._550535, new IngredientInfo(IngredientType.OptionalToner, 1.29, ColorGroup.Adjunct, Availability.Locked, 14136, "Brown"));
             this.AddIngredient(Toners._5A875, new IngredientInfo(IngredientType.Pigment, 1.5, ColorGroup.None, Availability.Locked, 32794, false, 0.0, 0u, 0.0, 0.0, 1.0, "Pigment for AW5001 OT"));
             this.AddIngredient(Toners._120176, new IngredientInfo(IngredientType.GlossCorrector, 1.102, ColorGroup.Any, Availability.Locked, 33222, false, 0.0, 0u, 0.0, 0.0, 1.0, "-"));
 
@@ -172,7 +172,7 @@ namespace JALRILIX.Products
             this.UpdateIngredient(Toners._047403, new IngredientInfo(IngredientType.OptionalToner, 2.275, ColorGroup.L2, Availability.Locked, 2));
             // 047423 is the only Base ingredient. Like 550360 and 0SP110, it is marked Banner
             // rather than Locked.
-            this.UpdateIngredient(Toners._047423, new IngredientInfo(IngredientType.Base, 1.598, ColorGroup.Any, Availability.Banner, 3, comment: "."));
+            this.UpdateIngredient(Toners._047423, new IngredientInfo(IngredientType.Base, 1.598, ColorGroup.Any, Availability.Banner, 3, "."));
             this.UpdateIngredient(Toners._047446, new IngredientInfo(IngredientType.OptionalToner, 2.247, ColorGroup.L2, Availability.Locked, 4));
             this.UpdateIngredient(Toners._047456, new IngredientInfo(IngredientType.OptionalToner, 2.863, ColorGroup.L1a, Availability.Locked, 5));
             this.UpdateIngredient(Toners._047457, new IngredientInfo(IngredientType.OptionalToner, 1.663, ColorGroup.L2, Availability.Locked, 6));
@@ -186,7 +186,7 @@ namespace JALRILIX.Products
             this.UpdateIngredient(Toners._550159, new IngredientInfo(IngredientType.OptionalToner, 1.129, ColorGroup.H, Availability.Locked, 14));
             this.UpdateIngredient(Toners._550176, new IngredientInfo(IngredientType.OptionalToner, 1.264, ColorGroup.H, Availability.Locked, 15));
             this.UpdateIngredient(Toners._550204, new IngredientInfo(IngredientType.OptionalToner, 1.633, ColorGroup.H, Availability.Locked, 16));
-            this.UpdateIngredient(Toners._550263, new IngredientInfo(IngredientType.OptionalToner, 1.233, ColorGroup.A, Availability.Locked, 17, comment: "Orange"));
+            this.UpdateIngredient(Toners._550263, new IngredientInfo(IngredientType.OptionalToner, 1.233, ColorGroup.A, Availability.Locked, 17, "Orange"));
             this.UpdateIngredient(Toners._550338, new IngredientInfo(IngredientType.OptionalToner, 1.229, ColorGroup.L2, Availability.Locked, 18));
             this.UpdateIngredient(Toners._550339, new IngredientInfo(IngredientType.OptionalToner, 1.224, ColorGroup.L2, Availability.Locked, 19));
             this.UpdateIngredient(Toners._550341, new IngredientInfo(IngredientType.OptionalToner, 1.142, ColorGroup.L2, Availability.Locked, 20));
@@ -210,10 +210,10 @@ namespace JALRILIX.Products
             this.UpdateIngredient(Toners._0SP160, new IngredientInfo(IngredientType.OptionalToner, 1.247, ColorGroup.L3, Availability.Locked, 38));
             this.UpdateIngredient(Toners._0SP231, new IngredientInfo(IngredientType.OptionalToner, 1.255, ColorGroup.L2, Availability.Locked, 39));
             this.UpdateIngredient(Toners._0SP232, new IngredientInfo(IngredientType.OptionalToner, 1.204, ColorGroup.L2, Availability.Locked, 40));
-            this.UpdateIngredient(Toners._0SP234, new IngredientInfo(IngredientType.OptionalToner, 1.151, ColorGroup.Adjunct, Availability.Locked, 41, comment: "Brown"));
+            this.UpdateIngredient(Toners._0SP234, new IngredientInfo(IngredientType.OptionalToner, 1.151, ColorGroup.Adjunct, Availability.Locked, 41, "Brown"));
             this.UpdateIngredient(Toners._0SP271, new IngredientInfo(IngredientType.OptionalToner, 1.151, ColorGroup.L2, Availability.Locked, 42));
             this.UpdateIngredient(Toners._0SP275, new IngredientInfo(IngredientType.OptionalToner, 1.175, ColorGroup.L2, Availability.Locked, 43));
-            this.UpdateIngredient(Toners._0SP324, new IngredientInfo(IngredientType.OptionalToner, 1.265, ColorGroup.A, Availability.Locked, 44, comment: "Orange"));
+            this.UpdateIngredient(Toners._0SP324, new IngredientInfo(IngredientType.OptionalToner, 1.265, ColorGroup.A, Availability.Locked, 44, "Orange"));
             this.UpdateIngredient(Toners._0SP330, new IngredientInfo(IngredientType.OptionalToner, 1.422, ColorGroup.L2, Availability.Locked, 45));
             this.UpdateIngredient(Toners._0SP348, new IngredientInfo(IngredientType.OptionalToner, 1.27, ColorGroup.H, Availability.Locked, 46));
             this.UpdateIngredient(Toners._0SP434, new IngredientInfo(IngredientType.OptionalToner, 1.365, ColorGroup.H, Availability.Locked, 47));
@@ -232,19 +232,19 @@ namespace JALRILIX.Products
             this.UpdateIngredient(Toners._W00456, new IngredientInfo(IngredientType.OptionalToner, 2.231, ColorGroup.L1a, Availability.Locked, 60));
             this.UpdateIngredient(Toners._W00565, new IngredientInfo(IngredientType.OptionalToner, 1.14, ColorGroup.L3, Availability.Locked, 61));
 
-            this.UpdateIngredient(Toners._05125, new IngredientInfo(IngredientType.GlossCorrector, 1.046, ColorGroup.Any, Availability.Locked, 62, comment: "Gloss corrector"));
+            this.UpdateIngredient(Toners._05125, new IngredientInfo(IngredientType.GlossCorrector, 1.046, ColorGroup.Any, Availability.Locked, 62, "Gloss corrector"));
             this.UpdateIngredient(Toners._12175, new IngredientInfo(IngredientType.GlossCorrector, 1.063, ColorGroup.Any, Availability.Locked, 63));
             this.UpdateIngredient(Toners._12174, new IngredientInfo(IngredientType.GlossCorrector, 1.063, ColorGroup.Any, Availability.Locked, 64));
             // 0SP110 has a density of exactly 1.0 and appears in no subset and in LimitedToners
             // nowhere, so it gets no KM bound.
-            this.UpdateIngredient(Toners._0SP110, new IngredientInfo(IngredientType.OptionalToner, 1.0, ColorGroup.N, Availability.Banner, 65, comment: "White"));
+            this.UpdateIngredient(Toners._0SP110, new IngredientInfo(IngredientType.OptionalToner, 1.0, ColorGroup.N, Availability.Banner, 65, "White"));
             #endregion
 
             #region Legacy Toners
             // These legacy toners appear in no subset and have no bounds.
-            this.UpdateIngredient(Toners._550396, new IngredientInfo(IngredientType.OptionalToner, 1.13, ColorGroup.L1b, Availability.Locked, 14135, comment: "Magenta"));
-            this.UpdateIngredient(Toners._550647, new IngredientInfo(IngredientType.OptionalToner, 1.106, ColorGroup.X3, Availability.Locked, 14137, comment: "Blue"));
-            this.UpdateIngredient(Toners._550693, new IngredientInfo(IngredientType.OptionalToner, 1.127, ColorGroup.X3, Availability.Locked, 14138, comment: "Blue"));
+            this.UpdateIngredient(Toners._550396, new IngredientInfo(IngredientType.OptionalToner, 1.13, ColorGroup.L1b, Availability.Locked, 14135, "Magenta"));
+            this.UpdateIngredient(Toners._550647, new IngredientInfo(IngredientType.OptionalToner, 1.106, ColorGroup.X3, Availability.Locked, 14137, "Blue"));
+            this.UpdateIngredient(Toners._550693, new IngredientInfo(IngredientType.OptionalToner, 1.127, ColorGroup.X3, Availability.Locked, 14138, "Blue"));
             #endregion
         }
         #endregion

@@ -12,7 +12,7 @@ namespace JALRILIX.Products
     using JALRILIX.Common;
     using JALRILIX.Common.Engines;
 
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
 
     #region AutowaveMM20Family
 

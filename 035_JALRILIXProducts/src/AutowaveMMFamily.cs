@@ -9,7 +9,7 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Products
 {

@@ -2,7 +2,7 @@ namespace JALRILIX.Products
 {
     using JALRILIX.Common.Engines;
     using JALRILIX.Common.Engines.BasePaints;
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
     using TonerList = JALRILIX.Common.Engines.MixingRules.Models.MixingTonerListOutput;
 
     public partial class Beldeto_424_BasePaint_04

@@ -74,115 +74,115 @@ namespace JALRILIX.Products
         protected override void InitializeIngredients()
         {
             // Ingredients for product family 1164  
-            this.AddIngredient("5XL29", new IngredientInfo(IngredientType.Toner, 1.02, ColorGroup.Black, Availability.Available, ReferenceNumber: 5555, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Carbon black pigment dispersion"));
+            this.AddIngredient("5XL29", new IngredientInfo(IngredientType.Toner, 1.02, ColorGroup.Black, Availability.Available, 5555, false, 0, 0, 0.0f, 0, 0, "Carbon black pigment dispersion"));
             // AddIngredient entries carry reference numbers 5555 and up, or 34513 and up. The
             // UpdateIngredient entries further down use 1 to 43, so a new entry must not reuse a
             // number from either range.
-            this.AddIngredient("5XE41", new IngredientInfo(IngredientType.Toner, 0.98, ColorGroup.Purple, Availability.Available, ReferenceNumber: 5556, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "5XE41 Carbizole Violet"));
+            this.AddIngredient("5XE41", new IngredientInfo(IngredientType.Toner, 0.98, ColorGroup.Purple, Availability.Available, 5556, false, 0, 0, 0.0f, 0, 0, "5XE41 Carbizole Violet"));
 
             // $$$$-Resin section  
 
-            this.AddIngredient("8G010", new IngredientInfo(IngredientType.Resin, 0.933, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5557, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "2-ethyl-1,3-hexandiol"));
+            this.AddIngredient("8G010", new IngredientInfo(IngredientType.Resin, 0.933, ColorGroup.Natural, Availability.Available, 5557, false, 0, 0, 0.0f, 0, 0, "2-ethyl-1,3-hexandiol"));
             // The densities here are per-ingredient constants. For example, 1.320 for 8M094
             // against 0.933 for 8G010 means equal volumes differ in weight by about 41%.
-            this.AddIngredient("8M094", new IngredientInfo(IngredientType.Resin, 1.320, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5558, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Dibutyltin Diacetate"));
-            this.AddIngredient("8M127", new IngredientInfo(IngredientType.Resin, 1.200, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5559, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Metal Carboxylate catalyst"));
-            this.AddIngredient("3Z436", new IngredientInfo(IngredientType.Resin, 1.026, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5560, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Alkyd resin solution, short oil"));
+            this.AddIngredient("8M094", new IngredientInfo(IngredientType.Resin, 1.320, ColorGroup.Natural, Availability.Available, 5558, false, 0, 0, 0.0f, 0, 0, "Dibutyltin Diacetate"));
+            this.AddIngredient("8M127", new IngredientInfo(IngredientType.Resin, 1.200, ColorGroup.Natural, Availability.Available, 5559, false, 0, 0, 0.0f, 0, 0, "Metal Carboxylate catalyst"));
+            this.AddIngredient("3Z436", new IngredientInfo(IngredientType.Resin, 1.026, ColorGroup.Natural, Availability.Available, 5560, false, 0, 0, 0.0f, 0, 0, "Alkyd resin solution, short oil"));
             // 2.301 is the highest density in the added set. Decimal precision differs between
             // entries, such as 0.95 and 1.000, but each value is an ordinary double literal.
-            this.AddIngredient("6D008", new IngredientInfo(IngredientType.Resin, 2.301, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5561, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Diatomaceous earth"));
-            this.AddIngredient("4W909", new IngredientInfo(IngredientType.Resin, 0.880, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5562, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Dispersion of polyethylene wax in xylene"));
-            this.AddIngredient("7K012", new IngredientInfo(IngredientType.Resin, 0.972, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5563, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Pentane-2,4-dione"));
-            this.AddIngredient("S2073", new IngredientInfo(IngredientType.Resin, 1.009, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5564, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Chassis resin solution"));
+            this.AddIngredient("6D008", new IngredientInfo(IngredientType.Resin, 2.301, ColorGroup.Natural, Availability.Available, 5561, false, 0, 0, 0.0f, 0, 0, "Diatomaceous earth"));
+            this.AddIngredient("4W909", new IngredientInfo(IngredientType.Resin, 0.880, ColorGroup.Natural, Availability.Available, 5562, false, 0, 0, 0.0f, 0, 0, "Dispersion of polyethylene wax in xylene"));
+            this.AddIngredient("7K012", new IngredientInfo(IngredientType.Resin, 0.972, ColorGroup.Natural, Availability.Available, 5563, false, 0, 0, 0.0f, 0, 0, "Pentane-2,4-dione"));
+            this.AddIngredient("S2073", new IngredientInfo(IngredientType.Resin, 1.009, ColorGroup.Natural, Availability.Available, 5564, false, 0, 0, 0.0f, 0, 0, "Chassis resin solution"));
 
             // $$$$-Pigments section  
 
-            this.AddIngredient("KH8080H", new IngredientInfo(IngredientType.Toner, 1.068, ColorGroup.Blue, Availability.Available, ReferenceNumber: 5566, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Blue"));
+            this.AddIngredient("KH8080H", new IngredientInfo(IngredientType.Toner, 1.068, ColorGroup.Blue, Availability.Available, 5566, false, 0, 0, 0.0f, 0, 0, "Blue"));
 
             // This entry is typed Toner in the Black group even though its description names a
             // family rather than a colour.
-            this.AddIngredient("KV4085", new IngredientInfo(IngredientType.Toner, 1.101, ColorGroup.Black, Availability.Available, ReferenceNumber: 5567, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "SBBC 2K AT331 Family"));
+            this.AddIngredient("KV4085", new IngredientInfo(IngredientType.Toner, 1.101, ColorGroup.Black, Availability.Available, 5567, false, 0, 0, 0.0f, 0, 0, "SBBC 2K AT331 Family"));
 
-            this.AddIngredient("KV7038", new IngredientInfo(IngredientType.Toner, 1.096, ColorGroup.Green, Availability.Available, ReferenceNumber: 5568, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Green transparent"));
+            this.AddIngredient("KV7038", new IngredientInfo(IngredientType.Toner, 1.096, ColorGroup.Green, Availability.Available, 5568, false, 0, 0, 0.0f, 0, 0, "Green transparent"));
 
             // S2127 and the three lines after it are Resin entries whose descriptions name
             // solvents and additives. The IngredientType argument is what decides how each is
             // classed, not the description.
-            this.AddIngredient("S2127", new IngredientInfo(IngredientType.Resin, 1.369, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5569, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Inert dispersion"));
-            this.AddIngredient("7E038", new IngredientInfo(IngredientType.Resin, 0.95, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5570, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Solvent"));
-            this.AddIngredient("7E089", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5571, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Solvent"));
-            this.AddIngredient("8B021", new IngredientInfo(IngredientType.Resin, 0.99, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5572, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Additive"));
-            this.AddIngredient("7Z022", new IngredientInfo(IngredientType.Resin, 1.03, ColorGroup.Natural, Availability.Available, ReferenceNumber: 5573, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Solvent"));
+            this.AddIngredient("S2127", new IngredientInfo(IngredientType.Resin, 1.369, ColorGroup.Natural, Availability.Available, 5569, false, 0, 0, 0.0f, 0, 0, "Inert dispersion"));
+            this.AddIngredient("7E038", new IngredientInfo(IngredientType.Resin, 0.95, ColorGroup.Natural, Availability.Available, 5570, false, 0, 0, 0.0f, 0, 0, "Solvent"));
+            this.AddIngredient("7E089", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 5571, false, 0, 0, 0.0f, 0, 0, "Solvent"));
+            this.AddIngredient("8B021", new IngredientInfo(IngredientType.Resin, 0.99, ColorGroup.Natural, Availability.Available, 5572, false, 0, 0, 0.0f, 0, 0, "Additive"));
+            this.AddIngredient("7Z022", new IngredientInfo(IngredientType.Resin, 1.03, ColorGroup.Natural, Availability.Available, 5573, false, 0, 0, 0.0f, 0, 0, "Solvent"));
 
             // Entries from here to KH9337H set LabOffset to 1, and all earlier entries set it to
             // 0. HueAngle is passed as the int 0, which converts to the float 0.0f used elsewhere.
-            this.AddIngredient("5XN58", new IngredientInfo(IngredientType.Toner, 1.06, ColorGroup.Blue, Availability.Available, ReferenceNumber: 34513, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0, LacSizeOffset: 0, LabOffset: 1, Description: "5XN58 - PHTHALO BLUE"));
+            this.AddIngredient("5XN58", new IngredientInfo(IngredientType.Toner, 1.06, ColorGroup.Blue, Availability.Available, 34513, false, 0, 0, 0, 0, 1, "5XN58 - PHTHALO BLUE"));
             // 7K016 is the only ingredient typed Solvent. Other solvent-like entries are typed
             // Resin.
-            this.AddIngredient("7K016", new IngredientInfo(IngredientType.Solvent, 0.810, ColorGroup.Natural, Availability.Available, ReferenceNumber: 34519, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0, LacSizeOffset: 0, LabOffset: 1, Description: "MPK"));
-            this.AddIngredient("5XS95", new IngredientInfo(IngredientType.Toner, 1.065, ColorGroup.Blue, Availability.Available, ReferenceNumber: 34575, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0, LacSizeOffset: 0, LabOffset: 1, Description: "BLUE ACRYLIC PASTE"));
+            this.AddIngredient("7K016", new IngredientInfo(IngredientType.Solvent, 0.810, ColorGroup.Natural, Availability.Available, 34519, false, 0, 0, 0, 0, 1, "MPK"));
+            this.AddIngredient("5XS95", new IngredientInfo(IngredientType.Toner, 1.065, ColorGroup.Blue, Availability.Available, 34575, false, 0, 0, 0, 0, 1, "BLUE ACRYLIC PASTE"));
             // KH2634H and KH2364H share type, density and description but are separate keys with
             // different reference numbers. Both must stay present and distinct.
-            this.AddIngredient("KH2634H", new IngredientInfo(IngredientType.Toner, 1.322, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 40116, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0, LacSizeOffset: 0, LabOffset: 1, Description: "Yellow Iron Oxide"));
-            this.AddIngredient("KH2364H", new IngredientInfo(IngredientType.Toner, 1.322, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 40118, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0, LacSizeOffset: 0, LabOffset: 1, Description: "Yellow Iron Oxide"));
+            this.AddIngredient("KH2634H", new IngredientInfo(IngredientType.Toner, 1.322, ColorGroup.Yellow, Availability.Available, 40116, false, 0, 0, 0, 0, 1, "Yellow Iron Oxide"));
+            this.AddIngredient("KH2364H", new IngredientInfo(IngredientType.Toner, 1.322, ColorGroup.Yellow, Availability.Available, 40118, false, 0, 0, 0, 0, 1, "Yellow Iron Oxide"));
             // The three KH933xH entries are typed Reducer with ColorGroup.None, the only entries
             // in that group.
-            this.AddIngredient("KH9335H", new IngredientInfo(IngredientType.Reducer, 1.042, ColorGroup.None, Availability.Available, ReferenceNumber: 40308, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0, LacSizeOffset: 0, LabOffset: 1, Description: "KH9335H Silver, In situ S1514 CAB Solution"));
-            this.AddIngredient("KH9336H", new IngredientInfo(IngredientType.Reducer, 1.046, ColorGroup.None, Availability.Available, ReferenceNumber: 40310, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0, LacSizeOffset: 0, LabOffset: 1, Description: "KH9336H Aluminum Dispersion, In-situ CAB Mix"));
-            this.AddIngredient("KH9337H", new IngredientInfo(IngredientType.Reducer, 1.076, ColorGroup.None, Availability.Available, ReferenceNumber: 40312, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0, LacSizeOffset: 0, LabOffset: 1, Description: "KH9337H, CAB Soln. In situ"));
+            this.AddIngredient("KH9335H", new IngredientInfo(IngredientType.Reducer, 1.042, ColorGroup.None, Availability.Available, 40308, false, 0, 0, 0, 0, 1, "KH9335H Silver, In situ S1514 CAB Solution"));
+            this.AddIngredient("KH9336H", new IngredientInfo(IngredientType.Reducer, 1.046, ColorGroup.None, Availability.Available, 40310, false, 0, 0, 0, 0, 1, "KH9336H Aluminum Dispersion, In-situ CAB Mix"));
+            this.AddIngredient("KH9337H", new IngredientInfo(IngredientType.Reducer, 1.076, ColorGroup.None, Availability.Available, 40312, false, 0, 0, 0, 0, 1, "KH9337H, CAB Soln. In situ"));
 
             // From here on the entries are passed to UpdateIngredient rather than AddIngredient,
             // with reference numbers 1 to 43; 32 is not used. KH1324H is one of the two default
             // toners that both subsets name, so removing it breaks InitializeSubsets.
-            this.UpdateIngredient("KH1324H", new IngredientInfo(IngredientType.Toner, 1.876, ColorGroup.Red, Availability.Available, ReferenceNumber: 1, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "62% 5T070/3Z436 "));
-            this.UpdateIngredient("KH2202H", new IngredientInfo(IngredientType.Toner, 1.497, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 2, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "YELLOW TINTING PASTE"));
-            this.UpdateIngredient("KH2205H", new IngredientInfo(IngredientType.Toner, 1.060, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 3, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "23% 5G086/3Z436 "));
-            this.UpdateIngredient("KH2209H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 4, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "14% 5G163/3Z436 "));
-            this.UpdateIngredient("KH2348H", new IngredientInfo(IngredientType.Toner, 1.787, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 5, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "55% 5G528/3Z436/8E240 "));
-            this.UpdateIngredient("KH2375H", new IngredientInfo(IngredientType.Toner, 1.062, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 6, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "17% 5G253/3Z436 "));
-            this.UpdateIngredient("KH2379H", new IngredientInfo(IngredientType.Toner, 1.024, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 7, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "KH2379H 25% Z5456/3Z436"));
-            this.UpdateIngredient("KH2389H", new IngredientInfo(IngredientType.Toner, 1.302, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 8, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "48% 5G861/5G591/3Z436 "));
-            this.UpdateIngredient("KH3215H", new IngredientInfo(IngredientType.Toner, 1.774, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 9, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "DALDARA 55% 5R146/3Z436 "));
-            this.UpdateIngredient("KH3216H", new IngredientInfo(IngredientType.Toner, 1.069, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 10, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "DALDARA 23% 5R463/3Z436 "));
-            this.UpdateIngredient("KH3219H", new IngredientInfo(IngredientType.Toner, 1.035, ColorGroup.Olive, Availability.Available, ReferenceNumber: 11, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "20% 5R367/3Z436 "));
-            this.UpdateIngredient("KH3221H", new IngredientInfo(IngredientType.Toner, 1.011, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 12, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "20% 5R370/3Z436 "));
-            this.UpdateIngredient("KH3225H", new IngredientInfo(IngredientType.Toner, 1.077, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 13, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "31% 5RB03/3Z436 "));
-            this.UpdateIngredient("KH3227H", new IngredientInfo(IngredientType.Toner, 1.014, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 14, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "18% 5R187/3Z436 "));
-            this.UpdateIngredient("KH3459H", new IngredientInfo(IngredientType.Toner, 1.323, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 15, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "39% 5R228/3Z436 "));
-            this.UpdateIngredient("KH3460H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 16, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "11% 5R854/3Z436 "));
-            this.UpdateIngredient("KH3484H", new IngredientInfo(IngredientType.Toner, 1.069, ColorGroup.Olive, Availability.Available, ReferenceNumber: 17, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "24% 5R298/3Z436 "));
-            this.UpdateIngredient("KH3489H", new IngredientInfo(IngredientType.Toner, 1.009, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 18, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "23% 5R583/3Z436 "));
-            this.UpdateIngredient("KH3490H", new IngredientInfo(IngredientType.Toner, 1.043, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 19, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "18% 5R544/3Z436 "));
-            this.UpdateIngredient("KH3491H", new IngredientInfo(IngredientType.Toner, 1.013, ColorGroup.Olive, Availability.Available, ReferenceNumber: 20, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "18.5% 5R757/3Z436 "));
-            this.UpdateIngredient("KH3497H", new IngredientInfo(IngredientType.Toner, 1.073, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 21, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "31% 5R456 5R544/3Z436 "));
-            this.UpdateIngredient("KH4051H", new IngredientInfo(IngredientType.Toner, 1.069, ColorGroup.Black, Availability.Available, ReferenceNumber: 22, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "27% 5Z116/3Z436"));
-            this.UpdateIngredient("KH4053H", new IngredientInfo(IngredientType.Toner, 1.038, ColorGroup.Black, Availability.Available, ReferenceNumber: 23, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "20% 5Z039/3Z436 "));
+            this.UpdateIngredient("KH1324H", new IngredientInfo(IngredientType.Toner, 1.876, ColorGroup.Red, Availability.Available, 1, false, 0, 0, 0.0f, 0, 0, "62% 5T070/3Z436 "));
+            this.UpdateIngredient("KH2202H", new IngredientInfo(IngredientType.Toner, 1.497, ColorGroup.Yellow, Availability.Available, 2, false, 0, 0, 0.0f, 0, 0, "YELLOW TINTING PASTE"));
+            this.UpdateIngredient("KH2205H", new IngredientInfo(IngredientType.Toner, 1.060, ColorGroup.Yellow, Availability.Available, 3, false, 0, 0, 0.0f, 0, 0, "23% 5G086/3Z436 "));
+            this.UpdateIngredient("KH2209H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Yellow, Availability.Available, 4, false, 0, 0, 0.0f, 0, 0, "14% 5G163/3Z436 "));
+            this.UpdateIngredient("KH2348H", new IngredientInfo(IngredientType.Toner, 1.787, ColorGroup.Yellow, Availability.Available, 5, false, 0, 0, 0.0f, 0, 0, "55% 5G528/3Z436/8E240 "));
+            this.UpdateIngredient("KH2375H", new IngredientInfo(IngredientType.Toner, 1.062, ColorGroup.Yellow, Availability.Available, 6, false, 0, 0, 0.0f, 0, 0, "17% 5G253/3Z436 "));
+            this.UpdateIngredient("KH2379H", new IngredientInfo(IngredientType.Toner, 1.024, ColorGroup.Yellow, Availability.Available, 7, false, 0, 0, 0.0f, 0, 0, "KH2379H 25% Z5456/3Z436"));
+            this.UpdateIngredient("KH2389H", new IngredientInfo(IngredientType.Toner, 1.302, ColorGroup.Yellow, Availability.Available, 8, false, 0, 0, 0.0f, 0, 0, "48% 5G861/5G591/3Z436 "));
+            this.UpdateIngredient("KH3215H", new IngredientInfo(IngredientType.Toner, 1.774, ColorGroup.Magenta, Availability.Available, 9, false, 0, 0, 0.0f, 0, 0, "DALDARA 55% 5R146/3Z436 "));
+            this.UpdateIngredient("KH3216H", new IngredientInfo(IngredientType.Toner, 1.069, ColorGroup.Magenta, Availability.Available, 10, false, 0, 0, 0.0f, 0, 0, "DALDARA 23% 5R463/3Z436 "));
+            this.UpdateIngredient("KH3219H", new IngredientInfo(IngredientType.Toner, 1.035, ColorGroup.Olive, Availability.Available, 11, false, 0, 0, 0.0f, 0, 0, "20% 5R367/3Z436 "));
+            this.UpdateIngredient("KH3221H", new IngredientInfo(IngredientType.Toner, 1.011, ColorGroup.Magenta, Availability.Available, 12, false, 0, 0, 0.0f, 0, 0, "20% 5R370/3Z436 "));
+            this.UpdateIngredient("KH3225H", new IngredientInfo(IngredientType.Toner, 1.077, ColorGroup.Magenta, Availability.Available, 13, false, 0, 0, 0.0f, 0, 0, "31% 5RB03/3Z436 "));
+            this.UpdateIngredient("KH3227H", new IngredientInfo(IngredientType.Toner, 1.014, ColorGroup.Magenta, Availability.Available, 14, false, 0, 0, 0.0f, 0, 0, "18% 5R187/3Z436 "));
+            this.UpdateIngredient("KH3459H", new IngredientInfo(IngredientType.Toner, 1.323, ColorGroup.Magenta, Availability.Available, 15, false, 0, 0, 0.0f, 0, 0, "39% 5R228/3Z436 "));
+            this.UpdateIngredient("KH3460H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Magenta, Availability.Available, 16, false, 0, 0, 0.0f, 0, 0, "11% 5R854/3Z436 "));
+            this.UpdateIngredient("KH3484H", new IngredientInfo(IngredientType.Toner, 1.069, ColorGroup.Olive, Availability.Available, 17, false, 0, 0, 0.0f, 0, 0, "24% 5R298/3Z436 "));
+            this.UpdateIngredient("KH3489H", new IngredientInfo(IngredientType.Toner, 1.009, ColorGroup.Magenta, Availability.Available, 18, false, 0, 0, 0.0f, 0, 0, "23% 5R583/3Z436 "));
+            this.UpdateIngredient("KH3490H", new IngredientInfo(IngredientType.Toner, 1.043, ColorGroup.Magenta, Availability.Available, 19, false, 0, 0, 0.0f, 0, 0, "18% 5R544/3Z436 "));
+            this.UpdateIngredient("KH3491H", new IngredientInfo(IngredientType.Toner, 1.013, ColorGroup.Olive, Availability.Available, 20, false, 0, 0, 0.0f, 0, 0, "18.5% 5R757/3Z436 "));
+            this.UpdateIngredient("KH3497H", new IngredientInfo(IngredientType.Toner, 1.073, ColorGroup.Magenta, Availability.Available, 21, false, 0, 0, 0.0f, 0, 0, "31% 5R456 5R544/3Z436 "));
+            this.UpdateIngredient("KH4051H", new IngredientInfo(IngredientType.Toner, 1.069, ColorGroup.Black, Availability.Available, 22, false, 0, 0, 0.0f, 0, 0, "27% 5Z116/3Z436"));
+            this.UpdateIngredient("KH4053H", new IngredientInfo(IngredientType.Toner, 1.038, ColorGroup.Black, Availability.Available, 23, false, 0, 0, 0.0f, 0, 0, "20% 5Z039/3Z436 "));
             // KH4097H is the other default toner named by both subsets.
-            this.UpdateIngredient("KH4097H", new IngredientInfo(IngredientType.Toner, 1.010, ColorGroup.Black, Availability.Available, ReferenceNumber: 24, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "KH4097H"));
-            this.UpdateIngredient("KH5024H", new IngredientInfo(IngredientType.Toner, 0.991, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 25, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "17% 5S204/3Z436 6B146 "));
-            this.UpdateIngredient("KH588H", new IngredientInfo(IngredientType.Toner, 1.009, ColorGroup.Yellow, Availability.Available, ReferenceNumber: 26, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "18% 5S184/3Z436 "));
+            this.UpdateIngredient("KH4097H", new IngredientInfo(IngredientType.Toner, 1.010, ColorGroup.Black, Availability.Available, 24, false, 0, 0, 0.0f, 0, 0, "KH4097H"));
+            this.UpdateIngredient("KH5024H", new IngredientInfo(IngredientType.Toner, 0.991, ColorGroup.Yellow, Availability.Available, 25, false, 0, 0, 0.0f, 0, 0, "17% 5S204/3Z436 6B146 "));
+            this.UpdateIngredient("KH588H", new IngredientInfo(IngredientType.Toner, 1.009, ColorGroup.Yellow, Availability.Available, 26, false, 0, 0, 0.0f, 0, 0, "18% 5S184/3Z436 "));
             // KH7011H is placed in the Maroon group even though its description says green.
-            this.UpdateIngredient("KH7011H", new IngredientInfo(IngredientType.Toner, 1.014, ColorGroup.Maroon, Availability.Available, ReferenceNumber: 27, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "SCV KH7011H HS PCN GREEN BS PASTE"));
-            this.UpdateIngredient("KH8079H", new IngredientInfo(IngredientType.Toner, 0.989, ColorGroup.Blue, Availability.Available, ReferenceNumber: 28, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "19% 5B175/3Z436 "));
-            this.UpdateIngredient("KH8081H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Blue, Availability.Available, ReferenceNumber: 29, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "19% 5B189/3Z436 "));
-            this.UpdateIngredient("KH8087H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Blue, Availability.Available, ReferenceNumber: 30, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "12% 5B364/3Z436 "));
-            this.UpdateIngredient("KH8159H", new IngredientInfo(IngredientType.Toner, 0.965, ColorGroup.Blue, Availability.Available, ReferenceNumber: 31, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "19% 5B359/3Z436 KH8159H"));
+            this.UpdateIngredient("KH7011H", new IngredientInfo(IngredientType.Toner, 1.014, ColorGroup.Maroon, Availability.Available, 27, false, 0, 0, 0.0f, 0, 0, "SCV KH7011H HS PCN GREEN BS PASTE"));
+            this.UpdateIngredient("KH8079H", new IngredientInfo(IngredientType.Toner, 0.989, ColorGroup.Blue, Availability.Available, 28, false, 0, 0, 0.0f, 0, 0, "19% 5B175/3Z436 "));
+            this.UpdateIngredient("KH8081H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Blue, Availability.Available, 29, false, 0, 0, 0.0f, 0, 0, "19% 5B189/3Z436 "));
+            this.UpdateIngredient("KH8087H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Blue, Availability.Available, 30, false, 0, 0, 0.0f, 0, 0, "12% 5B364/3Z436 "));
+            this.UpdateIngredient("KH8159H", new IngredientInfo(IngredientType.Toner, 0.965, ColorGroup.Blue, Availability.Available, 31, false, 0, 0, 0.0f, 0, 0, "19% 5B359/3Z436 KH8159H"));
             // KH8174H is placed in the Magenta group even though its description begins with BLUE.
-            this.UpdateIngredient("KH8174H", new IngredientInfo(IngredientType.Toner, 1.041, ColorGroup.Magenta, Availability.Available, ReferenceNumber: 33, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "BLUE 21% 5R192"));
+            this.UpdateIngredient("KH8174H", new IngredientInfo(IngredientType.Toner, 1.041, ColorGroup.Magenta, Availability.Available, 33, false, 0, 0, 0.0f, 0, 0, "BLUE 21% 5R192"));
             // From here to the end, every Resin entry uses a density of exactly 1.000.
-            this.UpdateIngredient("S2273", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 34, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "S2273"));
-            this.UpdateIngredient("8U025", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 35, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Tinuvin 123"));
+            this.UpdateIngredient("S2273", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 34, false, 0, 0, 0.0f, 0, 0, "S2273"));
+            this.UpdateIngredient("8U025", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 35, false, 0, 0, 0.0f, 0, 0, "Tinuvin 123"));
             // 8U018 is a stabiliser in the SSM subset.
-            this.UpdateIngredient("8U018", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 36, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Tinuvin 1130"));
+            this.UpdateIngredient("8U018", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 36, false, 0, 0, 0.0f, 0, 0, "Tinuvin 1130"));
             // 8U244 and 8U092 are the two stabilisers in the KM subset.
-            this.UpdateIngredient("8U244", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 37, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Tinuvin 400"));
-            this.UpdateIngredient("8U092", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 38, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Tinuvin 5272"));
-            this.UpdateIngredient("7E003", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 39, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "solvent"));
+            this.UpdateIngredient("8U244", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 37, false, 0, 0, 0.0f, 0, 0, "Tinuvin 400"));
+            this.UpdateIngredient("8U092", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 38, false, 0, 0, 0.0f, 0, 0, "Tinuvin 5272"));
+            this.UpdateIngredient("7E003", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 39, false, 0, 0, 0.0f, 0, 0, "solvent"));
             // 7K015 is the second member of the SSM subset.
-            this.UpdateIngredient("7K015", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 40, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "solvent"));
-            this.UpdateIngredient("6S097", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 41, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "Syloid 221"));
-            this.UpdateIngredient("S2278", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 42, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "S2278"));
-            this.UpdateIngredient("S1827", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, ReferenceNumber: 43, HighPriorityReDraw: false, Obsolete: 0, HighlightColor: 0, HueAngle: 0.0f, LacSizeOffset: 0, LabOffset: 0, Description: "S1827"));
+            this.UpdateIngredient("7K015", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 40, false, 0, 0, 0.0f, 0, 0, "solvent"));
+            this.UpdateIngredient("6S097", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 41, false, 0, 0, 0.0f, 0, 0, "Syloid 221"));
+            this.UpdateIngredient("S2278", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 42, false, 0, 0, 0.0f, 0, 0, "S2278"));
+            this.UpdateIngredient("S1827", new IngredientInfo(IngredientType.Resin, 1.000, ColorGroup.Natural, Availability.Available, 43, false, 0, 0, 0.0f, 0, 0, "S1827"));
         }
 
         /// <summary>

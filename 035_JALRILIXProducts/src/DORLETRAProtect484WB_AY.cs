@@ -4,7 +4,7 @@ using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Products
 {

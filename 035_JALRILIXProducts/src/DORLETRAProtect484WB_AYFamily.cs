@@ -7,7 +7,7 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.BasePaints;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 using System.Diagnostics.CodeAnalysis;
 
 namespace JALRILIX.Products

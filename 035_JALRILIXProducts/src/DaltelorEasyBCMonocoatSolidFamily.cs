@@ -8,7 +8,7 @@ using System.Linq;
 using JALRILIX.Products;
 using JALRILIX.Common.Engines;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Products
 {

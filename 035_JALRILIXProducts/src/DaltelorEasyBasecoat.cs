@@ -127,133 +127,133 @@ namespace JALRILIX.Products {
             // does not follow the colour; colorGroup carries the hue.
             AddIngredient("510112",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.37,
-                    colorGroup: ColorGroup.White,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 7997,
-                    name: "BS White"
+                    IngredientType.White,
+                    1.37,
+                    ColorGroup.White,
+                    Availability.InStock,
+                    7997,
+                    "BS White"
                 )
             );
 
             AddIngredient("510121",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.98,
-                    colorGroup: ColorGroup.Black,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 7998,
-                    name: "Black HS"
+                    IngredientType.White,
+                    0.98,
+                    ColorGroup.Black,
+                    Availability.InStock,
+                    7998,
+                    "Black HS"
                 )
             );
 
             AddIngredient("510416",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.03,
-                    colorGroup: ColorGroup.Blue,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 7999,
-                    name: "Blue HS"
+                    IngredientType.White,
+                    1.03,
+                    ColorGroup.Blue,
+                    Availability.InStock,
+                    7999,
+                    "Blue HS"
                 )
             );
 
             AddIngredient("510511",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Green,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8000,
-                    name: "Green HS"
+                    IngredientType.White,
+                    1,
+                    ColorGroup.Green,
+                    Availability.InStock,
+                    8000,
+                    "Green HS"
                 )
             );
 
             AddIngredient("510212",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.98,
-                    colorGroup: ColorGroup.Violet,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8001,
-                    name: "Violet HS"
+                    IngredientType.White,
+                    0.98,
+                    ColorGroup.Violet,
+                    Availability.InStock,
+                    8001,
+                    "Violet HS"
                 )
             );
 
             AddIngredient("510811",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.4,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8002,
-                    name: "Red Oxide HS"
+                    IngredientType.White,
+                    1.4,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8002,
+                    "Red Oxide HS"
                 )
             );
 
             AddIngredient("510812",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.97,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8003,
-                    name: "Strong Red"
+                    IngredientType.White,
+                    0.97,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8003,
+                    "Strong Red"
                 )
             );
 
             AddIngredient("510213",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.01,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8004,
-                    name: "Red Violet"
+                    IngredientType.White,
+                    1.01,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8004,
+                    "Red Violet"
                 )
             );
 
             AddIngredient("510821",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.01,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8005,
-                    name: "Pink"
+                    IngredientType.White,
+                    1.01,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8005,
+                    "Pink"
                 )
             );
 
             AddIngredient("510711",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.Orange,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8006,
-                    name: "Orange"
+                    IngredientType.White,
+                    0.99,
+                    ColorGroup.Orange,
+                    Availability.InStock,
+                    8006,
+                    "Orange"
                 )
             );
 
             AddIngredient("510611",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.98,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8007,
-                    name: "Strong Yellow"
+                    IngredientType.White,
+                    0.98,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    8007,
+                    "Strong Yellow"
                 )
             );
 
             AddIngredient("510411",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.White,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8008,
-                    name: "Frost Blue SE"
+                    IngredientType.White,
+                    0.99,
+                    ColorGroup.White,
+                    Availability.InStock,
+                    8008,
+                    "Frost Blue SE"
                 )
             );
 
@@ -261,398 +261,398 @@ namespace JALRILIX.Products {
             // 1.0, unlike oxides such as 510811 at 1.4.
             AddIngredient("510311",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.White,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8009,
-                    name: "Medium Pearl White SE"
+                    IngredientType.Mica,
+                    0.99,
+                    ColorGroup.White,
+                    Availability.InStock,
+                    8009,
+                    "Medium Pearl White SE"
                 )
             );
 
             AddIngredient("510314",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.Blue,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8010,
-                    name: "Blue Pearl Regular SE"
+                    IngredientType.Mica,
+                    0.99,
+                    ColorGroup.Blue,
+                    Availability.InStock,
+                    8010,
+                    "Blue Pearl Regular SE"
                 )
             );
 
             AddIngredient("510321",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.White,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8011,
-                    name: "White Fine Pearl SE"
+                    IngredientType.Mica,
+                    0.99,
+                    ColorGroup.White,
+                    Availability.InStock,
+                    8011,
+                    "White Fine Pearl SE"
                 )
             );
 
             AddIngredient("510316",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8012,
-                    name: "Regular Gold Pearl SE"
+                    IngredientType.Mica,
+                    0.99,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    8012,
+                    "Regular Gold Pearl SE"
                 )
             );
 
             AddIngredient("510326",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Brown,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8013,
-                    name: "Pearl Copper Regular SE"
+                    IngredientType.Mica,
+                    1,
+                    ColorGroup.Brown,
+                    Availability.InStock,
+                    8013,
+                    "Pearl Copper Regular SE"
                 )
             );
 
             AddIngredient("510324",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Blue,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8014,
-                    name: "Fine Pearl Blue SE"
+                    IngredientType.Mica,
+                    1,
+                    ColorGroup.Blue,
+                    Availability.InStock,
+                    8014,
+                    "Fine Pearl Blue SE"
                 )
             );
 
             AddIngredient("510315",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Green,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8015,
-                    name: "Green Medium Pearl SE"
+                    IngredientType.Mica,
+                    1,
+                    ColorGroup.Green,
+                    Availability.InStock,
+                    8015,
+                    "Green Medium Pearl SE"
                 )
             );
 
             AddIngredient("510412",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.98,
-                    colorGroup: ColorGroup.Blue,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8016,
-                    name: "Lake Blue NFS"
+                    IngredientType.White,
+                    0.98,
+                    ColorGroup.Blue,
+                    Availability.InStock,
+                    8016,
+                    "Lake Blue NFS"
                 )
             );
 
             AddIngredient("510512",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.97,
-                    colorGroup: ColorGroup.Green,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8017,
-                    name: "Green Bronze NFS"
+                    IngredientType.Mica,
+                    0.97,
+                    ColorGroup.Green,
+                    Availability.InStock,
+                    8017,
+                    "Green Bronze NFS"
                 )
             );
 
             AddIngredient("510814",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8018,
-                    name: "Brilliant Red HS"
+                    IngredientType.White,
+                    1,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8018,
+                    "Brilliant Red HS"
                 )
             );
 
             AddIngredient("510318",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8019,
-                    name: "Fine Pearl Russet SE"
+                    IngredientType.Mica,
+                    1,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8019,
+                    "Fine Pearl Russet SE"
                 )
             );
 
             AddIngredient("510122",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.Black,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8020,
-                    name: "Black Reduced Strength"
+                    IngredientType.White,
+                    0.99,
+                    ColorGroup.Black,
+                    Availability.InStock,
+                    8020,
+                    "Black Reduced Strength"
                 )
             );
 
             AddIngredient("510413",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.98,
-                    colorGroup: ColorGroup.Blue,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8021,
-                    name: "Blue Reduced Strength"
+                    IngredientType.White,
+                    0.98,
+                    ColorGroup.Blue,
+                    Availability.InStock,
+                    8021,
+                    "Blue Reduced Strength"
                 )
             );
 
             AddIngredient("510513",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.97,
-                    colorGroup: ColorGroup.Green,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8022,
-                    name: "Green Reduced Strength"
+                    IngredientType.White,
+                    0.97,
+                    ColorGroup.Green,
+                    Availability.InStock,
+                    8022,
+                    "Green Reduced Strength"
                 )
             );
 
             AddIngredient("510612",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.18,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8023,
-                    name: "Yellow Oxide Reduced Strength"
+                    IngredientType.White,
+                    1.18,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    8023,
+                    "Yellow Oxide Reduced Strength"
                 )
             );
 
             AddIngredient("510815",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8024,
-                    name: "Red Oxide Reduced Strength"
+                    IngredientType.White,
+                    0.99,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8024,
+                    "Red Oxide Reduced Strength"
                 )
             );
 
             AddIngredient("510613",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.98,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8025,
-                    name: "Sun Yellow Reduced Strength"
+                    IngredientType.White,
+                    0.98,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    8025,
+                    "Sun Yellow Reduced Strength"
                 )
             );
 
             AddIngredient("510211",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.97,
-                    colorGroup: ColorGroup.Violet,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8026,
-                    name: "Violet Reduced Strength"
+                    IngredientType.White,
+                    0.97,
+                    ColorGroup.Violet,
+                    Availability.InStock,
+                    8026,
+                    "Violet Reduced Strength"
                 )
             );
 
             AddIngredient("510312",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Violet,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8027,
-                    name: "Medium Pearl Violet SE"
+                    IngredientType.Mica,
+                    1,
+                    ColorGroup.Violet,
+                    Availability.InStock,
+                    8027,
+                    "Medium Pearl Violet SE"
                 )
             );
 
             AddIngredient("510822",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.02,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8028,
-                    name: "Bright Maroon HS"
+                    IngredientType.White,
+                    1.02,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8028,
+                    "Bright Maroon HS"
                 )
             );
 
             AddIngredient("510328",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8029,
-                    name: "Pearl Red SE"
+                    IngredientType.Mica,
+                    1,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8029,
+                    "Pearl Red SE"
                 )
             );
 
             AddIngredient("510331",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.White,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8030,
-                    name: "Pearl White Ultra Fine"
+                    IngredientType.Mica,
+                    1,
+                    ColorGroup.White,
+                    Availability.InStock,
+                    8030,
+                    "Pearl White Ultra Fine"
                 )
             );
 
             AddIngredient("510338",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8031,
-                    name: "Fine Red Pearl SE"
+                    IngredientType.Mica,
+                    1,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8031,
+                    "Fine Red Pearl SE"
                 )
             );
 
             AddIngredient("510417",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.02,
-                    colorGroup: ColorGroup.Blue,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8032,
-                    name: "Versatile Blue NFS"
+                    IngredientType.White,
+                    1.02,
+                    ColorGroup.Blue,
+                    Availability.InStock,
+                    8032,
+                    "Versatile Blue NFS"
                 )
             );
 
             AddIngredient("510414",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.97,
-                    colorGroup: ColorGroup.Blue,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8033,
-                    name: "Versatile Cyan Blue"
+                    IngredientType.White,
+                    0.97,
+                    ColorGroup.Blue,
+                    Availability.InStock,
+                    8033,
+                    "Versatile Cyan Blue"
                 )
             );
 
             AddIngredient("510817",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.96,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8034,
-                    name: "Fast Sun R Yellow"
+                    IngredientType.White,
+                    0.96,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    8034,
+                    "Fast Sun R Yellow"
                 )
             );
 
             AddIngredient("510614",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.21,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8035,
-                    name: "TN Transoxide Yellow"
+                    IngredientType.White,
+                    1.21,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    8035,
+                    "TN Transoxide Yellow"
                 )
             );
 
             AddIngredient("510818",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.22,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8036,
-                    name: "Transoxide Red"
+                    IngredientType.White,
+                    1.22,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8036,
+                    "Transoxide Red"
                 )
             );
 
             AddIngredient("510820",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.98,
-                    colorGroup: ColorGroup.Brown,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8037,
-                    name: "Perma Brown"
+                    IngredientType.White,
+                    0.98,
+                    ColorGroup.Brown,
+                    Availability.InStock,
+                    8037,
+                    "Perma Brown"
                 )
             );
 
             AddIngredient("510615",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.02,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8038,
-                    name: "Sun Yellow HS"
+                    IngredientType.White,
+                    1.02,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    8038,
+                    "Sun Yellow HS"
                 )
             );
 
             // Aluminium flakes carry ColorGroup.None because they do not sort into any hue group.
             AddIngredient("510001",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.93,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8039,
-                    name: "Bright Medium Aluminum"
+                    IngredientType.Aluminum,
+                    0.93,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8039,
+                    "Bright Medium Aluminum"
                 )
             );
 
             AddIngredient("510002",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.94,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8040,
-                    name: "Fine Aluminum"
+                    IngredientType.Aluminum,
+                    0.94,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8040,
+                    "Fine Aluminum"
                 )
             );
 
             AddIngredient("510003",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.93,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8041,
-                    name: "Medium Aluminum"
+                    IngredientType.Aluminum,
+                    0.93,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8041,
+                    "Medium Aluminum"
                 )
             );
 
             AddIngredient("510004",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.93,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8042,
-                    name: "Medium Coarse Aluminum"
+                    IngredientType.Aluminum,
+                    0.93,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8042,
+                    "Medium Coarse Aluminum"
                 )
             );
 
             AddIngredient("510005",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.93,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8043,
-                    name: "Coarse Aluminum"
+                    IngredientType.Aluminum,
+                    0.93,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8043,
+                    "Coarse Aluminum"
                 )
             );
 
             AddIngredient("510006",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.93,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8044,
-                    name: "Bright Medium Fine Aluminum"
+                    IngredientType.Aluminum,
+                    0.93,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8044,
+                    "Bright Medium Fine Aluminum"
                 )
             );
 
@@ -661,67 +661,67 @@ namespace JALRILIX.Products {
             // different codes.
             AddIngredient("510007",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.96,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8045,
-                    name: "Coarse Aluminum"
+                    IngredientType.Aluminum,
+                    0.96,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8045,
+                    "Coarse Aluminum"
                 )
             );
 
             AddIngredient("510008",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.93,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8046,
-                    name: "Shining Coarse Aluminum"
+                    IngredientType.Aluminum,
+                    0.93,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8046,
+                    "Shining Coarse Aluminum"
                 )
             );
 
             AddIngredient("510123",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.97,
-                    colorGroup: ColorGroup.Black,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8047,
-                    name: "Versatile Blue Black"
+                    IngredientType.White,
+                    0.97,
+                    ColorGroup.Black,
+                    Availability.InStock,
+                    8047,
+                    "Versatile Blue Black"
                 )
             );
 
             AddIngredient("510044",
                 new IngredientInfo(
-                    type: IngredientType.Tonus,
-                    specificGravity: 1.05,
-                    colorGroup: ColorGroup.Transparent,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8048,
-                    name: "Metallic Tone Controller"
+                    IngredientType.Tonus,
+                    1.05,
+                    ColorGroup.Transparent,
+                    Availability.InStock,
+                    8048,
+                    "Metallic Tone Controller"
                 )
             );
 
             AddIngredient("510816",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.96,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8049,
-                    name: "Versatile Reduced Red"
+                    IngredientType.White,
+                    0.96,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8049,
+                    "Versatile Reduced Red"
                 )
             );
 
             AddIngredient("510111",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.03,
-                    colorGroup: ColorGroup.White,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8050,
-                    name: "Versatile Reduced White"
+                    IngredientType.White,
+                    1.03,
+                    ColorGroup.White,
+                    Availability.InStock,
+                    8050,
+                    "Versatile Reduced White"
                 )
             );
 
@@ -729,57 +729,57 @@ namespace JALRILIX.Products {
             // it at whatever IngredientInfo supplies when the argument is omitted.
             AddIngredient("510055",
                 new IngredientInfo(
-                    type: IngredientType.Flop,
-                    specificGravity: 0.94,
-                    colorGroup: ColorGroup.Transparent,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8051,
-                    flopValue: 0.45,
-                    name: "Metallic Base"
+                    IngredientType.Flop,
+                    0.94,
+                    ColorGroup.Transparent,
+                    Availability.InStock,
+                    8051,
+                    0.45,
+                    "Metallic Base"
                 )
             );
 
             AddIngredient("510819",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.02,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8052,
-                    name: "Versatile Strong Red"
+                    IngredientType.White,
+                    1.02,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8052,
+                    "Versatile Strong Red"
                 )
             );
 
             AddIngredient("510617",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.14,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8053,
-                    name: "Veratile Pale Yellow"
+                    IngredientType.White,
+                    1.14,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    8053,
+                    "Veratile Pale Yellow"
                 )
             );
 
             AddIngredient("510013",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.95,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8054,
-                    name: "Coarse Bright Aluminum"
+                    IngredientType.Aluminum,
+                    0.95,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8054,
+                    "Coarse Bright Aluminum"
                 )
             );
 
             AddIngredient("510009",
                 new IngredientInfo(
-                    type: IngredientType.Aluminum,
-                    specificGravity: 0.93,
-                    colorGroup: ColorGroup.None,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8055,
-                    name: "Finer Brighter Aluminum"
+                    IngredientType.Aluminum,
+                    0.93,
+                    ColorGroup.None,
+                    Availability.InStock,
+                    8055,
+                    "Finer Brighter Aluminum"
                 )
             );
 
@@ -787,70 +787,70 @@ namespace JALRILIX.Products {
             // and every other entry leaves strength unset.
             AddIngredient("510066",
                 new IngredientInfo(
-                    type:IngredientType.Flop,
-                    specificGravity: 1,
-                    colorGroup: ColorGroup.Transparent,
-                    stockingStatus: Availability.InStock,
-                    strength: 0.4,
-                    orderValue: 8172,
-                    name: "White Base"
+                    IngredientType.Flop,
+                    1,
+                    ColorGroup.Transparent,
+                    Availability.InStock,
+                    0.4,
+                    8172,
+                    "White Base"
                 )
             );
 
             AddIngredient("510077",
                 new IngredientInfo(
-                    type: IngredientType.Flop,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.Transparent,
-                    stockingStatus: Availability.InStock,
-                    strength: 0.4,
-                    orderValue: 8173,
-                    name: "Neutral Base"
+                    IngredientType.Flop,
+                    0.99,
+                    ColorGroup.Transparent,
+                    Availability.InStock,
+                    0.4,
+                    8173,
+                    "Neutral Base"
                 )
             );
 
             // Unlike the other Flop-type bases, this one sets neither strength nor flopValue.
             AddIngredient("510088",
                 new IngredientInfo(
-                    type: IngredientType.Flop,
-                    specificGravity: 0.99,
-                    colorGroup: ColorGroup.Transparent,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8174,
-                    name: "Adjustor Clear"
+                    IngredientType.Flop,
+                    0.99,
+                    ColorGroup.Transparent,
+                    Availability.InStock,
+                    8174,
+                    "Adjustor Clear"
                 )
             );
 
             AddIngredient("510415",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.94,
-                    colorGroup: ColorGroup.Blue,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8175,
-                    name: "Versatile Reduced Blue"
+                    IngredientType.White,
+                    0.94,
+                    ColorGroup.Blue,
+                    Availability.InStock,
+                    8175,
+                    "Versatile Reduced Blue"
                 )
             );
 
             AddIngredient("510813",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 0.97,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 8176,
-                    name: "Angelo Red"
+                    IngredientType.White,
+                    0.97,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    8176,
+                    "Angelo Red"
                 )
             );
 
             AddIngredient("510616",
                 new IngredientInfo(
-                    type: IngredientType.White,
-                    specificGravity: 1.34,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    orderValue: 10845,
-                    name: "Yellow 10C - 44"
+                    IngredientType.White,
+                    1.34,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    10845,
+                    "Yellow 10C - 44"
                 )
             );
 
@@ -858,25 +858,25 @@ namespace JALRILIX.Products {
             // also appears as its own legacy code in the conversion table.
             AddIngredient("3954",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.944,
-                    colorGroup: ColorGroup.Green,
-                    stockingStatus: Availability.InStock,
-                    strength: 2.5,
-                    orderValue: 32866,
-                    name: "Green Xirallic"
+                    IngredientType.Mica,
+                    0.944,
+                    ColorGroup.Green,
+                    Availability.InStock,
+                    2.5,
+                    32866,
+                    "Green Xirallic"
                 )
             );
 
             AddIngredient("3926",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.961,
-                    colorGroup: ColorGroup.Red,
-                    stockingStatus: Availability.InStock,
-                    strength: 2.5,
-                    orderValue: 32870,
-                    name: "Red Xirallic"
+                    IngredientType.Mica,
+                    0.961,
+                    ColorGroup.Red,
+                    Availability.InStock,
+                    2.5,
+                    32870,
+                    "Red Xirallic"
                 )
             );
 
@@ -884,37 +884,37 @@ namespace JALRILIX.Products {
             // filter will include it.
             AddIngredient("3968",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.945,
-                    colorGroup: ColorGroup.All,
-                    stockingStatus: Availability.InStock,
-                    strength: 2.5,
-                    orderValue: 32874,
-                    name: "Blue Xirallic"
+                    IngredientType.Mica,
+                    0.945,
+                    ColorGroup.All,
+                    Availability.InStock,
+                    2.5,
+                    32874,
+                    "Blue Xirallic"
                 )
             );
 
             AddIngredient("3903",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.941,
-                    colorGroup: ColorGroup.White,
-                    stockingStatus: Availability.InStock,
-                    strength: 2.5,
-                    orderValue: 32878,
-                    name: "White Xirallic"
+                    IngredientType.Mica,
+                    0.941,
+                    ColorGroup.White,
+                    Availability.InStock,
+                    2.5,
+                    32878,
+                    "White Xirallic"
                 )
             );
 
             AddIngredient("3958",
                 new IngredientInfo(
-                    type: IngredientType.Mica,
-                    specificGravity: 0.945,
-                    colorGroup: ColorGroup.Yellow,
-                    stockingStatus: Availability.InStock,
-                    strength: 2.5,
-                    orderValue: 32882,
-                    name: "Yellow Xirallic"
+                    IngredientType.Mica,
+                    0.945,
+                    ColorGroup.Yellow,
+                    Availability.InStock,
+                    2.5,
+                    32882,
+                    "Yellow Xirallic"
                 )
             );
         }

@@ -10,7 +10,7 @@ namespace JALRILIX.Products
     using JALRILIX.Common.Exceptions;
 
     using SELROTEC.DDC.Fractal;
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
 
     /// <summary>
     /// Represents the data product for Dalvitia BT 80 Basecoat products.

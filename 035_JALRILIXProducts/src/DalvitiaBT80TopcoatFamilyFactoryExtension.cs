@@ -4,7 +4,6 @@ using JALRILIX.Common.Agents;
 using JALRILIX.Common.Composition;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
-using AnTools = SELROTEC.DDC.Fractal.Tools;
 
 namespace JALRILIX.Products
 {

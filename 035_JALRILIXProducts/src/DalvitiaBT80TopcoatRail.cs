@@ -5,7 +5,6 @@ using SELROTEC.DDC.Fractal;
 using JALRILIX.Common.Agents;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
-using AnTools = SELROTEC.DDC.Fractal.Tools;
 
 namespace JALRILIX.Products
 {

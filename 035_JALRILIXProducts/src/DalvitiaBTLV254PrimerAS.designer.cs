@@ -11,7 +11,7 @@ namespace JALRILIX.Products
     using System.Runtime.InteropServices;
     using JALRILIX.Common.Engines;
     using SELROTEC.DDC.Fractal;
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
 
     [ComVisible(false)]
     public sealed class DalvitiaBTLV254PrimerAS : ZENBEZAProduct

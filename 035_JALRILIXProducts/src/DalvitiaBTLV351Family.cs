@@ -10,7 +10,7 @@ namespace JALRILIX.Products
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Exceptions;
     using SELROTEC.DDC.Fractal;
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
 
     /// <summary>
     /// BTLV351 is a set of highly transparent effect color binders designed for full spectrum 

@@ -8,7 +8,7 @@ namespace JALRILIX.Products
     using System.Runtime.InteropServices;
     using SELROTEC.DDC.Fractal;
     using SELROTEC.DDC.Fractal.Interfaces;
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
     using JALRILIX.Common;
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Exceptions;

@@ -5,7 +5,7 @@ using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products

@@ -45,40 +45,40 @@ namespace JALRILIX.Products
         /// </summary>
         protected override void InitializeIngredients()
         {
-            this.AddIngredient("AD22-0710", new IngredientInfo(IngredientType.Toner, 1.392, ColorGroup.White, Availability.Production, 13852, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"White M60"));
-            this.AddIngredient("AD22-10JJ", new IngredientInfo(IngredientType.Toner, 1.38, ColorGroup.Yellow, Availability.Production, 13853, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Yellow M146/T150"));
-            this.AddIngredient("AD22-1305", new IngredientInfo(IngredientType.Toner, 1.113, ColorGroup.Yellow, Availability.Production, 13854, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Yellow M5/T100"));
-            this.AddIngredient("AD22-1377", new IngredientInfo(IngredientType.Toner, 1.046, ColorGroup.Yellow, Availability.Production, 13855, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Yellow M77/T141"));
-            this.AddIngredient("AD22-210Z", new IngredientInfo(IngredientType.Toner, 1.08, ColorGroup.Orange, Availability.Production, 13856, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Orange M201/T200"));
-            this.AddIngredient("AD22-2343", new IngredientInfo(IngredientType.Toner, 1.09, ColorGroup.Orange, Availability.Production, 13857, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Orange M43/T120"));
-            this.AddIngredient("AD22-3030", new IngredientInfo(IngredientType.Toner, 1.022, ColorGroup.Red, Availability.Production, 13858, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red M30/T310"));
-            this.AddIngredient("AD22-310T", new IngredientInfo(IngredientType.Toner, 1.05, ColorGroup.Red, Availability.Production, 13859, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red M326/T330"));
-            this.AddIngredient("AD22-3346", new IngredientInfo(IngredientType.Toner, 1.019, ColorGroup.Red, Availability.Production, 13860, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red A346/T320"));
-            this.AddIngredient("AD22-3355", new IngredientInfo(IngredientType.Toner, 1.06, ColorGroup.Red, Availability.Production, 13861, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red M55/T340"));
-            this.AddIngredient("AD22-4127", new IngredientInfo(IngredientType.Toner, 0.995, ColorGroup.Violet, Availability.Production, 13862, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Purple A127old/T400"));
-            this.AddIngredient("AD22-4423", new IngredientInfo(IngredientType.Toner, 1.003, ColorGroup.Violet, Availability.Production, 13863, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Purple A423/T420"));
-            this.AddIngredient("AD22-5130", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13864, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Blue M31old/T530"));
-            this.AddIngredient("AD22-5352", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13865, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Blue M52/T500"));
-            this.AddIngredient("AD22-5363", new IngredientInfo(IngredientType.Toner, 1.013, ColorGroup.Blue, Availability.Production, 13866, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Blue M63/T523"));
-            this.AddIngredient("AD22-5530", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13867, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Blue M530/T531"));
-            this.AddIngredient("AD22-6368", new IngredientInfo(IngredientType.Toner, 1.026, ColorGroup.Green, Availability.Production, 13868, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Green M68/T600"));
-            this.AddIngredient("AD22-8306", new IngredientInfo(IngredientType.Toner, 1.125, ColorGroup.Neutral, Availability.Production, 13869, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Brown M6/T311"));
-            this.AddIngredient("AD22-9403", new IngredientInfo(IngredientType.Toner, 1.007, ColorGroup.Jet, Availability.Production, 13870, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Black M26/T920"));
-            this.AddIngredient("AD22-94H2", new IngredientInfo(IngredientType.Toner, 1.006, ColorGroup.Jet, Availability.Production, 13871, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Black M974/T900"));
+            this.AddIngredient("AD22-0710", new IngredientInfo(IngredientType.Toner, 1.392, ColorGroup.White, Availability.Production, 13852, false, 0.0, 0, 0.0, 0.0, 0.0, @"White M60"));
+            this.AddIngredient("AD22-10JJ", new IngredientInfo(IngredientType.Toner, 1.38, ColorGroup.Yellow, Availability.Production, 13853, false, 0.0, 0, 0.0, 0.0, 0.0, @"Yellow M146/T150"));
+            this.AddIngredient("AD22-1305", new IngredientInfo(IngredientType.Toner, 1.113, ColorGroup.Yellow, Availability.Production, 13854, false, 0.0, 0, 0.0, 0.0, 0.0, @"Yellow M5/T100"));
+            this.AddIngredient("AD22-1377", new IngredientInfo(IngredientType.Toner, 1.046, ColorGroup.Yellow, Availability.Production, 13855, false, 0.0, 0, 0.0, 0.0, 0.0, @"Yellow M77/T141"));
+            this.AddIngredient("AD22-210Z", new IngredientInfo(IngredientType.Toner, 1.08, ColorGroup.Orange, Availability.Production, 13856, false, 0.0, 0, 0.0, 0.0, 0.0, @"Orange M201/T200"));
+            this.AddIngredient("AD22-2343", new IngredientInfo(IngredientType.Toner, 1.09, ColorGroup.Orange, Availability.Production, 13857, false, 0.0, 0, 0.0, 0.0, 0.0, @"Orange M43/T120"));
+            this.AddIngredient("AD22-3030", new IngredientInfo(IngredientType.Toner, 1.022, ColorGroup.Red, Availability.Production, 13858, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red M30/T310"));
+            this.AddIngredient("AD22-310T", new IngredientInfo(IngredientType.Toner, 1.05, ColorGroup.Red, Availability.Production, 13859, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red M326/T330"));
+            this.AddIngredient("AD22-3346", new IngredientInfo(IngredientType.Toner, 1.019, ColorGroup.Red, Availability.Production, 13860, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red A346/T320"));
+            this.AddIngredient("AD22-3355", new IngredientInfo(IngredientType.Toner, 1.06, ColorGroup.Red, Availability.Production, 13861, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red M55/T340"));
+            this.AddIngredient("AD22-4127", new IngredientInfo(IngredientType.Toner, 0.995, ColorGroup.Violet, Availability.Production, 13862, false, 0.0, 0, 0.0, 0.0, 0.0, @"Purple A127old/T400"));
+            this.AddIngredient("AD22-4423", new IngredientInfo(IngredientType.Toner, 1.003, ColorGroup.Violet, Availability.Production, 13863, false, 0.0, 0, 0.0, 0.0, 0.0, @"Purple A423/T420"));
+            this.AddIngredient("AD22-5130", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13864, false, 0.0, 0, 0.0, 0.0, 0.0, @"Blue M31old/T530"));
+            this.AddIngredient("AD22-5352", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13865, false, 0.0, 0, 0.0, 0.0, 0.0, @"Blue M52/T500"));
+            this.AddIngredient("AD22-5363", new IngredientInfo(IngredientType.Toner, 1.013, ColorGroup.Blue, Availability.Production, 13866, false, 0.0, 0, 0.0, 0.0, 0.0, @"Blue M63/T523"));
+            this.AddIngredient("AD22-5530", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13867, false, 0.0, 0, 0.0, 0.0, 0.0, @"Blue M530/T531"));
+            this.AddIngredient("AD22-6368", new IngredientInfo(IngredientType.Toner, 1.026, ColorGroup.Green, Availability.Production, 13868, false, 0.0, 0, 0.0, 0.0, 0.0, @"Green M68/T600"));
+            this.AddIngredient("AD22-8306", new IngredientInfo(IngredientType.Toner, 1.125, ColorGroup.Neutral, Availability.Production, 13869, false, 0.0, 0, 0.0, 0.0, 0.0, @"Brown M6/T311"));
+            this.AddIngredient("AD22-9403", new IngredientInfo(IngredientType.Toner, 1.007, ColorGroup.Jet, Availability.Production, 13870, false, 0.0, 0, 0.0, 0.0, 0.0, @"Black M26/T920"));
+            this.AddIngredient("AD22-94H2", new IngredientInfo(IngredientType.Toner, 1.006, ColorGroup.Jet, Availability.Production, 13871, false, 0.0, 0, 0.0, 0.0, 0.0, @"Black M974/T900"));
             // This white has a density of 1.54, the highest on the list. Mixing by weight against
             // volume depends on these densities, so a wrong value shifts every formula that uses
             // this toner.
-            this.AddIngredient("AD68-00ZX", new IngredientInfo(IngredientType.Toner, 1.54, ColorGroup.White, Availability.Production, 13872, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"White T002"));
-            this.AddIngredient("AD68-1144", new IngredientInfo(IngredientType.Toner, 1.098, ColorGroup.Yellow, Availability.Production, 13873, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Yellow T144"));
-            this.AddIngredient("AD68-2230", new IngredientInfo(IngredientType.Toner, 1.022, ColorGroup.Orange, Availability.Production, 13874, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Orange T230"));
-            this.AddIngredient("AD68-9940", new IngredientInfo(IngredientType.Toner, 1.02, ColorGroup.Jet, Availability.Production, 13875, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Black T940"));
-            this.AddIngredient("ZZ56-2508", new IngredientInfo(IngredientType.Toner, 1.043, ColorGroup.Orange, Availability.Production, 13876, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Orange"));
-            this.AddIngredient("ZZ56-3359", new IngredientInfo(IngredientType.Toner, 0.991, ColorGroup.Red, Availability.Production, 13877, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red"));
-            this.AddIngredient("ZZ56-9289", new IngredientInfo(IngredientType.Toner, 1.012, ColorGroup.Jet, Availability.Production, 13878, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Black"));
+            this.AddIngredient("AD68-00ZX", new IngredientInfo(IngredientType.Toner, 1.54, ColorGroup.White, Availability.Production, 13872, false, 0.0, 0, 0.0, 0.0, 0.0, @"White T002"));
+            this.AddIngredient("AD68-1144", new IngredientInfo(IngredientType.Toner, 1.098, ColorGroup.Yellow, Availability.Production, 13873, false, 0.0, 0, 0.0, 0.0, 0.0, @"Yellow T144"));
+            this.AddIngredient("AD68-2230", new IngredientInfo(IngredientType.Toner, 1.022, ColorGroup.Orange, Availability.Production, 13874, false, 0.0, 0, 0.0, 0.0, 0.0, @"Orange T230"));
+            this.AddIngredient("AD68-9940", new IngredientInfo(IngredientType.Toner, 1.02, ColorGroup.Jet, Availability.Production, 13875, false, 0.0, 0, 0.0, 0.0, 0.0, @"Black T940"));
+            this.AddIngredient("ZZ56-2508", new IngredientInfo(IngredientType.Toner, 1.043, ColorGroup.Orange, Availability.Production, 13876, false, 0.0, 0, 0.0, 0.0, 0.0, @"Orange"));
+            this.AddIngredient("ZZ56-3359", new IngredientInfo(IngredientType.Toner, 0.991, ColorGroup.Red, Availability.Production, 13877, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red"));
+            this.AddIngredient("ZZ56-9289", new IngredientInfo(IngredientType.Toner, 1.012, ColorGroup.Jet, Availability.Production, 13878, false, 0.0, 0, 0.0, 0.0, 0.0, @"Black"));
             // The clearcoat is listed last among the ingredients but sorts alphabetically among
             // the conversion factors. The order in the two lists is independent; only the codes
             // have to match.
-            this.AddIngredient("AZ22-0322", new IngredientInfo(IngredientType.MattClearcoat, 0.988, ColorGroup.Black, Availability.Production, 13879, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Mat Clearcoat 522-322"));
+            this.AddIngredient("AZ22-0322", new IngredientInfo(IngredientType.MattClearcoat, 0.988, ColorGroup.Black, Availability.Production, 13879, false, 0.0, 0, 0.0, 0.0, 0.0, @"Mat Clearcoat 522-322"));
         }
 
         /// <summary>

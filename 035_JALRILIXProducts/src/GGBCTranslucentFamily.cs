@@ -6,7 +6,7 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 using ColorGroup = SELROTEC.DDC.Fractal.ColorGroup;
 

@@ -43,36 +43,36 @@ namespace JALRILIX.Products
         /// </summary>
         protected override void InitializeIngredients()
         {
-            this.AddIngredient("AD22-0710", new IngredientInfo(IngredientType.Toner, 1.392, ColorGroup.White, Availability.Production, 13880, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"White M60"));
-            this.AddIngredient("AD22-10JJ", new IngredientInfo(IngredientType.Toner, 1.38, ColorGroup.Yellow, Availability.Production, 13881, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Yellow M146/T150"));
-            this.AddIngredient("AD22-1305", new IngredientInfo(IngredientType.Toner, 1.113, ColorGroup.Yellow, Availability.Production, 13882, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Yellow M5/T100"));
-            this.AddIngredient("AD22-1377", new IngredientInfo(IngredientType.Toner, 1.046, ColorGroup.Yellow, Availability.Production, 13883, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Yellow M77/T141"));
-            this.AddIngredient("AD22-210Z", new IngredientInfo(IngredientType.Toner, 1.08, ColorGroup.Orange, Availability.Production, 13884, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Orange M201/T200"));
-            this.AddIngredient("AD22-2343", new IngredientInfo(IngredientType.Toner, 1.09, ColorGroup.Orange, Availability.Production, 13885, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Orange M43/T120"));
-            this.AddIngredient("AD22-3030", new IngredientInfo(IngredientType.Toner, 1.022, ColorGroup.Red, Availability.Production, 13886, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red M30/T310"));
-            this.AddIngredient("AD22-310T", new IngredientInfo(IngredientType.Toner, 1.05, ColorGroup.Red, Availability.Production, 13887, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red M326/T330"));
-            this.AddIngredient("AD22-3346", new IngredientInfo(IngredientType.Toner, 1.019, ColorGroup.Red, Availability.Production, 13888, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red A346/T320"));
-            this.AddIngredient("AD22-3355", new IngredientInfo(IngredientType.Toner, 1.06, ColorGroup.Red, Availability.Production, 13889, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red M55/T340"));
-            this.AddIngredient("AD22-4127", new IngredientInfo(IngredientType.Toner, 0.995, ColorGroup.Violet, Availability.Production, 13890, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Purple A127old/T400"));
-            this.AddIngredient("AD22-4423", new IngredientInfo(IngredientType.Toner, 1.003, ColorGroup.Violet, Availability.Production, 13891, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Purple A423/T420"));
-            this.AddIngredient("AD22-5130", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13892, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Blue M31old/T530"));
-            this.AddIngredient("AD22-5352", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13893, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Blue M52/T500"));
-            this.AddIngredient("AD22-5363", new IngredientInfo(IngredientType.Toner, 1.013, ColorGroup.Blue, Availability.Production, 13894, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Blue M63/T523"));
-            this.AddIngredient("AD22-5530", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13895, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Blue M530/T531"));
-            this.AddIngredient("AD22-6368", new IngredientInfo(IngredientType.Toner, 1.026, ColorGroup.Green, Availability.Production, 13896, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Green M68/T600"));
-            this.AddIngredient("AD22-8306", new IngredientInfo(IngredientType.Toner, 1.125, ColorGroup.Neutral, Availability.Production, 13897, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Brown M6/T311"));
-            this.AddIngredient("AD22-9403", new IngredientInfo(IngredientType.Toner, 1.007, ColorGroup.Jet, Availability.Production, 13898, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Black M26/T920"));
-            this.AddIngredient("AD22-94H2", new IngredientInfo(IngredientType.Toner, 1.006, ColorGroup.Jet, Availability.Production, 13899, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Black M974/T900"));
-            this.AddIngredient("AD68-00ZX", new IngredientInfo(IngredientType.Toner, 1.54, ColorGroup.White, Availability.Production, 13900, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"White T002"));
-            this.AddIngredient("AD68-1144", new IngredientInfo(IngredientType.Toner, 1.098, ColorGroup.Yellow, Availability.Production, 13901, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Yellow T144"));
-            this.AddIngredient("AD68-2230", new IngredientInfo(IngredientType.Toner, 1.022, ColorGroup.Orange, Availability.Production, 13902, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Orange T230"));
-            this.AddIngredient("AD68-9940", new IngredientInfo(IngredientType.Toner, 1.02, ColorGroup.Jet, Availability.Production, 13903, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Black T940"));
-            this.AddIngredient("ZZ56-2508", new IngredientInfo(IngredientType.Toner, 1.043, ColorGroup.Orange, Availability.Production, 13904, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Orange"));
-            this.AddIngredient("ZZ56-3359", new IngredientInfo(IngredientType.Toner, 0.991, ColorGroup.Red, Availability.Production, 13905, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Red"));
-            this.AddIngredient("ZZ56-9289", new IngredientInfo(IngredientType.Toner, 1.012, ColorGroup.Jet, Availability.Production, 13906, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Black"));
+            this.AddIngredient("AD22-0710", new IngredientInfo(IngredientType.Toner, 1.392, ColorGroup.White, Availability.Production, 13880, false, 0.0, 0, 0.0, 0.0, 0.0, @"White M60"));
+            this.AddIngredient("AD22-10JJ", new IngredientInfo(IngredientType.Toner, 1.38, ColorGroup.Yellow, Availability.Production, 13881, false, 0.0, 0, 0.0, 0.0, 0.0, @"Yellow M146/T150"));
+            this.AddIngredient("AD22-1305", new IngredientInfo(IngredientType.Toner, 1.113, ColorGroup.Yellow, Availability.Production, 13882, false, 0.0, 0, 0.0, 0.0, 0.0, @"Yellow M5/T100"));
+            this.AddIngredient("AD22-1377", new IngredientInfo(IngredientType.Toner, 1.046, ColorGroup.Yellow, Availability.Production, 13883, false, 0.0, 0, 0.0, 0.0, 0.0, @"Yellow M77/T141"));
+            this.AddIngredient("AD22-210Z", new IngredientInfo(IngredientType.Toner, 1.08, ColorGroup.Orange, Availability.Production, 13884, false, 0.0, 0, 0.0, 0.0, 0.0, @"Orange M201/T200"));
+            this.AddIngredient("AD22-2343", new IngredientInfo(IngredientType.Toner, 1.09, ColorGroup.Orange, Availability.Production, 13885, false, 0.0, 0, 0.0, 0.0, 0.0, @"Orange M43/T120"));
+            this.AddIngredient("AD22-3030", new IngredientInfo(IngredientType.Toner, 1.022, ColorGroup.Red, Availability.Production, 13886, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red M30/T310"));
+            this.AddIngredient("AD22-310T", new IngredientInfo(IngredientType.Toner, 1.05, ColorGroup.Red, Availability.Production, 13887, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red M326/T330"));
+            this.AddIngredient("AD22-3346", new IngredientInfo(IngredientType.Toner, 1.019, ColorGroup.Red, Availability.Production, 13888, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red A346/T320"));
+            this.AddIngredient("AD22-3355", new IngredientInfo(IngredientType.Toner, 1.06, ColorGroup.Red, Availability.Production, 13889, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red M55/T340"));
+            this.AddIngredient("AD22-4127", new IngredientInfo(IngredientType.Toner, 0.995, ColorGroup.Violet, Availability.Production, 13890, false, 0.0, 0, 0.0, 0.0, 0.0, @"Purple A127old/T400"));
+            this.AddIngredient("AD22-4423", new IngredientInfo(IngredientType.Toner, 1.003, ColorGroup.Violet, Availability.Production, 13891, false, 0.0, 0, 0.0, 0.0, 0.0, @"Purple A423/T420"));
+            this.AddIngredient("AD22-5130", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13892, false, 0.0, 0, 0.0, 0.0, 0.0, @"Blue M31old/T530"));
+            this.AddIngredient("AD22-5352", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13893, false, 0.0, 0, 0.0, 0.0, 0.0, @"Blue M52/T500"));
+            this.AddIngredient("AD22-5363", new IngredientInfo(IngredientType.Toner, 1.013, ColorGroup.Blue, Availability.Production, 13894, false, 0.0, 0, 0.0, 0.0, 0.0, @"Blue M63/T523"));
+            this.AddIngredient("AD22-5530", new IngredientInfo(IngredientType.Toner, 1.01, ColorGroup.Blue, Availability.Production, 13895, false, 0.0, 0, 0.0, 0.0, 0.0, @"Blue M530/T531"));
+            this.AddIngredient("AD22-6368", new IngredientInfo(IngredientType.Toner, 1.026, ColorGroup.Green, Availability.Production, 13896, false, 0.0, 0, 0.0, 0.0, 0.0, @"Green M68/T600"));
+            this.AddIngredient("AD22-8306", new IngredientInfo(IngredientType.Toner, 1.125, ColorGroup.Neutral, Availability.Production, 13897, false, 0.0, 0, 0.0, 0.0, 0.0, @"Brown M6/T311"));
+            this.AddIngredient("AD22-9403", new IngredientInfo(IngredientType.Toner, 1.007, ColorGroup.Jet, Availability.Production, 13898, false, 0.0, 0, 0.0, 0.0, 0.0, @"Black M26/T920"));
+            this.AddIngredient("AD22-94H2", new IngredientInfo(IngredientType.Toner, 1.006, ColorGroup.Jet, Availability.Production, 13899, false, 0.0, 0, 0.0, 0.0, 0.0, @"Black M974/T900"));
+            this.AddIngredient("AD68-00ZX", new IngredientInfo(IngredientType.Toner, 1.54, ColorGroup.White, Availability.Production, 13900, false, 0.0, 0, 0.0, 0.0, 0.0, @"White T002"));
+            this.AddIngredient("AD68-1144", new IngredientInfo(IngredientType.Toner, 1.098, ColorGroup.Yellow, Availability.Production, 13901, false, 0.0, 0, 0.0, 0.0, 0.0, @"Yellow T144"));
+            this.AddIngredient("AD68-2230", new IngredientInfo(IngredientType.Toner, 1.022, ColorGroup.Orange, Availability.Production, 13902, false, 0.0, 0, 0.0, 0.0, 0.0, @"Orange T230"));
+            this.AddIngredient("AD68-9940", new IngredientInfo(IngredientType.Toner, 1.02, ColorGroup.Jet, Availability.Production, 13903, false, 0.0, 0, 0.0, 0.0, 0.0, @"Black T940"));
+            this.AddIngredient("ZZ56-2508", new IngredientInfo(IngredientType.Toner, 1.043, ColorGroup.Orange, Availability.Production, 13904, false, 0.0, 0, 0.0, 0.0, 0.0, @"Orange"));
+            this.AddIngredient("ZZ56-3359", new IngredientInfo(IngredientType.Toner, 0.991, ColorGroup.Red, Availability.Production, 13905, false, 0.0, 0, 0.0, 0.0, 0.0, @"Red"));
+            this.AddIngredient("ZZ56-9289", new IngredientInfo(IngredientType.Toner, 1.012, ColorGroup.Jet, Availability.Production, 13906, false, 0.0, 0, 0.0, 0.0, 0.0, @"Black"));
             // The clearcoat is registered as an ingredient of this line under the same code as in
             // GD42.
-            this.AddIngredient("AZ22-0322", new IngredientInfo(IngredientType.MattClearcoat, 0.988, ColorGroup.Black, Availability.Production, 13907, isFilter: false, chroma: 0.0, resist: 0, cost: 0.0, tPerCent: 0.0, sg: 0.0, desc: @"Mat Clearcoat 522-322"));
+            this.AddIngredient("AZ22-0322", new IngredientInfo(IngredientType.MattClearcoat, 0.988, ColorGroup.Black, Availability.Production, 13907, false, 0.0, 0, 0.0, 0.0, 0.0, @"Mat Clearcoat 522-322"));
         }
 
         /// <summary>

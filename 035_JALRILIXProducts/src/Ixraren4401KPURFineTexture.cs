@@ -95,281 +95,281 @@ namespace JALRILIX.Products
             // three base ingredients at the end use 0. All GJ50 ingredients keep the plasticizer
             // and additive percentages at 0.
             this.AddIngredient(Toners._GJ50_0004, new IngredientInfo(
-                   type: IngredientType.FunctionalAdditive, specificGravity: 1.12, colorGroup: ColorGroup.Other,
-                   availability: Availability.Ok, id: 20345, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "Salcomat2")
+                   IngredientType.FunctionalAdditive, 1.12, ColorGroup.Other,
+                   Availability.Ok, 20345, false, 0,
+                   (uint)10, 0, 0, 0, "Salcomat2")
                );
 
 
             // Specific gravity is given per ingredient. Across the tinting toners it ranges from
             // 0.99 (GJ50-3015) to 1.84 (GJ50-0002).
             this.AddIngredient(Toners._GJ50_1103, new IngredientInfo(
-                    type: IngredientType.CompatibleMixtone, specificGravity: 1.09, colorGroup: ColorGroup.YellowEntire,
-                    availability: Availability.Ok, id: 20347, stainMonitoringFlag: false, beeswaxCharge: 0,
-                    minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "Yellow")
+                    IngredientType.CompatibleMixtone, 1.09, ColorGroup.YellowEntire,
+                    Availability.Ok, 20347, false, 0,
+                    (uint)10, 0, 0, 0, "Yellow")
                 );
 
 
             this.AddIngredient(Toners._GJ50_2101, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.122, colorGroup: ColorGroup.RedEntire,
-                   availability: Availability.Ok, id: 20348, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "Red")
+                   IngredientType.CompatibleMixtone, 1.122, ColorGroup.RedEntire,
+                   Availability.Ok, 20348, false, 0,
+                   (uint)10, 0, 0, 0, "Red")
                );
 
 
             this.AddIngredient(Toners._GJ50_3102, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.174, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20349, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "Red")
+                   IngredientType.CompatibleMixtone, 1.174, ColorGroup.RedShifted,
+                   Availability.Ok, 20349, false, 0,
+                   (uint)10, 0, 0, 0, "Red")
                );
 
 
             // This entry and GJ50-0001 both use ColorGroup.WhiteMicro. They differ in specific
             // gravity, 1.34 here against 1.74.
             this.AddIngredient(Toners._GJ50_0049, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.34, colorGroup: ColorGroup.WhiteMicro,
-                   availability: Availability.Ok, id: 20350, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "micro titanium white")
+                   IngredientType.CompatibleMixtone, 1.34, ColorGroup.WhiteMicro,
+                   Availability.Ok, 20350, false, 0,
+                   (uint)10, 0, 0, 0, "micro titanium white")
                );
 
 
             this.AddIngredient(Toners._GJ50_0001, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.74, colorGroup: ColorGroup.WhiteMicro,
-                   availability: Availability.Ok, id: 20368, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "WHITE")
+                   IngredientType.CompatibleMixtone, 1.74, ColorGroup.WhiteMicro,
+                   Availability.Ok, 20368, false, 0,
+                   (uint)10, 0, 0, 0, "WHITE")
                );
 
 
             // This GJ50 toner is typed GlobalLiquidAdditive rather than CompatibleMixtone, which
             // puts it in the same ingredient type as the clear base AXAA03.
             this.AddIngredient(Toners._GJ50_0002, new IngredientInfo(
-                   type: IngredientType.GlobalLiquidAdditive, specificGravity: 1.84, colorGroup: ColorGroup.Other,
-                   availability: Availability.Ok, id: 20369, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "Extender")
+                   IngredientType.GlobalLiquidAdditive, 1.84, ColorGroup.Other,
+                   Availability.Ok, 20369, false, 0,
+                   (uint)10, 0, 0, 0, "Extender")
                );
 
 
             this.AddIngredient(Toners._GJ50_1001, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.7, colorGroup: ColorGroup.YellowEntire,
-                   availability: Availability.Ok, id: 20370, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "OCRA YELLOW")
+                   IngredientType.CompatibleMixtone, 1.7, ColorGroup.YellowEntire,
+                   Availability.Ok, 20370, false, 0,
+                   (uint)10, 0, 0, 0, "OCRA YELLOW")
                );
 
 
             this.AddIngredient(Toners._GJ50_1003, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.11, colorGroup: ColorGroup.YellowEntire,
-                   availability: Availability.Ok, id: 20371, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "KLONDIKE YELLOW 21")
+                   IngredientType.CompatibleMixtone, 1.11, ColorGroup.YellowEntire,
+                   Availability.Ok, 20371, false, 0,
+                   (uint)10, 0, 0, 0, "KLONDIKE YELLOW 21")
                );
 
 
             this.AddIngredient(Toners._GJ50_1004, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.36, colorGroup: ColorGroup.YellowEntire,
-                   availability: Availability.Ok, id: 20372, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "CITROUS YELLOW 19")
+                   IngredientType.CompatibleMixtone, 1.36, ColorGroup.YellowEntire,
+                   Availability.Ok, 20372, false, 0,
+                   (uint)10, 0, 0, 0, "CITROUS YELLOW 19")
                );
 
 
             this.AddIngredient(Toners._GJ50_1015, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.11, colorGroup: ColorGroup.YellowEntire,
-                   availability: Availability.Ok, id: 20374, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "SPRINGLIKE YELLOW 11")
+                   IngredientType.CompatibleMixtone, 1.11, ColorGroup.YellowEntire,
+                   Availability.Ok, 20374, false, 0,
+                   (uint)10, 0, 0, 0, "SPRINGLIKE YELLOW 11")
                );
 
 
             this.AddIngredient(Toners._GJ50_1016, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.07, colorGroup: ColorGroup.YellowEntire,
-                   availability: Availability.Ok, id: 20375, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "DAWSON YELLOW")
+                   IngredientType.CompatibleMixtone, 1.07, ColorGroup.YellowEntire,
+                   Availability.Ok, 20375, false, 0,
+                   (uint)10, 0, 0, 0, "DAWSON YELLOW")
                );
 
 
             this.AddIngredient(Toners._GJ50_1019, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.048, colorGroup: ColorGroup.YellowEntire,
-                   availability: Availability.Ok, id: 20376, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "SHARP YELLOW")
+                   IngredientType.CompatibleMixtone, 1.048, ColorGroup.YellowEntire,
+                   Availability.Ok, 20376, false, 0,
+                   (uint)10, 0, 0, 0, "SHARP YELLOW")
                );
 
 
             this.AddIngredient(Toners._GJ50_1020, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.121, colorGroup: ColorGroup.YellowEntire,
-                   availability: Availability.Ok, id: 20377, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "YOT")
+                   IngredientType.CompatibleMixtone, 1.121, ColorGroup.YellowEntire,
+                   Availability.Ok, 20377, false, 0,
+                   (uint)10, 0, 0, 0, "YOT")
                );
 
 
             this.AddIngredient(Toners._GJ50_2010, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.01, colorGroup: ColorGroup.RedEntire,
-                   availability: Availability.Ok, id: 20379, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "MAE WEST ORANGE 31")
+                   IngredientType.CompatibleMixtone, 1.01, ColorGroup.RedEntire,
+                   Availability.Ok, 20379, false, 0,
+                   (uint)10, 0, 0, 0, "MAE WEST ORANGE 31")
                );
 
 
             this.AddIngredient(Toners._GJ50_2037, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.13, colorGroup: ColorGroup.RedEntire,
-                   availability: Availability.Ok, id: 20381, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "SUNSET ORANGE")
+                   IngredientType.CompatibleMixtone, 1.13, ColorGroup.RedEntire,
+                   Availability.Ok, 20381, false, 0,
+                   (uint)10, 0, 0, 0, "SUNSET ORANGE")
                );
 
 
             this.AddIngredient(Toners._GJ50_3003, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.76, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20382, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "IRON RED 48")
+                   IngredientType.CompatibleMixtone, 1.76, ColorGroup.RedShifted,
+                   Availability.Ok, 20382, false, 0,
+                   (uint)10, 0, 0, 0, "IRON RED 48")
                );
 
 
             this.AddIngredient(Toners._GJ50_3006, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.02, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20383, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "ROSA LITCHI")
+                   IngredientType.CompatibleMixtone, 1.02, ColorGroup.RedShifted,
+                   Availability.Ok, 20383, false, 0,
+                   (uint)10, 0, 0, 0, "ROSA LITCHI")
                );
 
 
             this.AddIngredient(Toners._GJ50_3013, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.02, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20384, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "MARKET LIGHT RED")
+                   IngredientType.CompatibleMixtone, 1.02, ColorGroup.RedShifted,
+                   Availability.Ok, 20384, false, 0,
+                   (uint)10, 0, 0, 0, "MARKET LIGHT RED")
                );
 
 
             this.AddIngredient(Toners._GJ50_3014, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.18, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20385, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "ROT 32")
+                   IngredientType.CompatibleMixtone, 1.18, ColorGroup.RedShifted,
+                   Availability.Ok, 20385, false, 0,
+                   (uint)10, 0, 0, 0, "ROT 32")
                );
 
 
             // At 0.99 this is the only GJ50 toner with a specific gravity below 1.
             this.AddIngredient(Toners._GJ50_3015, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 0.99, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20386, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "ROSSO RUBINO")
+                   IngredientType.CompatibleMixtone, 0.99, ColorGroup.RedShifted,
+                   Availability.Ok, 20386, false, 0,
+                   (uint)10, 0, 0, 0, "ROSSO RUBINO")
                );
 
 
             this.AddIngredient(Toners._GJ50_3017, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.11, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20387, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "SPORT RED 44")
+                   IngredientType.CompatibleMixtone, 1.11, ColorGroup.RedShifted,
+                   Availability.Ok, 20387, false, 0,
+                   (uint)10, 0, 0, 0, "SPORT RED 44")
                );
 
 
             this.AddIngredient(Toners._GJ50_3032, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.053, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20388, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "FAST MAROON")
+                   IngredientType.CompatibleMixtone, 1.053, ColorGroup.RedShifted,
+                   Availability.Ok, 20388, false, 0,
+                   (uint)10, 0, 0, 0, "FAST MAROON")
                );
 
 
             this.AddIngredient(Toners._GJ50_3047, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.03, colorGroup: ColorGroup.RedShifted,
-                   availability: Availability.Ok, id: 20389, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "SCARLETTO RED PLUS")
+                   IngredientType.CompatibleMixtone, 1.03, ColorGroup.RedShifted,
+                   Availability.Ok, 20389, false, 0,
+                   (uint)10, 0, 0, 0, "SCARLETTO RED PLUS")
                );
 
 
             // This is the only toner in ColorGroup.PurpleSP.
             this.AddIngredient(Toners._GJ50_4029, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.02, colorGroup: ColorGroup.PurpleSP,
-                   availability: Availability.Ok, id: 20390, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "VIOLETTO II")
+                   IngredientType.CompatibleMixtone, 1.02, ColorGroup.PurpleSP,
+                   Availability.Ok, 20390, false, 0,
+                   (uint)10, 0, 0, 0, "VIOLETTO II")
                );
 
 
             // This is the only toner in ColorGroup.MagentaEntire.
             this.AddIngredient(Toners._GJ50_4043, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.03, colorGroup: ColorGroup.MagentaEntire,
-                   availability: Availability.Ok, id: 20391, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "MAGENTA 43")
+                   IngredientType.CompatibleMixtone, 1.03, ColorGroup.MagentaEntire,
+                   Availability.Ok, 20391, false, 0,
+                   (uint)10, 0, 0, 0, "MAGENTA 43")
                );
 
 
             this.AddIngredient(Toners._GJ50_5002, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.03, colorGroup: ColorGroup.BlueEntire,
-                   availability: Availability.Ok, id: 20392, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "CYAN BLUE 74")
+                   IngredientType.CompatibleMixtone, 1.03, ColorGroup.BlueEntire,
+                   Availability.Ok, 20392, false, 0,
+                   (uint)10, 0, 0, 0, "CYAN BLUE 74")
                );
 
 
             this.AddIngredient(Toners._GJ50_5007, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.06, colorGroup: ColorGroup.BlueEntire,
-                   availability: Availability.Ok, id: 20394, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "SEA BLUE")
+                   IngredientType.CompatibleMixtone, 1.06, ColorGroup.BlueEntire,
+                   Availability.Ok, 20394, false, 0,
+                   (uint)10, 0, 0, 0, "SEA BLUE")
                );
 
 
             this.AddIngredient(Toners._GJ50_5008, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.07, colorGroup: ColorGroup.BlueEntire,
-                   availability: Availability.Ok, id: 20395, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "VERSAILLES BLUE")
+                   IngredientType.CompatibleMixtone, 1.07, ColorGroup.BlueEntire,
+                   Availability.Ok, 20395, false, 0,
+                   (uint)10, 0, 0, 0, "VERSAILLES BLUE")
                );
 
 
             this.AddIngredient(Toners._GJ50_5014, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.06, colorGroup: ColorGroup.BlueEntire,
-                   availability: Availability.Ok, id: 20396, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "PHTALO BLUE II")
+                   IngredientType.CompatibleMixtone, 1.06, ColorGroup.BlueEntire,
+                   Availability.Ok, 20396, false, 0,
+                   (uint)10, 0, 0, 0, "PHTALO BLUE II")
                );
 
 
             this.AddIngredient(Toners._GJ50_6005, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.09, colorGroup: ColorGroup.GreenEntire,
-                   availability: Availability.Ok, id: 20397, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "SCOTLAND GREEN 62")
+                   IngredientType.CompatibleMixtone, 1.09, ColorGroup.GreenEntire,
+                   Availability.Ok, 20397, false, 0,
+                   (uint)10, 0, 0, 0, "SCOTLAND GREEN 62")
                );
 
 
             this.AddIngredient(Toners._GJ50_6006, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.094, colorGroup: ColorGroup.GreenEntire,
-                   availability: Availability.Ok, id: 20398, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "LEAF GREEN")
+                   IngredientType.CompatibleMixtone, 1.094, ColorGroup.GreenEntire,
+                   Availability.Ok, 20398, false, 0,
+                   (uint)10, 0, 0, 0, "LEAF GREEN")
                );
 
 
             // The three BlackPlus toners here and below have close specific gravities: 1.04, 1.05
             // and 1.07.
             this.AddIngredient(Toners._GJ50_9002, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.04, colorGroup: ColorGroup.BlackPlus,
-                   availability: Availability.Ok, id: 20399, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "LONDON BLACK")
+                   IngredientType.CompatibleMixtone, 1.04, ColorGroup.BlackPlus,
+                   Availability.Ok, 20399, false, 0,
+                   (uint)10, 0, 0, 0, "LONDON BLACK")
                );
 
 
             this.AddIngredient(Toners._GJ50_9005, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.05, colorGroup: ColorGroup.BlackPlus,
-                   availability: Availability.Ok, id: 20400, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "DARK 5")
+                   IngredientType.CompatibleMixtone, 1.05, ColorGroup.BlackPlus,
+                   Availability.Ok, 20400, false, 0,
+                   (uint)10, 0, 0, 0, "DARK 5")
                );
 
 
             this.AddIngredient(Toners._GJ50_9008, new IngredientInfo(
-                   type: IngredientType.CompatibleMixtone, specificGravity: 1.07, colorGroup: ColorGroup.BlackPlus,
-                   availability: Availability.Ok, id: 20401, stainMonitoringFlag: false, beeswaxCharge: 0,
-                   minimumChargeTime: (uint)10, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "WENGE BLACK")
+                   IngredientType.CompatibleMixtone, 1.07, ColorGroup.BlackPlus,
+                   Availability.Ok, 20401, false, 0,
+                   (uint)10, 0, 0, 0, "WENGE BLACK")
                );
 
 
 
             // First, set Global Liquids, Substrate and Clear Binder
             this.AddIngredient(Toners._AXAA03, new IngredientInfo(
-                    type: IngredientType.GlobalLiquidAdditive, specificGravity: .90, colorGroup: ColorGroup.Other,
-                    availability: Availability.Ok, id: 31404, stainMonitoringFlag: false, beeswaxCharge: 0,
-                    minimumChargeTime: (uint)0, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 1, shortName: "Clear Base")
+                    IngredientType.GlobalLiquidAdditive, .90, ColorGroup.Other,
+                    Availability.Ok, 31404, false, 0,
+                    (uint)0, 0, 0, 1, "Clear Base")
                 );
             // Second, set the Local Liquids
             this.AddIngredient(Toners._FTAA11, new IngredientInfo(
-                    type: IngredientType.LocalLiquidAdditive, specificGravity: 1.01, colorGroup: ColorGroup.Other,
-                    availability: Availability.Ok, id: 31405, stainMonitoringFlag: false, beeswaxCharge: 0,
-                    minimumChargeTime: (uint)0, plasticizerPerc: 0, additive1Perc: 0, additive2Perc: 0, shortName: "Matt Base" )
+                    IngredientType.LocalLiquidAdditive, 1.01, ColorGroup.Other,
+                    Availability.Ok, 31405, false, 0,
+                    (uint)0, 0, 0, 0, "Matt Base" )
                 );
 
             // Third, add addiitional Ingredients
             this.AddIngredient(Toners._FINTEX,
-                new IngredientInfo(type: IngredientType.Fintex | IngredientType.AlphaArielClear | IngredientType.AlphaArielMatte,
-                                  specificGravity: .96, colorGroup: ColorGroup.Other, availability: Availability.Ok, id: 31406,
-                                  stainMonitoringFlag: false, beeswaxCharge: 0, minimumChargeTime: 0,
-                                  shortName: "Texture Base", plasticizerPerc: .1750, additive1Perc: 0, additive2Perc: 1)
+                new IngredientInfo(IngredientType.Fintex | IngredientType.AlphaArielClear | IngredientType.AlphaArielMatte,
+                                  .96, ColorGroup.Other, Availability.Ok, 31406,
+                                  false, 0, 0,
+                                  "Texture Base", .1750, 0, 1)
             );
         }
 

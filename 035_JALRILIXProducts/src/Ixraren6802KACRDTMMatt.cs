@@ -81,216 +81,216 @@ namespace JALRILIX.Products {
             AddIngredient("GJ50-0004",
                 new IngredientInfo(IngredientType.Additive,
                     1.12, ColorGroup.Obsolete_Binders, Availability.Discontinued, 21620,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "Salcomat2"));
+                    0, 10,
+                    0, 0, 0, 
+                    "Salcomat2"));
             AddIngredient("GJ50-1103",
                 new IngredientInfo(IngredientType.Tier2,
                     1.09, ColorGroup.Yellow, Availability.Discontinued, 21622,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "Yellow"));
+                    0, 10,
+                    0, 0, 0, 
+                    "Yellow"));
             AddIngredient("GJ50-2101",
                 new IngredientInfo(IngredientType.Tier2,
                     1.122, ColorGroup.Orange, Availability.Discontinued, 21623,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "Red"));
+                    0, 10,
+                    0, 0, 0, 
+                    "Red"));
             AddIngredient("GJ50-3102",
                 new IngredientInfo(IngredientType.Tier2,
                     1.174, ColorGroup.Red_And_Orange, Availability.Discontinued, 21624,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "Red"));
+                    0, 10,
+                    0, 0, 0, 
+                    "Red"));
             AddIngredient("GJ50-0049",
                 new IngredientInfo(IngredientType.Tier2,
                     1.340, ColorGroup.White_And_Black, Availability.Discontinued, 21625,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "micro titanium white"));
+                    0, 10,
+                    0, 0, 0, 
+                    "micro titanium white"));
             AddIngredient("GJ50-0001",
                 new IngredientInfo(IngredientType.Tier2,
                     1.740, ColorGroup.White_And_Black, Availability.Discontinued, 21643,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "WHITE"));
+                    0, 10,
+                    0, 0, 0, 
+                    "WHITE"));
             // GJ50-0002 is typed as Binder, while GJ50-0004 is an Additive. Both sit in
             // ColorGroup.Obsolete_Binders, so the colour group does not determine the ingredient
             // type. Each field has to be set on its own.
             AddIngredient("GJ50-0002",
                 new IngredientInfo(IngredientType.Binder,
                     1.840, ColorGroup.Obsolete_Binders, Availability.Discontinued, 21644,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "Extender"));
+                    0, 10,
+                    0, 0, 0, 
+                    "Extender"));
             AddIngredient("GJ50-1001",
                 new IngredientInfo(IngredientType.Tier2,
                     1.700, ColorGroup.Yellow, Availability.Discontinued, 21645,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "OCRA YELLOW"));
+                    0, 10,
+                    0, 0, 0, 
+                    "OCRA YELLOW"));
             AddIngredient("GJ50-1003",
                 new IngredientInfo(IngredientType.Tier2,
                     1.110, ColorGroup.Yellow, Availability.Discontinued, 21646,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "KLONDIKE YELLOW 21"));
+                    0, 10,
+                    0, 0, 0, 
+                    "KLONDIKE YELLOW 21"));
             AddIngredient("GJ50-1004",
                 new IngredientInfo(IngredientType.Tier2,
                     1.360, ColorGroup.Yellow, Availability.Discontinued, 21647,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "CITROUS YELLOW 19"));
+                    0, 10,
+                    0, 0, 0, 
+                    "CITROUS YELLOW 19"));
             AddIngredient("GJ50-1015",
                 new IngredientInfo(IngredientType.Tier2,
                     1.110, ColorGroup.Yellow, Availability.Discontinued, 21649,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "SPRINGLIKE YELLOW 11"));
+                    0, 10,
+                    0, 0, 0, 
+                    "SPRINGLIKE YELLOW 11"));
             AddIngredient("GJ50-1016",
                 new IngredientInfo(IngredientType.Tier2,
                     1.070, ColorGroup.Yellow, Availability.Discontinued, 21650,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "DAWSON YELLOW"));
+                    0, 10,
+                    0, 0, 0, 
+                    "DAWSON YELLOW"));
             AddIngredient("GJ50-1019",
                 new IngredientInfo(IngredientType.Tier2,
                     1.048, ColorGroup.Yellow, Availability.Discontinued, 21651,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "SHARP YELLOW"));
+                    0, 10,
+                    0, 0, 0, 
+                    "SHARP YELLOW"));
             AddIngredient("GJ50-1020",
                 new IngredientInfo(IngredientType.Tier2,
                     1.121, ColorGroup.Yellow, Availability.Discontinued, 21652,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "YOT"));
+                    0, 10,
+                    0, 0, 0, 
+                    "YOT"));
             AddIngredient("GJ50-2010",
                 new IngredientInfo(IngredientType.Tier2,
                     1.010, ColorGroup.Orange, Availability.Discontinued, 21654,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "MAE WEST ORANGE 31"));
+                    0, 10,
+                    0, 0, 0, 
+                    "MAE WEST ORANGE 31"));
             AddIngredient("GJ50-2037",
                 new IngredientInfo(IngredientType.Tier2,
                     1.130, ColorGroup.Orange, Availability.Discontinued, 21656,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "SUNSET ORANGE"));
+                    0, 10,
+                    0, 0, 0, 
+                    "SUNSET ORANGE"));
             AddIngredient("GJ50-3003",
                 new IngredientInfo(IngredientType.Tier2,
                     1.760, ColorGroup.Red_And_Orange, Availability.Discontinued, 21657,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "IRON RED 48"));
+                    0, 10,
+                    0, 0, 0, 
+                    "IRON RED 48"));
             AddIngredient("GJ50-3006",
                 new IngredientInfo(IngredientType.Tier2,
                     1.020, ColorGroup.Red_And_Orange, Availability.Discontinued, 21658,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "ROSA LITCHI"));
+                    0, 10,
+                    0, 0, 0, 
+                    "ROSA LITCHI"));
             AddIngredient("GJ50-3013",
                 new IngredientInfo(IngredientType.Tier2,
                     1.020, ColorGroup.Red_And_Orange, Availability.Discontinued, 21659,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "MARKET LIGHT RED"));
+                    0, 10,
+                    0, 0, 0, 
+                    "MARKET LIGHT RED"));
             AddIngredient("GJ50-3014",
                 new IngredientInfo(IngredientType.Tier2,
                     1.180, ColorGroup.Red_And_Orange, Availability.Discontinued, 21660,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "ROT 32"));
+                    0, 10,
+                    0, 0, 0, 
+                    "ROT 32"));
             AddIngredient("GJ50-3015",
                 new IngredientInfo(IngredientType.Tier2,
                     0.990, ColorGroup.Red_And_Orange, Availability.Discontinued, 21661,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "ROSSO RUBINO"));
+                    0, 10,
+                    0, 0, 0, 
+                    "ROSSO RUBINO"));
             AddIngredient("GJ50-3017",
                 new IngredientInfo(IngredientType.Tier2,
                     1.110, ColorGroup.Red_And_Orange, Availability.Discontinued, 21662,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "SPORT RED 44"));
+                    0, 10,
+                    0, 0, 0, 
+                    "SPORT RED 44"));
             AddIngredient("GJ50-3032",
                 new IngredientInfo(IngredientType.Tier2,
                     1.053, ColorGroup.Red_And_Orange, Availability.Discontinued, 21663,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "FAST MAROON"));
+                    0, 10,
+                    0, 0, 0, 
+                    "FAST MAROON"));
             AddIngredient("GJ50-3047",
                 new IngredientInfo(IngredientType.Tier2,
                     1.030, ColorGroup.Red_And_Orange, Availability.Discontinued, 21664,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "SCARLETTO RED PLUS"));
+                    0, 10,
+                    0, 0, 0, 
+                    "SCARLETTO RED PLUS"));
             AddIngredient("GJ50-4029",
                 new IngredientInfo(IngredientType.Tier2,
                     1.020, ColorGroup.Blue_And_Violets, Availability.Discontinued, 21665,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "VIOLETTO II"));
+                    0, 10,
+                    0, 0, 0, 
+                    "VIOLETTO II"));
             AddIngredient("GJ50-4043",
                 new IngredientInfo(IngredientType.Tier2,
                     1.030, ColorGroup.Pink, Availability.Discontinued, 21666,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "MAGENTA 43"));
+                    0, 10,
+                    0, 0, 0, 
+                    "MAGENTA 43"));
             AddIngredient("GJ50-5002",
                 new IngredientInfo(IngredientType.Tier2,
                     1.030, ColorGroup.Cyan, Availability.Discontinued, 21667,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "CYAN BLUE 74"));
+                    0, 10,
+                    0, 0, 0, 
+                    "CYAN BLUE 74"));
             AddIngredient("GJ50-5007",
                 new IngredientInfo(IngredientType.Tier2,
                     1.060, ColorGroup.Cyan, Availability.Discontinued, 21669,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "SEA BLUE"));
+                    0, 10,
+                    0, 0, 0, 
+                    "SEA BLUE"));
             AddIngredient("GJ50-5008",
                 new IngredientInfo(IngredientType.Tier2,
                     1.070, ColorGroup.Cyan, Availability.Discontinued, 21670,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "VERSAILLES BLUE"));
+                    0, 10,
+                    0, 0, 0, 
+                    "VERSAILLES BLUE"));
             AddIngredient("GJ50-5014",
                 new IngredientInfo(IngredientType.Tier2,
                     1.060, ColorGroup.Cyan, Availability.Discontinued, 21671,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "PHTALO BLUE II"));
+                    0, 10,
+                    0, 0, 0, 
+                    "PHTALO BLUE II"));
             AddIngredient("GJ50-6005",
                 new IngredientInfo(IngredientType.Tier2,
                     1.090, ColorGroup.Green, Availability.Discontinued, 21672,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "SCOTLAND GREEN 62"));
+                    0, 10,
+                    0, 0, 0, 
+                    "SCOTLAND GREEN 62"));
             AddIngredient("GJ50-6006",
                 new IngredientInfo(IngredientType.Tier2,
                     1.094, ColorGroup.Green, Availability.Discontinued, 21673,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "LEAF GREEN"));
+                    0, 10,
+                    0, 0, 0, 
+                    "LEAF GREEN"));
             AddIngredient("GJ50-9002",
                 new IngredientInfo(IngredientType.Tier2,
                     1.040, ColorGroup.Brown_And_Black, Availability.Discontinued, 21674,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "LONDON BLACK"));
+                    0, 10,
+                    0, 0, 0, 
+                    "LONDON BLACK"));
             AddIngredient("GJ50-9005",
                 new IngredientInfo(IngredientType.Tier2,
                     1.050, ColorGroup.Brown_And_Black, Availability.Discontinued, 21675,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "DARK 5"));
+                    0, 10,
+                    0, 0, 0, 
+                    "DARK 5"));
             AddIngredient("GJ50-9008",
                 new IngredientInfo(IngredientType.Tier2,
                     1.070, ColorGroup.Brown_And_Black, Availability.Discontinued, 21676,
-                    LCRest: 0, LCMax: 10,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 0, 
-                    Alias: "WENGE BLACK"));
+                    0, 10,
+                    0, 0, 0, 
+                    "WENGE BLACK"));
             // RC1A32 is the only entry with LCMax 0 and a non-zero LXFMax0300 of 1. It is also the
             // only code that has no factor in InitializeConversionFactors. A maintainer adding a
             // factor for it should expect it to be treated differently from the GJ50 entries,
@@ -298,9 +298,9 @@ namespace JALRILIX.Products {
             AddIngredient("RC1A32",
                 new IngredientInfo(IngredientType.Binder,
                     1.620, ColorGroup.Obsolete_Binders, Availability.Discontinued, 32736,
-                    LCRest: 0, LCMax: 0,
-                    LCRest0300: 0, LXFRest0300: 0, LXFMax0300: 1.0000000000, 
-                    Alias: "Clear Base"));
+                    0, 0,
+                    0, 0, 1.0000000000, 
+                    "Clear Base"));
         }
         #endregion // InitializeIngredients
 

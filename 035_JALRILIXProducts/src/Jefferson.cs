@@ -56,389 +56,389 @@ namespace JALRILIX.Products
 		AddIngredient(
                  "CI23W63912",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)164, //White
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)164, //White
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33708,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "TIONA 636 in HV4160"));
+                    33708,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "TIONA 636 in HV4160"));
 
 		AddIngredient(
                  "CI23G62477",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)79, //Green
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)79, //Green
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33709,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Green GA76M"));
+                    33709,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Green GA76M"));
 
 		AddIngredient(
                  "CI23L64093",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)37, //Blue
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)37, //Blue
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33710,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Blue 30C527"));
+                    33710,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Blue 30C527"));
 
 		AddIngredient(
                  "CI23Y00403",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33711,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Vanadur Plus 9010"));
+                    33711,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Vanadur Plus 9010"));
 
 		AddIngredient(
                  "5XT09",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33712,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Yellow 195 NiSbTi"));
+                    33712,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Yellow 195 NiSbTi"));
 
 		AddIngredient(
                  "5XT07",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)35, //Black
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)35, //Black
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33713,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Blaxk J-1088"));
+                    33713,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Blaxk J-1088"));
 
 		AddIngredient(
                  "5UF45",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33714,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Bayferrox 180NM"));
+                    33714,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Bayferrox 180NM"));
 
 		// defaultMaxColorant is 5000 here, far above the value 1 used by most other colorants.
 		AddIngredient(
                  "CI23L63898",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)37, //Blue
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)37, //Blue
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33715,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 5000,
-                    ingredientDescription: "Blue 30C591"));
+                    33715,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    5000,
+                    "Blue 30C591"));
 
 		AddIngredient(
                  "5U044",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)37, //Blue
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)37, //Blue
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33716,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Phthalo Blue Flush"));
+                    33716,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Phthalo Blue Flush"));
 
 		AddIngredient(
                  "CI23Y00608",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33717,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Vanadur Plus 9060"));
+                    33717,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Vanadur Plus 9060"));
 
 		AddIngredient(
                  "5UF75",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33718,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "CINQUASIA RED L4100"));
+                    33718,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "CINQUASIA RED L4100"));
 
 		AddIngredient(
                  "5XR85",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33719,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Bayferrox 110M"));
+                    33719,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Bayferrox 110M"));
 
 		AddIngredient(
                  "5UF76",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)35, //Black
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)35, //Black
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33720,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Black Paliogen L0086"));
+                    33720,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Black Paliogen L0086"));
 
 		AddIngredient(
                  "5XT24",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33721,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Brown #156 FeTi"));
+                    33721,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Brown #156 FeTi"));
 
 		AddIngredient(
                  "5XT08",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)79, //Green
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)79, //Green
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33722,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Green #179"));
+                    33722,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Green #179"));
 
 		AddIngredient(
                  "5XT06",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)35, //Black
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)35, //Black
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33723,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Black 10C909Z FeCr"));
+                    33723,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Black 10C909Z FeCr"));
 
 		AddIngredient(
                  "5XT10",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)79, //Green
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)79, //Green
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33724,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Green 30C659"));
+                    33724,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Green 30C659"));
 
 		AddIngredient(
                  "CI23B63899",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)35, //Black
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)35, //Black
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33725,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Black 30C965"));
+                    33725,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Black 30C965"));
 
 		AddIngredient(
                  "CI23W63897",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)164, //White
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)164, //White
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33726,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Tiona 696 in HV4187"));
+                    33726,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Tiona 696 in HV4187"));
 
 		AddIngredient(
                  "5U714",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)79, //Green
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)79, //Green
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33727,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Phthalo Green Flush"));
+                    33727,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Phthalo Green Flush"));
 
 		// Group 140 is cast here, while the Lorralin family uses 107 for violet.
 		AddIngredient(
                  "5U972",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)140, //Violet
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)140, //Violet
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33728,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Cinquasia Violet"));
+                    33728,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Cinquasia Violet"));
 
 		AddIngredient(
                  "CI23W63905",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)164, //White
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)164, //White
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33729,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "TIONA 696 in HV4194"));
+                    33729,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "TIONA 696 in HV4194"));
 
 		AddIngredient(
                  "5XJ04",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1d,
-                    colorGroup: (ColorGroup)35, //Black
+                    IngredientType.Transparent,
+                    1d,
+                    (ColorGroup)35, //Black
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33730,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 1d,
-                    ingredientDescription: "Special Black 100"));
+                    33730,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    1d,
+                    "Special Black 100"));
 
 		// This entry uses a gravity of 1.2 and a defaultMaxColorant of 5.
 		AddIngredient(
                  "CI23Y63906",
                   new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.2d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1.2d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 33731,
-                    hasMicroCoat: false,
-                    dollarCost: 0d,
-                    revision: 0,
-                    refractiveIndex: 0d,
-                    dispersibility: 0d,
-                    defaultMaxColorant: 5,
-                    ingredientDescription: "Yellow 10C236"));
+                    33731,
+                    false,
+                    0d,
+                    0,
+                    0d,
+                    0d,
+                    5,
+                    "Yellow 10C236"));
         }
         #endregion
 

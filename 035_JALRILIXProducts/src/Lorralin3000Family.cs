@@ -114,509 +114,509 @@ namespace JALRILIX.Products
             AddIngredient(
                 Toners._SC620,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.081d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1.081d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5337,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Red Brown oxide transparent"));
+                    5337,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Red Brown oxide transparent"));
 
             AddIngredient(
                 Toners._SC646,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.079d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1.079d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5349,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Dark yellow oxide transparent"));
+                    5349,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Dark yellow oxide transparent"));
 
             // TF0300 is added as a binder but is not in the KM subset, which uses TF0310 instead.
             AddIngredient(
                 Toners._TF0300,
                 new IngredientInfo(
-                    type: IngredientType.Binder,
-                    specificGravity: 0.987d,
-                    colorGroup: (ColorGroup)1, //Clear
+                    IngredientType.Binder,
+                    0.987d,
+                    (ColorGroup)1, //Clear
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5463,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Lorralin Binder"));
+                    5463,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Lorralin Binder"));
 
             // Hardener and thinner below are typed Other, keeping them apart from the colorant and
             // binder roles in formulation.
             AddIngredient(
                 Toners._OG3010,
                 new IngredientInfo(
-                    type: IngredientType.Other,
-                    specificGravity: 0.993d,
-                    colorGroup: (ColorGroup)1, //Clear
+                    IngredientType.Other,
+                    0.993d,
+                    (ColorGroup)1, //Clear
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5547,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Hardner"));
+                    5547,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Hardner"));
 
             AddIngredient(
                 Toners._OT0003,
                 new IngredientInfo(
-                    type: IngredientType.Other,
-                    specificGravity: 0.921d,
-                    colorGroup: (ColorGroup)1, //Clear
+                    IngredientType.Other,
+                    0.921d,
+                    (ColorGroup)1, //Clear
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5548,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Thinner"));
+                    5548,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Thinner"));
 
             // UpdateIngredient overrides the values from the product file for an existing code, so
             // these figures win over the embedded data.
             UpdateIngredient(
                 Toners._SC610,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.797d,
-                    colorGroup: (ColorGroup)164, //White
+                    IngredientType.Transparent,
+                    1.797d,
+                    (ColorGroup)164, //White
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5332,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "High strength white"));
+                    5332,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "High strength white"));
 
             UpdateIngredient(
                 Toners._SC611,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.25d,
-                    colorGroup: (ColorGroup)164, //White
+                    IngredientType.Transparent,
+                    1.25d,
+                    (ColorGroup)164, //White
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5333,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "White"));
+                    5333,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "White"));
 
             UpdateIngredient(
                 Toners._SC615,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.036d,
-                    colorGroup: (ColorGroup)35, //Black
+                    IngredientType.Transparent,
+                    1.036d,
+                    (ColorGroup)35, //Black
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5334,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Deep Black"));
+                    5334,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Deep Black"));
 
             UpdateIngredient(
                 Toners._SC616,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.03d,
-                    colorGroup: (ColorGroup)35, //Black
+                    IngredientType.Transparent,
+                    1.03d,
+                    (ColorGroup)35, //Black
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5335,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Mixing Black"));
+                    5335,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Mixing Black"));
 
             UpdateIngredient(
                 Toners._SC617,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.011d,
-                    colorGroup: (ColorGroup)35, //Black
+                    IngredientType.Transparent,
+                    1.011d,
+                    (ColorGroup)35, //Black
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5336,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Mixing Black Transparent"));
+                    5336,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Mixing Black Transparent"));
 
             // A defaultMaxColorant of 1.35 rather than 1.0 lets this colorant reach a higher
             // default limit; the same value appears on several reds, yellows and violets.
             UpdateIngredient(
                 Toners._SC622,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.056d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1.056d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5338,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Brilliant red orange"));
+                    5338,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Brilliant red orange"));
 
             UpdateIngredient(
                 Toners._SC623,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.289d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1.289d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5339,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Red Oxide"));
+                    5339,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Red Oxide"));
 
             UpdateIngredient(
                 Toners._SC624,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.048d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1.048d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5340,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Red Oxide Transparent"));
+                    5340,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Red Oxide Transparent"));
 
             UpdateIngredient(
                 Toners._SC625,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.076d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1.076d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5341,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Brilliant red"));
+                    5341,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Brilliant red"));
 
             UpdateIngredient(
                 Toners._SC627,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.072d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1.072d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5342,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Red Maroon transparent"));
+                    5342,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Red Maroon transparent"));
 
             UpdateIngredient(
                 Toners._SC628,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.055d,
-                    colorGroup: (ColorGroup)107, //Violet
+                    IngredientType.Transparent,
+                    1.055d,
+                    (ColorGroup)107, //Violet
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5343,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Violet Red Transparent"));
+                    5343,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Violet Red Transparent"));
 
             UpdateIngredient(
                 Toners._SC632,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.112d,
-                    colorGroup: (ColorGroup)141, //Red
+                    IngredientType.Transparent,
+                    1.112d,
+                    (ColorGroup)141, //Red
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5344,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Dark Orange"));
+                    5344,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Dark Orange"));
 
             UpdateIngredient(
                 Toners._SC640,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.045d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1.045d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5345,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Bright yellow oxide transparent"));
+                    5345,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Bright yellow oxide transparent"));
 
             UpdateIngredient(
                 Toners._SC641,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.158d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1.158d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5346,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Orange yellow"));
+                    5346,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Orange yellow"));
 
             UpdateIngredient(
                 Toners._SC642,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.255d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1.255d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5347,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Bright Yellow Oxide"));
+                    5347,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Bright Yellow Oxide"));
 
             UpdateIngredient(
                 Toners._SC645,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.058d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1.058d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5348,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Bright Yellow transparent"));
+                    5348,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Bright Yellow transparent"));
 
             UpdateIngredient(
                 Toners._SC648,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.123d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1.123d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5454,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Light yellow"));
+                    5454,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Light yellow"));
 
             UpdateIngredient(
                 Toners._SC649,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.454d,
-                    colorGroup: (ColorGroup)166, //Yellow
+                    IngredientType.Transparent,
+                    1.454d,
+                    (ColorGroup)166, //Yellow
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5455,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Bright yellow"));
+                    5455,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Bright yellow"));
 
             // int.MaxValue is cast to ColorGroup here with no color named, unlike the entries that
             // give a specific group.
             UpdateIngredient(
                 Toners._SC651,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.079d,
-                    colorGroup: (ColorGroup)int.MaxValue,
-                    availability: Availability.StandardLive,
-                    conversionFactorIndex: 5456,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Green transparent"));
+                    IngredientType.Transparent,
+                    1.079d,
+                    (ColorGroup)int.MaxValue,
+                    Availability.StandardLive,
+                    5456,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Green transparent"));
 
             UpdateIngredient(
                 Toners._SC653,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.057d,
-                    colorGroup: (ColorGroup)int.MaxValue,
-                    availability: Availability.StandardLive,
-                    conversionFactorIndex: 5457,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Dark green transparent"));
+                    IngredientType.Transparent,
+                    1.057d,
+                    (ColorGroup)int.MaxValue,
+                    Availability.StandardLive,
+                    5457,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Dark green transparent"));
 
             UpdateIngredient(
                 Toners._SC662,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.055d,
-                    colorGroup: (ColorGroup)int.MaxValue,
-                    availability: Availability.StandardLive,
-                    conversionFactorIndex: 5458,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Bright Bue Tansparent"));
+                    IngredientType.Transparent,
+                    1.055d,
+                    (ColorGroup)int.MaxValue,
+                    Availability.StandardLive,
+                    5458,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Bright Bue Tansparent"));
 
             UpdateIngredient(
                 Toners._SC663,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.056d,
-                    colorGroup: (ColorGroup)37, //Blue
+                    IngredientType.Transparent,
+                    1.056d,
+                    (ColorGroup)37, //Blue
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5459,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Blue"));
+                    5459,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Blue"));
 
             UpdateIngredient(
                 Toners._SC664,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.056d,
-                    colorGroup: (ColorGroup)int.MaxValue,
-                    availability: Availability.StandardLive,
-                    conversionFactorIndex: 5460,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Blue transparent"));
+                    IngredientType.Transparent,
+                    1.056d,
+                    (ColorGroup)int.MaxValue,
+                    Availability.StandardLive,
+                    5460,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Blue transparent"));
 
             UpdateIngredient(
                 Toners._SC671,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.027d,
-                    colorGroup: (ColorGroup)107, //Violet
+                    IngredientType.Transparent,
+                    1.027d,
+                    (ColorGroup)107, //Violet
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5461,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Violet Blue transparent"));
+                    5461,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Violet Blue transparent"));
 
             UpdateIngredient(
                 Toners._SC673,
                 new IngredientInfo(
-                    type: IngredientType.Transparent,
-                    specificGravity: 1.053d,
-                    colorGroup: (ColorGroup)107, //Violet
+                    IngredientType.Transparent,
+                    1.053d,
+                    (ColorGroup)107, //Violet
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 5462,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.35d,
-                    ingredientDescription: "Bright Maroon transparent"));
+                    5462,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.35d,
+                    "Bright Maroon transparent"));
 
             // TF0310 is the binder named by the formulation settings and the last member of the KM
             // subset.
             UpdateIngredient(
                 Toners._TF0310,
                 new IngredientInfo(
-                    type: IngredientType.Binder,
-                    specificGravity: 0.987d,
-                    colorGroup: (ColorGroup)1, //Clear
+                    IngredientType.Binder,
+                    0.987d,
+                    (ColorGroup)1, //Clear
                     availability: Availability.StandardLive,
-                    conversionFactorIndex: 40462,
-                    hasMicroCoat: false,
-                    dollarCost: 0.0d,
-                    revision: 0,
-                    refractiveIndex: 0.0d,
-                    dispersibility: 0.0d,
-                    defaultMaxColorant: 1.0d,
-                    ingredientDescription: "Lorralin Binder"));
+                    40462,
+                    false,
+                    0.0d,
+                    0,
+                    0.0d,
+                    0.0d,
+                    1.0d,
+                    "Lorralin Binder"));
         }
 
         /// <summary>

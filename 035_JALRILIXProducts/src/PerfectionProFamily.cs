@@ -3,7 +3,7 @@ namespace JALRILIX.Products
     using System;
     using System.Reflection;
     using SELROTEC.DDC.Fractal;
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
 
     using JALRILIX.Common;
     using JALRILIX.Common.Entities;

@@ -9,7 +9,7 @@ namespace JALRILIX.Products
     using JALRILIX.Common.Exceptions;
     using JALRILIX.Common.Engines;
     using SELROTEC.DDC.Fractal;
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
 
 
     /// <summary>

@@ -55,3 +55,14 @@ namespace JALRILIX.Products.IDs
             Red = ColorGroup.Red, RedViolet = ColorGroup.RedViolet, White = ColorGroup.White, WhiteGrey = ColorGroup.WhiteGrey, Yellow = ColorGroup.Yellow;
     }
 }
+
+namespace JALRILIX.Products
+{
+    /// <summary>Product numbers of the Polyester smooth family (1495), as each product passes them to its base class;
+    /// PE844 passes this constant itself and takes 427, the free number before PE848 (428).</summary>
+    internal static class Polyestersmoothfamily
+    {
+        internal const int PE844 = 427, PE848 = 428, PU126 = 429, PU133 = 430, PU856 = 431, PU127 = 432, PE316 = 487, PU823 = 488,
+            PU845 = 489, PU029 = 490, PE664 = 491, PE340 = 492, PE320 = 493, PE151 = 494, PE016 = 495, PE036 = 496, PE121 = 497;
+    }
+}

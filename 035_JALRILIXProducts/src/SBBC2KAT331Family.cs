@@ -8,7 +8,7 @@ using JALRILIX.Products;
 using PhysicalModel = JALRILIX.Common.PhysicalModel;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Interfaces;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Products
 {

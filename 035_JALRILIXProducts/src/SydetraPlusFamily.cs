@@ -8,7 +8,7 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Engines;
 using JALRILIX.Products.Customizations;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Products
 {

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Interfaces;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;

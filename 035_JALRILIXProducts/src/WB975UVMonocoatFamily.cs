@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
+using Fractal = SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal;
 
 // ReSharper disable InconsistentNaming

@@ -12,7 +12,7 @@ namespace JALRILIX.Products
     using JALRILIX.Common.Services;
 
     using SELROTEC.DDC.Fractal;
-    using SELROTEC.DDC.Fractal.Model;
+    using static SELROTEC.DDC.Fractal.Model;
 
     /// <summary>
     ///   Digital Passport® Wandacar Family.

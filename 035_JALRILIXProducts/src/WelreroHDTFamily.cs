@@ -90,492 +90,492 @@ namespace JALRILIX.Products
             // Display order 13667 sits in the gap between SC617 (13666) and SC622 (13668). This
             // places it among the red and brown oxides even though it is registered first. It is
             // not in the KM subset, so it is not used for matching.
-            AddIngredient("SC620", new IngredientInfo(type: IngredientType.Colorant, 
-                                                     specificGravity: 1.081,
-                                                      colorgroup: ColorGroup.Red_and_Brown_Oxide, 
-                                                      availaibility: Availability.Both, 
-                                                      displayOrder: 13667,
-                                                      captiveChin: false, 
-                                                      meanParticlesize: 0, 
-                                                      numberParticles: 0, 
-                                                      grind: 0, 
-                                                      unitprice: 0, 
-                                                      maxAmount: 1, 
-                                                      remark: "Red Brown oxide transparent"));
+            AddIngredient("SC620", new IngredientInfo(IngredientType.Colorant, 
+                                                     1.081,
+                                                      ColorGroup.Red_and_Brown_Oxide, 
+                                                      Availability.Both, 
+                                                      13667,
+                                                      false, 
+                                                      0, 
+                                                      0, 
+                                                      0, 
+                                                      0, 
+                                                      1, 
+                                                      "Red Brown oxide transparent"));
             // Display order 13679 fits between SC645 (13678) and SC648 (13680). This colorant is
             // also outside the KM subset.
-            AddIngredient("SC646", new IngredientInfo(type: IngredientType.Colorant, 
-                                                     specificGravity: 1.079, 
-                                                     colorgroup: ColorGroup.Yellow_and_Orange_Oxide, 
-                                                     availaibility: Availability.Both, 
-                                                     displayOrder: 13679, 
-                                                     captiveChin: false, 
-                                                     meanParticlesize: 0, 
-                                                     numberParticles: 0, 
-                                                     grind: 0, 
-                                                     unitprice: 0, 
-                                                     maxAmount: 1, 
-                                                     remark: "Dark yellow oxide transparent"));   
+            AddIngredient("SC646", new IngredientInfo(IngredientType.Colorant, 
+                                                     1.079, 
+                                                     ColorGroup.Yellow_and_Orange_Oxide, 
+                                                     Availability.Both, 
+                                                     13679, 
+                                                     false, 
+                                                     0, 
+                                                     0, 
+                                                     0, 
+                                                     0, 
+                                                     1, 
+                                                     "Dark yellow oxide transparent"));   
            
             // Named as BinderIngredient in the formulation settings and first in the KM subset.
             // Renaming it means updating both places.
-            UpdateIngredient(name: "OC0310", 
-                               info: new IngredientInfo(
-                                                        type: IngredientType.Base, 
-                                                        specificGravity: 0.979, 
-                                                        colorgroup: ColorGroup.Color1, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13661, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Welrero HDT binder"));           
+            UpdateIngredient("OC0310", 
+                               new IngredientInfo(
+                                                        IngredientType.Base, 
+                                                        0.979, 
+                                                        ColorGroup.Color1, 
+                                                        Availability.Both, 
+                                                        13661, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Welrero HDT binder"));           
 
             // Passed to the subset as the high-value white. It has the highest specific gravity in
             // this line at 1.797.
-            UpdateIngredient(name: "SC610", 
-                            info: new IngredientInfo(
-                                                     type: IngredientType.Colorant, 
-                                                     specificGravity: 1.797, 
-                                                     colorgroup: ColorGroup.WhiteAll, 
-                                                     availaibility: Availability.Both, 
-                                                     displayOrder: 13662, 
-                                                     captiveChin: false, 
-                                                     meanParticlesize: 0, 
-                                                     numberParticles: 0, 
-                                                     grind: 0, 
-                                                     unitprice: 0, 
-                                                     maxAmount: 1, 
-                                                     remark: "High strength white"));
+            UpdateIngredient("SC610", 
+                            new IngredientInfo(
+                                                     IngredientType.Colorant, 
+                                                     1.797, 
+                                                     ColorGroup.WhiteAll, 
+                                                     Availability.Both, 
+                                                     13662, 
+                                                     false, 
+                                                     0, 
+                                                     0, 
+                                                     0, 
+                                                     0, 
+                                                     1, 
+                                                     "High strength white"));
 
-            UpdateIngredient(name: "SC611", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.25, 
-                                                        colorgroup: ColorGroup.WhiteAll, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13663, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "White"));
+            UpdateIngredient("SC611", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.25, 
+                                                        ColorGroup.WhiteAll, 
+                                                        Availability.Both, 
+                                                        13663, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "White"));
 
             // Passed to the subset as the black colorant.
-            UpdateIngredient(name: "SC615", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.036, 
-                                                        colorgroup: ColorGroup.Black, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13664, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Deep Black"));
+            UpdateIngredient("SC615", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.036, 
+                                                        ColorGroup.Black, 
+                                                        Availability.Both, 
+                                                        13664, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Deep Black"));
 
-            UpdateIngredient(name: "SC616", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.03, 
-                                                        colorgroup: ColorGroup.Black, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13665, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Mixing Black"));
+            UpdateIngredient("SC616", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.03, 
+                                                        ColorGroup.Black, 
+                                                        Availability.Both, 
+                                                        13665, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Mixing Black"));
 
-            UpdateIngredient(name: "SC617", info: new IngredientInfo(type: IngredientType.Colorant, 
-                                                                     specificGravity: 1.011, 
-                                                                     colorgroup: ColorGroup.Black, 
-                                                                     availaibility: Availability.Both, 
-                                                                     displayOrder: 13666, 
-                                                                     captiveChin: false, 
-                                                                     meanParticlesize: 0, 
-                                                                     numberParticles: 0, 
-                                                                     grind: 0, 
-                                                                     unitprice: 0, 
-                                                                     maxAmount: 1, 
-                                                                     remark: "Mixing Black Transparent"));
+            UpdateIngredient("SC617", new IngredientInfo(IngredientType.Colorant, 
+                                                                     1.011, 
+                                                                     ColorGroup.Black, 
+                                                                     Availability.Both, 
+                                                                     13666, 
+                                                                     false, 
+                                                                     0, 
+                                                                     0, 
+                                                                     0, 
+                                                                     0, 
+                                                                     1, 
+                                                                     "Mixing Black Transparent"));
 
 
             // Colorants with a maxAmount of 1.35 allow a higher ceiling than the 1 used elsewhere.
             // This assumes the engine's amount units permit values above 1.
-            UpdateIngredient(name: "SC622", info: new IngredientInfo(type: IngredientType.Colorant, 
-                                                                     specificGravity: 1.056, 
-                                                                     colorgroup: ColorGroup.Red_and_Brown_Oxide, 
-                                                                     availaibility: Availability.Both, 
-                                                                     displayOrder: 13668, 
-                                                                     captiveChin: false, 
-                                                                     meanParticlesize: 0, 
-                                                                     numberParticles: 0, 
-                                                                     grind: 0, 
-                                                                     unitprice: 0, 
-                                                                     maxAmount: 1.35, 
-                                                                     remark: "Brilliant red orange"));
+            UpdateIngredient("SC622", new IngredientInfo(IngredientType.Colorant, 
+                                                                     1.056, 
+                                                                     ColorGroup.Red_and_Brown_Oxide, 
+                                                                     Availability.Both, 
+                                                                     13668, 
+                                                                     false, 
+                                                                     0, 
+                                                                     0, 
+                                                                     0, 
+                                                                     0, 
+                                                                     1.35, 
+                                                                     "Brilliant red orange"));
 
-            UpdateIngredient(name: "SC623", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.289, 
-                                                        colorgroup: ColorGroup.Red_and_Brown_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13669, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Red Oxide"));
+            UpdateIngredient("SC623", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.289, 
+                                                        ColorGroup.Red_and_Brown_Oxide, 
+                                                        Availability.Both, 
+                                                        13669, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Red Oxide"));
 
-            UpdateIngredient(name: "SC624", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.048, 
-                                                        colorgroup: ColorGroup.Red_and_Brown_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13670, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Red Oxide Transparent"));
-
-
-            UpdateIngredient(name: "SC625", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.076, 
-                                                        colorgroup: ColorGroup.Red_and_Brown_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13671, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1.35, 
-                                                        remark: "Brilliant Red"));
+            UpdateIngredient("SC624", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.048, 
+                                                        ColorGroup.Red_and_Brown_Oxide, 
+                                                        Availability.Both, 
+                                                        13670, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Red Oxide Transparent"));
 
 
-            UpdateIngredient(name: "SC627", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.072, 
-                                                        colorgroup: ColorGroup.Red_and_Brown_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13672, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1.35, 
-                                                        remark: "Red Maroon Transparent"));
-
-            UpdateIngredient(name: "SC628",
-                            info: new IngredientInfo(
-                                                     type: IngredientType.Colorant, 
-                                                     specificGravity: 1.055, 
-                                                     colorgroup: ColorGroup.Violet, 
-                                                     availaibility: Availability.Both, 
-                                                     displayOrder: 13673, 
-                                                     captiveChin: false, 
-                                                     meanParticlesize: 0, 
-                                                     numberParticles: 0, 
-                                                     grind: 0, 
-                                                     unitprice: 0, 
-                                                     maxAmount: 1.35, 
-                                                     remark: "Violet Red Transparent"));
+            UpdateIngredient("SC625", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.076, 
+                                                        ColorGroup.Red_and_Brown_Oxide, 
+                                                        Availability.Both, 
+                                                        13671, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1.35, 
+                                                        "Brilliant Red"));
 
 
-            UpdateIngredient(name: "SC632",
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.112, 
-                                                        colorgroup: ColorGroup.Red_and_Brown_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13674, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1.35, 
-                                                        remark: "Dark Orange"));
+            UpdateIngredient("SC627", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.072, 
+                                                        ColorGroup.Red_and_Brown_Oxide, 
+                                                        Availability.Both, 
+                                                        13672, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1.35, 
+                                                        "Red Maroon Transparent"));
 
-            UpdateIngredient(name: "SC640", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.045, 
-                                                        colorgroup: ColorGroup.Yellow_and_Orange_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13675, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Bright yellow oxide transparent"));
-
-
-            UpdateIngredient(name: "SC641", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.158, 
-                                                        colorgroup: ColorGroup.Yellow_and_Orange_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13676, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1.35, 
-                                                        remark: "Orange Yellow"));
+            UpdateIngredient("SC628",
+                            new IngredientInfo(
+                                                     IngredientType.Colorant, 
+                                                     1.055, 
+                                                     ColorGroup.Violet, 
+                                                     Availability.Both, 
+                                                     13673, 
+                                                     false, 
+                                                     0, 
+                                                     0, 
+                                                     0, 
+                                                     0, 
+                                                     1.35, 
+                                                     "Violet Red Transparent"));
 
 
-            UpdateIngredient(name: "SC642", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.255, 
-                                                        colorgroup: ColorGroup.Yellow_and_Orange_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13677, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Bright Yellow Oxide"));
+            UpdateIngredient("SC632",
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.112, 
+                                                        ColorGroup.Red_and_Brown_Oxide, 
+                                                        Availability.Both, 
+                                                        13674, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1.35, 
+                                                        "Dark Orange"));
+
+            UpdateIngredient("SC640", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.045, 
+                                                        ColorGroup.Yellow_and_Orange_Oxide, 
+                                                        Availability.Both, 
+                                                        13675, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Bright yellow oxide transparent"));
 
 
-            UpdateIngredient(name: "SC645", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.058, 
-                                                        colorgroup: ColorGroup.Yellow_and_Orange_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13678, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Bright Yellow transparent"));
+            UpdateIngredient("SC641", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.158, 
+                                                        ColorGroup.Yellow_and_Orange_Oxide, 
+                                                        Availability.Both, 
+                                                        13676, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1.35, 
+                                                        "Orange Yellow"));
 
 
-            UpdateIngredient(name: "SC648",
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.123, 
-                                                        colorgroup: ColorGroup.Yellow_and_Orange_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13680, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1.35, 
-                                                        remark: "Light Yellow"));
-
-            UpdateIngredient(name: "SC649", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.454, 
-                                                        colorgroup: ColorGroup.Yellow_and_Orange_Oxide, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13681, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0,
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1.35, 
-                                                        remark: "Bright yellow"));
+            UpdateIngredient("SC642", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.255, 
+                                                        ColorGroup.Yellow_and_Orange_Oxide, 
+                                                        Availability.Both, 
+                                                        13677, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Bright Yellow Oxide"));
 
 
-            UpdateIngredient(name: "SC651", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.079, 
-                                                        colorgroup: ColorGroup.Green, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13682, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Green transparent"));
+            UpdateIngredient("SC645", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.058, 
+                                                        ColorGroup.Yellow_and_Orange_Oxide, 
+                                                        Availability.Both, 
+                                                        13678, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Bright Yellow transparent"));
 
 
-            UpdateIngredient(name: "SC653", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.057, 
-                                                        colorgroup: ColorGroup.Green, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13683, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Dark green transparent"));
+            UpdateIngredient("SC648",
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.123, 
+                                                        ColorGroup.Yellow_and_Orange_Oxide, 
+                                                        Availability.Both, 
+                                                        13680, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1.35, 
+                                                        "Light Yellow"));
+
+            UpdateIngredient("SC649", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.454, 
+                                                        ColorGroup.Yellow_and_Orange_Oxide, 
+                                                        Availability.Both, 
+                                                        13681, 
+                                                        false, 
+                                                        0,
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1.35, 
+                                                        "Bright yellow"));
+
+
+            UpdateIngredient("SC651", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.079, 
+                                                        ColorGroup.Green, 
+                                                        Availability.Both, 
+                                                        13682, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Green transparent"));
+
+
+            UpdateIngredient("SC653", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.057, 
+                                                        ColorGroup.Green, 
+                                                        Availability.Both, 
+                                                        13683, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Dark green transparent"));
 
             // ColorGroup is Green even though the remark describes a blue. Grouping follows the
             // enum value, not the remark.
-            UpdateIngredient(name: "SC662", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.055, 
-                                                        colorgroup: ColorGroup.Green, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13684, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Bright Bue Tansparent"));
+            UpdateIngredient("SC662", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.055, 
+                                                        ColorGroup.Green, 
+                                                        Availability.Both, 
+                                                        13684, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Bright Bue Tansparent"));
 
 
-            UpdateIngredient(name: "SC663", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.056, 
-                                                        colorgroup: ColorGroup.Blue, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13685, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Blue"));
+            UpdateIngredient("SC663", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.056, 
+                                                        ColorGroup.Blue, 
+                                                        Availability.Both, 
+                                                        13685, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Blue"));
 
 
             // Also grouped as Green despite its remark.
-            UpdateIngredient(name: "SC664", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.056, 
-                                                        colorgroup: ColorGroup.Green, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13686, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Blue transparent"));
+            UpdateIngredient("SC664", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.056, 
+                                                        ColorGroup.Green, 
+                                                        Availability.Both, 
+                                                        13686, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Blue transparent"));
 
-            UpdateIngredient(name: "SC671", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.027, 
-                                                        colorgroup: ColorGroup.Violet, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13687, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Violet Blue transparent"));
+            UpdateIngredient("SC671", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.027, 
+                                                        ColorGroup.Violet, 
+                                                        Availability.Both, 
+                                                        13687, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Violet Blue transparent"));
             
 
-            UpdateIngredient(name: "SC673", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Colorant, 
-                                                        specificGravity: 1.053, 
-                                                        colorgroup: ColorGroup.Violet, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13688, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1.35, 
-                                                        remark: "Bright Maroon transparent"));
+            UpdateIngredient("SC673", 
+                            new IngredientInfo(
+                                                        IngredientType.Colorant, 
+                                                        1.053, 
+                                                        ColorGroup.Violet, 
+                                                        Availability.Both, 
+                                                        13688, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1.35, 
+                                                        "Bright Maroon transparent"));
 
             // The hardener is registered as an Additive and left out of the KM subset, so it is
             // listed but never used for matching.
-            UpdateIngredient(name: "OC0010", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Additive, 
-                                                        specificGravity: 1.021, 
-                                                        colorgroup: ColorGroup.Color1, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13717, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "HARDNER"));
+            UpdateIngredient("OC0010", 
+                            new IngredientInfo(
+                                                        IngredientType.Additive, 
+                                                        1.021, 
+                                                        ColorGroup.Color1, 
+                                                        Availability.Both, 
+                                                        13717, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "HARDNER"));
 
             // The thinner has the lowest density here at 0.824. Like the hardener, it is an
             // Additive kept outside the subset.
-            UpdateIngredient(name: "A4968", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Additive, 
-                                                        specificGravity: 0.824, 
-                                                        colorgroup: ColorGroup.Color1, 
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 13718, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Thinner"));
+            UpdateIngredient("A4968", 
+                            new IngredientInfo(
+                                                        IngredientType.Additive, 
+                                                        0.824, 
+                                                        ColorGroup.Color1, 
+                                                        Availability.Both, 
+                                                        13718, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Thinner"));
        
             // A second Base with the same density as OC0310. Its display order of 14140 sorts it
             // after every other ingredient in the line.
-            UpdateIngredient(name: "OC0300", 
-                            info: new IngredientInfo(
-                                                        type: IngredientType.Base, 
-                                                        specificGravity: 0.979, 
-                                                        colorgroup: ColorGroup.Color1,
-                                                        availaibility: Availability.Both, 
-                                                        displayOrder: 14140, 
-                                                        captiveChin: false, 
-                                                        meanParticlesize: 0, 
-                                                        numberParticles: 0, 
-                                                        grind: 0, 
-                                                        unitprice: 0, 
-                                                        maxAmount: 1, 
-                                                        remark: "Welrero HDT Binder"));
+            UpdateIngredient("OC0300", 
+                            new IngredientInfo(
+                                                        IngredientType.Base, 
+                                                        0.979, 
+                                                        ColorGroup.Color1,
+                                                        Availability.Both, 
+                                                        14140, 
+                                                        false, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        0, 
+                                                        1, 
+                                                        "Welrero HDT Binder"));
         }
                
         /// <summary>

@@ -11,7 +11,7 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Products.Customizations.MixingRules;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Products
 {

@@ -71,73 +71,73 @@ namespace JALRILIX.Products
             // The arguments are positional, so each value must stay in its slot. The second is the
             // density, the fifth is the index, and the last is the description. For example,
             // GJ50-1103 has density 1.09 and index 4538.
-            this.AddIngredient(name: Toners._GJ50_1103, settings: new IngredientInfo(IngredientType.YellowToner, 1.09, ColorGroup.YellowHighCHigh, Availability.Full, 4538, false, 0d, 10u, 0d, 0d, 0d, "Yellow"));
-            this.AddIngredient(name: Toners._GJ50_2101, settings: new IngredientInfo(IngredientType.YellowToner, 1.122, ColorGroup.OrangeLowCMidHigh, Availability.Full, 4565, false, 0d, 10u, 0d, 0d, 0d, "Red"));
-            this.AddIngredient(name: Toners._GJ50_3102, settings: new IngredientInfo(IngredientType.YellowToner, 1.174, ColorGroup.RedLowCMidHigh, Availability.Full, 4592, false, 0d, 10u, 0d, 0d, 0d, "Red"));
-            this.AddIngredient(name: Toners._GJ50_0001, settings: new IngredientInfo(IngredientType.YellowToner, 1.74, ColorGroup.WhiteNeutral, Availability.Full, 4610, false, 0d, 10u, 0d, 0d, 0d, "WHITE"));
-            this.AddIngredient(name: Toners._GJ50_0002, settings: new IngredientInfo(IngredientType.Convertor, 1.84, ColorGroup.Neutral, Availability.Full, 4611, false, 0d, 10u, 0d, 0d, 0d, "Extender"));
-            this.AddIngredient(name: Toners._GJ50_1001, settings: new IngredientInfo(IngredientType.YellowToner, 1.7, ColorGroup.YellowHighCHigh, Availability.Full, 4612, false, 0d, 10u, 0d, 0d, 0d, "OCRA YELLOW"));
-            this.AddIngredient(name: Toners._GJ50_1003, settings: new IngredientInfo(IngredientType.YellowToner, 1.11, ColorGroup.YellowHighCHigh, Availability.Full, 4613, false, 0d, 10u, 0d, 0d, 0d, "KLONDIKE YELLOW 21"));
-            this.AddIngredient(name: Toners._GJ50_1004, settings: new IngredientInfo(IngredientType.YellowToner, 1.36, ColorGroup.YellowHighCHigh, Availability.Full, 4614, false, 0d, 10u, 0d, 0d, 0d, "CITROUS YELLOW 19"));
-            this.AddIngredient(name: Toners._GJ50_1015, settings: new IngredientInfo(IngredientType.YellowToner, 1.11, ColorGroup.YellowHighCHigh, Availability.Full, 4616, false, 0d, 10u, 0d, 0d, 0d, "SPRINGLIKE YELLOW 11"));
-            this.AddIngredient(name: Toners._GJ50_1016, settings: new IngredientInfo(IngredientType.YellowToner, 1.07, ColorGroup.YellowHighCHigh, Availability.Full, 4617, false, 0d, 10u, 0d, 0d, 0d, "DAWSON YELLOW"));
-            this.AddIngredient(name: Toners._GJ50_1019, settings: new IngredientInfo(IngredientType.YellowToner, 1.048, ColorGroup.YellowHighCHigh, Availability.Full, 4618, false, 0d, 10u, 0d, 0d, 0d, "SHARP YELLOW"));
-            this.AddIngredient(name: Toners._GJ50_1020, settings: new IngredientInfo(IngredientType.YellowToner, 1.121, ColorGroup.YellowHighCHigh, Availability.Full, 4619, false, 0d, 10u, 0d, 0d, 0d, "YOT"));
-            this.AddIngredient(name: Toners._GJ50_1021, settings: new IngredientInfo(IngredientType.YellowToner, 1.816, ColorGroup.YellowHighCHigh, Availability.Full, 4620, false, 0d, 10u, 0d, 0d, 0d, "CHROME YELLOW III"));
-            this.AddIngredient(name: Toners._GJ50_2010, settings: new IngredientInfo(IngredientType.YellowToner, 1.01, ColorGroup.OrangeLowCMidHigh, Availability.Full, 4621, false, 0d, 10u, 0d, 0d, 0d, "MAE WEST ORANGE 31"));
-            this.AddIngredient(name: Toners._GJ50_2037, settings: new IngredientInfo(IngredientType.YellowToner, 1.13, ColorGroup.OrangeLowCMidHigh, Availability.Full, 4623, false, 0d, 10u, 0d, 0d, 0d, "SUNSET ORANGE"));
-            this.AddIngredient(name: Toners._GJ50_3003, settings: new IngredientInfo(IngredientType.YellowToner, 1.76, ColorGroup.RedLowCMidHigh, Availability.Full, 4624, false, 0d, 10u, 0d, 0d, 0d, "IRON RED 48"));
-            this.AddIngredient(name: Toners._GJ50_3006, settings: new IngredientInfo(IngredientType.YellowToner, 1.02, ColorGroup.RedLowCMidHigh, Availability.Full, 4625, false, 0d, 10u, 0d, 0d, 0d, "ROSA LITCHI"));
-            this.AddIngredient(name: Toners._GJ50_3013, settings: new IngredientInfo(IngredientType.YellowToner, 1.02, ColorGroup.RedLowCMidHigh, Availability.Full, 4626, false, 0d, 10u, 0d, 0d, 0d, "MARKET LIGHT RED"));
-            this.AddIngredient(name: Toners._GJ50_3014, settings: new IngredientInfo(IngredientType.YellowToner, 1.18, ColorGroup.RedLowCMidHigh, Availability.Full, 4627, false, 0d, 10u, 0d, 0d, 0d, "ROT 32"));
-            this.AddIngredient(name: Toners._GJ50_3015, settings: new IngredientInfo(IngredientType.YellowToner, 0.99, ColorGroup.RedLowCMidHigh, Availability.Full, 4628, false, 0d, 10u, 0d, 0d, 0d, "ROSSO RUBINO"));
-            this.AddIngredient(name: Toners._GJ50_3017, settings: new IngredientInfo(IngredientType.YellowToner, 1.11, ColorGroup.RedLowCMidHigh, Availability.Full, 4629, false, 0d, 10u, 0d, 0d, 0d, "SPORT RED 44"));
-            this.AddIngredient(name: Toners._GJ50_3032, settings: new IngredientInfo(IngredientType.YellowToner, 1.053, ColorGroup.RedLowCMidHigh, Availability.Full, 4630, false, 0d, 10u, 0d, 0d, 0d, "FAST MAROON"));
-            this.AddIngredient(name: Toners._GJ50_3047, settings: new IngredientInfo(IngredientType.YellowToner, 1.03, ColorGroup.RedLowCMidHigh, Availability.Full, 4632, false, 0d, 10u, 0d, 0d, 0d, "SCARLETTO RED PLUS"));
-            this.AddIngredient(name: Toners._GJ50_4029, settings: new IngredientInfo(IngredientType.YellowToner, 1.02, ColorGroup.VioletLowCMidHigh, Availability.Full, 4633, false, 0d, 10u, 0d, 0d, 0d, "VIOLETTO II"));
-            this.AddIngredient(name: Toners._GJ50_4043, settings: new IngredientInfo(IngredientType.YellowToner, 1.03, ColorGroup.MagentaLowCMidHigh, Availability.Full, 4634, false, 0d, 10u, 0d, 0d, 0d, "MAGENTA 43"));
-            this.AddIngredient(name: Toners._GJ50_5002, settings: new IngredientInfo(IngredientType.YellowToner, 1.03, ColorGroup.CyanLowCMidHigh, Availability.Full, 4635, false, 0d, 10u, 0d, 0d, 0d, "CYAN BLUE 74"));
-            this.AddIngredient(name: Toners._GJ50_5007, settings: new IngredientInfo(IngredientType.YellowToner, 1.06, ColorGroup.CyanLowCMidHigh, Availability.Full, 4637, false, 0d, 10u, 0d, 0d, 0d, "SEA BLUE"));
-            this.AddIngredient(name: Toners._GJ50_5008, settings: new IngredientInfo(IngredientType.YellowToner, 1.07, ColorGroup.CyanLowCMidHigh, Availability.Full, 4638, false, 0d, 10u, 0d, 0d, 0d, "VERSAILLES BLUE"));
-            this.AddIngredient(name: Toners._GJ50_5014, settings: new IngredientInfo(IngredientType.YellowToner, 1.06, ColorGroup.CyanLowCMidHigh, Availability.Full, 4639, false, 0d, 10u, 0d, 0d, 0d, "PHTALO BLUE II"));
-            this.AddIngredient(name: Toners._GJ50_6005, settings: new IngredientInfo(IngredientType.YellowToner, 1.09, ColorGroup.GreenLowCMidHigh, Availability.Full, 4640, false, 0d, 10u, 0d, 0d, 0d, "SCOTLAND GREEN 62"));
-            this.AddIngredient(name: Toners._GJ50_6006, settings: new IngredientInfo(IngredientType.YellowToner, 1.094, ColorGroup.GreenLowCMidHigh, Availability.Full, 4641, false, 0d, 10u, 0d, 0d, 0d, "LEAF GREEN"));
-            this.AddIngredient(name: Toners._GJ50_9002, settings: new IngredientInfo(IngredientType.YellowToner, 1.04, ColorGroup.NeutralBlackLowCYMidHigh, Availability.Full, 4642, false, 0d, 10u, 0d, 0d, 0d, "LONDON BLACK"));
-            this.AddIngredient(name: Toners._GJ50_9005, settings: new IngredientInfo(IngredientType.YellowToner, 1.05, ColorGroup.NeutralBlackLowCYMidHigh, Availability.Full, 4643, false, 0d, 10u, 0d, 0d, 0d, "DARK 5"));
-            this.AddIngredient(name: Toners._GJ50_9008, settings: new IngredientInfo(IngredientType.YellowToner, 1.07, ColorGroup.NeutralBlackLowCYMidHigh, Availability.Full, 4644, false, 0d, 10u, 0d, 0d, 0d, "WENGE BLACK"));
+            this.AddIngredient(Toners._GJ50_1103, new IngredientInfo(IngredientType.YellowToner, 1.09, ColorGroup.YellowHighCHigh, Availability.Full, 4538, false, 0d, 10u, 0d, 0d, 0d, "Yellow"));
+            this.AddIngredient(Toners._GJ50_2101, new IngredientInfo(IngredientType.YellowToner, 1.122, ColorGroup.OrangeLowCMidHigh, Availability.Full, 4565, false, 0d, 10u, 0d, 0d, 0d, "Red"));
+            this.AddIngredient(Toners._GJ50_3102, new IngredientInfo(IngredientType.YellowToner, 1.174, ColorGroup.RedLowCMidHigh, Availability.Full, 4592, false, 0d, 10u, 0d, 0d, 0d, "Red"));
+            this.AddIngredient(Toners._GJ50_0001, new IngredientInfo(IngredientType.YellowToner, 1.74, ColorGroup.WhiteNeutral, Availability.Full, 4610, false, 0d, 10u, 0d, 0d, 0d, "WHITE"));
+            this.AddIngredient(Toners._GJ50_0002, new IngredientInfo(IngredientType.Convertor, 1.84, ColorGroup.Neutral, Availability.Full, 4611, false, 0d, 10u, 0d, 0d, 0d, "Extender"));
+            this.AddIngredient(Toners._GJ50_1001, new IngredientInfo(IngredientType.YellowToner, 1.7, ColorGroup.YellowHighCHigh, Availability.Full, 4612, false, 0d, 10u, 0d, 0d, 0d, "OCRA YELLOW"));
+            this.AddIngredient(Toners._GJ50_1003, new IngredientInfo(IngredientType.YellowToner, 1.11, ColorGroup.YellowHighCHigh, Availability.Full, 4613, false, 0d, 10u, 0d, 0d, 0d, "KLONDIKE YELLOW 21"));
+            this.AddIngredient(Toners._GJ50_1004, new IngredientInfo(IngredientType.YellowToner, 1.36, ColorGroup.YellowHighCHigh, Availability.Full, 4614, false, 0d, 10u, 0d, 0d, 0d, "CITROUS YELLOW 19"));
+            this.AddIngredient(Toners._GJ50_1015, new IngredientInfo(IngredientType.YellowToner, 1.11, ColorGroup.YellowHighCHigh, Availability.Full, 4616, false, 0d, 10u, 0d, 0d, 0d, "SPRINGLIKE YELLOW 11"));
+            this.AddIngredient(Toners._GJ50_1016, new IngredientInfo(IngredientType.YellowToner, 1.07, ColorGroup.YellowHighCHigh, Availability.Full, 4617, false, 0d, 10u, 0d, 0d, 0d, "DAWSON YELLOW"));
+            this.AddIngredient(Toners._GJ50_1019, new IngredientInfo(IngredientType.YellowToner, 1.048, ColorGroup.YellowHighCHigh, Availability.Full, 4618, false, 0d, 10u, 0d, 0d, 0d, "SHARP YELLOW"));
+            this.AddIngredient(Toners._GJ50_1020, new IngredientInfo(IngredientType.YellowToner, 1.121, ColorGroup.YellowHighCHigh, Availability.Full, 4619, false, 0d, 10u, 0d, 0d, 0d, "YOT"));
+            this.AddIngredient(Toners._GJ50_1021, new IngredientInfo(IngredientType.YellowToner, 1.816, ColorGroup.YellowHighCHigh, Availability.Full, 4620, false, 0d, 10u, 0d, 0d, 0d, "CHROME YELLOW III"));
+            this.AddIngredient(Toners._GJ50_2010, new IngredientInfo(IngredientType.YellowToner, 1.01, ColorGroup.OrangeLowCMidHigh, Availability.Full, 4621, false, 0d, 10u, 0d, 0d, 0d, "MAE WEST ORANGE 31"));
+            this.AddIngredient(Toners._GJ50_2037, new IngredientInfo(IngredientType.YellowToner, 1.13, ColorGroup.OrangeLowCMidHigh, Availability.Full, 4623, false, 0d, 10u, 0d, 0d, 0d, "SUNSET ORANGE"));
+            this.AddIngredient(Toners._GJ50_3003, new IngredientInfo(IngredientType.YellowToner, 1.76, ColorGroup.RedLowCMidHigh, Availability.Full, 4624, false, 0d, 10u, 0d, 0d, 0d, "IRON RED 48"));
+            this.AddIngredient(Toners._GJ50_3006, new IngredientInfo(IngredientType.YellowToner, 1.02, ColorGroup.RedLowCMidHigh, Availability.Full, 4625, false, 0d, 10u, 0d, 0d, 0d, "ROSA LITCHI"));
+            this.AddIngredient(Toners._GJ50_3013, new IngredientInfo(IngredientType.YellowToner, 1.02, ColorGroup.RedLowCMidHigh, Availability.Full, 4626, false, 0d, 10u, 0d, 0d, 0d, "MARKET LIGHT RED"));
+            this.AddIngredient(Toners._GJ50_3014, new IngredientInfo(IngredientType.YellowToner, 1.18, ColorGroup.RedLowCMidHigh, Availability.Full, 4627, false, 0d, 10u, 0d, 0d, 0d, "ROT 32"));
+            this.AddIngredient(Toners._GJ50_3015, new IngredientInfo(IngredientType.YellowToner, 0.99, ColorGroup.RedLowCMidHigh, Availability.Full, 4628, false, 0d, 10u, 0d, 0d, 0d, "ROSSO RUBINO"));
+            this.AddIngredient(Toners._GJ50_3017, new IngredientInfo(IngredientType.YellowToner, 1.11, ColorGroup.RedLowCMidHigh, Availability.Full, 4629, false, 0d, 10u, 0d, 0d, 0d, "SPORT RED 44"));
+            this.AddIngredient(Toners._GJ50_3032, new IngredientInfo(IngredientType.YellowToner, 1.053, ColorGroup.RedLowCMidHigh, Availability.Full, 4630, false, 0d, 10u, 0d, 0d, 0d, "FAST MAROON"));
+            this.AddIngredient(Toners._GJ50_3047, new IngredientInfo(IngredientType.YellowToner, 1.03, ColorGroup.RedLowCMidHigh, Availability.Full, 4632, false, 0d, 10u, 0d, 0d, 0d, "SCARLETTO RED PLUS"));
+            this.AddIngredient(Toners._GJ50_4029, new IngredientInfo(IngredientType.YellowToner, 1.02, ColorGroup.VioletLowCMidHigh, Availability.Full, 4633, false, 0d, 10u, 0d, 0d, 0d, "VIOLETTO II"));
+            this.AddIngredient(Toners._GJ50_4043, new IngredientInfo(IngredientType.YellowToner, 1.03, ColorGroup.MagentaLowCMidHigh, Availability.Full, 4634, false, 0d, 10u, 0d, 0d, 0d, "MAGENTA 43"));
+            this.AddIngredient(Toners._GJ50_5002, new IngredientInfo(IngredientType.YellowToner, 1.03, ColorGroup.CyanLowCMidHigh, Availability.Full, 4635, false, 0d, 10u, 0d, 0d, 0d, "CYAN BLUE 74"));
+            this.AddIngredient(Toners._GJ50_5007, new IngredientInfo(IngredientType.YellowToner, 1.06, ColorGroup.CyanLowCMidHigh, Availability.Full, 4637, false, 0d, 10u, 0d, 0d, 0d, "SEA BLUE"));
+            this.AddIngredient(Toners._GJ50_5008, new IngredientInfo(IngredientType.YellowToner, 1.07, ColorGroup.CyanLowCMidHigh, Availability.Full, 4638, false, 0d, 10u, 0d, 0d, 0d, "VERSAILLES BLUE"));
+            this.AddIngredient(Toners._GJ50_5014, new IngredientInfo(IngredientType.YellowToner, 1.06, ColorGroup.CyanLowCMidHigh, Availability.Full, 4639, false, 0d, 10u, 0d, 0d, 0d, "PHTALO BLUE II"));
+            this.AddIngredient(Toners._GJ50_6005, new IngredientInfo(IngredientType.YellowToner, 1.09, ColorGroup.GreenLowCMidHigh, Availability.Full, 4640, false, 0d, 10u, 0d, 0d, 0d, "SCOTLAND GREEN 62"));
+            this.AddIngredient(Toners._GJ50_6006, new IngredientInfo(IngredientType.YellowToner, 1.094, ColorGroup.GreenLowCMidHigh, Availability.Full, 4641, false, 0d, 10u, 0d, 0d, 0d, "LEAF GREEN"));
+            this.AddIngredient(Toners._GJ50_9002, new IngredientInfo(IngredientType.YellowToner, 1.04, ColorGroup.NeutralBlackLowCYMidHigh, Availability.Full, 4642, false, 0d, 10u, 0d, 0d, 0d, "LONDON BLACK"));
+            this.AddIngredient(Toners._GJ50_9005, new IngredientInfo(IngredientType.YellowToner, 1.05, ColorGroup.NeutralBlackLowCYMidHigh, Availability.Full, 4643, false, 0d, 10u, 0d, 0d, 0d, "DARK 5"));
+            this.AddIngredient(Toners._GJ50_9008, new IngredientInfo(IngredientType.YellowToner, 1.07, ColorGroup.NeutralBlackLowCYMidHigh, Availability.Full, 4644, false, 0d, 10u, 0d, 0d, 0d, "WENGE BLACK"));
             // The four GK44 entries pass 1u where every GJ50 entry passes 10u. Keep that value per
             // tint when copying a line.
-            this.AddIngredient(name: Toners._GK44_2202, settings: new IngredientInfo(IngredientType.Convertor, 1.301, ColorGroup.Neutral, Availability.Full, 4645, false, 0d, 1u, 0d, 0d, 0d, "Convertor"));
-            this.AddIngredient(name: Toners._GK44_2502, settings: new IngredientInfo(IngredientType.YellowToner, 1.501, ColorGroup.WhiteNeutral, Availability.Full, 4646, false, 0d, 1u, 0d, 0d, 0d, "Convertor FW"));
-            this.AddIngredient(name: Toners._GJ50_0049, settings: new IngredientInfo(IngredientType.YellowToner, 1.34, ColorGroup.WhiteNeutral, Availability.Full, 5174, false, 0d, 10u, 0d, 0d, 0d, "micro titanium white"));
-            this.AddIngredient(name: Toners._GJ50_0032, settings: new IngredientInfo(IngredientType.TexturingPaste, 0.98, ColorGroup.Neutral, Availability.Full, 16389, false, 0d, 10u, 0d, 0d, 0d, "Texturing Paste"));
-            this.AddIngredient(name: Toners._GJ50_0067, settings: new IngredientInfo(IngredientType.Convertor, 1.03, ColorGroup.Neutral, Availability.Full, 16420, false, 0d, 10u, 0d, 0d, 0d, "Zalneno Thickener"));
-            this.AddIngredient(name: Toners._GJ50_0030, settings: new IngredientInfo(IngredientType.TexturingPaste, 1.006, ColorGroup.Neutral, Availability.Full, 16451, false, 0d, 10u, 0d, 0d, 0d, "TXT Flow"));
+            this.AddIngredient(Toners._GK44_2202, new IngredientInfo(IngredientType.Convertor, 1.301, ColorGroup.Neutral, Availability.Full, 4645, false, 0d, 1u, 0d, 0d, 0d, "Convertor"));
+            this.AddIngredient(Toners._GK44_2502, new IngredientInfo(IngredientType.YellowToner, 1.501, ColorGroup.WhiteNeutral, Availability.Full, 4646, false, 0d, 1u, 0d, 0d, 0d, "Convertor FW"));
+            this.AddIngredient(Toners._GJ50_0049, new IngredientInfo(IngredientType.YellowToner, 1.34, ColorGroup.WhiteNeutral, Availability.Full, 5174, false, 0d, 10u, 0d, 0d, 0d, "micro titanium white"));
+            this.AddIngredient(Toners._GJ50_0032, new IngredientInfo(IngredientType.TexturingPaste, 0.98, ColorGroup.Neutral, Availability.Full, 16389, false, 0d, 10u, 0d, 0d, 0d, "Texturing Paste"));
+            this.AddIngredient(Toners._GJ50_0067, new IngredientInfo(IngredientType.Convertor, 1.03, ColorGroup.Neutral, Availability.Full, 16420, false, 0d, 10u, 0d, 0d, 0d, "Zalneno Thickener"));
+            this.AddIngredient(Toners._GJ50_0030, new IngredientInfo(IngredientType.TexturingPaste, 1.006, ColorGroup.Neutral, Availability.Full, 16451, false, 0d, 10u, 0d, 0d, 0d, "TXT Flow"));
             // This is the only tint with a non-zero value (1d) in the last numeric slot before the
             // description.
-            this.AddIngredient(name: Toners._GJ50_0004, settings: new IngredientInfo(IngredientType.UVOverprintVarnish, 1.12, ColorGroup.Neutral, Availability.Full, 18474, false, 0d, 10u, 0d, 0d, 1d, "Salcomat2"));
+            this.AddIngredient(Toners._GJ50_0004, new IngredientInfo(IngredientType.UVOverprintVarnish, 1.12, ColorGroup.Neutral, Availability.Full, 18474, false, 0d, 10u, 0d, 0d, 1d, "Salcomat2"));
             // These HighDensity entries and the special colours below use ColorGroup.Unknown or a
             // colour group, and all are marked primary in InitializeConversionFactors.
-            this.AddIngredient(name: Toners._GJ50_7001, settings: new IngredientInfo(IngredientType.HighDensity, 1.92, ColorGroup.Unknown, Availability.Full, 28190, false, 0d, 10u, 0d, 0d, 0d, "Plate Like"));
-            this.AddIngredient(name: Toners._GJ50_9010, settings: new IngredientInfo(IngredientType.HighDensity, 1.10, ColorGroup.Unknown, Availability.Full, 28191, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 6"));
-            this.AddIngredient(name: Toners._GJ50_9014, settings: new IngredientInfo(IngredientType.HighDensity, 1.10, ColorGroup.Unknown, Availability.Full, 28192, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 8"));
-            this.AddIngredient(name: Toners._GJ50_910H, settings: new IngredientInfo(IngredientType.HighDensity, 1.13, ColorGroup.Unknown, Availability.Full, 28193, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 9"));
-            this.AddIngredient(name: Toners._GJ50_920H, settings: new IngredientInfo(IngredientType.HighDensity, 1.07, ColorGroup.Unknown, Availability.Full, 28194, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 10"));
-            this.AddIngredient(name: Toners._GJ50_9595, settings: new IngredientInfo(IngredientType.HighDensity, 1.15, ColorGroup.Unknown, Availability.Full, 28195, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 4"));
-            this.AddIngredient(name: Toners._GJ50_9301, settings: new IngredientInfo(IngredientType.SpecialColors, 1.27, ColorGroup.RedLowCMidHigh, Availability.Full, 28196, false, 0d, 10u, 0d, 0d, 0d, "RUSSET PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9303, settings: new IngredientInfo(IngredientType.SpecialColors, 1.25, ColorGroup.CyanLowCMidHigh, Availability.Full, 28197, false, 0d, 10u, 0d, 0d, 0d, "BLUE PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9305, settings: new IngredientInfo(IngredientType.SpecialColors, 1.25, ColorGroup.GreenLowCMidHigh, Availability.Full, 28198, false, 0d, 10u, 0d, 0d, 0d, "GREEN PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9308, settings: new IngredientInfo(IngredientType.SpecialColors, 1.228, ColorGroup.YellowMidCLow, Availability.Full, 28199, false, 0d, 10u, 0d, 0d, 0d, "WHITE PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9309, settings: new IngredientInfo(IngredientType.SpecialColors, 1.256, ColorGroup.RedLowCMidHigh, Availability.Full, 28200, false, 0d, 10u, 0d, 0d, 0d, "RED PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9310, settings: new IngredientInfo(IngredientType.SpecialColors, 1.10, ColorGroup.OrangeHighCMid, Availability.Full, 28201, false, 0d, 10u, 0d, 0d, 0d, "GOLD PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9311, settings: new IngredientInfo(IngredientType.SpecialColors, 1.157, ColorGroup.RedLowCMidHigh, Availability.Full, 28202, false, 0d, 10u, 0d, 0d, 0d, "COPPER PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9312, settings: new IngredientInfo(IngredientType.SpecialColors, 1.233, ColorGroup.VioletLowCMidHigh, Availability.Full, 28203, false, 0d, 10u, 0d, 0d, 0d, "VIOLETT PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9313, settings: new IngredientInfo(IngredientType.SpecialColors, 1.243, ColorGroup.YellowHighCHigh, Availability.Full, 28204, false, 0d, 10u, 0d, 0d, 0d, "YELLOW PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9314, settings: new IngredientInfo(IngredientType.SpecialColors, 1.251, ColorGroup.YellowMidCLow, Availability.Full, 28205, false, 0d, 10u, 0d, 0d, 0d, "FINE SILVER PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9315, settings: new IngredientInfo(IngredientType.SpecialColors, 1.25, ColorGroup.CyanLowCMidHigh, Availability.Full, 28206, false, 0d, 10u, 0d, 0d, 0d, "FINE BLUE PEARL"));
-            this.AddIngredient(name: Toners._GJ50_9316, settings: new IngredientInfo(IngredientType.SpecialColors, 1.248, ColorGroup.YellowHighCHigh, Availability.Full, 28207, false, 0d, 10u, 0d, 0d, 0d, "FINE GOLD PEARL"));
-            this.AddIngredient(name: Toners._GK44_2101, settings: new IngredientInfo(IngredientType.Convertor, 1.043, ColorGroup.Neutral, Availability.Full, 29692, false, 0d, 1u, 0d, 0d, 0d, "Convertor"));
-            this.AddIngredient(name: Toners._GK44_2402, settings: new IngredientInfo(IngredientType.YellowToner, 1.354, ColorGroup.WhiteNeutral, Availability.Full, 29693, false, 0d, 1u, 0d, 0d, 0d, "Convertor FW"));
+            this.AddIngredient(Toners._GJ50_7001, new IngredientInfo(IngredientType.HighDensity, 1.92, ColorGroup.Unknown, Availability.Full, 28190, false, 0d, 10u, 0d, 0d, 0d, "Plate Like"));
+            this.AddIngredient(Toners._GJ50_9010, new IngredientInfo(IngredientType.HighDensity, 1.10, ColorGroup.Unknown, Availability.Full, 28191, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 6"));
+            this.AddIngredient(Toners._GJ50_9014, new IngredientInfo(IngredientType.HighDensity, 1.10, ColorGroup.Unknown, Availability.Full, 28192, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 8"));
+            this.AddIngredient(Toners._GJ50_910H, new IngredientInfo(IngredientType.HighDensity, 1.13, ColorGroup.Unknown, Availability.Full, 28193, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 9"));
+            this.AddIngredient(Toners._GJ50_920H, new IngredientInfo(IngredientType.HighDensity, 1.07, ColorGroup.Unknown, Availability.Full, 28194, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 10"));
+            this.AddIngredient(Toners._GJ50_9595, new IngredientInfo(IngredientType.HighDensity, 1.15, ColorGroup.Unknown, Availability.Full, 28195, false, 0d, 10u, 0d, 0d, 0d, "SALCOMETAL 4"));
+            this.AddIngredient(Toners._GJ50_9301, new IngredientInfo(IngredientType.SpecialColors, 1.27, ColorGroup.RedLowCMidHigh, Availability.Full, 28196, false, 0d, 10u, 0d, 0d, 0d, "RUSSET PEARL"));
+            this.AddIngredient(Toners._GJ50_9303, new IngredientInfo(IngredientType.SpecialColors, 1.25, ColorGroup.CyanLowCMidHigh, Availability.Full, 28197, false, 0d, 10u, 0d, 0d, 0d, "BLUE PEARL"));
+            this.AddIngredient(Toners._GJ50_9305, new IngredientInfo(IngredientType.SpecialColors, 1.25, ColorGroup.GreenLowCMidHigh, Availability.Full, 28198, false, 0d, 10u, 0d, 0d, 0d, "GREEN PEARL"));
+            this.AddIngredient(Toners._GJ50_9308, new IngredientInfo(IngredientType.SpecialColors, 1.228, ColorGroup.YellowMidCLow, Availability.Full, 28199, false, 0d, 10u, 0d, 0d, 0d, "WHITE PEARL"));
+            this.AddIngredient(Toners._GJ50_9309, new IngredientInfo(IngredientType.SpecialColors, 1.256, ColorGroup.RedLowCMidHigh, Availability.Full, 28200, false, 0d, 10u, 0d, 0d, 0d, "RED PEARL"));
+            this.AddIngredient(Toners._GJ50_9310, new IngredientInfo(IngredientType.SpecialColors, 1.10, ColorGroup.OrangeHighCMid, Availability.Full, 28201, false, 0d, 10u, 0d, 0d, 0d, "GOLD PEARL"));
+            this.AddIngredient(Toners._GJ50_9311, new IngredientInfo(IngredientType.SpecialColors, 1.157, ColorGroup.RedLowCMidHigh, Availability.Full, 28202, false, 0d, 10u, 0d, 0d, 0d, "COPPER PEARL"));
+            this.AddIngredient(Toners._GJ50_9312, new IngredientInfo(IngredientType.SpecialColors, 1.233, ColorGroup.VioletLowCMidHigh, Availability.Full, 28203, false, 0d, 10u, 0d, 0d, 0d, "VIOLETT PEARL"));
+            this.AddIngredient(Toners._GJ50_9313, new IngredientInfo(IngredientType.SpecialColors, 1.243, ColorGroup.YellowHighCHigh, Availability.Full, 28204, false, 0d, 10u, 0d, 0d, 0d, "YELLOW PEARL"));
+            this.AddIngredient(Toners._GJ50_9314, new IngredientInfo(IngredientType.SpecialColors, 1.251, ColorGroup.YellowMidCLow, Availability.Full, 28205, false, 0d, 10u, 0d, 0d, 0d, "FINE SILVER PEARL"));
+            this.AddIngredient(Toners._GJ50_9315, new IngredientInfo(IngredientType.SpecialColors, 1.25, ColorGroup.CyanLowCMidHigh, Availability.Full, 28206, false, 0d, 10u, 0d, 0d, 0d, "FINE BLUE PEARL"));
+            this.AddIngredient(Toners._GJ50_9316, new IngredientInfo(IngredientType.SpecialColors, 1.248, ColorGroup.YellowHighCHigh, Availability.Full, 28207, false, 0d, 10u, 0d, 0d, 0d, "FINE GOLD PEARL"));
+            this.AddIngredient(Toners._GK44_2101, new IngredientInfo(IngredientType.Convertor, 1.043, ColorGroup.Neutral, Availability.Full, 29692, false, 0d, 1u, 0d, 0d, 0d, "Convertor"));
+            this.AddIngredient(Toners._GK44_2402, new IngredientInfo(IngredientType.YellowToner, 1.354, ColorGroup.WhiteNeutral, Availability.Full, 29693, false, 0d, 1u, 0d, 0d, 0d, "Convertor FW"));
         }
 
         /// <summary>

@@ -78,70 +78,70 @@ namespace JALRILIX.Products
         protected override void InitializeIngredients()
         {
             //Main cyans
-            AddIngredient(Toners._GJ50_5002, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.030, colorGroup: ColorGroup.BLUE_CYAN, availability: Availability.Available, id: 4970, name: "CYAN BLUE 74"));
-            AddIngredient(Toners._GJ50_5007, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.060, colorGroup: ColorGroup.BLUE_CYAN, availability: Availability.Available, id: 4972, name: "SEA BLUE"));
-            AddIngredient(Toners._GJ50_5008, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.070, colorGroup: ColorGroup.BLUE_CYAN, availability: Availability.Available, id: 4973, name: "VERSAILLES BLUE"));
-            AddIngredient(Toners._GJ50_5014, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.060, colorGroup: ColorGroup.BLUE_CYAN, availability: Availability.Available, id: 4974, name: "PHTALO BLUE II"));
+            AddIngredient(Toners._GJ50_5002, new IngredientInfo(IngredientType.FlexoToner, 1.030, ColorGroup.BLUE_CYAN, Availability.Available, 4970, "CYAN BLUE 74"));
+            AddIngredient(Toners._GJ50_5007, new IngredientInfo(IngredientType.FlexoToner, 1.060, ColorGroup.BLUE_CYAN, Availability.Available, 4972, "SEA BLUE"));
+            AddIngredient(Toners._GJ50_5008, new IngredientInfo(IngredientType.FlexoToner, 1.070, ColorGroup.BLUE_CYAN, Availability.Available, 4973, "VERSAILLES BLUE"));
+            AddIngredient(Toners._GJ50_5014, new IngredientInfo(IngredientType.FlexoToner, 1.060, ColorGroup.BLUE_CYAN, Availability.Available, 4974, "PHTALO BLUE II"));
 
             //Main yellows
-            AddIngredient(Toners._GJ50_1103, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.09, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4547, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Yellow"));
+            AddIngredient(Toners._GJ50_1103, new IngredientInfo(IngredientType.FlexoToner, 1.09, ColorGroup.YELLOW, Availability.Available, 4547, false, 0, 10, 0, 0, 0, "Yellow"));
             // This toner has a high specific gravity, 1.70, so it weighs 1.7 kg per litre against
             // about 1.03 kg for most cyans. A change here shifts weight-to-volume results
             // noticeably.
-            AddIngredient(Toners._GJ50_1001, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.70, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4947, name: "OCRA YELLOW"));
-            AddIngredient(Toners._GJ50_1003, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.11, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4948, name: "KLONDIKE YELLOW 21"));
-            AddIngredient(Toners._GJ50_1004, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.36, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4949, name: "CITROUS YELLOW 19"));
-            AddIngredient(Toners._GJ50_1015, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.11, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4951, name: "SPRINGLIKE YELLOW 11"));
-            AddIngredient(Toners._GJ50_1016, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.07, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4952, name: "DAWSON YELLOW"));
-            AddIngredient(Toners._GJ50_1019, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.048, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4953, name: "SHARP YELLOW"));
-            AddIngredient(Toners._GJ50_1020, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.121, colorGroup: ColorGroup.YELLOW, availability: Availability.Available, id: 4954, name: "YOT"));
+            AddIngredient(Toners._GJ50_1001, new IngredientInfo(IngredientType.FlexoToner, 1.70, ColorGroup.YELLOW, Availability.Available, 4947, "OCRA YELLOW"));
+            AddIngredient(Toners._GJ50_1003, new IngredientInfo(IngredientType.FlexoToner, 1.11, ColorGroup.YELLOW, Availability.Available, 4948, "KLONDIKE YELLOW 21"));
+            AddIngredient(Toners._GJ50_1004, new IngredientInfo(IngredientType.FlexoToner, 1.36, ColorGroup.YELLOW, Availability.Available, 4949, "CITROUS YELLOW 19"));
+            AddIngredient(Toners._GJ50_1015, new IngredientInfo(IngredientType.FlexoToner, 1.11, ColorGroup.YELLOW, Availability.Available, 4951, "SPRINGLIKE YELLOW 11"));
+            AddIngredient(Toners._GJ50_1016, new IngredientInfo(IngredientType.FlexoToner, 1.07, ColorGroup.YELLOW, Availability.Available, 4952, "DAWSON YELLOW"));
+            AddIngredient(Toners._GJ50_1019, new IngredientInfo(IngredientType.FlexoToner, 1.048, ColorGroup.YELLOW, Availability.Available, 4953, "SHARP YELLOW"));
+            AddIngredient(Toners._GJ50_1020, new IngredientInfo(IngredientType.FlexoToner, 1.121, ColorGroup.YELLOW, Availability.Available, 4954, "YOT"));
 
             //Main Magentas
-            AddIngredient(Toners._GJ50_3003, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.76, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4959, name: "IRON RED 48"));
-            AddIngredient(Toners._GJ50_3006, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.02, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4960, name: "ROSA LITCHI"));
-            AddIngredient(Toners._GJ50_3013, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.02, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4961, name: "MARKET LIGHT RED"));
-            AddIngredient(Toners._GJ50_3014, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.18, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4962, name: "ROT 32"));
-            AddIngredient(Toners._GJ50_3015, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 0.99, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4963, name: "ROSSO RUBINO"));
-            AddIngredient(Toners._GJ50_3017, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.11, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4964, name: "SPORT RED 44"));
-            AddIngredient(Toners._GJ50_3032, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.053, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4965, name: "FAST MAROON"));
-            AddIngredient(Toners._GJ50_3047, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.03, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4967, name: "SCARLETTO RED PLUS"));
+            AddIngredient(Toners._GJ50_3003, new IngredientInfo(IngredientType.FlexoToner, 1.76, ColorGroup.MAGENTA_RED, Availability.Available, 4959, "IRON RED 48"));
+            AddIngredient(Toners._GJ50_3006, new IngredientInfo(IngredientType.FlexoToner, 1.02, ColorGroup.MAGENTA_RED, Availability.Available, 4960, "ROSA LITCHI"));
+            AddIngredient(Toners._GJ50_3013, new IngredientInfo(IngredientType.FlexoToner, 1.02, ColorGroup.MAGENTA_RED, Availability.Available, 4961, "MARKET LIGHT RED"));
+            AddIngredient(Toners._GJ50_3014, new IngredientInfo(IngredientType.FlexoToner, 1.18, ColorGroup.MAGENTA_RED, Availability.Available, 4962, "ROT 32"));
+            AddIngredient(Toners._GJ50_3015, new IngredientInfo(IngredientType.FlexoToner, 0.99, ColorGroup.MAGENTA_RED, Availability.Available, 4963, "ROSSO RUBINO"));
+            AddIngredient(Toners._GJ50_3017, new IngredientInfo(IngredientType.FlexoToner, 1.11, ColorGroup.MAGENTA_RED, Availability.Available, 4964, "SPORT RED 44"));
+            AddIngredient(Toners._GJ50_3032, new IngredientInfo(IngredientType.FlexoToner, 1.053, ColorGroup.MAGENTA_RED, Availability.Available, 4965, "FAST MAROON"));
+            AddIngredient(Toners._GJ50_3047, new IngredientInfo(IngredientType.FlexoToner, 1.03, ColorGroup.MAGENTA_RED, Availability.Available, 4967, "SCARLETTO RED PLUS"));
 
-            AddIngredient(Toners._GJ50_2037, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.13, colorGroup: ColorGroup.ORANGE, availability: Availability.Available, id: 4958, name: "SUNSET ORANGE"));
-            AddIngredient(Toners._GJ50_2010, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.01, colorGroup: ColorGroup.ORANGE, availability: Availability.Available, id: 4956, name: "MAE WEST ORANGE 31"));
+            AddIngredient(Toners._GJ50_2037, new IngredientInfo(IngredientType.FlexoToner, 1.13, ColorGroup.ORANGE, Availability.Available, 4958, "SUNSET ORANGE"));
+            AddIngredient(Toners._GJ50_2010, new IngredientInfo(IngredientType.FlexoToner, 1.01, ColorGroup.ORANGE, Availability.Available, 4956, "MAE WEST ORANGE 31"));
             // Two ingredients carry the display name "Red": this one in MAGENTA_RED with id 4601
             // and GJ50-2101 in ORANGE with id 4574. Tell them apart by key or id, not by name.
-            AddIngredient(Toners._GJ50_3102, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.174, colorGroup: ColorGroup.MAGENTA_RED, availability: Availability.Available, id: 4601, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Red"));
-            AddIngredient(Toners._GJ50_2101, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.122, colorGroup: ColorGroup.ORANGE, availability: Availability.Available, id: 4574, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Red"));
+            AddIngredient(Toners._GJ50_3102, new IngredientInfo(IngredientType.FlexoToner, 1.174, ColorGroup.MAGENTA_RED, Availability.Available, 4601, false, 0, 10, 0, 0, 0, "Red"));
+            AddIngredient(Toners._GJ50_2101, new IngredientInfo(IngredientType.FlexoToner, 1.122, ColorGroup.ORANGE, Availability.Available, 4574, false, 0, 10, 0, 0, 0, "Red"));
 
             //Black
-            AddIngredient(Toners._GJ50_9002, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.04, colorGroup: ColorGroup.BLACK, availability: Availability.Available, id: 4977, name: "LONDON BLACK"));
-            AddIngredient(Toners._GJ50_9005, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.05, colorGroup: ColorGroup.BLACK, availability: Availability.Available, id: 4978, name: "DARK 5"));
-            AddIngredient(Toners._GJ50_9008, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.07, colorGroup: ColorGroup.BLACK, availability: Availability.Available, id: 4979, name: "WENGE BLACK"));
+            AddIngredient(Toners._GJ50_9002, new IngredientInfo(IngredientType.FlexoToner, 1.04, ColorGroup.BLACK, Availability.Available, 4977, "LONDON BLACK"));
+            AddIngredient(Toners._GJ50_9005, new IngredientInfo(IngredientType.FlexoToner, 1.05, ColorGroup.BLACK, Availability.Available, 4978, "DARK 5"));
+            AddIngredient(Toners._GJ50_9008, new IngredientInfo(IngredientType.FlexoToner, 1.07, ColorGroup.BLACK, Availability.Available, 4979, "WENGE BLACK"));
 
-            AddIngredient(Toners._GJ50_4029, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.02, colorGroup: ColorGroup.VIOLET, availability: Availability.Available, id: 4968, name: "VIOLETTO II"));
-            AddIngredient(Toners._GJ50_4043, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.03, colorGroup: ColorGroup.PINK_MAGENTA, availability: Availability.Available, id: 4969, name: "MAGENTA 43"));
+            AddIngredient(Toners._GJ50_4029, new IngredientInfo(IngredientType.FlexoToner, 1.02, ColorGroup.VIOLET, Availability.Available, 4968, "VIOLETTO II"));
+            AddIngredient(Toners._GJ50_4043, new IngredientInfo(IngredientType.FlexoToner, 1.03, ColorGroup.PINK_MAGENTA, Availability.Available, 4969, "MAGENTA 43"));
 
-            AddIngredient(Toners._GJ50_6005, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.09, colorGroup: ColorGroup.GREEN, availability: Availability.Available, id: 4975, name: "SCOTLAND GREEN 62"));
-            AddIngredient(Toners._GJ50_6006, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.094, colorGroup: ColorGroup.GREEN, availability: Availability.Available, id: 4976, name: "LEAF GREEN"));
+            AddIngredient(Toners._GJ50_6005, new IngredientInfo(IngredientType.FlexoToner, 1.09, ColorGroup.GREEN, Availability.Available, 4975, "SCOTLAND GREEN 62"));
+            AddIngredient(Toners._GJ50_6006, new IngredientInfo(IngredientType.FlexoToner, 1.094, ColorGroup.GREEN, Availability.Available, 4976, "LEAF GREEN"));
 
             //White
-            AddIngredient(Toners._GJ50_0001, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.74, colorGroup: ColorGroup.WHITE, availability: Availability.Available, id: 4945, name: "WHITE"));
+            AddIngredient(Toners._GJ50_0001, new IngredientInfo(IngredientType.FlexoToner, 1.74, ColorGroup.WHITE, Availability.Available, 4945, "WHITE"));
             // The extender is registered as BaseExtender in the BASE group, not as a toner, even
             // though it sits under the White heading.
-            AddIngredient(Toners._GJ50_0002, new IngredientInfo(IngredientType.BaseExtender, specificGravity: 1.84, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 4946, name: "Extender"));
+            AddIngredient(Toners._GJ50_0002, new IngredientInfo(IngredientType.BaseExtender, 1.84, ColorGroup.BASE, Availability.Available, 4946, "Extender"));
 
             //Convertor
-            AddIngredient(Toners._GK46_2407, new IngredientInfo(IngredientType.FlexoToner, specificGravity: 1.45, colorGroup: ColorGroup.WHITE, availability: Availability.Available, id: 16290, isOverprint: false, deltaE: 0, iterations: 1, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Convertor FW"));
+            AddIngredient(Toners._GK46_2407, new IngredientInfo(IngredientType.FlexoToner, 1.45, ColorGroup.WHITE, Availability.Available, 16290, false, 0, 1, 0, 0, 0, "Convertor FW"));
             // Both convertors use iterations 1 while the other explicit entries use 10. GK46-2407
             // is a FlexoToner in WHITE and GK46-2107 is a BaseExtender in BASE. Neither appears in
             // InitializeConversionFactors.
-            AddIngredient(Toners._GK46_2107, new IngredientInfo(IngredientType.BaseExtender, specificGravity: 1.37, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 16289, isOverprint: false, deltaE: 0, iterations: 1, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Convertor"));
+            AddIngredient(Toners._GK46_2107, new IngredientInfo(IngredientType.BaseExtender, 1.37, ColorGroup.BASE, Availability.Available, 16289, false, 0, 1, 0, 0, 0, "Convertor"));
 
             // GJ50-0032 and GJ50-0030 are the only ingredients of type Texturing; their conversion
             // factors skip rounding.
-            AddIngredient(Toners._GJ50_0032, new IngredientInfo(IngredientType.Texturing, specificGravity: 0.980, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 16398, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Texturing Paste"));
-            AddIngredient(Toners._GJ50_0067, new IngredientInfo(IngredientType.BaseExtender, specificGravity: 1.030, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 16429, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "Zalneno Thickener"));
-            AddIngredient(Toners._GJ50_0030, new IngredientInfo(IngredientType.Texturing, specificGravity: 1.006, colorGroup: ColorGroup.BASE, availability: Availability.Available, id: 16460, isOverprint: false, deltaE: 0, iterations: 10, innerCoilPressure: 0, outerCoilPressure: 0, wipLoading: 0, name: "TXT Flow"));
+            AddIngredient(Toners._GJ50_0032, new IngredientInfo(IngredientType.Texturing, 0.980, ColorGroup.BASE, Availability.Available, 16398, false, 0, 10, 0, 0, 0, "Texturing Paste"));
+            AddIngredient(Toners._GJ50_0067, new IngredientInfo(IngredientType.BaseExtender, 1.030, ColorGroup.BASE, Availability.Available, 16429, false, 0, 10, 0, 0, 0, "Zalneno Thickener"));
+            AddIngredient(Toners._GJ50_0030, new IngredientInfo(IngredientType.Texturing, 1.006, ColorGroup.BASE, Availability.Available, 16460, false, 0, 10, 0, 0, 0, "TXT Flow"));
         }
 
         /// <summary>

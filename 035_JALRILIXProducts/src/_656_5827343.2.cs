@@ -3,7 +3,7 @@ using System.Reflection;
 using System.IO;
 using System.Runtime.InteropServices;
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Services;

@@ -681,7 +681,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
             }
             // A new calculator is created on every call, so no state carries over between
             // verdicts. The arguments are not null-checked here.
-            OCCResult result = new OCCCalculator(config).Calculate(Helper.Convert(original), Helper.Convert(imitation));
+            InstrumentalStatus result = new OCCCalculator(config).Calculate(Helper.Convert(original), Helper.Convert(imitation));
             return Helper.Convert(result);
         }
         #endregion

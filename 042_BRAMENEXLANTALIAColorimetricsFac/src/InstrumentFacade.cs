@@ -24,12 +24,12 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation {
 			if (bnpSetup == null)
 				throw new ArgumentNullException("bnpSetup");
 
-			TCC.Standards.ReflectionMeasurement matrixMeasurement = Helper.Convert(measurement);
-			TCC.Standards.BnP bnpParams = Helper.Convert(bnpSetup);
+			Standards.ReflectionMeasurement matrixMeasurement = Helper.Convert(measurement);
+			Standards.BnP bnpParams = Helper.Convert(bnpSetup);
 
 			// Correct works on the converted measurement, and the result is converted back from
 			// that object.
-			TCC.Common.BernsAndPetersen.Correct(matrixMeasurement, bnpParams);
+			Common.BernsAndPetersen.Correct(matrixMeasurement, bnpParams);
 
 			return Helper.Convert(matrixMeasurement);
 		}
@@ -56,8 +56,8 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation {
 
 			// A throwaway instrument only holds the generated parameters. They are stored under
 			// "MOTHER", 1 and read back under that same key, so the two calls must agree.
-			TCC.Standards.Instrument inst = new TCC.Standards.Instrument("dummy"); 
-			TCC.Common.BernsAndPetersen.GenerateParameters(inst, "MOTHER", 1, source, target);
+			Standards.Instrument inst = new Standards.Instrument("dummy"); 
+			Common.BernsAndPetersen.GenerateParameters(inst, "MOTHER", 1, source, target);
 
 			return Helper.Convert(inst.BnP["MOTHER", 1]);
 		}
@@ -155,15 +155,15 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation {
 			/// than on a later lookup.
 			/// </summary>
 			public NewWeightsObservationSetupProvider() : base() {
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.A, TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.C, TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.A, TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.C, TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.A, Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.C, Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.A, Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.C, Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
 
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.A, TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default10nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.C, TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default10nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.A, TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default10nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.C, TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default10nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.A, Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default10nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.C, Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default10nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.A, Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default10nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.C, Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default10nm);
 			}
 
 			protected override Standards.ColorDescriptors.ObservationSetup CreateObservationSetup(Standards.ColorDescriptors.Illuminants ill, Standards.ColorDescriptors.Observers obs, Standards.ColorDescriptors.TRange range) {
@@ -199,10 +199,10 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation {
 			/// undefined white point fails when QMatch is first read.
 			/// </summary>
 			public QMatchObservationSetupProvider() : base() {
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.A, TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.C, TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.A, TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
-				GetObservationSetup(TCC.Standards.ColorDescriptors.Illuminants.C, TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.A, Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.C, Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.A, Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
+				GetObservationSetup(Standards.ColorDescriptors.Illuminants.C, Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES, Standards.ColorDescriptors.TRange.Default20nm);
 			}
 
 			protected override Standards.ColorDescriptors.ObservationSetup CreateObservationSetup(Standards.ColorDescriptors.Illuminants ill, Standards.ColorDescriptors.Observers obs, Standards.ColorDescriptors.TRange range) {
@@ -234,85 +234,85 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation {
 				return System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(typeof(QMatchObservationSetupProvider), QMatchWeightTablesFile);
 			}
 
-			private static Standards.ColorDescriptors.TXYZ GetQMatchWhitePoint(TCC.Standards.ColorDescriptors.Illuminants ill, TCC.Standards.ColorDescriptors.Observers obs) {
+			private static Standards.ColorDescriptors.TXYZ GetQMatchWhitePoint(Standards.ColorDescriptors.Illuminants ill, Standards.ColorDescriptors.Observers obs) {
 				Standards.ColorDescriptors.TXYZ whitePoint;
 
 				// begin data copied from changing_wp1.pl script
 
 				// Illuminant A, 2 degree observer
-				if (ill == TCC.Standards.ColorDescriptors.Illuminants.A && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				if (ill == Standards.ColorDescriptors.Illuminants.A && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(94.825, 100.000, 107.381);
 
 				// Illuminant A, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.A && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.A && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(95.017, 100.000, 108.813);
 
 				// Illuminant C, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.C && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.C && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(111.155, 100.000, 35.194);
 
 				// Illuminant C, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.C && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.C && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(109.831, 100.000, 35.546);
 
 				// Illuminant D50, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.D50 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.D50 && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(97.298, 100.000, 116.137);
 
 				// Illuminant D50, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.D50 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.D50 && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(98.045, 100.000, 118.103);
 
 				// Illuminant D55, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.D55 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.D55 && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(112.107, 100.000, 40.622);
 
 				// Illuminant D55, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.D55 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.D55 && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(109.419, 100.000, 40.151);
 
 				// Illuminant D65, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.D65 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.D65 && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(103.405, 100.000, 64.888);
 
 				// Illuminant D65, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.D65 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.D65 && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(101.279, 100.000, 64.732);
 
 				// Illuminant D75, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.D75 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.D75 && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(95.902, 100.000, 104.367);
 
 				// Illuminant D75, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.D75 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.D75 && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(95.314, 100.000, 105.601);
 
 				//Illuminant-E, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.E && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.E && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(203.18, 100.000, 294.667);
 
 				// Illuminant F2, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.F2 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.F2 && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(102.144, 100.000, 69.501);
 
 				// Illuminant F2, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.F2 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.F2 && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(98.153, 100.000, 67.975);
 
 				// Illuminant F7, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.F7 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.F7 && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(112.121, 100.000, 40.706);
 
 				// Illuminant F7, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.F7 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.F7 && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(109.431, 100.000, 40.215);
 
 				// Illuminant F11, 2 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.F11 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.F11 && obs == Standards.ColorDescriptors.Observers.OBSERVER_2_DEGREES)
 					whitePoint = CreateXYZ(102.304, 100.000, 64.368);
 
 				// Illuminant F11, 10 degree observer
-				else if (ill == TCC.Standards.ColorDescriptors.Illuminants.F11 && obs == TCC.Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
+				else if (ill == Standards.ColorDescriptors.Illuminants.F11 && obs == Standards.ColorDescriptors.Observers.OBSERVER_10_DEGREES)
 					whitePoint = CreateXYZ(99.634, 100.000, 63.544);
 
 				else

@@ -626,17 +626,16 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
             HidingSetup hidingSetup;
             // Only 20 nm and 10 nm ranges are supported; the 20 nm setup also needs a D65
             // observation setup.
-            switch (ksMap.Range)
+            if (ksMap.Range == Facade.WaveLengthRange.Default20nm)
             {
-                case Facade.WaveLengthRange.Default20nm:
-                    BEO.ObservationSetup os = _osProvider.GetObservationSetup(Facade.CIEIlluminant.D65, Facade.CIEObserver.Default, ksMap.Range);
-                    hidingSetup = new HidingSetUp20nm(os);
-                    break;
-                case Facade.WaveLengthRange.Default10nm:
-                    hidingSetup = new HidingSetUp10nm();
-                    break;
-                default: throw new NotSupportedException("Unsupported range for hiding layer thickness dark and light backgrounds");
+                BEO.ObservationSetup os = _osProvider.GetObservationSetup(Facade.CIEIlluminant.D65, Facade.CIEObserver.Default, ksMap.Range);
+                hidingSetup = new HidingSetUp20nm(os);
             }
+            else if (ksMap.Range == Facade.WaveLengthRange.Default10nm)
+            {
+                hidingSetup = new HidingSetUp10nm();
+            }
+            else throw new NotSupportedException("Unsupported range for hiding layer thickness dark and light backgrounds");
 
             HidingThicknessBuilder hidingThicknessBuilder;
             // The corrected and standard builders take the same inputs, including the simulated
@@ -1146,7 +1145,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
                                            IsLowerbound = true,
                                            IsUpperbound = false,
                                            IsStartingKS = true,
-                                           Method = OptimizationMethod.LevenbergMarquard,
+                                           Method = OptimizationMethod.LevenbergMarquardt,
                                            NrAttempts = 1,
                                            Samples = qcMixtures,
                                            Measurements = measurementsSimple,

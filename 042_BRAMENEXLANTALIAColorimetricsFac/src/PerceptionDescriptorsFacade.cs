@@ -4,7 +4,7 @@ using System.Text;
 using BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition;
 using CS = BRAMENEX.LANTALIA.Standards;
 using CCS = BRAMENEX.LANTALIA.Standards.ColorDescriptors;
-using CTBE = BRAMENEX.LANTALIA.Standards.BaseEntities;
+using CTBE = BRAMENEX.LANTALIA.Standards.ColorDescriptors;
 using BRAMENEX.LANTALIA.Standards.Collections;
 using BRAMENEX.LANTALIA.Common;
 using BRAMENEX.LANTALIA.ColorimetricsFacade;
@@ -51,14 +51,14 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
         public LCh ConvertLabToLCh(Lab lab)
         {
             if (lab == null) throw new ArgumentNullException("lab");
-            CTBE.Lab Lab = BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.Helper.Convert(lab);
+            CTBE.TLab Lab = BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.Helper.Convert(lab);
             return BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.Helper.Convert(Lab.LCh());
         }
 
         public Lab ConvertLChToLab(LCh lch)
         {
             if (lch == null) throw new ArgumentNullException("lch");
-            CTBE.LCh LCh = BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.Helper.Convert(lch);
+            CTBE.TLCh LCh = BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.Helper.Convert(lch);
             return BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.Helper.Convert(LCh.Lab());
         }
 

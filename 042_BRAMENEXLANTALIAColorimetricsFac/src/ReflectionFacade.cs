@@ -4,7 +4,6 @@ using System.Text;
 using BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition;
 using CC = BRAMENEX.LANTALIA.Common;
 using BRAMENEX.LANTALIA.Standards.Collections;
-using CBE = BRAMENEX.LANTALIA.Standards.BaseEntities;
 using CTBE = BRAMENEX.LANTALIA.Standards.BaseBEOL;
 using CCD = BRAMENEX.LANTALIA.Standards.ColorDescriptors;
 using CS = BRAMENEX.LANTALIA.Standards;

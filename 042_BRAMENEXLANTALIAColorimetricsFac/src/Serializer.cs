@@ -151,11 +151,75 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
 		            reflection.GlossCorrection = BitConverter.ToDouble(blob, ptr);
 			        ptr += 8;
 
-		            items.Add(new LANTALIAReflectionCurve(reflection));
+		            items.Add(new TCCReflectionCurve(reflection));
                 }
             } else
             {
                 throw new SerializationException("Can't decode this data version:" + mode);
+            }
+
+            return items.ToArray();
+		}
+
+		/// <summary>
+		/// <para>Deserializes a Diffuse8 reflection measurement from a binary representation.</para>
+		/// </summary>
+		public static ReflectionCurve[] DeSerialize(byte[] blob, out SerializeDiffuseMeasurementType measurementType)
+		{
+		    List<ReflectionCurve> items = new List<ReflectionCurve>();
+
+		    if (blob[0] != MagicEof)
+		    {
+                throw new SerializationException("Not a valid Streamable stream.");
+		    }
+
+		    byte version = blob[1];
+            if (version != 0x00)
+            {
+                throw new SerializationException(string.Format("Streamable stream version {0} not supported by the Colorimetric Facade.", version));
+            }
+
+		    int ptr = 2;
+		    measurementType = SerializationHelper.GetDiffuse8MeasurementType(BitConverter.ToInt16(blob, ptr));
+		    ptr += 2;
+
+		    int reserved = BitConverter.ToInt32(blob, ptr);
+		    ptr += 4;
+            if (reserved != -1)
+            {
+                throw new SerializationException("This stream is not supported by the Colorimetric Facade.");
+            }
+
+		    byte mode = blob[ptr];
+		    ptr++;
+            if (mode != 0x00)
+            {
+                throw new SerializationException("Can't decode this data version:" + mode);
+            }
+
+		    int count = BitConverter.ToInt32(blob, ptr);
+            ptr += 4;
+            // The writer stores only the first curve, whatever the count in the header says.
+            if (count > 0)
+            {
+                Geometry geometry = SerializationHelper.GetDiffuse8GeometryDeserialize(BitConverter.ToUInt32(blob, ptr));
+                ptr += 4;
+                ptr += 2;
+
+                Standards.ColorDescriptors.TRange range = SerializationHelper.GetRange(BitConverter.ToUInt32(blob, ptr));
+                ptr += 4;
+
+                Standards.ReflectionGeometry reflection = new Standards.ReflectionGeometry(geometry.LightSourceAngle, geometry.DetectorAngle, geometry.AzimuthAngle, geometry.DiffusenessFactor);
+                double[] data = new double[range.Count];
+                for (int i = 0; i < range.Count; i++)
+                {
+                    data[i] = BitConverter.ToDouble(blob, ptr);
+                    ptr += 8;
+                }
+                reflection.ReflectionValues.Add(range, data);
+                reflection.GlossCorrection = BitConverter.ToDouble(blob, ptr);
+
+                items.Add(new TCCReflectionCurve(reflection));
             }
 
             return items.ToArray();

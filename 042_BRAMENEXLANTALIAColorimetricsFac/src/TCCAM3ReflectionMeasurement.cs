@@ -3,10 +3,8 @@ using System;
 using System.Text;
 using SI = BRAMENEX.LANTALIA.Standards;
 using CE = BRAMENEX.LANTALIA.Common;
-using CO = BRAMENEX.LANTALIA.Common.Optimization;
 using CP = BRAMENEX.LANTALIA.Common.ProductProfiles;
 using CST = BRAMENEX.LANTALIA.Standards.BaseBEOL;
-using CS = BRAMENEX.LANTALIA.ColorimetricsFacade.BusinessEntityObjectWrappers;
 
 
 namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation

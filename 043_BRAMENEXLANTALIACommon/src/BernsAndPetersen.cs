@@ -52,7 +52,7 @@ namespace BRAMENEX.LANTALIA.Common {
          // grow the instrument's geometry list as a side effect.
          if(tmpgeo == null) tmpgeo = instrument.Geometries.Add(geo.LightSourceAngle, geo.DetectorAngle, geo.AzimuthAngle, geo.DiffusenessFactor);
          BnPGeometry bgeo = bnp.Geometries.Add(tmpgeo);
-         ColorDescriptors.TRange range = geo.ReflectionValues.Range;
+         Standards.ColorDescriptors.TRange range = geo.ReflectionValues.Range;
          // Values are added between BeginAdd and EndAdd, one entry per wavelength index in range
          // order.
          bgeo.Values.BeginAdd(range);

@@ -8,6 +8,13 @@ namespace BRAMENEX.LANTALIA.Common
 	/// </summary>
 	public abstract class CurveIndexConfiguration : FormulaConfiguration
 	{
+
+		/// <summary>
+		/// The parameters of this configuration as their own type.
+		/// </summary>
+		protected internal new Parameters InternalParameters {
+			get { return (Parameters)base.InternalParameters; }
+		}
 		#region AM3
 
 		/// <summary>

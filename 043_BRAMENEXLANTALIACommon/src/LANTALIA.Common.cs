@@ -11,7 +11,10 @@ namespace BRAMENEX.LANTALIA.Common
 	{
 		OK   = 0,
 		NOK  = 1,
-		GREYAREA = 2
+		GREYAREA = 2,
+		Ok = OK,
+		NeedsCorrection = GREYAREA,
+		SensorNotWorking = NOK
 	}
 
 	#region class WADEConfiguration
@@ -22,6 +25,13 @@ namespace BRAMENEX.LANTALIA.Common
 	/// A copy of the settings that can be edited is obtained by using GetParameters().</remarks>
 	public abstract class WADEConfiguration  : FormulaConfiguration
 	{
+
+		/// <summary>
+		/// The parameters of this configuration as their own type.
+		/// </summary>
+		protected internal new Parameters InternalParameters {
+			get { return (Parameters)base.InternalParameters; }
+		}
 		/// <summary>
 		/// BykMacLatest has the same value as BykMac2008, so both names return the same cached
 		/// object.
@@ -403,7 +413,7 @@ namespace BRAMENEX.LANTALIA.Common
 	/// </summary>
 	public class WeightsUtil
 	{
-		private const string Color32WeightTablesFile = @"..\..\WeightTables_QMatch.xml";
+		private static readonly string Color32WeightTablesFile = System.IO.Path.Combine("..", "..", "WeightTables_QMatch.xml");
 
 		private WeightsUtil()
 		{

@@ -92,6 +92,29 @@ namespace BRAMENEX.LANTALIA.Common {
 			}
 		}
 	}
+	/// <summary>
+	/// OCC configuration for effect colours measured with a BYK-mac. The effect thresholds are not
+	/// part of this code base, so a calculation is refused.
+	/// </summary>
+	internal sealed class OCCEffectBykMac : OCCConfiguration {
+		public OCCEffectBykMac()
+			: base(FormulaConfiguration.BykMacGeometries, new Version("1.2.0.0")) {
+		}
+
+		internal override InstrumentalStatus Calculate(ReflectionMeasurement original, ReflectionMeasurement imitation) {
+			throw new NotSupportedException("No OCC thresholds are available for effect colours.");
+		}
+
+		internal override InstrumentalStatus Calculate(TLab labOriginalD65, TLab labOriginalA, TLab labOriginalF11,
+																				TLab labImitationD65, TLab labImitationA, TLab labImitationF11,
+																				TLab lab25OriginalD65, TLab lab25ImitationD65, TLab lab110OriginalD65, TLab lab110ImitationD65) {
+			throw new NotSupportedException("No OCC thresholds are available for effect colours.");
+		}
+
+		public override string ToString() {
+			return "BYK-mac effect";
+		}
+	}
 	internal sealed class OCCSolidBykMac : OCCConfiguration {
 		public OCCSolidBykMac()
 			: base(FormulaConfiguration.BykMacGeometries, new Version(versions[0])) {

@@ -10,6 +10,13 @@ namespace BRAMENEX.LANTALIA.Common {
 	/// total is fixed at construction and used for averaging.
 	/// </summary>
 	public abstract class TADiFConfiguration :FormulaConfiguration {
+
+		/// <summary>
+		/// The parameters of this configuration as their own type.
+		/// </summary>
+		protected internal new Parameters InternalParameters {
+			get { return (Parameters)base.InternalParameters; }
+		}
 		double sumOfWeights;
 		internal string[] requiredTextureDimensions;
 

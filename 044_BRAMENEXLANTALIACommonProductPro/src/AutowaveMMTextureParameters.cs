@@ -1,4 +1,4 @@
-using BRAMENEX.LANTALIA.Common.TheoreticalTexture;
+using static BRAMENEX.LANTALIA.Common.TheoreticalTexture;
  
 namespace BRAMENEX.LANTALIA.Common.ProductProfiles.TheoreticalTexture
 {

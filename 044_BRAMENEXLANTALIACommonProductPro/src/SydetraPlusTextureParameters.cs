@@ -1,4 +1,4 @@
-using BRAMENEX.LANTALIA.Common.TheoreticalTexture;
+using static BRAMENEX.LANTALIA.Common.TheoreticalTexture;
 using BRAMENEX.LANTALIA.Standards;
  
 namespace BRAMENEX.LANTALIA.Common.ProductProfiles.TheoreticalTexture

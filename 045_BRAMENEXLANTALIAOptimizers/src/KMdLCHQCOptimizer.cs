@@ -1,5 +1,4 @@
 using BRAMENEX.LANTALIA.Optimizers.Models;
-using BRAMENEX.LANTALIA.Standards.Exceptions;
 
 namespace BRAMENEX.LANTALIA.Optimizers {
     /// <summary>

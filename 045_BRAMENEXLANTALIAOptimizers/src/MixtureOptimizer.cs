@@ -4,7 +4,6 @@ using System.Security.Permissions;
 using BRAMENEX.LANTALIA.Optimizers.Models;
 using BRAMENEX.LANTALIA.Standards;
 using BRAMENEX.LANTALIA.Standards.Construction;
-using BRAMENEX.LANTALIA.Standards.Exceptions;
 using System.Collections;
 
 namespace BRAMENEX.LANTALIA.Optimizers {

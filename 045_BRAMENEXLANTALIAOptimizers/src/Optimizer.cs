@@ -258,6 +258,22 @@ namespace BRAMENEX.LANTALIA.Optimizers
 		}
 
 		/// <summary>
+		/// Handles Optimizer errors without an inner exception
+		/// </summary>
+		protected void OptimizationError(ErrorCode code, string message)
+		{
+			OptimizationError(code, message, null);
+		}
+
+		/// <summary>
+		/// Returns (or throws) an optimizer error without an inner exception
+		/// </summary>
+		protected ErrorCode OptimizationError(bool throwException, ErrorCode code, string message)
+		{
+			return OptimizationError(throwException, code, message, null);
+		}
+
+		/// <summary>
 		/// Handles optimizer error in a more C++ way, to be used when the return value is important
 		/// </summary>
 		/// <param name="throwException">throw an exception</param>

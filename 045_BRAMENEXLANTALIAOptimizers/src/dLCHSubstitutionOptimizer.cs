@@ -1,11 +1,8 @@
 using System;
 
 using BRAMENEX.LANTALIA.Optimizers.Models;
-using MathNet.Iridium.Generic;
 using BRAMENEX.LANTALIA.Standards;
 using BRAMENEX.LANTALIA.Standards.ColorDescriptors;
-using BRAMENEX.LANTALIA.Standards.Exceptions;
-using BRAMENEX.LANTALIA.Standards.ValueSets;
 
 namespace BRAMENEX.LANTALIA.Optimizers {
     /// <summary>

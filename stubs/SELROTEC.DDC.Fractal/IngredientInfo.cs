@@ -19,13 +19,52 @@ namespace SELROTEC.DDC.Fractal
             Description = comment;
         }
 
+        public IngredientInfo(IngredientType type, double density, int group, Availability availability, int number)
+            : this(type, density, (ColorGroup)group, availability, number)
+        {
+        }
+
+        /// <summary>The common form: flag, five values (the 2nd is the sequence number, the 3rd the additive fraction,
+        /// the 5th the binder ratio) and the description.</summary>
         public IngredientInfo(IngredientType type, double density, ColorGroup group, Availability availability, int number,
-            bool isOption, double value6, double sequenceNumber, double additiveFraction, double value9, double binderRatio, string description)
+            bool isOption, double value6, IngredientValue sequenceNumber, double additiveFraction, double value9, double binderRatio, string description = null)
             : this(type, density, group, availability, number, description)
         {
-            SequenceNumber = sequenceNumber;
+            SequenceNumber = sequenceNumber.Value;
             AdditiveFraction = additiveFraction;
             BinderRatio = binderRatio;
+        }
+
+        public IngredientInfo(IngredientType type, double density, int group, Availability availability, int number,
+            bool isOption, double value6, IngredientValue sequenceNumber, double additiveFraction, double value9, double binderRatio, string description = null)
+            : this(type, density, (ColorGroup)group, availability, number, isOption, value6, sequenceNumber, additiveFraction, value9, binderRatio, description)
+        {
+        }
+
+        /// <summary>The common form with one or two extra values before the description.</summary>
+        public IngredientInfo(IngredientType type, double density, ColorGroup group, Availability availability, int number,
+            bool isOption, double value6, IngredientValue sequenceNumber, double additiveFraction, double value9, double binderRatio, double value11, string description)
+            : this(type, density, group, availability, number, isOption, value6, sequenceNumber, additiveFraction, value9, binderRatio, description)
+        {
+        }
+
+        public IngredientInfo(IngredientType type, double density, ColorGroup group, Availability availability, int number,
+            bool isOption, double value6, IngredientValue sequenceNumber, double additiveFraction, double value9, double binderRatio, double value11, double value12, string description)
+            : this(type, density, group, availability, number, isOption, value6, sequenceNumber, additiveFraction, value9, binderRatio, description)
+        {
+        }
+
+        /// <summary>Five values and a description.</summary>
+        public IngredientInfo(IngredientType type, double density, ColorGroup group, Availability availability, int number,
+            double value5, double value6, double value7, double value8, double value9, string description)
+            : this(type, density, group, availability, number, description)
+        {
+        }
+
+        /// <summary>Two values and a name.</summary>
+        public IngredientInfo(IngredientType type, double density, ColorGroup group, Availability availability, double value4, double value5, string name)
+            : this(type, density, group, availability, 0, name)
+        {
         }
 
         public IngredientInfo(IngredientType type, double density, int group, Availability availability, int number,
@@ -51,11 +90,27 @@ namespace SELROTEC.DDC.Fractal
         }
     }
 
+    /// <summary>A numeric ingredient value that callers also give as a dispense profile or lot control setting.</summary>
+    public struct IngredientValue
+    {
+        public IngredientValue(double value)
+        {
+            Value = value;
+        }
+
+        public double Value { get; private set; }
+
+        public static implicit operator IngredientValue(double value) { return new IngredientValue(value); }
+        public static implicit operator IngredientValue(DispenseProfiles value) { return new IngredientValue((double)value); }
+        public static implicit operator IngredientValue(LotControl value) { return new IngredientValue((double)value); }
+    }
+
     /// <summary>Colour groups under the names used for ingredient grouping.</summary>
     public static class IngredientGroup
     {
         public const ColorGroup White = ColorGroup.White;
         public const ColorGroup Black = ColorGroup.Black;
+        public const ColorGroup BlackToner = ColorGroup.Black;
     }
 
     /// <summary>Matching of IngredientType / RuleFlags values: bit members match by bits, the others by equality.</summary>

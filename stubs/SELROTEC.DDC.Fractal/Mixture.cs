@@ -43,6 +43,7 @@ namespace SELROTEC.DDC.Fractal
         };
 
         private readonly List<Toner> toners;
+        private IIngredientProvider provider;
 
         public Mixture(params Toner[] toners) : this((IEnumerable<Toner>)toners)
         {
@@ -51,13 +52,20 @@ namespace SELROTEC.DDC.Fractal
         public Mixture(IEnumerable<Toner> toners)
         {
             this.toners = new List<Toner>(toners);
+            provider = this.toners.Select(t => t.Provider).FirstOrDefault();
             Unit = Model.Units.Mass;
+        }
+
+        /// <summary>An empty mixture of the product.</summary>
+        public Mixture(IIngredientProvider product) : this(product, new IToner[0], Model.Units.Mass)
+        {
         }
 
         /// <summary>Builds a mixture of the product from toners of a recipe layer.</summary>
         public Mixture(IIngredientProvider product, IEnumerable<IToner> toners, Model.Units unit)
         {
             this.toners = toners.Select(t => new Toner(product, t.Name, t.Concentration)).ToList();
+            provider = product;
             Unit = unit;
         }
 
@@ -65,9 +73,15 @@ namespace SELROTEC.DDC.Fractal
 
         public int Count { get { return toners.Count; } }
 
+        /// <summary>The product the mixture belongs to (null when it was built on another ingredient provider).</summary>
         public Product Product
         {
-            get { return toners.Select(t => t.Product).FirstOrDefault(p => p != null); }
+            get { return provider as Product ?? toners.Select(t => t.Product).FirstOrDefault(p => p != null); }
+        }
+
+        private Mixture With(IEnumerable<Toner> list)
+        {
+            return new Mixture(list) { Unit = Unit, provider = provider };
         }
 
         public Ingredients Ingredients
@@ -124,30 +138,30 @@ namespace SELROTEC.DDC.Fractal
         }
 
         /// <summary>The mixture without the named toner; amount gets the removed concentration (0 when absent).</summary>
-        public Mixture Extract(string name, ref double amount)
+        public Mixture Extract(string name, out double amount)
         {
             amount = this[name];
-            return new Mixture(toners.Where(t => t.Name != name)) { Unit = Unit };
+            return With(toners.Where(t => t.Name != name));
         }
 
-        public Mixture Extract(string name)
+        /// <summary>The mixture without the named toners.</summary>
+        public Mixture Extract(params string[] names)
         {
-            double amount = 0;
-            return Extract(name, ref amount);
+            return With(toners.Where(t => !names.Contains(t.Name)));
         }
 
         /// <summary>Scales the concentrations so that they add up to factor.</summary>
-        public static Mixture Normalize(Mixture mixture, double factor)
+        public static Mixture Normalize(Mixture mixture, double factor = 1.0)
         {
             double sum = mixture.Sum();
             if (sum == 0)
-                return new Mixture(mixture.toners) { Unit = mixture.Unit };
-            return new Mixture(mixture.toners.Select(t => new Toner(t.Provider, t.Name, t.Concentration * factor / sum))) { Unit = mixture.Unit };
+                return mixture.With(mixture.toners);
+            return mixture.With(mixture.toners.Select(t => new Toner(t.Provider, t.Name, t.Concentration * factor / sum)));
         }
 
-        public Mixture Normalize()
+        public Mixture Normalize(double factor = 1.0)
         {
-            return Normalize(this, 1.0);
+            return Normalize(this, factor);
         }
 
         /// <summary>Applies the rules in order, iterations times; each rule may replace the mixture.</summary>
@@ -169,7 +183,7 @@ namespace SELROTEC.DDC.Fractal
                 list.Add(toner);
             else
                 list[index] = new Toner(list[index].Provider, toner.Name, list[index].Concentration + toner.Concentration);
-            return new Mixture(list) { Unit = mixture.Unit };
+            return mixture.With(list);
         }
 
         public static Mixture operator +(Mixture mixture, Mixture other)

@@ -29,7 +29,7 @@ namespace SELROTEC.DDC.Fractal
         public enum Units
         {
             None, Mass, Volume, Percentage, Ratio, Weight, Concentration, Numeric, Percent, Pct, MassPercent, Grams, Kilo,
-            GPerL, Centimeter, AbsoluteTristimulus, Beer, Kubelka, Undefined, Unknown
+            GPerL, Centimeter, AbsoluteTristimulus, Beer, Kubelka, Undefined, Unknown, Concentrate, InvalidUnit, KM, LAB, Unspecified
         }
 
         private readonly Dictionary<string, Coefficients> coefficients = new Dictionary<string, Coefficients>();

@@ -62,13 +62,15 @@ namespace SELROTEC.DDC.Fractal
             return models.Values.OfType<TModel>().Where(m => m.Instrument is TSpectrophotometer).OrderByDescending(m => m.Version).FirstOrDefault();
         }
 
-        protected void AddIngredient(string name, IngredientInfo info)
+        /// <summary>Registers the ingredient; false (and the first definition kept) when the name is already used.</summary>
+        protected bool AddIngredient(string name, IngredientInfo info)
         {
             if (string.IsNullOrEmpty(name))
                 throw new ArgumentNullException("name");
             if (ingredients.ContainsKey(name))
-                throw new ArgumentException(string.Format("Ingredient {0} is already defined in product {1}.", name, Name), "name");
+                return false;
             ingredients.Add(name, info);
+            return true;
         }
 
         protected void UpdateIngredient(string name, IngredientInfo info)
@@ -195,6 +197,12 @@ namespace SELROTEC.DDC.Fractal
         public bool Contains(string name)
         {
             return names.Contains(name);
+        }
+
+        /// <summary>True when all the given names are in the set.</summary>
+        public bool Contains(IEnumerable<string> candidates)
+        {
+            return candidates.All(names.Contains);
         }
 
         public bool Any(params string[] candidates)

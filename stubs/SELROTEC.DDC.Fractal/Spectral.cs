@@ -121,12 +121,6 @@ namespace SELROTEC.DDC.Fractal
         public Geometries<Spectrum> S { get; private set; }
     }
 
-    /// <summary>Illuminant / observer combinations for tristimulus values.</summary>
-    public enum CMF
-    {
-        D65_10
-    }
-
     public class XYZ
     {
         public XYZ(double x, double y, double z, XYZ white = null)

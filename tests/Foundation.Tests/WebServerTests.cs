@@ -111,9 +111,16 @@ namespace Foundation.Tests
         [Fact]
         public void PathOutsideWorkingFolderIsNotServed()
         {
-            File.WriteAllText(Path.Combine(Path.GetDirectoryName(_server.WorkingDir), "outside.htm"), "secret");
-            string response = _server.Get("/../outside.htm");
-            Assert.DoesNotContain("secret", response);
+            string outside = Path.Combine(Path.GetDirectoryName(_server.WorkingDir), "outside.htm");
+            File.WriteAllText(outside, "secret");
+            try
+            {
+                Assert.DoesNotContain("secret", _server.Get("/../outside.htm"));
+            }
+            finally
+            {
+                File.Delete(outside);
+            }
         }
     }
 }

@@ -16,7 +16,7 @@ using SELROTEC.Automatchic.Facade;
 using SELROTEC.Automatchic.Facade.Output;
 using SELROTEC.Instrument.Domain;
 using SELROTEC.Instruments;
-using AMVIMInstrument = SELROTEC.Instruments.AMVIMInstrument;
+using AMVIMInstrument = AMI.AMVIMInstrument;
 using Measurement = SELROTEC.Automatchic.Domain.Measurement;
 using Reflection = SELROTEC.Automatchic.Domain.Reflection;
 using ReflectionValue = SELROTEC.Automatchic.Domain.ReflectionValue;
@@ -1134,7 +1134,7 @@ namespace AMI
 
 
             facadeInput.CarmakeFilter = ((carMakes != null) && (carMakes.Length != 0)) ? carMakes[0] : null;
-            facadeInput.AkzoCodeFilter = akzoCodes;
+            facadeInput.FenbelixCodeFilter = akzoCodes;
             facadeInput.ColorantFilter = colorantNames;
             facadeInput.Optimize = optimize;
             facadeInput.SourceDatabase = sourceDatabase;
@@ -1223,7 +1223,7 @@ namespace AMI
                         Coarseness = facadeInput.IgnoreCoarseness ? -1 : facadeInput.Coarseness,
                         IsSolid = facadeInput.IsSolid,
                         CarmakeFilter = facadeInput.CarmakeFilter,
-                        CodeFilter = facadeInput.AkzoCodeFilter != null && facadeInput.AkzoCodeFilter.Length > 0 ? facadeInput.AkzoCodeFilter[0] : null,
+                        CodeFilter = facadeInput.FenbelixCodeFilter != null && facadeInput.FenbelixCodeFilter.Length > 0 ? facadeInput.FenbelixCodeFilter[0] : null,
                         ColorantFilter = facadeInput.ColorantFilter,
                         MeasurementCar = facadeInput.MeasurementCar,
                         Culture = new CultureInfo(userCulture) { DateTimeFormat = { ShortDatePattern = shortDatePattern } },
@@ -1268,7 +1268,7 @@ namespace AMI
                         VolumeType = userMixUnitOfMeasureName,
                         Coarseness = facadeInput.IgnoreCoarseness ? -1 : facadeInput.Coarseness,
                         CarmakeFilter = facadeInput.CarmakeFilter,
-                        CodeFilter = facadeInput.AkzoCodeFilter != null && facadeInput.AkzoCodeFilter.Length > 0 ? facadeInput.AkzoCodeFilter[0] : null,
+                        CodeFilter = facadeInput.FenbelixCodeFilter != null && facadeInput.FenbelixCodeFilter.Length > 0 ? facadeInput.FenbelixCodeFilter[0] : null,
                         ColorantFilter = facadeInput.ColorantFilter,
                         EnableBarGridline = useBarGridlines,
                         ColorDescriptionLoader = new ColorDescriptionLoader(AutomatchicConnectionString)
@@ -1400,11 +1400,11 @@ namespace AMI
                             }
                         }
                     }
-                    if (f.AkzoCode == null)
+                    if (f.FenbelixCode == null)
                     {
-                        f.AkzoCode = string.Empty;
+                        f.FenbelixCode = string.Empty;
                         if (originalMeasureArray.Any())
-                            f.AkzoCode = originalMeasureArray[0];
+                            f.FenbelixCode = originalMeasureArray[0];
                     }
                     if (f.Carmakes == null)
                     {
@@ -1426,7 +1426,7 @@ namespace AMI
                     {
                         productNumber = f.ProductNr.ToString();
                     }
-                    headerList.Add(f.AkzoCode);
+                    headerList.Add(f.FenbelixCode);
                     if (f.ImitationType == 1)
                     {
                         // Solid sample
@@ -1444,7 +1444,7 @@ namespace AMI
                     headerList.Add("false");
                     headerList.Add(f.ImitationType.ToString());
                     headerList.Add(searchType);
-                    headerList.Add(f.AkzoCode);
+                    headerList.Add(f.FenbelixCode);
                     headerList.Add(f.OwnColorID);
                     headerList.Add(productNumber);
                     headerList.Add(string.Empty);
@@ -1462,7 +1462,7 @@ namespace AMI
                     _iop.WriteLine(carMake);
                     _iop.WriteLine(searchType);
                     _iop.WriteLine(DateTime.Now.Ticks.ToString());
-                    _iop.WriteLine(f.AkzoCode);
+                    _iop.WriteLine(f.FenbelixCode);
                     _iop.WriteLine(productNumber);
                     _iop.WriteLine(f.ColorRankingNumber);
                     _iop.WriteLine(f.ColorScore);
@@ -2067,7 +2067,7 @@ namespace AMI
                 Logger.LogNet.Info("IsSolid={0}", bsi.IsSolid);
                 Logger.LogNet.Info("SourceDatabase={0}", bsi.SourceDatabase);
                 Logger.LogNet.Info("CarmakeFilter={0}", bsi.CarmakeFilter);
-                Logger.LogNet.Info("AkzoCodeFilter={0}", Logger.LogNet.LogArrayToString(bsi.AkzoCodeFilter));
+                Logger.LogNet.Info("AkzoCodeFilter={0}", Logger.LogNet.LogArrayToString(bsi.FenbelixCodeFilter));
                 Logger.LogNet.Info("ColorantFilter={0}", Logger.LogNet.LogArrayToString(bsi.ColorantFilter));
                 LogMeasurement(bsi.MeasurementCar, "BankSearchInput.MeasurementCar");
             }
@@ -2194,7 +2194,7 @@ namespace AMI
                 Logger.LogNet.Info("ProductName={0}", facadeImitation.ProductName);
                 Logger.LogNet.Info("Colorcodes={0}", Logger.LogNet.LogArrayToString(facadeImitation.Colorcodes));
                 Logger.LogNet.Info("CarMakes={0}", Logger.LogNet.LogArrayToString(facadeImitation.Carmakes));
-                Logger.LogNet.Info("AkzoCode={0}", facadeImitation.AkzoCode);
+                Logger.LogNet.Info("AkzoCode={0}", facadeImitation.FenbelixCode);
 
                 foreach (var formula in facadeImitation.Formulas)
                 {
@@ -2484,6 +2484,60 @@ namespace AMI
                 Logger.LogNet.Exception(ex);
             }
             return false;
+        }
+
+        /// <summary>
+        /// Id of the first instrument of this type found by a scan, or "" when none answers.
+        /// </summary>
+        internal static string GetInstrumentId(DeviceType deviceType)
+        {
+            Logger.LogNet.Info("** InstrumentFactory.GetInstruments DeviceType={0}", deviceType);
+            try
+            {
+                var connections = InstrumentFactory.GetInstruments(deviceType);
+                if (connections != null && connections.Count > 0) return connections[0].InstrumentId;
+                Logger.LogNet.Warn("** NO CONNECTIONS");
+            }
+            catch (Exception ex)
+            {
+                Logger.LogNet.Exception(ex);
+            }
+            return string.Empty;
+        }
+
+        private void TransferWorkList()
+        {
+            Logger.LogNet.Info("AMI.TransferWorkList");
+            try
+            {
+                var workList = ReadWorkList(_iop.ReadLine, _connectionSettings.InstrumentId);
+                Logger.LogNet.Info("TransferWorklistToDevice");
+                TheInstrument.TransferWorklistToDevice(workList);
+                Logger.LogNet.Info("TransferWorkList Ready");
+                _iop.WriteLine("OK");
+            }
+            catch (Exception ex)
+            {
+                Logger.LogNet.Exception(ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Reads work list lines "name\tcarmake\tcoarseness\tcolorcode" up to the end of the input; empty lines are skipped.
+        /// </summary>
+        internal static WorkList ReadWorkList(Func<string> readLine, string instrumentId)
+        {
+            var workList = new WorkList("MixLogic", instrumentId);
+            while (readLine() is string line)
+            {
+                if (line.Trim().Length == 0) continue;
+                var fields = line.Split('\t');
+                Logger.LogNet.Info("WorkList.Add [{0}]", fields[0]);
+                workList.WorkListRecords.Add(new WorkListRecord(fields[0], null,
+                    fields.Length > 1 ? fields[1] : string.Empty, fields.Length > 2 ? fields[2] : string.Empty, fields.Length > 3 ? fields[3] : string.Empty));
+            }
+            return workList;
         }
 
         private bool OpenInstrumentFactory()

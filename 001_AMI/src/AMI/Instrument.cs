@@ -424,6 +424,33 @@ namespace AMI
             return coarseness;
         }
 
+        private static string GetInstrumentId(DeviceType deviceType)
+        {
+            return AMI.GetInstrumentId(deviceType);
+        }
+
+        /// <summary>
+        /// Sends the work list read from sr (lines "name\tcarmake\tcoarseness\tcolorcode") to the
+        /// instrument and writes "OK" to sw. Exceptions are returned through error.
+        /// </summary>
+        public void TransferWorkList(TextWriter sw, TextReader sr, out Exception error)
+        {
+            Logger.LogNet.Info("Instrument.TransferWorkList");
+            error = null;
+            try
+            {
+                TheInstrument.TransferWorklistToDevice(AMI.ReadWorkList(sr.ReadLine, _connectionSettings.InstrumentId));
+                Logger.LogNet.Info("OK");
+                sw.WriteLine("OK");
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+                Logger.LogNet.Exception(ex);
+                DisposeInstrument();
+            }
+        }
+
         private void ClearWorkList(StringWriter sw, out Exception error)
         {
             Logger.LogNet.Info("Instrument.ClearWorkList");

@@ -56,8 +56,8 @@ namespace AMI
             {
                 LogNet.Info("Instrument Manager Start");
 
-                ProcessStartInfo psi = new ProcessStartInfo(Program.ExeDir+@"\InstrumentManager\AN.InstrumentManager.UI.exe");
-                psi.WorkingDirectory = Program.ExeDir + @"\InstrumentManager";
+                ProcessStartInfo psi = new ProcessStartInfo(System.IO.Path.Combine(Program.ExeDir, "InstrumentManager", "AN.InstrumentManager.UI.exe"));
+                psi.WorkingDirectory = System.IO.Path.Combine(Program.ExeDir, "InstrumentManager");
                 psi.WindowStyle = ProcessWindowStyle.Minimized;
 
                 Process p = Process.Start(psi);

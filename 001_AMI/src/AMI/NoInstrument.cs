@@ -57,6 +57,10 @@ namespace AMI
         #endregion
 
         #region IInstrument Members
+        public void Dispose()
+        {
+        }
+
         public IConnectionSettings ConnectionSettings
         {
             get { return new NoDevice(); }

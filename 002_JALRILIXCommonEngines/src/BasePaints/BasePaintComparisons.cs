@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using JALRILIX.Common.Interfaces.BasePaints;
 
 namespace JALRILIX.Common.Engines.BasePaints
 {

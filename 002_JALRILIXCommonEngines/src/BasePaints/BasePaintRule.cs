@@ -1,5 +1,5 @@
 using System;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Common.Engines.BasePaints
 {

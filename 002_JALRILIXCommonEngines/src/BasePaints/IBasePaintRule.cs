@@ -1,4 +1,4 @@
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Common.Engines.BasePaints
 {

@@ -6,7 +6,7 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using SELROTEC.DDC.Fractal;
 using SELROTEC.DDC.Fractal.Data;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 namespace JALRILIX.Common.Engines.FormulaConversion
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces;
 
 namespace JALRILIX.Common.Engines.Mixing
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using JALRILIX.Common.Entities;
-using JALRILIX.Common.Interfaces.Entities;
 
 namespace JALRILIX.Common.Entities
 {

@@ -6,7 +6,6 @@ using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Services;
 using System.ComponentModel.Composition;
-using JALRILIX.Common.Interfaces.Entities;
 using SELROTEC.DDC.Fractal;
 
 namespace JALRILIX.Common.Entities

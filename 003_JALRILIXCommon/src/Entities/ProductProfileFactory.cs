@@ -3,7 +3,6 @@ using System.Linq;
 using JALRILIX.Common.Exceptions;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Engines;
-using JALRILIX.Common.Interfaces.Entities;
 
 namespace JALRILIX.Common.Entities
 {

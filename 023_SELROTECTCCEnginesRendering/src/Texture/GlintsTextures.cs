@@ -4,9 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Linq;
-using SELROTEC.TCC.Engines.Rendering.Exceptions;
-using SELROTEC.TCC.Engines.Rendering.Gsi;
-using SELROTEC.TCC.Standards;
 
 #endregion
 

@@ -259,12 +259,12 @@ namespace WebServer
 		{
 			try
 			{
+				AcceptObject so = (AcceptObject)ar.AsyncState;
+				// Signal the main thread to continue (also on shutdown, so that it sees ShutDownServer).
+				so.Mre.Set();
 				if (ShutDownServer) return;
 
 				Thread.CurrentThread.CurrentCulture = SetDefaultCulture.DefaultCulture;
-				AcceptObject so = (AcceptObject)ar.AsyncState;
-				// Signal the main thread to continue.
-				so.Mre.Set();
 				Socket listener = so.Listener;
 				Socket skt = listener.EndAccept(ar);
 

@@ -28,8 +28,12 @@ namespace ApplicationManagement
                 MixLogicSettings.Settings.gs.DataStoreName = "UserData";
                 // Handlers are set up before the store object is created, matching
                 // GetUserDataManager.
+#if USERDATA
                 UserData.SQLServerLayer.SetupHandlers();
                 return new UserData.UserDataStore();
+#else
+                throw new NotSupportedException("The UserData store is not part of this build (define USERDATA).");
+#endif
             }
             else
             {
@@ -46,8 +50,12 @@ namespace ApplicationManagement
         /// </summary>
         public static IUserData GetUserDataManager()
         {
+#if USERDATA
             UserData.SQLServerLayer.SetupHandlers();
             return new UserData.UserDataStore();
+#else
+            throw new NotSupportedException("The UserData store is not part of this build (define USERDATA).");
+#endif
         }
     }
 }

@@ -23,6 +23,7 @@ using Logger;
 using MixLogic.AccountData;
 using MixLogic.Ajax;
 using MixLogic.App;
+using EvveVik.Measurement;
 using MixLogic.Data;
 using MixLogic.Data.Billings;
 using MixLogic.Data.Mixing;
@@ -385,15 +386,15 @@ namespace MixLogic
 
         public UniversalObject.UserList GetUsers(string accountguid)
         {
-            UserList ulUsers = UniversalObject.ObjectMap.ActiveMap.ListUser;
+            UniversalObject.UserList ulUsers = UniversalObject.ObjectMap.ActiveMap.ListUser;
 
             if (accountguid != string.Empty)
             {
                 IUserData mgr = ManagerFactory.GetManager();
-                AccountList alAccounts = mgr.FillAccounts(string.Empty, accountguid, string.Empty, string.Empty);
+                UniversalObject.AccountList alAccounts = mgr.FillAccounts(string.Empty, accountguid, string.Empty, string.Empty);
                 if (alAccounts.Count > 0)
                 {
-                    AccountGroupList agList = mgr.FillAccountGroups(string.Empty, alAccounts[0].OwnerGUID);
+                    UniversalObject.AccountGroupList agList = mgr.FillAccountGroups(string.Empty, alAccounts[0].OwnerGUID);
 
                     foreach (caldafen.AccountGroup ag in agList)
                     {
@@ -1557,7 +1558,7 @@ namespace MixLogic
                         break;
 
                     case "usersettings":
-                        pg = new UserSettings();
+                        pg = new UI.UserSettings();
                         break;
 
                     case "saveusersettings":
@@ -1640,7 +1641,7 @@ namespace MixLogic
                         break;
 
                     case "colordetails":
-                        pg = new ColorDetails();
+                        pg = new UI.ColorDetails();
                         break;
 
                     case "viewmixmessage":
@@ -1668,7 +1669,7 @@ namespace MixLogic
                         break;
 
                     case "geowncolor":
-                        pg = new OwnColor();
+                        pg = new GE.OwnColor();
                         break;
 
                     case "gecolormap":
@@ -1716,15 +1717,15 @@ namespace MixLogic
                         break;
 
                     case "geratiofavoritesearch":
-                        pg = new FavoriteRatio();
+                        pg = new GE.FavoriteRatio();
                         break;
 
                     case "dataratioselectorproductline":
-                        pg = new Data.RatioSelectorProductLine();
+                        pg = new Data.ProductRatios.RatioSelectorProductLine();
                         break;
 
                     case "dataratioselectoradditves":
-                        pg = new Data.RatioSelectorAdditives();
+                        pg = new Data.ProductRatios.RatioSelectorAdditives();
                         break;
 
                     case "formulacompare":
@@ -1732,11 +1733,11 @@ namespace MixLogic
                         break;
 
                     case "datartscomponents":
-                        pg = new Data.RatioRTSComponents();
+                        pg = new Data.ProductRatios.RatioRTSComponents();
                         break;
 
                     case "dataupdateratiofavorites":
-                        pg = new Data.UpdateRatioFavorites();
+                        pg = new Data.ProductRatios.UpdateRatioFavorites();
                         break;
 
 
@@ -1781,7 +1782,7 @@ namespace MixLogic
                         break;
 
                     case "queuelist":
-                        pg = new QueueList();
+                        pg = new AccountData.QueueList();
                         break;
 
                     case "mixqueueorder":

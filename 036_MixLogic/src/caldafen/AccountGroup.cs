@@ -251,14 +251,6 @@ namespace caldafen
             this.Add(o);
         }
 
-        /// <summary>
-        /// Hides the generic enumerator so that non-generic callers get an IEnumerator; the generic
-        /// enumerator is boxed.
-        /// </summary>
-        public new System.Collections.IEnumerator GetEnumerator()
-        {
-            return (System.Collections.IEnumerator)base.GetEnumerator();
-        }
 
         #region Public Properties
         /// <summary>

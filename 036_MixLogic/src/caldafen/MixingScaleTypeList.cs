@@ -81,14 +81,6 @@ namespace caldafen
             this.Add(MixingScaleType);
         }
         /// <summary>
-        /// Hides the typed enumerator so callers holding the non generic interface still enumerate
-        /// the records.
-        /// </summary>
-        public new System.Collections.IEnumerator GetEnumerator()
-        {
-            return (System.Collections.IEnumerator)(base.GetEnumerator());
-        }
-        /// <summary>
         /// Builds a new array on every read, so changes to the array do not change the list.
         /// </summary>
         public object[] List

@@ -73,10 +73,6 @@ namespace caldafen
             OwnColor.FromStrings(values);
             this.Add(OwnColor);
         }
-        public new System.Collections.IEnumerator GetEnumerator()
-        {
-            return (System.Collections.IEnumerator)(base.GetEnumerator());
-        }
         /// <summary>
         /// Builds a new array on every read.
         /// </summary>

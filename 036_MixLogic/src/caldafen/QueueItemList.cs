@@ -47,11 +47,6 @@ namespace caldafen
 
 		public  void AddFromStrings(string[] values) { QueueItem o = ObjectMap.ActiveMap.QueueItem; o.FromStrings(values); this.Add(o); ; }
 
-		/// <summary>
-		/// Hides the generic enumerator so the non-generic interface gets a plain IEnumerator over
-		/// the same items.
-		/// </summary>
-		public new System.Collections.IEnumerator GetEnumerator() { return (System.Collections.IEnumerator) base.GetEnumerator(); }
 
 		public object[] List { 
 			get 

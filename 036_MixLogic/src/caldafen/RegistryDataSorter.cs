@@ -43,7 +43,6 @@ namespace caldafen
 
 		public  void AddFromStrings(string[] values) { RegistryData o = ObjectMap.ActiveMap.RegistryData; o.FromStrings(values); this.Add(o); ; }
 
-		public new System.Collections.IEnumerator GetEnumerator() { return (System.Collections.IEnumerator) base.GetEnumerator(); }
 
 		public object[] List { 
 			get 

@@ -86,14 +86,6 @@ namespace caldafen {
       this.Add(o);
     } /* Method:AddFromStrings */
     /// <summary>
-    /// This returns the enumerator
-    /// </summary>
-    /// <returns>IEnumerator</returns> 
-    public new System.Collections.IEnumerator GetEnumerator() {
-      // The cast picks the base List enumerator, so this is not a recursive call to itself.
-      return ((List<ReportGroup>)this).GetEnumerator();
-    } /* Method:GetEnumerator */
-    /// <summary>
     /// This returns all objects in an array
     /// </summary>
     public object[] List {

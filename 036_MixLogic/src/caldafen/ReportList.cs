@@ -41,7 +41,6 @@ namespace caldafen
 
 		public  void AddFromStrings(string[] values) { Report o = ObjectMap.ActiveMap.Report; o.FromStrings(values); this.Add(o); ; }
 
-		public new System.Collections.IEnumerator GetEnumerator() { return (System.Collections.IEnumerator) base.GetEnumerator(); }
 
 		public object[] List { 
 			get 

@@ -83,14 +83,6 @@ namespace caldafen {
       this.Add(o);
     } /* Method:AddFromStrings */
     /// <summary>
-    /// This returns the enumerator
-    /// </summary>
-    /// <returns>IEnumerator</returns> 
-    public new System.Collections.IEnumerator GetEnumerator() {
-      // The cast picks the base List enumerator and avoids calling itself.
-      return ((List<ReportingFeature>)this).GetEnumerator();
-    } /* Method:GetEnumerator */
-    /// <summary>
     /// This returns all objects in an array
     /// </summary>
     public object[] List {

@@ -82,14 +82,6 @@ namespace caldafen {
       this.Add(o);
     } /* Method:AddFromStrings */
     /// <summary>
-    /// This returns the enumerator
-    /// </summary>
-    /// <returns>IEnumerator</returns> 
-    public new System.Collections.IEnumerator GetEnumerator() {
-      // The base List enumerator, so this method does not call itself.
-      return ((List<RoleAuthorization>)this).GetEnumerator();
-    } /* Method:GetEnumerator */
-    /// <summary>
     /// This returns all objects in an array
     /// </summary>
     public object[] List {

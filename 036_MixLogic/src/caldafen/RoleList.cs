@@ -81,14 +81,6 @@ namespace caldafen {
       this.Add(o);
     } /* Method:AddFromStrings */
     /// <summary>
-    /// This returns the enumerator
-    /// </summary>
-    /// <returns>IEnumerator</returns> 
-    public new System.Collections.IEnumerator GetEnumerator() {
-      // The cast uses the base List enumerator and avoids recursion.
-      return ((List<Role>)this).GetEnumerator();
-    } /* Method:GetEnumerator */
-    /// <summary>
     /// This returns all objects in an array
     /// </summary>
     public object[] List {

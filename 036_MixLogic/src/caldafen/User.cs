@@ -234,14 +234,6 @@ namespace caldafen
             o.FromStrings(values);
             this.Add(o);
         }
-        /// <summary>
-        /// This hides List.GetEnumerator to expose the non-generic IEnumerator, presumably for
-        /// IPropertyObjectList.
-        /// </summary>
-        public new IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
-        }
         public object[] List
         {
             get

@@ -462,10 +462,6 @@ namespace caldafen
             o.FromStrings(values);
             this.Add(o);
         }
-        public new IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
-        }
         public object[] List
         {
             get

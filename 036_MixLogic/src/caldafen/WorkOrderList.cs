@@ -210,14 +210,6 @@ namespace caldafen
 
         }
 
-        /// <summary>
-        /// Hides List&lt;T&gt;.GetEnumerator with the non-generic enumerator over the same items.
-        /// </summary>
-        public new System.Collections.IEnumerator GetEnumerator()
-        {
-            System.Collections.IEnumerator ie = base.GetEnumerator();
-            return ie;
-        }
 
         /// <summary>
         /// Returns a new array on each read.

@@ -86,15 +86,6 @@ namespace caldafen
 			Add(obj);
 		}
 		/// <summary>
-		/// Get a non-generic enumerator for the list
-		/// </summary>
-		public new IEnumerator GetEnumerator()
-		{
-			// This hides the generic enumerator with a non-generic one; callers typed as
-			// WorkProviderList get object items from foreach.
-			return base.GetEnumerator();
-		}
-		/// <summary>
 		/// Get the List property
 		/// </summary>
 		public object[] List

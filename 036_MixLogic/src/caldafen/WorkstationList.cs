@@ -86,15 +86,6 @@ namespace caldafen
 			Add(obj);
 		}
 		/// <summary>
-		/// Get a non-generic enumerator for the list
-		/// </summary>
-		public new IEnumerator GetEnumerator()
-		{
-			// This hides the generic enumerator, so foreach over a WorkstationList variable gives
-			// object items.
-			return base.GetEnumerator();
-		}
-		/// <summary>
 		/// Get the List property
 		/// </summary>
 		public object[] List

@@ -4,7 +4,7 @@ using CCS = BRAMENEX.LANTALIA.Standards.ColorDescriptors;
 using BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition;
 using CS = BRAMENEX.LANTALIA.Standards;
 
-namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.DataDefinition
+namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
 {
     /// <summary>
     /// Builds instrument measurements from raw value arrays keyed by geometry; each instrument gets

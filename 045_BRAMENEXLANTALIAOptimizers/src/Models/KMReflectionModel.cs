@@ -57,7 +57,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.Models
 	/// <summary>
 	/// Kubelka-Munk reflectance of an opaque layer from K/S, followed by the Saunderson correction.
 	/// </summary>
-	public class KMReflectionModel : SaundersonDuncanModel, BRAMENEX.LANTALIA.Optimizers.Models.ICanReflectReflections
+	public class KMReflectionModel : SaundersonDuncanModel, BRAMENEX.LANTALIA.Optimizers.ICanReflectReflections
 	{
 		public override void Function(double[] Y, double[] X, double[] parameters)
 		{
@@ -143,7 +143,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.Models
 	/// Residuals are CMC-weighted dL, dC, dH between each target colour and the modelled colour,
 	/// three values per geometry and observation setup.
 	/// </summary>
-	public class KMdLCHModel : KMReflectionModel, BRAMENEX.LANTALIA.Optimizers.Models.ICanReflectReflections
+	public class KMdLCHModel : KMReflectionModel, BRAMENEX.LANTALIA.Optimizers.ICanReflectReflections
 	{
 		/// <summary>
 		/// When true, raw dL, dC, dH are returned without CMC scaling.
@@ -265,7 +265,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.Models
 	/// Variant where internal reflectance is fTheta divided by K/S, with the Saunderson correction
 	/// and a 2*pi scale.
 	/// </summary>
-	public class SSMReflectionModel : SaundersonDuncanModel, BRAMENEX.LANTALIA.Optimizers.Models.ICanReflectReflections
+	public class SSMReflectionModel : SaundersonDuncanModel, BRAMENEX.LANTALIA.Optimizers.ICanReflectReflections
 	{
 		public override void Function(double[] Y, double[] X, double[] parameters)
 		{
@@ -340,7 +340,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.Models
 	/// <summary>
 	/// Same colour residuals as KMdLCHModel but over the SSM reflectance.
 	/// </summary>
-	public class SSMdLCHModel : SSMReflectionModel, BRAMENEX.LANTALIA.Optimizers.Models.ICanReflectReflections
+	public class SSMdLCHModel : SSMReflectionModel, BRAMENEX.LANTALIA.Optimizers.ICanReflectReflections
 	{
 		protected bool SkipCMCCorrection = false;
 		public BRAMENEX.LANTALIA.Standards.ColorDescriptors.ObservationSetup[] ObservationSetups;

@@ -92,7 +92,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 				Ri[g]     = new double[Range.Count];
 				Ti[g]     = new double[Range.Count];
 				double K,S,Re;
-				ReflectionGeometry rg;
+				ProductPhysicalModelGeometry rg;
 				// Every geometry index g uses the same fixed Geometry key, so all geometries share
 				// one set of Saunderson parameters.
 				rg = PhysicalModel.Geometries[Geometry[0],Geometry[1],Geometry[2],Geometry[3]];

@@ -135,7 +135,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 		private bool[] IsFixUser;				//!< returns false if parameters is to be fitted
 		protected int GeometryCount;		
 		
-		protected TCC.Standards.ColorDescriptors.TRange Range;
+		protected BRAMENEX.LANTALIA.Standards.ColorDescriptors.TRange Range;
 		protected bool IsSbase;						//!< Type of K S approach: Kbase vs Sbase
 		protected int[][] SampleToOptimizedColorantsMap = null;
 

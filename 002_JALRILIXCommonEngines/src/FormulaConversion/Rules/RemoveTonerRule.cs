@@ -40,7 +40,7 @@ namespace JALRILIX.Common.Engines.FormulaConversion.Rules
             foreach (string currentToner in _toners)
             {
                 var tonerName = currentToner;
-                mix = mix.Extract(tonerName, ref toner);
+                mix = mix.Extract(tonerName, out toner);
                 
                 // Amounts at or below 0.00001 count as not present and are not recorded. A name
                 // listed twice would make Add throw.

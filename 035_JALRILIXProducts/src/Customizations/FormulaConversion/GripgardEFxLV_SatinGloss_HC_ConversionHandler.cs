@@ -33,8 +33,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
 			// Both lists hold the active metallic, FX and pearly ingredients and are read once, at
 			// construction.
-			_effectsFamily = FamilyProduct.GetIngredients(active: true, distribution: IngredientType.Metallic | IngredientType.FX | IngredientType.Pearly);
-			_effectsDerived = DerivedProduct.GetIngredients(active: true, distribution: IngredientType.Metallic | IngredientType.FX | IngredientType.Pearly);
+			_effectsFamily = FamilyProduct.GetIngredients(true, IngredientType.Metallic | IngredientType.FX | IngredientType.Pearly);
+			_effectsDerived = DerivedProduct.GetIngredients(true, IngredientType.Metallic | IngredientType.FX | IngredientType.Pearly);
 
 			// Each group maps a toner and its partner onto one HC toner. The base toner keeps
 			// factor 1.0 and the partner gets its own factor, for example B617 onto B616 at 6.683.

@@ -7,7 +7,6 @@ using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common.Entities;
-using Ingredient = SELROTEC.DDC.Fractal.Ingredient;
 using Product = SELROTEC.DDC.Fractal.Product;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion

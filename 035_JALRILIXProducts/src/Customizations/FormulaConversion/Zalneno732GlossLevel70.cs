@@ -4,7 +4,6 @@ using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion;
 using JALRILIX.Common.Entities;
-using Ingredient = SELROTEC.DDC.Fractal.Ingredient;
 
 namespace JALRILIX.Products.Customizations.FormulaConversion
 {

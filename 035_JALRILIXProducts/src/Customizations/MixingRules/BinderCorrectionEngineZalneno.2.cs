@@ -10,7 +10,7 @@ using JALRILIX.Common.Engines.MixingRules.Models;
 using JALRILIX.Common.Entities;
 
 using SELROTEC.DDC.Fractal;
-using SELROTEC.DDC.Fractal.Model;
+using static SELROTEC.DDC.Fractal.Model;
 
 using AN.DCPP.Mixing.Engines.Zalneno;
 

@@ -102,7 +102,7 @@ namespace EvveVik.Measurement
         protected Label CreateLabel(string text, bool bold, int x, int y, int width)
         {
             Label l = new Label(null, text);
-            l.Style.backgroundColor_rgb(EvveVikSettings.EvveVikConfiguration.BackgroundColor);
+            l.Style.backgroundColor_rgb(MixLogic.MixLogicConfiguration.BackgroundColor);
             if (bold)
                 l.Style.fontweight_bold();
             l.Style.width_len(width + "px");
@@ -200,7 +200,7 @@ namespace EvveVik.Measurement
 
             // With Instrument Manager in use the explanatory text is replaced and coloured to say
             // the choice cannot be changed here.
-            if( EvveVikSettings.EvveVikSettings.Settings.gs.UseInstrumentManager )
+            if( MixLogicSettings.Settings.gs.UseInstrumentManager )
             {
                 lblSpectroText1 = CreateLabel("Selection of different Spectrophotometer is disabled as Instrument Manager is in use.", false, 0, 149, 645);
                 lblSpectroText2 = CreateLabel("Please disable Instrument Manager to change the selection.", false, 0, 164, 645);
@@ -314,8 +314,8 @@ namespace EvveVik.Measurement
 
             // The global setting always overrides the field, so the instance value only matters
             // when it already equals the global one.
-            if( String.Compare( DefaultSearchMethod, EvveVikSettings.EvveVikSettings.Settings.gs.DefaultSearchMethod, true ) != 0)
-                DefaultSearchMethod = EvveVikSettings.EvveVikSettings.Settings.gs.DefaultSearchMethod;
+            if( String.Compare( DefaultSearchMethod, MixLogicSettings.Settings.gs.DefaultSearchMethod, true ) != 0)
+                DefaultSearchMethod = MixLogicSettings.Settings.gs.DefaultSearchMethod;
 
             // Anything other than "SmartSearch", including "ALL" or an unknown value, selects the
             // combined option.
@@ -340,7 +340,7 @@ namespace EvveVik.Measurement
             // posted value must match this text.
             opt  = selUseBarGridlines.AddOption("disable", "Disable", true);
     		
-            if( EvveVikSettings.EvveVikSettings.Settings.gs.UseBarGridlines == true )
+            if( MixLogicSettings.Settings.gs.UseBarGridlines == true )
                 opt1.Selected = true;
             else
                 opt.Selected = true;

@@ -24,7 +24,7 @@ namespace EvveVik.Measurement
             string comPort;
             // "IM" replaces the port number when Instrument Manager is in use; otherwise port "1"
             // is used when the workstation has no port set.
-            if (EvveVikSettings.EvveVikSettings.Settings.gs.UseInstrumentManager)
+            if (MixLogicSettings.Settings.gs.UseInstrumentManager)
                 comPort = "IM";
             else
                 comPort = !String.IsNullOrEmpty(WorkStation.SpectroSettings.CommunicationsPort) ? WorkStation.SpectroSettings.CommunicationsPort : "1";

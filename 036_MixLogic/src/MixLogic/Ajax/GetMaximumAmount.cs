@@ -45,7 +45,7 @@ namespace MixLogic.Ajax {
             }
             
             if (qlst.Count == 1) {
-                this._text = (string)(Translation.trx)"Maximum Amount" + ": ";
+                this._text = (string)(global::Translation.trx)"Maximum Amount" + ": ";
                 // The name of the requested unit is saved before the cloning below overwrites the
                 // measure, so the value can be converted back into it.
                 string restore = uom.Measure.Name;

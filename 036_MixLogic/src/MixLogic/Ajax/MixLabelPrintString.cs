@@ -38,7 +38,7 @@ namespace MixLogic.Ajax
 
             _printLabelId = string.Format("{0}{1}{2}{3}{4}", S1, S2, S3, S4, S5);
             
-            ManagerFactory.IUserData um = ApplicationManagement.ManagerFactory.GetManager();
+            IUserData um = ApplicationManagement.ManagerFactory.GetManager();
 
             if (this["ShowAbsolute"] != "")
             {
@@ -77,7 +77,7 @@ namespace MixLogic.Ajax
             }
 
             // Get the Mix label to print
-            List<Label> lst = um.GetLabels();
+            List<MixLabels.Label> lst = um.GetLabels();
 
             // look at the mix type and find the label we want
            

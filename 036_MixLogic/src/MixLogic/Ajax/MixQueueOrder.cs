@@ -16,7 +16,7 @@ namespace MixLogic.Ajax
         {
             base.Load();
 
-            ManagerFactory.IUserData um = ApplicationManagement.ManagerFactory.GetManager();
+            IUserData um = ApplicationManagement.ManagerFactory.GetManager();
 
             // get all of the mixes and the index it is to be in and save them
             string[] MixList = this["order"].Split(',');

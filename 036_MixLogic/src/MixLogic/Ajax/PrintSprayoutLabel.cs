@@ -5,6 +5,7 @@ using System.Text;
 using System.Drawing.Printing;
 
 using MixLogic.MixLabels;
+using Label = MixLogic.MixLabels.Label;
 using AppObject;
 using XHTML;
 using UniversalObject;

@@ -100,7 +100,7 @@ namespace MixLogic.Ajax
         {
             base.Load();
 
-            ManagerFactory.IUserData um = ApplicationManagement.ManagerFactory.GetManager();
+            IUserData um = ApplicationManagement.ManagerFactory.GetManager();
             ColorData cd = new ColorData();
             AccountGroup acctGroup = um.FillAccountGroups("", this.State.SessionInformation.AccountGroupGUID)[0];
 

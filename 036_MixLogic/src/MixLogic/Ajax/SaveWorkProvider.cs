@@ -19,7 +19,7 @@ namespace MixLogic.Ajax
         {
             base.Load();
 
-            ManagerFactory.IUserData um = ApplicationManagement.ManagerFactory.GetManager();
+            IUserData um = ApplicationManagement.ManagerFactory.GetManager();
 
             if (this.State["guid"].Length > 0)
             {

@@ -49,7 +49,7 @@ namespace MixLogic.Ajax
         {
             base.Load();
 
-            ManagerFactory.IUserData m = ApplicationManagement.ManagerFactory.GetManager();
+            IUserData m = ApplicationManagement.ManagerFactory.GetManager();
             _lstSelectedDocumentations = m.FillDocumentations(this.Account.GUID);
         }
     }

@@ -21,7 +21,7 @@ namespace MixLogic.Ajax
         {
             base.Load();
             //This is the equivalent to calling ApplicationManagement.ManagerFactory.GetManager(); which returns the UserData object
-            IUserData manager = AppObject.ApplicationManagement.ManagerFactory.GetManager();
+            IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
             StockItemList objAllPaintStockItems = MixLogicData.ColorData.GetPaintData("1").GetStockItems(ld_brandname, ld_productcategory);
             List<StockItem> objFilteredPaintStockItems = new List<StockItem>();
             if (ld_productline != "Select" && !string.IsNullOrEmpty(ld_productline))

@@ -18,7 +18,7 @@ namespace MixLogic.Ajax
             base.Load();
 
             //This is the equivalent to calling ApplicationManagement.ManagerFactory.GetManager(); which returns the UserData object
-            IUserData manager = AppObject.ApplicationManagement.ManagerFactory.GetManager();
+            IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
             
 
             StockItemList objAllPaintStockItems = MixLogicData.ColorData.GetPaintData("1").GetStockItems(ld_brandname, "");

@@ -15,7 +15,7 @@ namespace MixLogic.Ajax {
 
 		protected override void Load() {
 			base.Load();
-			IUserData manager = AppObject.ApplicationManagement.ManagerFactory.GetManager();
+			IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
 			foreach (ao.MixingScale scale in WorkStation.MixingScales) {
 				if (string.Compare(scale.CommunicationsPort, ld_ComPort, true) == 0) {
 					bool updatedDB = false;

@@ -27,7 +27,7 @@ namespace MixLogic.Ajax
             base.Load();
 
             //This is the equivalent to calling ApplicationManagement.ManagerFactory.GetManager(); which returns the UserData object
-            IUserData manager = AppObject.ApplicationManagement.ManagerFactory.GetManager();
+            IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
             PaintObject.PaintData countrydata = MixLogicData.ColorData.GetPaintData("1");
 
             StockItemList objstockItemList = manager.FillAllStockItems(State.SessionInformation.AccountGUID, "", "", "", ld_productid, "");

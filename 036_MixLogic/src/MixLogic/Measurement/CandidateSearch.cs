@@ -20,8 +20,8 @@ namespace MixLogic.Measurement
 		public IDocument Render()
 		{
 			XHTMLDocument document = new XHTMLDocument("Measurements Candidate " + (_useCorrection ? "Correction" : "Search"));
-			document.AddInternalStyle("body {margin: 0px; Font-Family: Tahoma, Verdana, Arial; Font-Size: 8pt; background-color: " + MixLogicSettings.MixLogicConfiguration.BackgroundColor + ";}");
-			document.AddInternalStyle(MixLogicSettings.MixLogicConfiguration.InfoTitleStyle);
+			document.AddInternalStyle("body {margin: 0px; Font-Family: Tahoma, Verdana, Arial; Font-Size: 8pt; background-color: " + MixLogic.MixLogicConfiguration.BackgroundColor + ";}");
+			document.AddInternalStyle(MixLogic.MixLogicConfiguration.InfoTitleStyle);
 			var script = new Script();
 			// These two globals are written before the script resources are added, so scripts
 			// loaded after this one can read UseAMV and UseCorrection while they run.
@@ -29,7 +29,7 @@ namespace MixLogic.Measurement
 			script.Append("var UseCorrection = " + (_useCorrection ? "true" : "false") + ";");
 			document.AddElement(script);
 			document.AddScriptFromResource("standard.js");
-			document.AddScriptFromResource(MixLogicSettings.MixLogicConfiguration.ConfigJSFile);
+			document.AddScriptFromResource(MixLogic.MixLogicConfiguration.ConfigJSFile);
 			document.AddScriptFromResource("ModalDialogs.js");
 			document.AddScriptFromResource("ButtonGroup.js");
 			document.AddScriptFromResource("GE.js");
@@ -62,20 +62,20 @@ namespace MixLogic.Measurement
 			Position(dvTopStrip, 0, 60, 100);
 			dvTopStrip.Style.width_100pct();
 			dvTopStrip.Style.height_pix(2);
-			dvTopStrip.Style.backgroundImage_URL("images/" + MixLogicSettings.MixLogicConfiguration.SeparatorImage);
+			dvTopStrip.Style.backgroundImage_URL("images/" + MixLogic.MixLogicConfiguration.SeparatorImage);
 
 			Div dvLeftStrip = new Div();
 			Position(dvLeftStrip, 0, 62, 100);
 			dvLeftStrip.Style.width_100pct();
 			dvLeftStrip.Style.height_pix(20);
-			dvLeftStrip.Style.backgroundColor_rgb(MixLogicSettings.MixLogicConfiguration.WizardHeaderBarColor);
+			dvLeftStrip.Style.backgroundColor_rgb(MixLogic.MixLogicConfiguration.WizardHeaderBarColor);
 
 			//Strip below separator
 			Div dvBottomStrip = new Div();
 			Position(dvBottomStrip, 0, 82, 100);
 			dvBottomStrip.Style.width_100pct();
 			dvBottomStrip.Style.height_pix(2);
-			dvBottomStrip.Style.backgroundImage_URL("images/" + MixLogicSettings.MixLogicConfiguration.SeparatorImage);
+			dvBottomStrip.Style.backgroundImage_URL("images/" + MixLogic.MixLogicConfiguration.SeparatorImage);
 
 			//Text
 			var spnHeader = new Span(dvHeader, (string)(trx)"Measurements Formula");
@@ -285,7 +285,7 @@ namespace MixLogic.Measurement
 
 			dvStep2.AddBreak();
 			dvStep2.AddBreak();
-			new Label(dvStep2, MixLogicSettings.MixLogicConfiguration.FormulaCodeText);
+			new Label(dvStep2, MixLogic.MixLogicConfiguration.FormulaCodeText);
 			dvStep2.AddBreak();
 			TextInput txtMixLogicCode = new TextInput(dvStep2, "txtFormulaCode");
 			txtMixLogicCode.Style.width_len("240px");

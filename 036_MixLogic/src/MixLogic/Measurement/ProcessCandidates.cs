@@ -278,7 +278,7 @@ namespace MixLogic.Measurement
 
                     if (containsTotalColorant)
                     {
-                        f.Messages.Add(Translation.trx("Total Respray"));
+                        f.Messages.Add(new Translation.trx("Total Respray"));
                     }
 
                     uf.lstFormulas.Add(f);
@@ -317,7 +317,7 @@ namespace MixLogic.Measurement
 
                     if (containsTotalColorant)
                     {
-                        f.Messages.Add(Translation.trx("Total Respray"));
+                        f.Messages.Add(new Translation.trx("Total Respray"));
                     }
 
                     var mInfo = dynData[++d];
@@ -455,7 +455,7 @@ namespace MixLogic.Measurement
                                     formula.ProductNr = productId;
                                     if (formula.PrimerColorCode.Length > 0)
                                     {
-                                        formula.Messages.Add(Translation.trx("Mandatory Color Primer:") + formula.PrimerColorCode);
+                                        formula.Messages.Add(new Translation.trx("Mandatory Color Primer:") + formula.PrimerColorCode);
                                     }
 
                                     if (string.Compare(uff.Description, "Optimized Candidate", true) == 0)
@@ -513,7 +513,7 @@ namespace MixLogic.Measurement
                                                 listOfFormulas.Remove(uff);
                                                 if (listOfFormulas.Count == 0)
                                                 {
-                                                    _sb.Append(string.Format("alert('{0}');",Translation.trx("Failed to find toner in family.")));
+                                                    _sb.Append(string.Format("alert('{0}');",new Translation.trx("Failed to find toner in family.")));
                                                     return;
                                                 }
 
@@ -527,7 +527,7 @@ namespace MixLogic.Measurement
                                             listOfFormulas.Remove(uff);
                                             if (listOfFormulas.Count == 0)
                                             {
-                                                _sb.Append(string.Format("alert('{0} /{1}/{2}');", Translation.trx("Failed to map toner."), System.Web.HttpUtility.JavaScriptStringEncode(formula.ProductNr), System.Web.HttpUtility.JavaScriptStringEncode(fcGen.IngredientNr)));
+                                                _sb.Append(string.Format("alert('{0} /{1}/{2}');", new Translation.trx("Failed to map toner."), System.Web.HttpUtility.JavaScriptStringEncode(formula.ProductNr), System.Web.HttpUtility.JavaScriptStringEncode(fcGen.IngredientNr)));
                                                 return;
                                             }
 
@@ -672,7 +672,7 @@ namespace MixLogic.Measurement
 
                                             foreach (Formula fGen in usgFormulas.lstFormulas)
                                             {
-                                                fGen.Messages.Add(Translation.trx("Check whether a shaded primer is needed."));
+                                                fGen.Messages.Add(new Translation.trx("Check whether a shaded primer is needed."));
                                                 fGen.Version = DateTime.Now.ToShortDateString();
                                             }
                                         }
@@ -680,7 +680,7 @@ namespace MixLogic.Measurement
                                         {
                                             foreach (object correctionFormula in usgFormulas.lstFormulas)
                                             {
-                                                ((Formula)correctionFormula).Messages.Add(Translation.trx("Check whether a shaded primer is needed."));
+                                                ((Formula)correctionFormula).Messages.Add(new Translation.trx("Check whether a shaded primer is needed."));
                                             }
 
                                             if (usgFormulas.Usage.MixLogicCode == string.Empty)
@@ -795,19 +795,19 @@ namespace MixLogic.Measurement
                         else
                         {
                             _sb = new StringBuilder();
-                            _sb.Append(string.Format("alert('{0}');", Translation.trx("Could not load toners.")));
+                            _sb.Append(string.Format("alert('{0}');", new Translation.trx("Could not load toners.")));
                         }
                     }
                     else
                     {
                         _sb = new StringBuilder();
-                        _sb.Append(string.Format("alert('{0}');", Translation.trx("Could not translate product number.")));
+                        _sb.Append(string.Format("alert('{0}');", new Translation.trx("Could not translate product number.")));
                     }
                 }
                 else
                 {
                     _sb = new StringBuilder();
-                    _sb.Append(string.Format("DoStandardAlert('{0}','{1}');", Translation.trx("The search yielded no results. Change your criteria and try the search again."), Translation.trx("No candidates returned")));
+                    _sb.Append(string.Format("DoStandardAlert('{0}','{1}');", new Translation.trx("The search yielded no results. Change your criteria and try the search again."), new Translation.trx("No candidates returned")));
                 }
             }
 
@@ -816,7 +816,7 @@ namespace MixLogic.Measurement
             if (listOfFormulas.Count == 0 && strcmp(this["UseAMV"], "false"))
             {
                 _sb = new StringBuilder();
-                _sb.Append(string.Format("DoStandardAlert('{0}','{1}');", Translation.trx("The search yielded no results. Change your criteria and try the search again."), Translation.trx("No candidates returned")));
+                _sb.Append(string.Format("DoStandardAlert('{0}','{1}');", new Translation.trx("The search yielded no results. Change your criteria and try the search again."), new Translation.trx("No candidates returned")));
             }
         }
 

@@ -70,12 +70,12 @@ namespace MixLogic.NetworkScale
                     // Without ResetAbort the abort would be raised again at the end of the catch
                     // block. With it, the break ends the loop and the thread returns normally.
                     Thread.ResetAbort();
-                    MixLogic.Logger.LogNet.Warn("Thread Abort Exception - NetworkScale.FillonDaisyWheel");
+                    Logger.LogNet.Warn("Thread Abort Exception - NetworkScale.FillonDaisyWheel");
                     break;
                 }
                 catch (Exception e)
                 {
-                    MixLogic.Logger.LogNet.Exception(e);
+                    Logger.LogNet.Exception(e);
                 }
             }
         }
@@ -170,7 +170,7 @@ namespace MixLogic.NetworkScale
                             }
                             catch (Exception e)
                             {
-                                MixLogic.Logger.LogNet.Exception(e);
+                                Logger.LogNet.Exception(e);
                             }
                         }
                     }
@@ -291,7 +291,7 @@ namespace MixLogic.NetworkScale
             }
             catch (Exception ex)
             {
-                MixLogic.Logger.LogNet.Exception(ex);
+                Logger.LogNet.Exception(ex);
             }
         }
 
@@ -346,7 +346,7 @@ namespace MixLogic.NetworkScale
                 }
                 catch (Exception ex)
                 {
-                    MixLogic.Logger.LogNet.Exception(ex);
+                    Logger.LogNet.Exception(ex);
                     queueStatus = QueueStatus.Unknown0;
                 }
 
@@ -528,7 +528,7 @@ namespace MixLogic.NetworkScale
             }
             catch (Exception ex)
             {
-                MixLogic.Logger.LogNet.Exception(ex);
+                Logger.LogNet.Exception(ex);
             }
         }
 
@@ -638,7 +638,7 @@ namespace MixLogic.NetworkScale
             }
             catch (Exception ex)
             {
-                MixLogic.Logger.LogNet.Exception(ex);
+                Logger.LogNet.Exception(ex);
             }
             return null;
         }
@@ -661,7 +661,7 @@ namespace MixLogic.NetworkScale
             }
             catch (Exception ex)
             {
-                MixLogic.Logger.LogNet.Exception(ex);
+                Logger.LogNet.Exception(ex);
             }
             Logger.LogNet.Info("Formula Saved ID={0} Success={1}", id, success);
             return success;

@@ -43,13 +43,13 @@ namespace MixLogic.NetworkScale
 			// Waits 5 seconds after start-up before connecting to the database.
 			Thread.Sleep(5 * 1000);
 
-			ColorData.Context = new DataContext { MasterConnectionString = Settings.Settings.gs.MixLogicConfigConnectionString };
+			ColorData.Context = new DataContext { MasterConnectionString = MixLogicSettings.Settings.gs.MixLogicConfigConnectionString };
 			Globals.ConnectionString = ColorData.Context.MasterConnectionString;
 			// The thread ends at once when no connection string is set or the data store is not
 			// "UserData".
 			if (string.IsNullOrEmpty(ColorData.Context.MasterConnectionString) ||
 				string.IsNullOrEmpty(Globals.ConnectionString) ||
-				(Settings.Settings.gs.DataStoreName != "UserData"))
+				(MixLogicSettings.Settings.gs.DataStoreName != "UserData"))
 				return;
 
 			var sleepTimeout = 30000;

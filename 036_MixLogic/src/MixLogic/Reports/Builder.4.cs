@@ -99,22 +99,22 @@ namespace MixLogic.Reports
 
             }
 
-            string reportTitle = Translation.trx("Paint Usage Report");
-            string reportHeader = Translation.trx("No Mixes");
+            string reportTitle = new Translation.trx("Paint Usage Report");
+            string reportHeader = new Translation.trx("No Mixes");
             // The subtitle is "All Mixes" when all three statuses are checked, a comma list of the
             // checked ones otherwise, and "No Mixes" when none is checked.
             if (ld_cbComplete && ld_cbIncomplete && ld_cbCancelled)
             {
-                reportHeader = Translation.trx("All Mixes");
+                reportHeader = new Translation.trx("All Mixes");
             }
             else if (ld_cbComplete || ld_cbIncomplete || ld_cbCancelled)
             {
                 reportHeader = GetCommaSeparatedString(
                     new string[] {
-                        (ld_cbComplete)?Translation.trx("Complete"):"",
-                        (ld_cbIncomplete)?Translation.trx("Incomplete"):"",
-                        (ld_cbCancelled)?Translation.trx("Cancelled"):"" }) +
-                    " " + Translation.trx("Mixes");
+                        (ld_cbComplete)?new Translation.trx("Complete"):"",
+                        (ld_cbIncomplete)?new Translation.trx("Incomplete"):"",
+                        (ld_cbCancelled)?new Translation.trx("Cancelled"):"" }) +
+                    " " + new Translation.trx("Mixes");
             }
 
             StandardReportHeader(reportTitle, dateDisplay, reportHeader);
@@ -155,7 +155,7 @@ namespace MixLogic.Reports
                     // Category names are translated in the product-category context, and that
                     // context is popped straight after so that later trx calls use the default
                     // context.
-                    WriteCell(10, 4, 1, _y, Translation.trx(gProdTypes.Name), ReportAlign.Left, 10);
+                    WriteCell(10, 4, 1, _y, new Translation.trx(gProdTypes.Name), ReportAlign.Left, 10);
                     base.Translator.PopTranslationContext();
                     gProdTypes.SubGroups.Sort(new Group.GroupComparer());
 
@@ -179,7 +179,7 @@ namespace MixLogic.Reports
                 // The subtotals come from a second pass over the same groups after the detail
                 // lines. Each category total feeds the report total, so the report total equals
                 // the sum of the printed subtotals.
-                WriteCell(10, 4, 1, _y, gClients.Name + " " + Translation.trx("Subtotals"), ReportAlign.Left, 5);
+                WriteCell(10, 4, 1, _y, gClients.Name + " " + new Translation.trx("Subtotals"), ReportAlign.Left, 5);
                 SingleLineAdvance(false);
                 foreach (Group gProdTypes in gClients.SubGroups) // Product Types
                 {
@@ -193,7 +193,7 @@ namespace MixLogic.Reports
                             catTotalVal += ri.Value;
                         }
                     }
-                    WriteCell(10, 3, 2, _y, Translation.trx(gProdTypes.Name), ReportAlign.Left, 10);
+                    WriteCell(10, 3, 2, _y, new Translation.trx(gProdTypes.Name), ReportAlign.Left, 10);
                     WriteCell(10, 3, 3, _y, catTotal.ToString("N3", Settings.UserCulture), ReportAlign.Right);
                     if (_showValue)
                     {
@@ -207,7 +207,7 @@ namespace MixLogic.Reports
 
             SingleLineAdvance(false);
             
-            WriteCell(10, 4, 1, _y, Translation.trx("Report Totals"), ReportAlign.Left, 5);
+            WriteCell(10, 4, 1, _y, new Translation.trx("Report Totals"), ReportAlign.Left, 5);
             WriteCell(10, 4, 3, _y, total.ToString("N3", Settings.UserCulture), ReportAlign.Right);
             if (_showValue)
             {
@@ -236,16 +236,16 @@ namespace MixLogic.Reports
 		private void MaColumnHeader()
 		{
 			_y += _lineHeight;
-			WriteCell(10, 4, 1, _y, Translation.trx("Mix #"), ReportAlign.Left, 5);
-			WriteCell(10, 4, 2, _y, Translation.trx("Product Description"), ReportAlign.Left, 5);
-			WriteCell(10, 4, 3, _y, Translation.trx("Target Amount"), ReportAlign.Right, 5);
-            WriteCell(10, 4, 5, _y, Translation.trx("Mixed Amount"), ReportAlign.Right, 5);
-			WriteCell(10, 4, 7, _y, Translation.trx("Dif Amount"), ReportAlign.Right, 5);
+			WriteCell(10, 4, 1, _y, new Translation.trx("Mix #"), ReportAlign.Left, 5);
+			WriteCell(10, 4, 2, _y, new Translation.trx("Product Description"), ReportAlign.Left, 5);
+			WriteCell(10, 4, 3, _y, new Translation.trx("Target Amount"), ReportAlign.Right, 5);
+            WriteCell(10, 4, 5, _y, new Translation.trx("Mixed Amount"), ReportAlign.Right, 5);
+			WriteCell(10, 4, 7, _y, new Translation.trx("Dif Amount"), ReportAlign.Right, 5);
 			if (_showValue)
 			{
-				WriteCell(10, 4, 4, _y, Translation.trx("Value"), ReportAlign.Right, 5);
-                WriteCell(10, 4, 6, _y, Translation.trx("Value"), ReportAlign.Right, 5);
-                WriteCell(10, 4, 8, _y, Translation.trx("Value"), ReportAlign.Right, 5);
+				WriteCell(10, 4, 4, _y, new Translation.trx("Value"), ReportAlign.Right, 5);
+                WriteCell(10, 4, 6, _y, new Translation.trx("Value"), ReportAlign.Right, 5);
+                WriteCell(10, 4, 8, _y, new Translation.trx("Value"), ReportAlign.Right, 5);
 			}
 			SingleLineAdvance3();
 		}
@@ -395,22 +395,22 @@ namespace MixLogic.Reports
             // of that layout.
             _columns = new int[] { 36, 324, 540, 792};
 
-            string reportHeader = Translation.trx("No Mixes");
+            string reportHeader = new Translation.trx("No Mixes");
             if (ld_cbComplete && ld_cbIncomplete && ld_cbCancelled)
             {
-                reportHeader = Translation.trx("All Mixes");
+                reportHeader = new Translation.trx("All Mixes");
             }
             else if (ld_cbComplete || ld_cbIncomplete || ld_cbCancelled)
             {
                 reportHeader = GetCommaSeparatedString(
                     new string[] {
-                        (ld_cbComplete)?Translation.trx("Complete"):"",
-                        (ld_cbIncomplete)?Translation.trx("Incomplete"):"",
-                        (ld_cbCancelled)?Translation.trx("Cancelled"):"" }) +
-                    " " + Translation.trx("Mixes");
+                        (ld_cbComplete)?new Translation.trx("Complete"):"",
+                        (ld_cbIncomplete)?new Translation.trx("Incomplete"):"",
+                        (ld_cbCancelled)?new Translation.trx("Cancelled"):"" }) +
+                    " " + new Translation.trx("Mixes");
             }
 
-            StandardReportHeader(Translation.trx("Mix Accuracy Report"), dateDisplay, reportHeader);
+            StandardReportHeader(new Translation.trx("Mix Accuracy Report"), dateDisplay, reportHeader);
 
             _columns = new int[] { 36, 108, 324, 396, 468, 540, 612, 684, 756 };
 
@@ -468,7 +468,7 @@ namespace MixLogic.Reports
                 } // end foreach ReportItem
                 SingleLineAdvance3();
 
-                WriteCell(10, 3, 1, _y, Translation.trx("Totals"), ReportAlign.Left);
+                WriteCell(10, 3, 1, _y, new Translation.trx("Totals"), ReportAlign.Left);
                 WriteCell(10, 3, 3, _y, tarvol.Display("N3",true,Settings.UserCulture),ReportAlign.Right);
                 WriteCell(10, 3, 5, _y, mixvol.Display("N3",true,Settings.UserCulture),ReportAlign.Right);
                 WriteCell(10, 3, 7, _y, difvol.Display("N3",true,Settings.UserCulture),ReportAlign.Right);
@@ -490,7 +490,7 @@ namespace MixLogic.Reports
                 mixval = mixval / ttl;
                 difval = difval / ttl;
 
-                WriteCell(10, 3, 1, _y, Translation.trx("Averages"), ReportAlign.Left);
+                WriteCell(10, 3, 1, _y, new Translation.trx("Averages"), ReportAlign.Left);
                 WriteCell(10, 3, 3, _y, tarvol.Display("N3",true,Settings.UserCulture),ReportAlign.Right);
                 WriteCell(10, 3, 5, _y, mixvol.Display("N3",true,Settings.UserCulture),ReportAlign.Right);
                 WriteCell(10, 3, 7, _y, difvol.Display("N3",true,Settings.UserCulture),ReportAlign.Right);
@@ -504,10 +504,10 @@ namespace MixLogic.Reports
                 }
                 SingleLineAdvance3();
                 SingleLineAdvance3();
-                WriteCell(10, 3, 1, _y, Translation.trx("Total Mixes"), ReportAlign.Left);
+                WriteCell(10, 3, 1, _y, new Translation.trx("Total Mixes"), ReportAlign.Left);
                 WriteCell(10, 3, 2, _y, ttl.ToString(), ReportAlign.Left);
                 SingleLineAdvance3();
-                WriteCell(10, 3, 1, _y, Translation.trx("Cancelled Mixes"), ReportAlign.Left);
+                WriteCell(10, 3, 1, _y, new Translation.trx("Cancelled Mixes"), ReportAlign.Left);
                 WriteCell(10, 3, 2, _y, cnt.ToString(), ReportAlign.Left);
 
                 SingleLineAdvance3();
@@ -517,7 +517,7 @@ namespace MixLogic.Reports
             _report = ao.ObjectMap.ActiveMap.Report;
             _report.AccountGUID = PageState.SessionInformation.AccountGUID;
             _report.OwnerGUID = PageState.SessionInformation.AccountGUID;
-            _report.Name = Translation.trx("Mix Accuracy");
+            _report.Name = new Translation.trx("Mix Accuracy");
             _report.CreateDate = PageState.SessionInformation.GetLocalDateTime.Ticks.ToString();
             _report.Document = _document.ToString();
             _mgr.SaveReports(_report);
@@ -531,7 +531,7 @@ namespace MixLogic.Reports
 			// drawn at column 7 so those two columns read as one group. _columns must hold at
 			// least nine stops.
 			_pg.DrawLine(_columns[0], _y + 14, _columns[8], _y + 14, Color.Black);
-			WriteCell(10, 4, 6, 8, _y, Translation.trx("Total VOC"), ReportAlign.Center);
+			WriteCell(10, 4, 6, 8, _y, new Translation.trx("Total VOC"), ReportAlign.Center);
 			DrawColumnSeperator(0, _y, (true));
 			DrawColumnSeperator(1, _y, false);
 			DrawColumnSeperator(2, _y, false);
@@ -543,15 +543,15 @@ namespace MixLogic.Reports
 			_pg.DrawLine(_columns[6], _y - 6, _columns[8], _y - 6, Color.Silver);
 
 			_y += _lineHeight;
-			WriteCell(10, 4, 1, _y, Translation.trx("Work Order #"), ReportAlign.Left);
-			WriteCell(10, 4, 2, _y, Translation.trx("Date"), ReportAlign.Left);
-            WriteCell(10, 4, 3, _y, Translation.trx("Formula"), ReportAlign.Left);
-            WriteCell(10, 4, 4, _y, Translation.trx("Additives"), ReportAlign.Left);
-			WriteCell(10, 4, 5, _y, Translation.trx("Ratio"), ReportAlign.Left);
-			WriteCell(10, 4, 6, _y, Translation.trx("Sprayed"), ReportAlign.Right);
+			WriteCell(10, 4, 1, _y, new Translation.trx("Work Order #"), ReportAlign.Left);
+			WriteCell(10, 4, 2, _y, new Translation.trx("Date"), ReportAlign.Left);
+            WriteCell(10, 4, 3, _y, new Translation.trx("Formula"), ReportAlign.Left);
+            WriteCell(10, 4, 4, _y, new Translation.trx("Additives"), ReportAlign.Left);
+			WriteCell(10, 4, 5, _y, new Translation.trx("Ratio"), ReportAlign.Left);
+			WriteCell(10, 4, 6, _y, new Translation.trx("Sprayed"), ReportAlign.Right);
 			// This column heading is the account's VOC reporting unit, translated.
-			WriteCell(10, 4, 7, _y, Translation.trx(Account.Settings.VocReportingUnits), ReportAlign.Right);
-			WriteCell(10, 4, 8, _y, Translation.trx("Sprayed"), ReportAlign.Right);
+			WriteCell(10, 4, 7, _y, new Translation.trx(Account.Settings.VocReportingUnits), ReportAlign.Right);
+			WriteCell(10, 4, 8, _y, new Translation.trx("Sprayed"), ReportAlign.Right);
 			SingleLineAdvance(true);
 		}
     }

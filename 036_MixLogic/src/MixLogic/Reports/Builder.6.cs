@@ -154,8 +154,8 @@ namespace MixLogic.Reports
                         boothName = sb.Name + " (" + sb.PermitNumber + ")";
             }
 
-            string reportTitle = Translation.trx("VOC Report (Advanced)");
-            string manuName    = Translation.trx("Manufacturer : JaltaVan Coatings");
+            string reportTitle = new Translation.trx("VOC Report (Advanced)");
+            string manuName    = new Translation.trx("Manufacturer : JaltaVan Coatings");
             StandardReportHeader(reportTitle, dateDisplay, boothName);
             WriteCell(10, 4,  0, 3, _y, "Report generated on: " + DateTime.Now.ToString(MixLogicSettings.Settings.UserCulture), ReportAlign.Left);
             WriteCell(14, 4,  1, 12, _y, manuName, ReportAlign.Center);
@@ -403,12 +403,12 @@ namespace MixLogic.Reports
         private void PoColumnHeader()
 		{
 			_pg.DrawLine(_columns[0], _y + 14, _columns[_columns.Length - 1], _y + 14, System.Drawing.Color.Black);
-			WriteCell(10, 4, 1, _y, Translation.trx("Brand"), ReportAlign.Left);
-            WriteCell(10, 4, 2, _y, Translation.trx("Item #"), ReportAlign.Left);
-            WriteCell(10, 4, 3, _y, Translation.trx("Product Description"), ReportAlign.Left);
-            WriteCell(10, 4, 4, _y, Translation.trx("Qty"), ReportAlign.Right, 5);
-            WriteCell(10, 4, 5, _y, Translation.trx("Unit Price"), ReportAlign.Right, 5);
-            WriteCell(10, 4, 6, _y, Translation.trx("Total Price"), ReportAlign.Right, 5);
+			WriteCell(10, 4, 1, _y, new Translation.trx("Brand"), ReportAlign.Left);
+            WriteCell(10, 4, 2, _y, new Translation.trx("Item #"), ReportAlign.Left);
+            WriteCell(10, 4, 3, _y, new Translation.trx("Product Description"), ReportAlign.Left);
+            WriteCell(10, 4, 4, _y, new Translation.trx("Qty"), ReportAlign.Right, 5);
+            WriteCell(10, 4, 5, _y, new Translation.trx("Unit Price"), ReportAlign.Right, 5);
+            WriteCell(10, 4, 6, _y, new Translation.trx("Total Price"), ReportAlign.Right, 5);
 			SingleLineAdvance();
 		}
 
@@ -444,16 +444,16 @@ namespace MixLogic.Reports
 				_y = _pageHeight - 36;
 
 				WriteCell(14, 3, 0, 2, _y, _acct.Settings.ShopName, ReportAlign.Left, 5);
-				WriteCell(14, 4, 2, _columns.Length - 1, _y, Translation.trx("Purchase Order"), ReportAlign.Left);
+				WriteCell(14, 4, 2, _columns.Length - 1, _y, new Translation.trx("Purchase Order"), ReportAlign.Left);
 				_y = _y + _lineHeight;
 
 				WriteCell(10, 3, 0, 2, _y, _acct.Settings.Address, ReportAlign.Left, 5);
 				string date = ValtaDex.CultureFormatter.DateString(po.OrderDate, PageState.SessionInformation.LocalShortDatePattern);
-				WriteCell(10, 3, 2, _columns.Length - 1, _y, Translation.trx("Date:") + " " + date, ReportAlign.Left);
+				WriteCell(10, 3, 2, _columns.Length - 1, _y, new Translation.trx("Date:") + " " + date, ReportAlign.Left);
 				_y = _y + _lineHeight;
 
 				WriteCell(10, 3, 0, 2, _y, GetCommaSeparatedString(_acct.Settings.City, _acct.Settings.State + " " + _acct.Settings.PostalCode), ReportAlign.Left, 5);
-				WriteCell(10, 3, 2, _columns.Length - 1, _y, Translation.trx("PO#:") + " " + po.PONumber, ReportAlign.Left);
+				WriteCell(10, 3, 2, _columns.Length - 1, _y, new Translation.trx("PO#:") + " " + po.PONumber, ReportAlign.Left);
 				// Subtracting 30 moves the other way from a line advance, leaving a gap before the
 				// vendor block.
 				_y = _y - 30;
@@ -462,12 +462,12 @@ namespace MixLogic.Reports
 				_y = _y + _lineHeight;
 
 				WriteCell(10, 3, 0, 2, _y, vendor.Address, ReportAlign.Left, 5);
-				WriteCell(10, 3, 2, _columns.Length - 1, _y, Translation.trx("Contact:") + " " + vendor.Contact, ReportAlign.Left);
+				WriteCell(10, 3, 2, _columns.Length - 1, _y, new Translation.trx("Contact:") + " " + vendor.Contact, ReportAlign.Left);
 				_y = _y + _lineHeight;
 
 
 				WriteCell(10, 3, 0, 2, _y, GetCommaSeparatedString(vendor.City, vendor.State + " " + vendor.PostalCode), ReportAlign.Left, 5);
-				WriteCell(10, 3, 2, _columns.Length - 1, _y, Translation.trx("Phone:") + " " + vendor.Phone, ReportAlign.Left);
+				WriteCell(10, 3, 2, _columns.Length - 1, _y, new Translation.trx("Phone:") + " " + vendor.Phone, ReportAlign.Left);
 
 				_pg.DrawLine(_columns[0], _y - 6, _columns[_columns.Length - 1], _y - 6, System.Drawing.Color.Black);
 				_pg.DrawLine(_columns[0], _y - 5, _columns[_columns.Length - 1], _y - 5, System.Drawing.Color.Black);
@@ -520,7 +520,7 @@ namespace MixLogic.Reports
 					SingleLineAdvance(false);
 				}
 				SingleLineAdvance(false);
-				WriteCell(10, 4, 1, _y, Translation.trx("Report totals"), ReportAlign.Left, 5);
+				WriteCell(10, 4, 1, _y, new Translation.trx("Report totals"), ReportAlign.Left, 5);
 				WriteCell(10, 4, 4, _y, total.ToString(), ReportAlign.Right, 5);
 				WriteCell(10, 4, 6, _y, subtotal.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
 
@@ -541,8 +541,8 @@ namespace MixLogic.Reports
 		private void OciColumnHeader()
 		{
 			_pg.DrawLine(_columns[0], _y + 14, _columns[_columns.Length - 1], _y + 14, System.Drawing.Color.Black);
-			WriteCell(10, 4, 1, _y, Translation.trx("Own Color Name"), ReportAlign.Left);
-			WriteCell(10, 4, 2, _y, Translation.trx("Status"), ReportAlign.Left);
+			WriteCell(10, 4, 1, _y, new Translation.trx("Own Color Name"), ReportAlign.Left);
+			WriteCell(10, 4, 2, _y, new Translation.trx("Status"), ReportAlign.Left);
 			SingleLineAdvance();
 		}
 
@@ -566,11 +566,11 @@ namespace MixLogic.Reports
 			_y = _pageHeight - 36;
 
 			WriteCell(14, 3, 0, 1, _y, _acct.Settings.ShopName, ReportAlign.Left, 5);
-			WriteCell(14, 3, 1, _columns.Length - 1, _y, isLegacy ? Translation.trx("Legacy Own Color Import") : Translation.trx("Own Color Import"), ReportAlign.Left);
+			WriteCell(14, 3, 1, _columns.Length - 1, _y, isLegacy ? new Translation.trx("Legacy Own Color Import") : new Translation.trx("Own Color Import"), ReportAlign.Left);
 			_y = _y + _lineHeight;
 
 			WriteCell(10, 3, 0, 1, _y, _acct.Settings.Address, ReportAlign.Left, 5);
-            WriteCell(10, 3, 1, _columns.Length - 1, _y, Translation.trx("Date:") + " " + PageState.SessionInformation.GetLocalDateTime.Date.ToString(PageState.SessionInformation.LocalShortDatePattern), ReportAlign.Left);
+            WriteCell(10, 3, 1, _columns.Length - 1, _y, new Translation.trx("Date:") + " " + PageState.SessionInformation.GetLocalDateTime.Date.ToString(PageState.SessionInformation.LocalShortDatePattern), ReportAlign.Left);
 			_y = _y + _lineHeight;
 
 			WriteCell(10, 3, 0, 1, _y, GetCommaSeparatedString(_acct.Settings.City, _acct.Settings.State + " " + _acct.Settings.PostalCode), ReportAlign.Left, 5);
@@ -588,7 +588,7 @@ namespace MixLogic.Reports
 			foreach (MixLogic.Ajax.ProcessOwnColorImport.ImportLineStatus importLine in statusList)
 			{
 				WriteCell(10, 4, 1, _y, importLine.OwnColorName, ReportAlign.Left, 5);
-				WriteCell(10, 4, 2, _y, Translation.trx(importLine.Status), ReportAlign.Left, 5);
+				WriteCell(10, 4, 2, _y, new Translation.trx(importLine.Status), ReportAlign.Left, 5);
 
 				// A status not listed here is still printed, but it is not counted in any total.
 				switch (importLine.Status)
@@ -624,15 +624,15 @@ namespace MixLogic.Reports
 			}
 
 			SingleLineAdvance();
-			WriteCell(10, 3, 1, _y, Translation.trx("Total Imported") + ": " + totalSuccess, ReportAlign.Left);
+			WriteCell(10, 3, 1, _y, new Translation.trx("Total Imported") + ": " + totalSuccess, ReportAlign.Left);
 			SingleLineAdvance();
-			WriteCell(10, 3, 1, _y, Translation.trx("Product line not available") + ": " + totalInvalidProduct, ReportAlign.Left);
+			WriteCell(10, 3, 1, _y, new Translation.trx("Product line not available") + ": " + totalInvalidProduct, ReportAlign.Left);
 			SingleLineAdvance();
-			WriteCell(10, 3, 1, _y, Translation.trx("Toner not available") + ": " + totalInvalidToner, ReportAlign.Left);
+			WriteCell(10, 3, 1, _y, new Translation.trx("Toner not available") + ": " + totalInvalidToner, ReportAlign.Left);
 			SingleLineAdvance();
-			WriteCell(10, 3, 1, _y, Translation.trx("Data corruption") + ": " + totalDataCorruption, ReportAlign.Left);
+			WriteCell(10, 3, 1, _y, new Translation.trx("Data corruption") + ": " + totalDataCorruption, ReportAlign.Left);
 			SingleLineAdvance();
-			WriteCell(10, 3, 1, _y, Translation.trx("Duplicates") + ": " + totalDuplicates, ReportAlign.Left);
+			WriteCell(10, 3, 1, _y, new Translation.trx("Duplicates") + ": " + totalDuplicates, ReportAlign.Left);
 			SingleLineAdvance();
 
 			_report = caldafen.ObjectMap.ActiveMap.Report;

@@ -20,15 +20,15 @@ namespace MixLogic.Reports
         private void IoColumnHeader()
         {
             // Column 0 is left to the category and total lines, which span columns 0 to 3.
-            WriteCell(10, 4, 1, _y, Translation.trx("Item #"), ReportAlign.Left);
-            WriteCell(10, 4, 2, _y, Translation.trx("Unit"), ReportAlign.Left);
-            WriteCell(10, 4, 3, _y, Translation.trx("Product Description"), ReportAlign.Left);
-            WriteCell(10, 4, 4, _y, Translation.trx("Open"), ReportAlign.Right);
-            WriteCell(10, 4, 5, _y, Translation.trx("Value"), ReportAlign.Right);
-            WriteCell(10, 4, 6, _y, Translation.trx("On Hand"), ReportAlign.Right);
-            WriteCell(10, 4, 7, _y, Translation.trx("Value"), ReportAlign.Right);
-            WriteCell(10, 4, 8, _y, Translation.trx("Total Value"), ReportAlign.Right);
-            WriteCell(10, 4, 9, _y, Translation.trx("On Order"), ReportAlign.Right);
+            WriteCell(10, 4, 1, _y, new Translation.trx("Item #"), ReportAlign.Left);
+            WriteCell(10, 4, 2, _y, new Translation.trx("Unit"), ReportAlign.Left);
+            WriteCell(10, 4, 3, _y, new Translation.trx("Product Description"), ReportAlign.Left);
+            WriteCell(10, 4, 4, _y, new Translation.trx("Open"), ReportAlign.Right);
+            WriteCell(10, 4, 5, _y, new Translation.trx("Value"), ReportAlign.Right);
+            WriteCell(10, 4, 6, _y, new Translation.trx("On Hand"), ReportAlign.Right);
+            WriteCell(10, 4, 7, _y, new Translation.trx("Value"), ReportAlign.Right);
+            WriteCell(10, 4, 8, _y, new Translation.trx("Total Value"), ReportAlign.Right);
+            WriteCell(10, 4, 9, _y, new Translation.trx("On Order"), ReportAlign.Right);
             SingleLineAdvance3();
         }
         private void BuildInventoryOverviewReport(string productCategories)
@@ -51,7 +51,7 @@ namespace MixLogic.Reports
             }
 
             var stockItemList = _mgr.FillAllStockItems(_acct.GUID, "");
-            StandardReportHeader(Translation.trx("Inventory Overview"), Translation.trx("Date:") + " " + PageState.SessionInformation.GetLocalDateTime.Date.ToString(PageState.SessionInformation.LocalShortDatePattern), "");
+            StandardReportHeader(new Translation.trx("Inventory Overview"), new Translation.trx("Date:") + " " + PageState.SessionInformation.GetLocalDateTime.Date.ToString(PageState.SessionInformation.LocalShortDatePattern), "");
             _pg.DrawLine(_columns[0], _y - 6, _columns[3], _y - 6, Color.Black);
             _pg.DrawLine(_columns[0], _y - 5, _columns[3], _y - 5, Color.Black);
             _y -= 25;
@@ -108,7 +108,7 @@ namespace MixLogic.Reports
                 }
 
                 Translator.PushTranslationContext(Translation.TranslationContext.ColorDataProductCategory);
-                var productCategory = Translation.trx(item.ProductCategoryDescription);
+                var productCategory = new Translation.trx(item.ProductCategoryDescription);
                 Translator.PopTranslationContext();
 
                 // The filter compares the untranslated category description with the tab-separated
@@ -134,7 +134,7 @@ namespace MixLogic.Reports
                 // separate subtotal lines.
                 if (item.ProductFamilyDescription != productFamilyName || productCategory != productCategoryName)
                 {
-                    WriteCell(10, 4, 0, 3, _y, Translation.trx("Totals") + " " + productFamilyName, ReportAlign.Left, 1);
+                    WriteCell(10, 4, 0, 3, _y, new Translation.trx("Totals") + " " + productFamilyName, ReportAlign.Left, 1);
                     WriteCell(10, 4, 5, _y, productFamilyTotalOpenValue.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
                     WriteCell(10, 4, 7, _y, productFamilyTotalOnHandValue.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
                     WriteCell(10, 4, 8, _y, productFamilyTotalValue.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
@@ -210,7 +210,7 @@ namespace MixLogic.Reports
             }
 
             // Subtotal for the last product family
-            WriteCell(10, 4, 0, 3, _y, Translation.trx("Totals") + " " + productFamilyName, ReportAlign.Left, 1);
+            WriteCell(10, 4, 0, 3, _y, new Translation.trx("Totals") + " " + productFamilyName, ReportAlign.Left, 1);
             WriteCell(10, 4, 5, _y, productFamilyTotalOpenValue.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
             WriteCell(10, 4, 7, _y, productFamilyTotalOnHandValue.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
             WriteCell(10, 4, 8, _y, productFamilyTotalValue.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
@@ -222,7 +222,7 @@ namespace MixLogic.Reports
             // The grand total comes from the category accumulators, which are never reset, so it
             // covers every category printed.
             WriteCell(10, 4, 0, _columns.Length - 1, _y,
-                                Translation.trx("Total Inventory Value") + "  " +
+                                new Translation.trx("Total Inventory Value") + "  " +
                                 productCategoryTotalValue.ToString("N2", MixLogicSettings.Settings.UserCulture),
                                 ReportAlign.Left, 1);
 
@@ -243,11 +243,11 @@ namespace MixLogic.Reports
         private void SwoColumnHeader()
         {
             _pg.DrawLine(_columns[0], _y + 14, _columns[_columns.Length - 1], _y + 14, Color.Black);
-            WriteCell(10, 4, 1, _y, Translation.trx("Mix #"), ReportAlign.Left, 5);
-            WriteCell(10, 4, 2, _y, Translation.trx("Painter"), ReportAlign.Left, 5);
-            WriteCell(10, 4, 3, _y, Translation.trx("Product"), ReportAlign.Left, 5);
-            WriteCell(10, 4, 4, _y, Translation.trx("Volume"), ReportAlign.Right, 5);
-            WriteCell(10, 4, 5, _y, Translation.trx("Value"), ReportAlign.Right, 5);
+            WriteCell(10, 4, 1, _y, new Translation.trx("Mix #"), ReportAlign.Left, 5);
+            WriteCell(10, 4, 2, _y, new Translation.trx("Painter"), ReportAlign.Left, 5);
+            WriteCell(10, 4, 3, _y, new Translation.trx("Product"), ReportAlign.Left, 5);
+            WriteCell(10, 4, 4, _y, new Translation.trx("Volume"), ReportAlign.Right, 5);
+            WriteCell(10, 4, 5, _y, new Translation.trx("Value"), ReportAlign.Right, 5);
             SingleLineAdvance(true);
         }
     }

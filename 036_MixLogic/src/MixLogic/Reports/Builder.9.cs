@@ -426,16 +426,16 @@ namespace MixLogic.Reports
             public double VOCTotalME;
 
 
-            public readonly UOM Sprayed = UOM.ObjectMap.ActiveMap.UOM;
+            public readonly UOM Sprayed = UniversalObject.ObjectMap.ActiveMap.UOM;
             public string LastMixDate = "";
-            public readonly UOM Poured = UOM.ObjectMap.ActiveMap.UOM;
+            public readonly UOM Poured = UniversalObject.ObjectMap.ActiveMap.UOM;
             public string IsCanceled = "";
-            public UOM Target = UOM.ObjectMap.ActiveMap.UOM;
-            public UOM Mixed = UOM.ObjectMap.ActiveMap.UOM;
-            public readonly UOM Dif = UOM.ObjectMap.ActiveMap.UOM;
-            public readonly UOM Completed = UOM.ObjectMap.ActiveMap.UOM;
-            public readonly UOM InProgress = UOM.ObjectMap.ActiveMap.UOM;
-            public readonly UOM Cancelled = UOM.ObjectMap.ActiveMap.UOM;
+            public UOM Target = UniversalObject.ObjectMap.ActiveMap.UOM;
+            public UOM Mixed = UniversalObject.ObjectMap.ActiveMap.UOM;
+            public readonly UOM Dif = UniversalObject.ObjectMap.ActiveMap.UOM;
+            public readonly UOM Completed = UniversalObject.ObjectMap.ActiveMap.UOM;
+            public readonly UOM InProgress = UniversalObject.ObjectMap.ActiveMap.UOM;
+            public readonly UOM Cancelled = UniversalObject.ObjectMap.ActiveMap.UOM;
             public string CreateDate = "";
             public string Provider = "";
             public string FenbelixCode = "";

@@ -440,7 +440,7 @@ namespace MixLogic.Search
 									
 									if (!String.IsNullOrEmpty(gassingNSType))
 									{
-										string popupWarning = String.Format("{0} {1}", gassingNSType, (Translation.trx)"may not be stored as Ready mix.");
+										string popupWarning = String.Format("{0} {1}", gassingNSType, (global::Translation.trx)"may not be stored as Ready mix.");
 										content.Append("f.GassingNotify = '" + (js.JString)popupWarning + "';\r\n");
 									}
 									else
@@ -450,7 +450,7 @@ namespace MixLogic.Search
 
 									if (!String.IsNullOrEmpty(formula.IsFactryPackFormula()))
 									{
-										string popupWarning = (Translation.trx)"Color available as ready-mixed; contact local representative to order. Consult related TDS / technical bulletin for application advice.";
+										string popupWarning = (global::Translation.trx)"Color available as ready-mixed; contact local representative to order. Consult related TDS / technical bulletin for application advice.";
 										content.Append("f.FactoryPackNotify = '" + (js.JString)popupWarning + "';\r\n");
 									}
 									else
@@ -460,7 +460,7 @@ namespace MixLogic.Search
 
 									if (!String.IsNullOrEmpty(formula.IsSydetraPlusMm075()))
 									{
-										string popupWarning = (Translation.trx)"075 in Formula: Use a midcoat two component ratio to have the desired effect. Please refer to TDS / technical bulletin for more information.";
+										string popupWarning = (global::Translation.trx)"075 in Formula: Use a midcoat two component ratio to have the desired effect. Please refer to TDS / technical bulletin for more information.";
 										content.Append("f.Toner075Notify = '" + (js.JString)popupWarning + "';\r\n");
 									}
 									else
@@ -470,7 +470,7 @@ namespace MixLogic.Search
 
 									if (!String.IsNullOrEmpty(formula.IsBasecoatSbMm3050()))
 									{
-										string popupWarning = (Translation.trx)"3050 in Formula: Use a midcoat two component ratio to have the desired effect. Please refer to TDS / technical bulletin for more information.";
+										string popupWarning = (global::Translation.trx)"3050 in Formula: Use a midcoat two component ratio to have the desired effect. Please refer to TDS / technical bulletin for more information.";
 										content.Append("f.Toner3050Notify = '" + (js.JString)popupWarning + "';\r\n");
 									}
 									else
@@ -485,12 +485,12 @@ namespace MixLogic.Search
 									{
 										if (formula.IsHighPrecisionFormula())
 										{
-											string hpPopupWarning = (Translation.trx)"This formula is optimized for small volumes.  For larger mixes we advise using an alternate version.";
+											string hpPopupWarning = (global::Translation.trx)"This formula is optimized for small volumes.  For larger mixes we advise using an alternate version.";
 											content.Append("f.HighPrecisionNotify = '" + (js.JString)hpPopupWarning + "';\r\n");
 										}
 										else if (highPrecisionList.Contains(usage.MixLogicCode + "~" + formula.ProductNr + "~" + formula.Layer))
 										{
-											string hpPopupWarning = (Translation.trx)"There is a formula version available for small quantities.";
+											string hpPopupWarning = (global::Translation.trx)"There is a formula version available for small quantities.";
 											content.Append("f.HighPrecisionNotify = '" + (js.JString)hpPopupWarning + "';\r\n");
 										}
 										else
@@ -522,7 +522,7 @@ namespace MixLogic.Search
 										// Messages are translated within the color-data message
 										// context. Every push has a matching pop, so the context
 										// is restored afterwards.
-										Translator.PushTranslationContext(Translation.TranslationContext.ColorDataMessages);
+										Translator.PushTranslationContext(global::Translation.TranslationContext.ColorDataMessages);
 										content.Append("f.Messages = new Array();\r\n");
 										foreach (string message in formula.Messages)
 										{
@@ -535,7 +535,7 @@ namespace MixLogic.Search
 										Translator.PopTranslationContext();
 									}
 
-									Translator.PushTranslationContext(Translation.TranslationContext.ColorDataPriceGroup);									
+									Translator.PushTranslationContext(global::Translation.TranslationContext.ColorDataPriceGroup);									
 									content.Append("f.PriceGroup = '" + (js.JString)(string)(strx)formula.PriceGroup + "';\r\n");
 									Translator.PopTranslationContext();
 									// The minimum amount is written as a number with two decimals,
@@ -780,10 +780,10 @@ namespace MixLogic.Search
 					if (tempColor.SprayoutIdLocation != string.Empty)
 					{
 						DocumentationDetail docDetail = PaintObject.ObjectMap.ActiveMap.DocumentationDetail;
-						Translation.Translator.CurrentTranslator.PushTranslationContext(TranslationContext.ColorDataDocumentation);
+						global::Translation.Translator.CurrentTranslator.PushTranslationContext(TranslationContext.ColorDataDocumentation);
 						docDetail.Name = (trx)"Own sprayout";
 						_colorVariantDescriptorOwnSpayout = docDetail.Name;
-						Translation.Translator.CurrentTranslator.PopTranslationContext();
+						global::Translation.Translator.CurrentTranslator.PopTranslationContext();
 						docDetail.UpdateNumber = "1";
 						docDetail.ChipLocation = tempColor.SprayoutIdLocation;
 						usage.Documentations.Add(docDetail);

@@ -38,7 +38,7 @@ namespace MixLogic.UI
           //____________________________________________________________________________________
         {
             XHTML.XHTMLDocument htmlDoc = new XHTML.XHTMLDocument("Change Mix Owner");
-            htmlDoc.BodyStyle.backgroundColor_rgb(MixLogicSettings.MixLogicConfiguration.BackgroundColor ?? "");
+            htmlDoc.BodyStyle.backgroundColor_rgb(MixLogic.MixLogicConfiguration.BackgroundColor ?? "");
             htmlDoc.BodyStyle.fontfamily_Tahoma();
             htmlDoc.BodyStyle.fontsize_value("8pt");
             htmlDoc.BodyStyle.SetProperty("margin", "0px");
@@ -117,7 +117,7 @@ namespace MixLogic.UI
             SetCookie("workstationid", ";  Expires=" + new DateTime(2038, 12, 28).ToString("R"));
             SetCookie("sessionid", ";  Expires=" + new DateTime(2038, 12, 28).ToString("R"));
 
-            XHTMLDocument doc = new XHTMLDocument(MixLogicSettings.MixLogicConfiguration.ApplicationTitle);
+            XHTMLDocument doc = new XHTMLDocument(MixLogic.MixLogicConfiguration.ApplicationTitle);
 
             // The redirect runs as an init script on the client, so the cookie changes travel with
             // this response before the browser navigates away.
@@ -346,7 +346,7 @@ namespace MixLogic.UI
             dvBarPosition.Style.textalign_right();
 
             XHTML.Div dvBar = new XHTML.Div(dvBarPosition);
-            dvBar.Style.backgroundImage_URL("images/" + MixLogicSettings.MixLogicConfiguration.SeparatorImage);
+            dvBar.Style.backgroundImage_URL("images/" + MixLogic.MixLogicConfiguration.SeparatorImage);
             dvBar.Style.width_pct(98);
             dvBar.Style.height_len("2px");
             dvBar.Style.margintop_len("6px");
@@ -359,13 +359,13 @@ namespace MixLogic.UI
           //____________________________________________________________________________________
         {
             XHTML.XHTMLDocument htmlDoc = new XHTML.XHTMLDocument("Edit All Pricing");
-            htmlDoc.BodyStyle.backgroundColor_rgb(MixLogicSettings.MixLogicConfiguration.BackgroundColor ?? "");
+            htmlDoc.BodyStyle.backgroundColor_rgb(MixLogic.MixLogicConfiguration.BackgroundColor ?? "");
             htmlDoc.BodyStyle.fontfamily_Tahoma();
             htmlDoc.BodyStyle.fontsize_value("8pt");
             htmlDoc.BodyStyle.SetProperty("margin", "0px");
 
             htmlDoc.AddScriptFromResource("standard.js");
-            htmlDoc.AddScriptFromResource(MixLogicSettings.MixLogicConfiguration.ConfigJSFile);
+            htmlDoc.AddScriptFromResource(MixLogic.MixLogicConfiguration.ConfigJSFile);
             htmlDoc.AddScriptFromResource("ModalDialogs.js");
             htmlDoc.AddScriptFromResource("EditAllPricing.js");
             htmlDoc.AddScriptFromResource("SlideSelector.js");
@@ -516,13 +516,13 @@ namespace MixLogic.UI
           //____________________________________________________________________________________
 		{	
 			XHTML.XHTMLDocument htmlDoc = new XHTML.XHTMLDocument("Edit Own Price");
-            htmlDoc.BodyStyle.backgroundColor_rgb(MixLogicSettings.MixLogicConfiguration.BackgroundColor ?? "");
+            htmlDoc.BodyStyle.backgroundColor_rgb(MixLogic.MixLogicConfiguration.BackgroundColor ?? "");
             htmlDoc.BodyStyle.fontfamily_Tahoma();
 			htmlDoc.BodyStyle.fontsize_value("8pt");
 			htmlDoc.BodyStyle.textalign_center();
             htmlDoc.BodyStyle.SetProperty("margin", "0px");
 			htmlDoc.AddScriptFromResource("standard.js");
-			htmlDoc.AddScriptFromResource(MixLogicSettings.MixLogicConfiguration.ConfigJSFile);
+			htmlDoc.AddScriptFromResource(MixLogic.MixLogicConfiguration.ConfigJSFile);
 			htmlDoc.AddScriptFromResource("ModalDialogs.js");
 			htmlDoc.AddScriptFromResource("smEditOwnPrice.js");
 

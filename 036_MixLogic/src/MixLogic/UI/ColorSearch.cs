@@ -3239,19 +3239,19 @@ namespace MixLogic.UI
             TableRow tr = new TableRow(tblStarLegend);
             TD td = new TD(tr);
             td.VAlign_top();
-            new Image(td, "images/best.png");
+            new XHTML.Image(td, "images/best.png");
             new TD(tr, ":").VAlign_top();
             new TD(tr, "Best predicted candidate".trx()).VAlign_top();
             tr = new TableRow(tblStarLegend);
             td = new TD(tr);
             td.VAlign_top();
-            new Image(td, "images/better.png");
+            new XHTML.Image(td, "images/better.png");
             new TD(tr, ":").VAlign_top();
             new TD(tr, "Good predicted candidate".trx()).VAlign_top();
             tr = new TableRow(tblStarLegend);
             td = new TD(tr);
             td.VAlign_top();
-            new Image(td, "images/good.png");
+            new XHTML.Image(td, "images/good.png");
             new TD(tr, ":").VAlign_top();
             new TD(tr, "Reasonable predicted candidate".trx()).VAlign_top();
 

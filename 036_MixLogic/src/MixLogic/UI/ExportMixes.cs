@@ -351,7 +351,7 @@ namespace MixLogic.UI
 			int y = 236;
 			// This positioned label is never added to the page, because l is replaced on the next
 			// line before any AddElement call.
-			Label l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Click the browse button to select the export folder."), false, 25, y, 400, null);
+			Label l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Click the browse button to select the export folder."), false, 25, y, 400, null);
 		
 			// The label created here is attached to dvLayerOneColorants. It is then also added to
 			// dvLayerOne further down.
@@ -398,7 +398,7 @@ namespace MixLogic.UI
 
 			// The counter labels on layer two are updated by script through the ids lblProcessed,
 			// lblImported and lblFailed. The "Exported" value uses the id lblImported.
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Processed"), true, 10, 10, 100, MixLogicConfiguration.BackgroundColor);
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Processed"), true, 10, 10, 100, MixLogicConfiguration.BackgroundColor);
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel("", false, 110, 10, 100, MixLogicConfiguration.BackgroundColor);
@@ -406,7 +406,7 @@ namespace MixLogic.UI
 			l.Style.textalign_right();
 			dvLayerTwo.AddElement(l);
 
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Exported"), true, 10, 30, 100, MixLogicConfiguration.BackgroundColor);
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Exported"), true, 10, 30, 100, MixLogicConfiguration.BackgroundColor);
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel("", false, 110, 30, 100, MixLogicConfiguration.BackgroundColor);
@@ -414,7 +414,7 @@ namespace MixLogic.UI
 			l.Style.textalign_right();
 			dvLayerTwo.AddElement(l);
 
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Failed"), true, 10, 50, 100, MixLogicConfiguration.BackgroundColor);			
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Failed"), true, 10, 50, 100, MixLogicConfiguration.BackgroundColor);			
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel("", false, 110, 50, 100, MixLogicConfiguration.BackgroundColor);

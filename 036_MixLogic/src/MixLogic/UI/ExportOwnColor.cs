@@ -110,7 +110,7 @@ namespace MixLogic.UI
 			Div dvLayerTwo = new Div(null);
 			dvLayerTwo.attrID = "LayerTwo";
 
-			Label l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Click the browse button to select the export folder."), false, 10, 10, 400, null);
+			Label l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Click the browse button to select the export folder."), false, 10, 10, 400, null);
 
 			TextInput txt = new TextInput(null, "txtFileName");
 			XHTML.AbsolutePositioning.Position(txt, 10, 28, 300);
@@ -130,7 +130,7 @@ namespace MixLogic.UI
 			exportMeasure.SetJSProperty("hideFocus", "true");
 			exportMeasure.evtOnChange = "DataChanged = true;";
 			exportMeasure.Checked = true;
-			new Label(divExportMeasurement, Translation.trx("Export Measurement"));
+			new Label(divExportMeasurement, new Translation.trx("Export Measurement"));
 
 			Div buttonDiv = new Div(null);
 			buttonDiv.Style.textalign_right();
@@ -159,7 +159,7 @@ namespace MixLogic.UI
 			dvLayerOne.AddElement(buttonDiv);
 			doc.AddElement(dvLayerOne);
 
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Processed"), true, 10, 10, 100, MixLogicConfiguration.BackgroundColor);
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Processed"), true, 10, 10, 100, MixLogicConfiguration.BackgroundColor);
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel(string.Empty, false, 110, 10, 100, MixLogicConfiguration.BackgroundColor);
@@ -167,7 +167,7 @@ namespace MixLogic.UI
 			l.Style.textalign_right();
 			dvLayerTwo.AddElement(l);
 
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Exported"), true, 10, 30, 100, MixLogicConfiguration.BackgroundColor);
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Exported"), true, 10, 30, 100, MixLogicConfiguration.BackgroundColor);
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel(string.Empty, false, 110, 30, 100, MixLogicConfiguration.BackgroundColor);
@@ -175,7 +175,7 @@ namespace MixLogic.UI
 			l.Style.textalign_right();
 			dvLayerTwo.AddElement(l);
 
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Failed"), true, 10, 50, 100, MixLogicConfiguration.BackgroundColor);
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Failed"), true, 10, 50, 100, MixLogicConfiguration.BackgroundColor);
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel(string.Empty, false, 110, 50, 100, MixLogicConfiguration.BackgroundColor);

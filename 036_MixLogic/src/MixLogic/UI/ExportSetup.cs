@@ -40,7 +40,7 @@ namespace MixLogic.UI
 			Div dvLayerTwo = new Div(null);
 			dvLayerTwo.attrID = "LayerTwo";
 
-			Label l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Click the browse button to select the export folder."), false, 10, 10, 400, null);
+			Label l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Click the browse button to select the export folder."), false, 10, 10, 400, null);
 
 			TextInput txt = new TextInput(null, "txtFileName");
 			XHTML.AbsolutePositioning.Position(txt, 10, 28, 300);
@@ -81,7 +81,7 @@ namespace MixLogic.UI
 
 			// These counter labels use the same ids as the other export pages, so a shared script
 			// can update any of them.
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Processed"), true, 10, 10, 100, MixLogicConfiguration.BackgroundColor);
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Processed"), true, 10, 10, 100, MixLogicConfiguration.BackgroundColor);
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel("", false, 110, 10, 100, MixLogicConfiguration.BackgroundColor);
@@ -89,7 +89,7 @@ namespace MixLogic.UI
 			l.Style.textalign_right();
 			dvLayerTwo.AddElement(l);
 
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Exported"), true, 10, 30, 100, MixLogicConfiguration.BackgroundColor);
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Exported"), true, 10, 30, 100, MixLogicConfiguration.BackgroundColor);
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel("", false, 110, 30, 100, MixLogicConfiguration.BackgroundColor);
@@ -97,7 +97,7 @@ namespace MixLogic.UI
 			l.Style.textalign_right();
 			dvLayerTwo.AddElement(l);
 
-			l = XHTML.AbsolutePositioning.CreateLabel(Translation.trx("Failed"), true, 10, 50, 100, MixLogicConfiguration.BackgroundColor);
+			l = XHTML.AbsolutePositioning.CreateLabel(new Translation.trx("Failed"), true, 10, 50, 100, MixLogicConfiguration.BackgroundColor);
 			dvLayerTwo.AddElement(l);
 
 			l = XHTML.AbsolutePositioning.CreateLabel("", false, 110, 50, 100, MixLogicConfiguration.BackgroundColor);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ao = UniversalObject;
 using bo = BaseObject;
 using po = PaintObject;
-using js = XHTML.JSControl;
+using jsc = XHTML.JSControl;
 using AppObject;
 using MixLogic.App;
 using ValtaDex;
@@ -313,7 +313,7 @@ namespace MixLogic.UI
                     if (wordCount >= words.Length)
                     {
                         XHTML.Anchor anchor = new XHTML.Anchor(Div2, text, 
-                            $"javascript: OpenFAQ('{(js.JString)text2}', '{(js.JString)lessonWord}', '{(js.JString)_userAssimaLanguageCode}');");
+                            $"javascript: OpenFAQ('{(jsc.JString)text2}', '{(jsc.JString)lessonWord}', '{(jsc.JString)_userAssimaLanguageCode}');");
                         Div2.AddBreak();
                     }
                 }
@@ -324,14 +324,14 @@ namespace MixLogic.UI
                         if (ActiveGUIDs.Contains(id))
                         {
                             XHTML.Anchor anchor = new XHTML.Anchor(Div2, text, 
-                                $"javascript: OpenFAQ('{(js.JString)text2}', '{(js.JString)lessonWord}', '{(js.JString)_userAssimaLanguageCode}');");
+                                $"javascript: OpenFAQ('{(jsc.JString)text2}', '{(jsc.JString)lessonWord}', '{(jsc.JString)_userAssimaLanguageCode}');");
                             Div2.AddBreak();
                         }
                     }
                     else if (ld_categoryguid == "")
                     {
                         XHTML.Anchor anchor = new XHTML.Anchor(Div2, text, 
-                            $"javascript: OpenFAQ('{(js.JString)text2}', '{(js.JString)lessonWord}', '{(js.JString)_userAssimaLanguageCode}');");
+                            $"javascript: OpenFAQ('{(jsc.JString)text2}', '{(jsc.JString)lessonWord}', '{(jsc.JString)_userAssimaLanguageCode}');");
                         Div2.AddBreak();
                     }
                 }

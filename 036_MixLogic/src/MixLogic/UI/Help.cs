@@ -6,7 +6,7 @@ using ui = MixLogic;
 using AppObject;
 using ApplicationManagement;
 using MixLogic.App;
-using js = XHTML.JSControl;
+using jsc = XHTML.JSControl;
 using MixLogicSettings;
 using XHTML;
 using Translation;
@@ -74,7 +74,7 @@ namespace MixLogic.UI
             Div RLbtns = new Div(Div);
             RLbtns.Style.textalign_right().marginright_len("25px");
             RLbtns.attrID = "RLbtns";
-            js.ButtonGroup btngrp = new js.ButtonGroup("Action");
+            jsc.ButtonGroup btngrp = new jsc.ButtonGroup("Action");
             btngrp.SetButtonText(new[] { "Close" });
             btngrp.SetButtonAction(new[] { "CloseDialog();" });
             // The Close button is built by script at page load, targeting the RLbtns div by its

@@ -10,6 +10,7 @@ using ApplicationManagement;
 using UniversalObject;
 using Translation;
 using MixLogic.Measurement;
+using EvveVik.Measurement;
 
 namespace MixLogic.UI
 {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI; 
-using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.SessionState;

@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SELROTEC.LANTALIA.CVD.Common;
+using SELROTEC.TCC.CVD.Common;
 
-namespace SELROTEC.LANTALIA.CVD.Control {
+namespace SELROTEC.TCC.CVD.Control {
     /// <summary>
     /// Filter panel with a face column and a flop column of check boxes per property. Every change
     /// is written into one shared descriptor and reported through DescriptionChanged. Lightness,

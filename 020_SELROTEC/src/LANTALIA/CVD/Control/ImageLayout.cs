@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace SELROTEC.LANTALIA.CVD.Control
+namespace SELROTEC.TCC.CVD.Control
 {
 	public class ImageLayout : System.Windows.Forms.Control
 	{

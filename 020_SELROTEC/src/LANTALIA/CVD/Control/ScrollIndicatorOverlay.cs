@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace SELROTEC.LANTALIA.CVD.Control
+namespace SELROTEC.TCC.CVD.Control
 {
 	public class ScrollIndicatorOverlay : System.Windows.Forms.Control
 	{

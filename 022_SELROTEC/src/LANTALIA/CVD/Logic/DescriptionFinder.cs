@@ -1,7 +1,7 @@
-using SELROTEC.LANTALIA.CVD.Common;
+using SELROTEC.TCC.CVD.Common;
 using System.Collections.Generic;
 
-namespace SELROTEC.LANTALIA.CVD.Logic
+namespace SELROTEC.TCC.CVD.Logic
 {
     /// <summary>
     /// Picks the first DescriptionState, in the order Utility.GetClasses returns them, whose

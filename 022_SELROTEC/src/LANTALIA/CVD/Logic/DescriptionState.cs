@@ -1,7 +1,7 @@
-using SELROTEC.LANTALIA.CVD.Common;
-using SELROTEC.LANTALIA.CVD.Common.Descriptor;
+using SELROTEC.TCC.CVD.Common;
+using SELROTEC.TCC.CVD.Common.Descriptor;
 
-namespace SELROTEC.LANTALIA.CVD.Logic
+namespace SELROTEC.TCC.CVD.Logic
 {
     /// <summary>
     /// Base for one rule that maps a set of CMC delta magnitudes, a theta angle and neutrality to a

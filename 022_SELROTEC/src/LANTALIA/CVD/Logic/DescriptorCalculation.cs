@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SELROTEC.LANTALIA.CVD.Common;
+using SELROTEC.TCC.CVD.Common;
 
-namespace SELROTEC.LANTALIA.CVD.Logic
+namespace SELROTEC.TCC.CVD.Logic
 {
     /// <summary>
     /// A class that is meant to define the type of calculations and result sets that a certain algorithm will use / return.

@@ -1,7 +1,7 @@
 using System;
-using SELROTEC.LANTALIA.CVD.Common;
+using SELROTEC.TCC.CVD.Common;
 
-namespace SELROTEC.LANTALIA.CVD.Logic
+namespace SELROTEC.TCC.CVD.Logic
 {
     /// <summary>
     /// Immutable input for DescriptionFinder. Deltas are stored as magnitudes, while the signed
@@ -39,7 +39,7 @@ namespace SELROTEC.LANTALIA.CVD.Logic
             // The angle must come from the signed deltas before Math.Abs strips the signs. The
             // theta ranges above rely on it spanning up to 360 degrees, with C as the first
             // argument and L as the second.
-            thetaAngle = Utility.CalculateAngle(dCCmc, dLCmc);
+            thetaAngle = Common.Utility.CalculateAngle(dCCmc, dLCmc);
             this.isNeutralColor = isNeutralColor;
             // The magnitudes are what the comparison rules rank. For example, dL = -3 and dC = 2
             // still gives L > C.

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using SELROTEC.LANTALIA.CVD.Common;
+using SELROTEC.TCC.CVD.Common;
 using BRAMENEX.LANTALIA.Standards.ColorDescriptors;
 using BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition;
 using Math = System.Math;
 
-namespace SELROTEC.LANTALIA.CVD.Logic
+namespace SELROTEC.TCC.CVD.Logic
 {
     /// <summary>
     /// A calculation that compares a variant to a standard for the purpose of determining the dominant and recessive contributor, as well as describing

@@ -1,6 +1,6 @@
-using SELROTEC.LANTALIA.CVD.Common;
+using SELROTEC.TCC.CVD.Common;
 
-namespace SELROTEC.LANTALIA.CVD.Logic
+namespace SELROTEC.TCC.CVD.Logic
 {
     /// <summary>
     /// Hue band from 5.5 to 37.5 degrees of the XY angle. Each band has a plain and a doubled

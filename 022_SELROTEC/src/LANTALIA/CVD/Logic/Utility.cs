@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
 
-namespace SELROTEC.LANTALIA.CVD.Logic
+namespace SELROTEC.TCC.CVD.Logic
 {
     internal class Utility
     {

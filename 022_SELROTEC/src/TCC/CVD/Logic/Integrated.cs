@@ -27,7 +27,7 @@ namespace SELROTEC.TCC.CVD.Logic
 
         private readonly List<CalculationResult> calculationResults = new List<CalculationResult>();
 
-        private static readonly ObservationSetup os = new ObservationSetup(Illuminants.D65, Observers.TenDegrees, TRange.Default10nm);
+        private static readonly ObservationSetup os = new ObservationSetup(Illuminants.D65, Observers.CIE10degree /*TEMPALIAS*/, TRange.Default10nm);
 
         public Integrated(CVDMeasurementDecorated standardMeasurement)
             : base(standardMeasurement)
@@ -159,11 +159,11 @@ namespace SELROTEC.TCC.CVD.Logic
                 }
                 else if ((buff > 1) && (buff < 2))
                 {
-                    retVal = Lightness.Lighter;
+                    retVal = Lightness.L;
                 }
                 else if ((buff < -1) && (buff > -2))
                 {
-                    retVal = Lightness.Darker;
+                    retVal = Lightness.D;
                 }
                 else if (buff <= -2)
                 {

@@ -1,7 +1,7 @@
-using SELROTEC.LANTALIA.CVD.Common.Descriptor;
+using SELROTEC.TCC.CVD.Common.Descriptor;
 using System;
 
-namespace SELROTEC.LANTALIA.CVD.Common
+namespace SELROTEC.TCC.CVD.Common
 {
     /// <summary>
     /// Each level property reads the first descriptor, then the second, and falls back to the

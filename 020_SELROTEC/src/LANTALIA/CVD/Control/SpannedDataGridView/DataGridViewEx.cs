@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Security.Permissions;
 
-namespace SELROTEC.LANTALIA.CVD.Control.SpannedDataGridView
+namespace SELROTEC.TCC.CVD.Control.SpannedDataGridView
 {
 	public class DataGridViewEx : System.Windows.Forms.DataGridView
 	{

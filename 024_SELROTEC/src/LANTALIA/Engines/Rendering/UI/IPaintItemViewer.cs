@@ -1,12 +1,10 @@
-using LANTALIA.ColorimetricsFacade;
 using System.Drawing;
 using System.Windows.Forms;
 
 using System.Runtime.InteropServices;
 using Generic = System.Collections.Generic;
-using LANTALIA.Standards;
 
-namespace SELROTEC.LANTALIA.Engines.Rendering.UI
+namespace SELROTEC.TCC.Engines.Rendering.UI
 {
     public interface IPaintItemViewer
     {

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace SELROTEC.LANTALIA.Engines.Rendering.UI {
+namespace SELROTEC.TCC.Engines.Rendering.UI {
 	/**
 	 * Implementation and usage information
 	 * 
@@ -2555,12 +2555,12 @@ namespace SELROTEC.LANTALIA.Engines.Rendering.UI {
 										DrawIcons(item.Icons, graphics, IconBarFormat.Font, brushInfo, iconBounds, alignments[(int)IconBarFormat.Alignment]);
 									} else {
 										var ilformat = tileLayout.IconBar;
-										InfoLineFormat format = IconBarFormat;
+										InfoLineFormat iconBarFormat = IconBarFormat;
 										String[] split = item.Icons.Split(sep);
-										for (int i = 0; i < split.Length && i < format.Columns.Count && ilformat.ColumnsBounds != null && i < ilformat.ColumnsBounds.Length; i++) {
+										for (int i = 0; i < split.Length && i < iconBarFormat.Columns.Count && ilformat.ColumnsBounds != null && i < ilformat.ColumnsBounds.Length; i++) {
 											Rectangle column = ilformat.ColumnsBounds[i];
 											column.Offset(itemBounds.Location);
-											DrawIcons(split[i], graphics, IconBarFormat.Font, brushInfo, column, alignments[(int)format.Columns[i].Alignment]);
+											DrawIcons(split[i], graphics, IconBarFormat.Font, brushInfo, column, alignments[(int)iconBarFormat.Columns[i].Alignment]);
 										}
 									}
 								}

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Generic = System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-namespace SELROTEC.LANTALIA.Engines.Rendering.UI
+namespace SELROTEC.TCC.Engines.Rendering.UI
 {
     /// <summary>
     /// Cleared is one change for the whole set, so handlers need not expect an ItemRemoved for each
@@ -11,7 +11,7 @@ namespace SELROTEC.LANTALIA.Engines.Rendering.UI
     /// </summary>
     public enum PaintItemsChange { ItemAdded, ItemRemoved, Cleared }
 
-    public enum ColorType { Solid, Metallic, Pearl }
+    public enum ColorType { Solid, Metallic, Pearl, Effect = Metallic }
     public enum CustomIconTypes { CustomImage, StackedBar }
 
     /// <summary>

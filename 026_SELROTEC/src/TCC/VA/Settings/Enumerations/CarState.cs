@@ -7,6 +7,9 @@ namespace SELROTEC.TCC.VA.Settings.Enumerations
     {
         NotSelectedState = 0,
         OnEdgeState = 1,
-        BlendState = 2
+        BlendState = 2,
+        NotSelected = NotSelectedState,
+        OnEdge = OnEdgeState,
+        Blend = BlendState
     }
 }

@@ -11,6 +11,9 @@ namespace SELROTEC.TCC.VA.Settings.Enumerations
         Intermediate = 30,
         Full = 40,
         Suv = 50,
-        Truck = 60
+        Truck = 60,
+        Mini = SuperMini,
+        FullSize = Full,
+        SUV = Suv
     }
 }

@@ -6,6 +6,7 @@ namespace SELROTEC.TCC.VA.Settings.Enumerations
     public enum ColorType
     {
         coloronly=0,
-        readytospray=1
+        readytospray=1,
+        Metallic=coloronly
     }
 }

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace SELROTEC.LANTALIA.Engines.Rendering.UI.Properties {
+namespace SELROTEC.TCC.Engines.Rendering.UI.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

@@ -1,8 +1,8 @@
 using System.Drawing;
-using SELROTEC.LANTALIA.VA.Core.Model.States;
-using SELROTEC.LANTALIA.VA.Settings.Enumerations;
+using SELROTEC.TCC.VA.Core.Model.States;
+using SELROTEC.TCC.VA.Settings.Enumerations;
 
-namespace SELROTEC.LANTALIA.VA.Core.Model
+namespace SELROTEC.TCC.VA.Core.Model
 {
     /// <summary>
     /// Every member forwards to the inherited State and caches nothing, so results follow that

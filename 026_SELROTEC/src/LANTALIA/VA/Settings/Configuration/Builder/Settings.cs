@@ -1,6 +1,6 @@
-using SELROTEC.LANTALIA.VA.Settings.Enumerations;
+using SELROTEC.TCC.VA.Settings.Enumerations;
 
-namespace SELROTEC.LANTALIA.VA.Settings.Configuration.Builder {
+namespace SELROTEC.TCC.VA.Settings.Configuration.Builder {
     using System.Collections.Generic;
 
     /// <summary>

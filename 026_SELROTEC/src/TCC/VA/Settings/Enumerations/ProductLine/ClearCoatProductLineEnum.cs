@@ -7,6 +7,8 @@ namespace SELROTEC.TCC.VA.Settings.Enumerations.ProductLine
     {
         AutowaveMM,
         Bribemex,
-        NotDefined
+        NotDefined,
+        AutowaveMm = AutowaveMM,
+        None = NotDefined
     }
 }

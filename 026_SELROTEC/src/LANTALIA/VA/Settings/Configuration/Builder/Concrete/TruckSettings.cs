@@ -1,4 +1,4 @@
-namespace SELROTEC.LANTALIA.VA.Settings.Configuration.Builder.Concrete
+namespace SELROTEC.TCC.VA.Settings.Configuration.Builder.Concrete
 {
     public sealed class TruckSettings : Settings
     {

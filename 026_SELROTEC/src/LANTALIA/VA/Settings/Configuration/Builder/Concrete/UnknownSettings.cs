@@ -1,4 +1,4 @@
-namespace SELROTEC.LANTALIA.VA.Settings.Configuration.Builder.Concrete
+namespace SELROTEC.TCC.VA.Settings.Configuration.Builder.Concrete
 {
     /// <summary>
     /// Adds no settings, so SettingList stays empty. Lookups on it will find no part.

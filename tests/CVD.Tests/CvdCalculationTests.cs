@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using System.Linq;
+using SELROTEC.TCC.CVD.Common;
+using SELROTEC.TCC.CVD.Facade;
+using Xunit;
+
+namespace CVD.Tests
+{
+    public class CvdCalculationTests
+    {
+        internal static CVDFacadeMeasurement Flat(double reflectance, double glint = 0)
+        {
+            var curve = Enumerable.Repeat(reflectance, 31).ToArray();
+            return new CVDFacadeMeasurement(
+                new CustomBykMacReflectionMeasurement(curve, curve, curve, curve, curve, curve),
+                0, glint, glint, glint);
+        }
+
+        [Fact]
+        public void LighterGreyVariantIsDescribedLighter()
+        {
+            var calculation = new CVDCalculation(Flat(20));
+            var result = calculation.CalculateDifference(new List<CVDFacadeMeasurement> { Flat(40) }).Single();
+
+            Assert.True((result.FaceColorDifference.LightnessLevel & Lightness.HigherLightness) != 0, result.FaceColorDifference.LightnessLevel.ToString());
+            Assert.Equal(ColorGroupEnum.Neutral, calculation.FaceColorGroup);
+        }
+    }
+}
