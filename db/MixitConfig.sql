@@ -19,7 +19,15 @@ CREATE TABLE [dbo].[Brand] (
 GO
 CREATE TABLE [dbo].[Customer] (
     [CustomerId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [CustomerName] [nvarchar](255) NULL
+    [CustomerName] [nvarchar](255) NULL,
+    [LanguageName] [nvarchar](50) NULL,
+    [Custom] [nvarchar](255) NULL
+)
+GO
+-- Purchased features of a licence (StockMgt | Automatchic | ReadyToSpray | RegisterUse), read by ColorData.GetAccountInformation.
+CREATE TABLE [dbo].[CustomerFeature] (
+    [CustomerSecurityId] [int] NOT NULL,
+    [Feature] [nvarchar](50) NOT NULL
 )
 GO
 CREATE TABLE [dbo].[CustomerSecurity] (
@@ -68,7 +76,14 @@ CREATE TABLE [dbo].[AMVersion] (
     [RegionCode] [nvarchar](50) NOT NULL,
     [VersionNumber] [nvarchar](50) NOT NULL,
     [ScriptInAMConfig] [bit] NOT NULL DEFAULT (0),
-    [ReleaseDate] [datetime] NULL
+    [ReleaseDate] [datetime] NULL,
+    [FileName] [nvarchar](255) NULL
+)
+GO
+CREATE TABLE [dbo].[AMVersionScript] (
+    [AMVersionId] [int] NOT NULL,
+    [BlockNumber] [int] NOT NULL,
+    [Script] [nvarchar](max) NULL
 )
 GO
 CREATE PROCEDURE [dbo].[GetLatestAMVersionNumberForRegion]

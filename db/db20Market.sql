@@ -615,3 +615,9 @@ CREATE TABLE [dbo].[Brand] (
     [StandardDescription] [nvarchar](255) NULL
 )
 GO
+-- The market's defaults that FirstRun applies to a new account, read by ColorData.GetDefaultSettings as "Name\tValue".
+CREATE TABLE [dbo].[DefaultSettings] (
+    [Name] [nvarchar](100) NOT NULL,
+    [Value] [nvarchar](255) NULL
+)
+GO
