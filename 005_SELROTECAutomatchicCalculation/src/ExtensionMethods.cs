@@ -177,7 +177,7 @@ namespace SELROTEC.Automatchic.Calculation
         /// number, then ascending concentration. E.g. A:5 (seq 2), B:1 (seq 1), C:3 (seq 1) gives
         /// A, B, C.
         /// </summary>
-        public static IEnumerable<IToner> SortedToners(this IEnumerable<IToner> unsorted, Product product)
+        public static IEnumerable<IToner> SortedToners(this IEnumerable<IToner> unsorted, SELROTEC.DDC.Fractal.Product product)
         {
                 var toners = unsorted as IToner[] ?? unsorted.ToArray();
                 // First() throws on an empty list, but only once enumeration starts because this

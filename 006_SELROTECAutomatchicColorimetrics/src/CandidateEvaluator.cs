@@ -21,7 +21,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine
 
         public override void ExecuteFilters(Candidate candidate)
         {
-            foreach (var filter in Filters) {
+            foreach (Filters.IFormulationFilter filter in Filters) {
                 var results = filter.ExecuteFilter(candidate);
                 // An empty result or Result 2 discards the candidate. Only candidates that pass
                 // every filter reach the result.

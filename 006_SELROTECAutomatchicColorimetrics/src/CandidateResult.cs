@@ -19,6 +19,20 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine
             Result = result;
         }
 
+        public CandidateResult(Candidate candidate)
+            : this(candidate, Filters.FormulationFilterResult.OK)
+        {
+        }
+
+        /// <summary>
+        /// Puffer sends the candidate straight to the evaluator; Rejected drops it.
+        /// </summary>
+        public static class FilterType
+        {
+            public const Int32 Puffer = Filters.FormulationFilterResult.ToEvaluator;
+            public const Int32 Rejected = Filters.FormulationFilterResult.Rejected;
+        }
+
         /// <summary>
         /// The CFM formula proposal.
         /// </summary>

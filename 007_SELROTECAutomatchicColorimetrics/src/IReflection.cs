@@ -39,6 +39,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Facade
         double CalculateColorDifference(Formula original, Formula imitation, KSTable ksTable, IlluminantType illuminant, ObserverType observer);
         double CalculateColorDifference(Lch[] lchsStandard, Lch[] lchsImitation);
         double CalculateColorDifference(Measurement original, Measurement imitation, IlluminantType illuminant, ObserverType observer);
+        double CalculateColorDifference(Measurement original, Measurement imitation);
         double CalculateCurveIndex(Measurement original, Measurement imitation);
         Lab[] GetMaxdLab(Measurement measurement, double maxColorDifference);
         /// <summary>

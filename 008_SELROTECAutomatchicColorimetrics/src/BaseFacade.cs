@@ -142,7 +142,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain
         }
 
         /// <summary>
-        /// Only D65, A and F2 are mapped; any other illuminant throws NotSupportedException.
+        /// Only D65, A, F11 and F2 are mapped; any other illuminant throws NotSupportedException.
         /// </summary>
         protected static CIEIlluminant Map(IlluminantType illuminant)
         {
@@ -152,6 +152,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain
                     return CIEIlluminant.D65;
                 case IlluminantType.A:
                     return CIEIlluminant.A;
+                case IlluminantType.F11:
+                    return CIEIlluminant.F11;
                 case IlluminantType.F2:
                     return CIEIlluminant.F2;
             }

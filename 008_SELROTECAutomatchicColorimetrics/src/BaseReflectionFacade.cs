@@ -189,6 +189,11 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain
             return this.CalculateColorDifference(this.Convert(original), this.Convert(imitation), Map(illuminant), Map(observer));
         }
 
+        public double CalculateColorDifference(Measurement original, Measurement imitation)
+        {
+            return this.CalculateColorDifference(original, imitation, IlluminantType.D65, ObserverType.Deg10);
+        }
+
         protected abstract double CalculateColorDifference(BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Lab original, BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Lab imitation);
 
         public double CalculateCurveIndex(Measurement original, Measurement imitation)

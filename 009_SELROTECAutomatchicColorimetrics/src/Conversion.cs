@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SELROTEC.Automatchic.Colorimetrics.TccDomain;
 using SELROTEC.Automatchic.Domain;
 using SELROTEC.Automatchic.Colorimetrics.Facade.DataDefinition;
-using SELROTEC.Automatchic.Colorimetrics.Facade.Models;
 using System.Linq;
 
 namespace SELROTEC.Automatchic.Colorimetrics.Utilities

@@ -5,10 +5,6 @@ using System.Collections;
 using SELROTEC.Automatchic.Colorimetrics.TccDomain;
 using SELROTEC.Automatchic.Domain;
 using SELROTEC.Automatchic.Colorimetrics.Facade.DataDefinition;
-using SELROTEC.Automatchic.Colorimetrics.Facade.Models;
-using SELROTEC.Automatchic.Colorimetrics.TccDomain.Translations;
-using SELROTEC.Automatchic.Colorimetrics.TccDomain.Formula;
-using SELROTEC.Automatchic.Colorimetrics.Facade.Calibration;
 
 
 namespace SELROTEC.Automatchic.Colorimetrics.Utilities

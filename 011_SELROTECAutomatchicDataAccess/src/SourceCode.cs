@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DataLoader;
+using static SELROTEC.Automatchic.DataAccess.DataLoader;
 using System.Data.SqlClient;
 
 

@@ -5,8 +5,6 @@ using SELROTEC.Automatchic.Domain;
 using SELROTEC.Automatchic.Colorimetrics.Engine;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Input;
 using SELROTEC.Automatchic.Calculation;
-using SELROTEC.Automatchic.Calculation.Helpers;
-using SELROTEC.Automatchic.Colorimetrics.Facade.Input;
 using SELROTEC.Automatchic.DataAccess.EngineLoaders;
 
 namespace SELROTEC.Automatchic.Facade
@@ -42,7 +40,7 @@ namespace SELROTEC.Automatchic.Facade
 
             // Optimize chooses between the optimizing and the raw bank search engine. Both take
             // the same details.
-            BaseEngine engine = input.Optimize ? FormulationEngineFactory.CreateBankSearchEngine(inputdetails) : FormulationEngineFactory.CreateRawBankSearchEngine(inputdetails);
+            IEngine engine = input.Optimize ? FormulationEngineFactory.CreateBankSearchEngine(inputdetails) : FormulationEngineFactory.CreateRawBankSearchEngine(inputdetails);
 
             var results = engine.Execute();
 
@@ -123,7 +121,7 @@ namespace SELROTEC.Automatchic.Facade
 
             CorrectionDetails inputDetails = new CorrectionDetails(carMeasurement, loader);
 
-            BaseEngine engine = FormulationEngineFactory.CreateCorrectionEngine(inputDetails);
+            IEngine engine = FormulationEngineFactory.CreateCorrectionEngine(inputDetails);
 
             // Correction results are returned unsorted and untrimmed.
             return engine.Execute();
@@ -180,7 +178,7 @@ namespace SELROTEC.Automatchic.Facade
                                                  colorDescriptionCallback);
             // Smart Search does not use the shared candidate counts. It asks for 10 candidates
             // with a minimum color score of 8.0.
-            SmartSearchDetails inputDetails = new SmartSearchDetails(carMeasurement, loader, numDesired: 10, minimumColorScore:8.0);
+            SmartSearchDetails inputDetails = new SmartSearchDetails(carMeasurement, loader, nrOfCandidates: 10, colorscoreThreshold:8.0);
 
             var engine = FormulationEngineFactory.CreateSmartSearchEngine(inputDetails);
 

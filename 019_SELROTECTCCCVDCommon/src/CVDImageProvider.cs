@@ -56,6 +56,13 @@ namespace SELROTEC.TCC.CVD.Common
                     case Lightness.LL:
                         image = Resources.LightnessLL;
                         break;
+                    // The filter's "darker" and "lighter" columns show the values of both steps.
+                    case Lightness.LowerLightness:
+                        image = Resources.LightnessD;
+                        break;
+                    case Lightness.HigherLightness:
+                        image = Resources.LightnessL;
+                        break;
                     default:
                         // An unmapped value throws before anything is cached, so every call with
                         // it throws again. A new enum member needs its own case and resource here.

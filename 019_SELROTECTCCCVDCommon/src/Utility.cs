@@ -189,7 +189,7 @@ namespace SELROTEC.TCC.CVD.Common
                     // The observation setup is D65 illuminant, CIE 1931 2° observer and a 10 nm
                     // range. It is used for every XYZ, Lab and LCh conversion in
                     // CVDMeasurementDecorated.
-                    return _os ?? (_os = new ObservationSetup(Illuminants.D65, Observers.CIE2degree /*TEMPALIAS*/, TRange.Default10nm));
+                    return _os ?? (_os = new ObservationSetup(Illuminants.D65, Observers.CIE1931_2deg, TRange.Default10nm));
                 }
             }
         }

@@ -79,8 +79,8 @@ namespace SELROTEC.TCC.Engines.Rendering
         viewingDistance, 
         illuminationDistance,
         ppi,
-        IlluminantMixer.GetOS(illuminant, Observers.CIE2degree /*TEMPALIAS*/, TRange.Default10nm),
-        IlluminantMixer.GetOS(illuminant, Observers.CIE2degree /*TEMPALIAS*/, TRange.Default20nm))
+        IlluminantMixer.GetOS(illuminant, Observers.TwoDeg, TRange.Default10nm),
+        IlluminantMixer.GetOS(illuminant, Observers.TwoDeg, TRange.Default20nm))
     {
     }
 
@@ -95,8 +95,8 @@ namespace SELROTEC.TCC.Engines.Rendering
       MixableIlluminant other
     ) :
       this(maxWidth, maxHeight, viewingDistance, illuminationDistance,ppi,
-      IlluminantMixer.Create(fractionOf, illuminant, other, Observers.CIE2degree /*TEMPALIAS*/, TRange.Default10nm),
-      IlluminantMixer.Create(fractionOf, illuminant, other, Observers.CIE2degree /*TEMPALIAS*/, TRange.Default20nm))
+      IlluminantMixer.Create(fractionOf, illuminant, other, Observers.TwoDeg, TRange.Default10nm),
+      IlluminantMixer.Create(fractionOf, illuminant, other, Observers.TwoDeg, TRange.Default20nm))
     {
     }
 

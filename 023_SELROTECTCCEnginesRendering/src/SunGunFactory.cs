@@ -24,13 +24,13 @@ namespace SELROTEC.TCC.Engines.Rendering {
 					case SunGunType.Low10nm:
 						// The Low types use Illuminants.Custom and the High types use
 						// Illuminants.Custom1, each with the 10nm or 20nm range.
-						return new SunGunFactory((Illuminants)20 /*TEMPALIAS*/,observer,s,TRange.Default10nm);
+						return new SunGunFactory(Illuminants.Custom,observer,s,TRange.Default10nm);
 					case SunGunType.Low20nm:
-						return new SunGunFactory((Illuminants)20 /*TEMPALIAS*/,observer,s,TRange.Default20nm);
+						return new SunGunFactory(Illuminants.Custom,observer,s,TRange.Default20nm);
 					case SunGunType.High10nm:
-						return new SunGunFactory((Illuminants)21 /*TEMPALIAS*/,observer,s,TRange.Default10nm);
+						return new SunGunFactory(Illuminants.Custom1,observer,s,TRange.Default10nm);
 					case SunGunType.High20nm:
-						return new SunGunFactory((Illuminants)21 /*TEMPALIAS*/,observer,s,TRange.Default20nm);
+						return new SunGunFactory(Illuminants.Custom1,observer,s,TRange.Default20nm);
 					default:
 						// Any other enum value throws, and the stream is still disposed by the
 						// using block.

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SelreVex.IPC;
 using System.Threading;
-using Translator;
+using static JalteNo.Translator;
 
 
 namespace JalteNo

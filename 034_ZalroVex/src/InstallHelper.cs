@@ -7,6 +7,7 @@ using System.IO;
 using System.Net;
 using System.Security.AccessControl;
 using System.Threading;
+using MixLogicSettings;
 using ZalroVex;
 
 [RunInstaller(true)]

@@ -24,7 +24,7 @@ namespace JALRILIX.Products
             // The formulation-settings service for this product is bound to
             // ABPBaselineFormulationSettings by type at construction. This happens before any
             // caller can ask the product for IFormulationSettings.
-            this.RegisterServiceByType<ZENBEZA.Common.Engines.IFormulationSettings, ABPBaselineFormulationSettings>();
+            this.RegisterServiceByType<JALRILIX.Common.Engines.IFormulationSettings, ABPBaselineFormulationSettings>();
         }
 
         /// <summary>

@@ -485,7 +485,7 @@ namespace JALRILIX.Products
 			// B7B189 and B3B189 carry the same display name with densities 1.214 and 1.173,
 			// another pair kept apart only by the prefix.
 			UpdateIngredient("B7B189", new IngredientInfo(IngredientType.Pigment,1.214,ColorGroup.Blue,Availability.AlwaysAvailable,5711	,false,0.0,0,0.0, 0.0, 1d ,"Sunfast Blue 248-0615"));		
-			UpdateIngredient("B7Z110", new IngredientInfo(IngredientType.Pigment,1.06,ColorGroup.Violet,Availability.AlwaysAvailable,5713	,false,0.0,0,0.0, 0.0, 1d ,"Colour Black FW 200 Powder"));		
+			UpdateIngredient("B7Z110", new IngredientInfo(IngredientType.Pigment,1.06,ColorGroup.Black,Availability.AlwaysAvailable,5713	,false,0.0,0,0.0, 0.0, 1d ,"Colour Black FW 200 Powder"));		
 			UpdateIngredient("B7Z415", new IngredientInfo(IngredientType.Pigment,1,ColorGroup.Violet,Availability.AlwaysAvailable,5714	,false,0.0,0,0.0, 0.0, 1d ,"Emperor 2000"));		
 			// This is the last update and carries the highest update identifier, 14139.
 			UpdateIngredient("B7B112", new IngredientInfo(IngredientType.Pigment,1.15,ColorGroup.Blue,Availability.AlwaysAvailable,14139	,false,0.0,0,0.0, 0.0, 1d ,"Paliogen Blue L 6400 (EH1900)"));		

@@ -205,7 +205,7 @@ namespace JALRILIX.Products
             this.UpdateIngredient(Toners._550795, new IngredientInfo(IngredientType.OptionalToner, 1.313, ColorGroup.L1a, Availability.Locked, 33));
             this.UpdateIngredient(Toners._550812, new IngredientInfo(IngredientType.OptionalToner, 1.208, ColorGroup.L3, Availability.Locked, 34));
             this.UpdateIngredient(Toners._550819, new IngredientInfo(IngredientType.OptionalToner, 1.06, ColorGroup.L3, Availability.Locked, 35));
-            this.UpdateIngredient(Toners._550901, new IngredientInfo(IngredientType.OptionalToner, 2.121, ColorGroup.N, Availability.Locked, 36));
+            this.UpdateIngredient(Toners._550901, new IngredientInfo(IngredientType.OptionalToner, 2.121, ColorGroup.White, Availability.Locked, 36));
             this.UpdateIngredient(Toners._0SP140, new IngredientInfo(IngredientType.OptionalToner, 1.144, ColorGroup.L3, Availability.Locked, 37));
             this.UpdateIngredient(Toners._0SP160, new IngredientInfo(IngredientType.OptionalToner, 1.247, ColorGroup.L3, Availability.Locked, 38));
             this.UpdateIngredient(Toners._0SP231, new IngredientInfo(IngredientType.OptionalToner, 1.255, ColorGroup.L2, Availability.Locked, 39));

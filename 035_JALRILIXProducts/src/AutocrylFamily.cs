@@ -282,7 +282,7 @@ namespace JALRILIX.Products
       UpdateIngredient("576", new IngredientInfo(IngredientType.Black, 0.999, ColorGroup.Green0, Availability.Primary, 62, false, 0.0, 0, 0.0, 0.0, 1.0, "Green (yellow) transparent"));
       UpdateIngredient("579", new IngredientInfo(IngredientType.Black, 0.977, ColorGroup.Yellow0, Availability.Secondary, 63, false, 0.0, 0, 0.0, 0.0, 1.0, "Orange yellow transparent"));
       UpdateIngredient("732", new IngredientInfo(IngredientType.Black, 0.993, ColorGroup.PsuedoGreen, Availability.Primary, 66, false, 0.0, 0, 0.0, 0.0, 1.0, "Green (blue) transparent"));
-      UpdateIngredient("744", new IngredientInfo(IngredientType.Black, 0.984, ColorGroup.Blue2, Availability.Primary, 67, false, 0.0, 0, 0.0, 0.0, 0.8, "Black"));
+      UpdateIngredient("744", new IngredientInfo(IngredientType.Black, 0.984, ColorGroup.Black, Availability.Primary, 67, false, 0.0, 0, 0.0, 0.0, 0.8, "Black"));
       UpdateIngredient("956", new IngredientInfo(IngredientType.Black, 0.978, ColorGroup.Red3, Availability.Primary, 73, false, 0.0, 0, 0.0, 0.0, 1.35, "Violet red transparent"));
       UpdateIngredient("971", new IngredientInfo(IngredientType.Black, 0.975, ColorGroup.Red3, Availability.Primary, 74, false, 0.0, 0, 0.0, 0.0, 1.0, "Violet transparent"));
       UpdateIngredient("977", new IngredientInfo(IngredientType.Black, 1.012, ColorGroup.Yellow0, Availability.Secondary, 75, false, 0.0, 0, 0.0, 0.0, 1.0, "Dark yellow transparent"));

@@ -88,39 +88,39 @@ namespace JALRILIX.Products
 		// Specify the conversions involved in the basic ingredient set
 		protected override void InitializeConversionFactors()
 		{
-			// The non-short-circuit | makes every AddConversionFactor call run, even after one
-			// returns true. The check only throws once all factors are registered, if any call
-			// reported a duplicate. Using || would stop registering at the first duplicate.
+			// The non-short-circuit & makes every AddConversionFactor call run, even after one
+			// returns false. The check only throws once all factors are registered, if any call
+			// reported a duplicate. Using && would stop registering at the first duplicate.
 			if
+				(!
 				(
-				(
-				false
-				| AddConversionFactor("444", "444", 1, false)
-				| AddConversionFactor("A065", "A065", 1, false)
-				| AddConversionFactor("A110", "A110", 1, false)
-				| AddConversionFactor("A140", "A140", 1, false)
-				| AddConversionFactor("A160", "A160", 1, false)
-				| AddConversionFactor("A220", "A220", 1, false)
-				| AddConversionFactor("A235", "A235", 1, false)
-				| AddConversionFactor("A237", "A237", 1, false)
-				| AddConversionFactor("A273", "A273", 1, false)
-				| AddConversionFactor("A275", "A275", 1, false)
-				| AddConversionFactor("A277", "A277", 1, false)
-				| AddConversionFactor("A345", "A345", 1, false)
-				| AddConversionFactor("A432", "A432", 1, false)
-				| AddConversionFactor("A438", "A438", 1, false)
-				| AddConversionFactor("A450", "A450", 1, false)
-				| AddConversionFactor("A452", "A452", 1, false)
-				| AddConversionFactor("A454", "A454", 1, false)
-				| AddConversionFactor("A546", "A546", 1, false)
-				| AddConversionFactor("A565", "A565", 1, false)
-				| AddConversionFactor("A653", "A653", 1, false)
-				| AddConversionFactor("A675", "A675", 1, false)
-				| AddConversionFactor("A767", "A767", 1, false)
+				true
+				& AddConversionFactor("444", "444", 1, false)
+				& AddConversionFactor("A065", "A065", 1, false)
+				& AddConversionFactor("A110", "A110", 1, false)
+				& AddConversionFactor("A140", "A140", 1, false)
+				& AddConversionFactor("A160", "A160", 1, false)
+				& AddConversionFactor("A220", "A220", 1, false)
+				& AddConversionFactor("A235", "A235", 1, false)
+				& AddConversionFactor("A237", "A237", 1, false)
+				& AddConversionFactor("A273", "A273", 1, false)
+				& AddConversionFactor("A275", "A275", 1, false)
+				& AddConversionFactor("A277", "A277", 1, false)
+				& AddConversionFactor("A345", "A345", 1, false)
+				& AddConversionFactor("A432", "A432", 1, false)
+				& AddConversionFactor("A438", "A438", 1, false)
+				& AddConversionFactor("A450", "A450", 1, false)
+				& AddConversionFactor("A452", "A452", 1, false)
+				& AddConversionFactor("A454", "A454", 1, false)
+				& AddConversionFactor("A546", "A546", 1, false)
+				& AddConversionFactor("A565", "A565", 1, false)
+				& AddConversionFactor("A653", "A653", 1, false)
+				& AddConversionFactor("A675", "A675", 1, false)
+				& AddConversionFactor("A767", "A767", 1, false)
 				)
 				)
 			{
-				// Raised only when at least one AddConversionFactor call returned true. The
+				// Raised only when at least one AddConversionFactor call returned false. The
 				// message treats that result as a duplicate pair.
 				throw new Exception("Duplicate conversion factor found.");
 			}

@@ -310,7 +310,7 @@ namespace JALRILIX.Products
                         UpdateIngredient("A065", new IngredientInfo(IngredientType.Primer, 0.995, ColorGroup.Gray, Availability.Available, 1, false, 0.0, (uint)0, 0.0, 0.0, 0.8, "Binder"));
                         UpdateIngredient("A110", new IngredientInfo(IngredientType.Process, 1.386, ColorGroup.White, Availability.Available, 2, false, 0.0, (uint)0, 0.0, 0.0, 1.0, "White"));
                         UpdateIngredient("A140", new IngredientInfo(IngredientType.Process, 1.016, ColorGroup.Neutral, Availability.Available, 3, false, 0.0, (uint)0, 0.0, 0.0, 1.0, "Deep Black"));
-                        UpdateIngredient("A160", new IngredientInfo(IngredientType.Process, 1.004, ColorGroup.Neutral, Availability.Available, 4, false, 0.0, (uint)0, 0.0, 0.0, 1.0, "Mixing black"));
+                        UpdateIngredient("A160", new IngredientInfo(IngredientType.Process, 1.004, ColorGroup.Black, Availability.Available, 4, false, 0.0, (uint)0, 0.0, 0.0, 1.0, "Mixing black"));
                         UpdateIngredient("A220", new IngredientInfo(IngredientType.Process, 1.028, ColorGroup.RedViolet, Availability.Available, 5, false, 0.0, (uint)0, 0.0, 0.0, 1.35, "Red (violet)"));
                         UpdateIngredient("A235", new IngredientInfo(IngredientType.Process, 1.033, ColorGroup.RedViolet, Availability.Available, 6, false, 0.0, (uint)0, 0.0, 0.0, 1.35, "Red (orange)"));
                         UpdateIngredient("A237", new IngredientInfo(IngredientType.Process, 1.106, ColorGroup.RedViolet, Availability.Available, 7, false, 0.0, (uint)0, 0.0, 0.0, 1.0, "Red (orange)"));

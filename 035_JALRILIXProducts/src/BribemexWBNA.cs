@@ -219,7 +219,7 @@ namespace JALRILIX.Products
         /// </summary>
         protected override void InitializeConversionFactors()
         {
-            // Any single call that returns true makes the result true. Per the message below, that
+            // Any single call that returns false makes the result true. Per the message below, that
             // return value signals a duplicate, so adding an old code twice makes product
             // initialisation throw.
             bool exceptionThrown = (new bool[]
@@ -338,7 +338,7 @@ namespace JALRILIX.Products
                 AddConversionFactor(Toners._IN9NJ, Toners._IN9NJ, 1D, true),
                 AddConversionFactor(Toners._IN9NL, Toners._IN9NL, 1D, true),
                 AddConversionFactor("LP-ADD", Toners._RM_ADD, 1D, false)
-            }).Contains(true);
+            }).Contains(false);
 
             // Because this runs after every factor has been added, the product is left with a
             // fully populated table even when the exception is thrown. Callers that catch the

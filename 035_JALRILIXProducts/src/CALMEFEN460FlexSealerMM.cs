@@ -194,10 +194,10 @@ namespace JALRILIX.Products
                     AddConversionFactor(Toners._U970, Toners._U970, 1.0, false),
 
                 /// DO NOT ADD ANY CONVERTIONS BELOW THIS LINE!!! ///
-            }.Contains(true))
+            }.Contains(false))
             {
                 // This aborts product initialization entirely. If any AddConversionFactor call
-                // returns true, no caller receives a partly set up product.
+                // returns false, no caller receives a partly set up product.
                 throw new Exception("Duplicate conversion factor found.");
             }
         }

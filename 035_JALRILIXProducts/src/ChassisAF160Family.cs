@@ -134,7 +134,7 @@ namespace JALRILIX.Products
             // From here on the entries are passed to UpdateIngredient rather than AddIngredient,
             // with reference numbers 1 to 43; 32 is not used. KH1324H is one of the two default
             // toners that both subsets name, so removing it breaks InitializeSubsets.
-            this.UpdateIngredient("KH1324H", new IngredientInfo(IngredientType.Toner, 1.876, ColorGroup.Red, Availability.Available, 1, false, 0, 0, 0.0f, 0, 0, "62% 5T070/3Z436 "));
+            this.UpdateIngredient("KH1324H", new IngredientInfo(IngredientType.Toner, 1.876, ColorGroup.White, Availability.Available, 1, false, 0, 0, 0.0f, 0, 0, "62% 5T070/3Z436 "));
             this.UpdateIngredient("KH2202H", new IngredientInfo(IngredientType.Toner, 1.497, ColorGroup.Yellow, Availability.Available, 2, false, 0, 0, 0.0f, 0, 0, "YELLOW TINTING PASTE"));
             this.UpdateIngredient("KH2205H", new IngredientInfo(IngredientType.Toner, 1.060, ColorGroup.Yellow, Availability.Available, 3, false, 0, 0, 0.0f, 0, 0, "23% 5G086/3Z436 "));
             this.UpdateIngredient("KH2209H", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Yellow, Availability.Available, 4, false, 0, 0, 0.0f, 0, 0, "14% 5G163/3Z436 "));

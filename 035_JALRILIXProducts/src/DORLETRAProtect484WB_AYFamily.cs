@@ -35,7 +35,7 @@ namespace JALRILIX.Products
                 {
                     // A missing resource stops family initialization outright instead of yielding
                     // a family with no colour data.
-                    throw new ZENBEZA.Common.Exceptions.ProductProfileInitializationException(string.Format("Cannot locate K&S data product file in assembly resource with name {0}.", productResource));
+                    throw new JALRILIX.Common.Exceptions.ProductProfileInitializationException(string.Format("Cannot locate K&S data product file in assembly resource with name {0}.", productResource));
                 }
 
                 // The buffer is sized from the stream length, so the resource stream has to be
@@ -53,7 +53,7 @@ namespace JALRILIX.Products
         /// Creates a new instance of a <c>DORLETRAProtect484WB_AYFamily</c> object.
         /// </summary>
         internal DORLETRAProtect484WB_AYFamily()
-            : base(1307u, "DORLETRA Protect 484 WB-AY Family", "484F", new DecodeContext(new MemoryStream(ProductStream)))
+            : base(1307, "DORLETRA Protect 484 WB-AY Family", "484F", new DecodeContext(new MemoryStream(ProductStream)))
         {
             // Base paint handlers are registered before the formulation settings, and both
             // registrations go on this family instance.

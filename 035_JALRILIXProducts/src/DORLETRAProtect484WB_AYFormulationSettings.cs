@@ -20,7 +20,7 @@ namespace JALRILIX.Products
             {
                 context = value;
 
-                if (value is ZENBEZA.Common.ICPPProduct && ((ZENBEZA.Common.ICPPProduct)value).GetSubset(guess_defaultSubsetKM) != null)
+                if (value is JALRILIX.Common.ICPPProduct && ((JALRILIX.Common.ICPPProduct)value).GetSubset(guess_defaultSubsetKM) != null)
                 {
                     defaultSubsetKM = guess_defaultSubsetKM;
                 }

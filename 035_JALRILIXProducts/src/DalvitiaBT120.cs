@@ -210,7 +210,7 @@ namespace JALRILIX.Products
 					AddConversionFactor("Q964R", "B9602", 0.7135700226, false),
 					AddConversionFactor("Q975S", "B9701", 0.6915000153, false),
 
-				}.Contains(true);
+				}.Contains(false);
             // Any single true result aborts product setup. When adding a mapping, keep each old
             // code unique in this list.
             if (hasDup)

@@ -113,5 +113,15 @@ namespace JALRILIX.Products
             internal const string _S01 = "S01";
             internal const string _S03 = "S03";
         }
+
+        internal static class Binders
+        {
+            internal const string _S01 = Toners._S01;
+        }
+
+        internal static class SpecialIngredients
+        {
+            internal const string _7E003 = Toners._7E003;
+        }
     }
 }

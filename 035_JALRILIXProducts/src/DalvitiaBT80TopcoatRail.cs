@@ -124,5 +124,17 @@ namespace JALRILIX.Products
             internal const string _S05 = "S05";
 
         }
+
+        internal static class Binders
+        {
+            internal const string _S01 = Toners._S01;
+        }
+
+        internal static class SpecialIngredients
+        {
+            internal const string _S05 = Toners._S05;
+            internal const string _6S028 = Toners._6S028;
+            internal const string _7E003 = Toners._7E003;
+        }
     }
 }

@@ -247,7 +247,7 @@ namespace JALRILIX.Products
         /// </summary>
         protected override void InitializeConversionFactors()
         {
-            // AddConversionFactor() returns true if the factor overwrote another factor; return false otherwise
+            // AddConversionFactor() returns false if the factor would overwrite another factor; true otherwise
             // If we are overwriting existing factors, it is an error
             var queryOverwriteResult = new List<bool>
             {
@@ -331,7 +331,7 @@ namespace JALRILIX.Products
             // so all factors are already registered when a duplicate is detected. A single
             // overwrite anywhere in the list is enough to fail, and the throw does not undo the
             // factors already added.
-            if (queryOverwriteResult.Contains(true))
+            if (queryOverwriteResult.Contains(false))
             {
                 // This raises a plain Exception, so callers cannot tell a duplicate factor apart
                 // from other failures by type. The message does not name the toner, so finding the

@@ -390,7 +390,7 @@ namespace JALRILIX.Products
                 // Kubelka-Munk subsets.
                 this.UpdateIngredient(Toners._B611,
                     new IngredientInfo(IngredientType.TransparentIngredient, 1.25,
-                        ColorGroup.Yellow, Availability.StockColor,
+                        ColorGroup.White, Availability.StockColor,
                         2, false,
                         0, 0, 0, 0,
                         1.0,
@@ -694,7 +694,7 @@ namespace JALRILIX.Products
                         "Solid White Converter"));
                 this.UpdateIngredient(Toners._B610,
                     new IngredientInfo(IngredientType.TransparentIngredient, 1.797,
-                        ColorGroup.Yellow, Availability.StockColor, 51,
+                        ColorGroup.White, Availability.StockColor, 51,
                         false,
                         0, 0, 0, 0,
                         1.0,

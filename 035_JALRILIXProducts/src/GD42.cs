@@ -121,7 +121,7 @@ namespace JALRILIX.Products
                 AddConversionFactor("ZZ56-2508", "ZZ56-2508", 1.0, true),
                 AddConversionFactor("ZZ56-3359", "ZZ56-3359", 1.0, true),
                 AddConversionFactor("ZZ56-9289", "ZZ56-9289", 1.0, true),
-            }.Contains(true))
+            }.Contains(false))
             {
                 // A duplicate means the same code was registered twice. This stops construction of
                 // the product, so an extra line repeating a code above fails at start-up rather

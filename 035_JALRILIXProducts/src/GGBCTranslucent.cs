@@ -2,6 +2,7 @@ using JALRILIX.Common.Composition;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace JALRILIX.Products
@@ -59,10 +60,8 @@ namespace JALRILIX.Products
             AddIngredient(Toners._235, new SELROTEC.DDC.Fractal.IngredientInfo(SELROTEC.DDC.Fractal.IngredientType.Toner, 1.02, SELROTEC.DDC.Fractal.ColorGroup.NaturalReds, SELROTEC.DDC.Fractal.Availability.Core, 62, false, 0, 0, 0, 0, 1.36, "Red (orange) transp."));
             AddIngredient(Toners._326, new SELROTEC.DDC.Fractal.IngredientInfo(SELROTEC.DDC.Fractal.IngredientType.Toner, 1.004, SELROTEC.DDC.Fractal.ColorGroup.NaturalReds, SELROTEC.DDC.Fractal.Availability.Extended, 63, false, 0, 0, 0, 0, 1.36, "Orange (red)"));
             AddIngredient(Toners._120, new SELROTEC.DDC.Fractal.IngredientInfo(SELROTEC.DDC.Fractal.IngredientType.Toner, 1.397, SELROTEC.DDC.Fractal.ColorGroup.PowerHouseWhites, SELROTEC.DDC.Fractal.Availability.Core, 75, false, 0, 0, 0, 0, 0.53, "White high strength"));
-            // IngredientType values are combined with +, which equals a bitwise OR only while the
-            // flags are distinct single bits. Adding the same flag twice would silently produce a
-            // different value.
-            AddIngredient(Toners._050, new SELROTEC.DDC.Fractal.IngredientInfo(SELROTEC.DDC.Fractal.IngredientType.FlexAdditive + SELROTEC.DDC.Fractal.IngredientType.Metallic + SELROTEC.DDC.Fractal.IngredientType.Flex, 0.923, SELROTEC.DDC.Fractal.ColorGroup.BaseColors, SELROTEC.DDC.Fractal.Availability.Core, 83, false, 0, 0, 0.75, 0, 0.8, "Flex binder"));
+            // IngredientType values are flags (distinct single bits), combined with |.
+            AddIngredient(Toners._050, new SELROTEC.DDC.Fractal.IngredientInfo(SELROTEC.DDC.Fractal.IngredientType.FlexAdditive | SELROTEC.DDC.Fractal.IngredientType.Metallic | SELROTEC.DDC.Fractal.IngredientType.Flex, 0.923, SELROTEC.DDC.Fractal.ColorGroup.BaseColors, SELROTEC.DDC.Fractal.Availability.Core, 83, false, 0, 0, 0.75, 0, 0.8, "Flex binder"));
             // 070 is the binder for this product;
             // GGBCTranslucentFormulationSettings.BinderIngredient returns the same code.
             AddIngredient(Toners._070, new SELROTEC.DDC.Fractal.IngredientInfo(SELROTEC.DDC.Fractal.IngredientType.BasecoatBinder, 0.9, SELROTEC.DDC.Fractal.ColorGroup.BaseColors, SELROTEC.DDC.Fractal.Availability.Core, 84, false, 0, 0, 0, 0, 0.67, "Transparancy Enhancer."));

@@ -110,7 +110,7 @@ namespace JALRILIX.Products
                 AddConversionFactor("ZZ56-2508", "ZZ56-2508", 1.0, true),
                 AddConversionFactor("ZZ56-3359", "ZZ56-3359", 1.0, true),
                 AddConversionFactor("ZZ56-9289", "ZZ56-9289", 1.0, true),
-            }.Contains(true))
+            }.Contains(false))
             {
                 // A repeated code stops product construction, so a copied line shows up at
                 // start-up.

@@ -259,7 +259,7 @@ namespace JALRILIX.Products
         protected override void InitializeConversionFactors()
         {
             // Each AddConversionFactor call runs while the array is built, so every mapping is
-            // registered before the check. Contains(true) then throws if any call returned true,
+            // registered before the check. Contains(false) then throws if any call returned false,
             // which this method treats as a duplicate supplier code. Adding a mapping whose
             // supplier code is already present will make product initialisation fail.
             if (new bool[]
@@ -297,7 +297,7 @@ namespace JALRILIX.Products
                 ,  AddConversionFactor("ZZ56-2508", "ZZ56-2508")
                 ,  AddConversionFactor("ZZ56-3359", "ZZ56-3359")
                 ,  AddConversionFactor("ZZ56-9289", "ZZ56-9289")
-                }.Contains(true))
+                }.Contains(false))
             { throw new Exception("Duplicate conversion factor found."); }
         }
 

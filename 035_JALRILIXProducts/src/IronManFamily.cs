@@ -81,7 +81,7 @@ namespace JALRILIX.Products
 			UpdateIngredient("CI30R61078", new IngredientInfo(IngredientType.Toner, 1, ColorGroup.RedGroup, Availability.Full, 13848, false, 0, 0, 0, 0, 1, "Red"));
 			UpdateIngredient("CI30Y61020", new IngredientInfo(IngredientType.Toner, 1, ColorGroup.Yellow, Availability.Full, 13849, false, 0, 0, 0, 0, 1, "Yellow"));
 			UpdateIngredient("CI30Y61151", new IngredientInfo(IngredientType.Toner, 1, ColorGroup.Yellow, Availability.Full, 13850, false, 0, 0, 0, 0, 1, "Yellow"));
-			UpdateIngredient("CI50W61030", new IngredientInfo(IngredientType.Toner, 1, ColorGroup.NonColor, Availability.Full, 13851, false, 0, 0, 0, 0, 1, "White"));
+			UpdateIngredient("CI50W61030", new IngredientInfo(IngredientType.Toner, 1, ColorGroup.White, Availability.Full, 13851, false, 0, 0, 0, 0, 1, "White"));
 			UpdateIngredient("5UE29", new IngredientInfo(IngredientType.Toner, 1, ColorGroup.C4, Availability.Full, 18225, false, 0, 0, 0, 0, 1, "(61092) BLUE 9"));
 			UpdateIngredient("CI30G61060", new IngredientInfo(IngredientType.Toner, 1, ColorGroup.Greens, Availability.Full, 18226, false, 0, 0, 0, 0, 1, "8599 CH. OX. GREEN (blue shade)"));
 			UpdateIngredient("CI30R62167", new IngredientInfo(IngredientType.Toner, 1, ColorGroup.RedGroup, Availability.Full, 18227, false, 0, 0, 0, 0, 1, "MONASTRAL RED"));

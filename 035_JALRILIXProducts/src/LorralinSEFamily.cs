@@ -110,7 +110,7 @@ namespace JALRILIX.Products
 					return;
 				}
 
-				throw new Exception(String.Format("Initialization error occurred for family {0}.", this.FamilyNumber), ex);
+				throw new Exception(String.Format("Initialization error occurred for family {0}.", this.Number), ex);
 			}
 		}
 

@@ -45,6 +45,22 @@ namespace JALRILIX.Products
         }
 
         /// <summary>
+        /// Ingredient numbers of the toners (the numbers PE848 and the family give the same toners).
+        /// </summary>
+        internal enum Ingredient
+        {
+            UP_93_986 = 34339, UP_93_971 = 34340, _5AB31P_73665 = 34341, UP_93_982 = 34342, _5A659P_73663 = 34343,
+            UP_93_985 = 34344, _5A586P_72809 = 34345, _5A283P_73205 = 34346, UP_93_979 = 34347,
+            _5A150P_73429 = 34348, _5B017P_73267 = 34351, _5B409P_72781 = 34352, _TPE_5R276 = 34353, _TPE_5Z110 = 34354,
+            _5G005P_72776 = 34355, _TPE_5V193 = 34356, _5R042P_73178 = 34357, _5G402P_72756 = 34358,
+            _TPE_5V282 = 34359, _5T271P_72775 = 34360, _TPE_5Z070 = 34361, _5G166P_73176 = 34362, _5V077P_72759 = 34363,
+            _5RB03P_73419 = 34364, _5R369P_73223 = 34365, _5V015P_72761 = 34366, _5R129P_72779 = 34367,
+            _5B157P_72758 = 34368, _5G862P_72754 = 34369, _5Z039P_72850 = 34370, _5R013P_72757 = 34371,
+            _5G214P_73243 = 34372, _5G865P_73177 = 34373, _5D170P_72780 = 34374, _5R132P_72778 = 34375, _TPE_5D058 = 34376,
+            _5R119P_72777 = 34377, _5S030P_73616 = 34378, _5Z373P_72762 = 34379, _P_74232 = 34507, _5Z114P_72764 = 34536
+        }
+
+        /// <summary>
         /// The constant strings are the ingredient keys used by AddIngredient, AddConversionFactor
         /// and BinderIngredient. A key has to match in all three places.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 
+using JALRILIX.Common;
 using JALRILIX.Common.Entities;
 using JALRILIX.Common.Exceptions;
 using System.Reflection;

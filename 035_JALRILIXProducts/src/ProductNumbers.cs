@@ -35,6 +35,10 @@ namespace JALRILIX.Products
         internal const int _902BC_LG_FAMILY_ECO_901LG = 69;
     }
 
+    internal static class ProductType { internal const int Digimaster9130_DalvitiaBTLV25135V = 93; }
+
+    internal static class SilverAdvanceFormulator { internal static class Toners { internal const string _2G046 = "2G046"; } }
+
     internal static class PhysicalModelMode { internal const PhysicalModel Normal = PhysicalModel.KM; }
 
     internal static class IngredientGroup { internal const ColorGroup BlackToner = ColorGroup.Black; }

@@ -619,7 +619,7 @@ namespace JALRILIX.Products
 
             // Q065 is the only entry with a nonzero third numeric field (0.23).
             UpdateIngredient(Toners._Q065, new IngredientInfo(IngredientType.Connect, 0.924, ColorGroup.White, Availability.Available, 1, false, 0, 0, 0.23, 0, .75, "Connector"));
-            UpdateIngredient(Toners._Q110, new IngredientInfo(IngredientType.MidCoat, 1.14, ColorGroup.Silver, Availability.Available, 2, false, 0, 0, 0, 0, .75, "White"));
+            UpdateIngredient(Toners._Q110, new IngredientInfo(IngredientType.MidCoat, 1.14, ColorGroup.White, Availability.Available, 2, false, 0, 0, 0, 0, .75, "White"));
             UpdateIngredient(Toners._Q140, new IngredientInfo(IngredientType.MidCoat, 0.97, ColorGroup.Black, Availability.Available, 3, false, 0, 0, 0, 0, .75, "Deep black"));
             UpdateIngredient(Toners._Q160, new IngredientInfo(IngredientType.MidCoat, 0.978, ColorGroup.Black, Availability.Available, 4, false, 0, 0, 0, 0, .75, "Mixing black"));
             UpdateIngredient(Toners._Q190, new IngredientInfo(IngredientType.SVF, 0.975, ColorGroup.White, Availability.Available, 5, false, 0, 0, 0, 0, 1.1, "White grey transp."));
@@ -687,7 +687,7 @@ namespace JALRILIX.Products
             UpdateIngredient(Toners._Q933H, new IngredientInfo(IngredientType.BasicColor, 0.958, ColorGroup.Yellow, Availability.Limited, 72, false, 0, 0, 0, 0, 1.25, "Copper (red) sparkle"));
             UpdateIngredient(Toners._Q922F, new IngredientInfo(IngredientType.BasicColor, 0.994, ColorGroup.Red, Availability.Available, 73, false, 0, 0, 0, 0, 1.25, "Red (orange) pearl fine"));
             UpdateIngredient(Toners._Q961H, new IngredientInfo(IngredientType.BasicColor, 0.942, ColorGroup.All, Availability.Available, 74, false, 0, 0, 0, 0, 1.25, "Blue (green) sparkle"));
-            UpdateIngredient(Toners._Q120, new IngredientInfo(IngredientType.MidCoat, 1.397, ColorGroup.Silver, Availability.Available, 75, false, 0, 0, 0, 0, .75, "White high strength"));
+            UpdateIngredient(Toners._Q120, new IngredientInfo(IngredientType.MidCoat, 1.397, ColorGroup.White, Availability.Available, 75, false, 0, 0, 0, 0, .75, "White high strength"));
             UpdateIngredient(Toners._Q951H, new IngredientInfo(IngredientType.BasicColor, 0.939, ColorGroup.Green, Availability.Available, 76, false, 0, 0, 0, 0, 1.25, "Green (yellow) sparkle"));
             UpdateIngredient(Toners._Q964R, new IngredientInfo(IngredientType.BasicColor, 0.9920, ColorGroup.All, Availability.Available, 77, false, 0, 0, 0, 0, 1.25, "Blue (green) pearl"));
             UpdateIngredient(Toners._Q080, new IngredientInfo(IngredientType.Convertor, 0.998, ColorGroup.White, Availability.Available, 78, false, 0, 0, 0, 0, .75, "Single stage convertor"));

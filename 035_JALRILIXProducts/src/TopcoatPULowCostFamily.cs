@@ -7,6 +7,7 @@ namespace JALRILIX.Products
   using System.Linq;
   using SELROTEC.DDC.Fractal;
 
+  using JALRILIX.Common;
   using JALRILIX.Common.Exceptions;
   using JALRILIX.Common.Engines;
   using JALRILIX.Common.Entities;

@@ -143,9 +143,9 @@ namespace JALRILIX.Products
 		base.AddConversionFactor(Toners._KY3C19700, Toners._KY3C19700, 1.0)
             };
 
-            // A true entry marks a duplicate pair, as the exception text states. One duplicate is
+            // A false entry marks a duplicate pair, as the exception text states. One duplicate is
             // enough to stop initialisation with a plain Exception.
-            if (_duplicates.Contains(true))
+            if (_duplicates.Contains(false))
                 throw new Exception("Duplicate conversion factor found.");
         }
 

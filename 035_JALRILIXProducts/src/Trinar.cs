@@ -125,7 +125,7 @@ namespace JALRILIX.Products
 
             // Every AddConversionFactor call has already run by this point, so the exception is
             // raised only after all pairs have been attempted.
-            if (_duplicates.Contains(true))
+            if (_duplicates.Contains(false))
                 throw new Exception("Duplicate conversion factor found.");
         }
 

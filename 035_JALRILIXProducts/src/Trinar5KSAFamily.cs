@@ -1,6 +1,8 @@
 namespace JALRILIX.Products
 {
     using SELROTEC.DDC.Fractal;
+    using JALRILIX.Common;
+    using JALRILIX.Common.Engines;
     using JALRILIX.Common.Entities;
     using JALRILIX.Common.Exceptions;
     using System;

@@ -62,7 +62,7 @@ namespace JALRILIX.Products
         /// </summary>
         protected override void InitializeIngredients()
         {
-            UpdateIngredient("CKB3C38495", new IngredientInfo  (IngredientType.Effect, 1.33, ColorGroup.DarkGray, Availability.Active, 17437, false, 0.00, 0, 0.00, 0.00, 1.00, "Black"));
+            UpdateIngredient("CKB3C38495", new IngredientInfo  (IngredientType.Effect, 1.33, ColorGroup.Black, Availability.Active, 17437, false, 0.00, 0, 0.00, 0.00, 1.00, "Black"));
             UpdateIngredient("CKD2C40361", new IngredientInfo  (IngredientType.Gold, 1.21, ColorGroup.Yellow, Availability.Active, 17484, false, 0.00, 0, 0.00, 0.00, 1.00, "Gold"));
             UpdateIngredient("CKE3C49732", new IngredientInfo  (IngredientType.Effect, 1.13, ColorGroup.Orange, Availability.Active, 17485, false, 0.00, 0, 0.00, 0.00, 1.00, "Orange"));
             UpdateIngredient("CKG3C38503", new IngredientInfo  (IngredientType.Effect, 1.28, ColorGroup.Green, Availability.Active, 17486, false, 0.00, 0, 0.00, 0.00, 1.00, "Green"));

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using JALRILIX.Common;
+using JALRILIX.Common.Engines;
 using JALRILIX.Common.Entities;
 using SELROTEC.DDC.Fractal;
 

@@ -394,9 +394,9 @@ namespace JALRILIX.Products
                 AddConversionFactor(Toners._820_RJS_515, Toners._820_RJS_515, 1.0, true),
                 AddConversionFactor(Toners._820_WJS_239L, Toners._820_WJS_239L, 1.0, true),
                 AddConversionFactor(Toners._820_YJS_277L, Toners._820_YJS_277L, 1.0, true),
-            }.Contains(true))
+            }.Contains(false))
             {
-                // Reached when at least one AddConversionFactor call above returned true. Every
+                // Reached when at least one AddConversionFactor call above returned false. Every
                 // call has already run by this point, so the whole table is registered before the
                 // exception is thrown.
                 throw new System.Exception("Duplicate conversion factor found.");

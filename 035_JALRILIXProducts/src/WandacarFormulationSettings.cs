@@ -35,7 +35,7 @@ namespace JALRILIX.Products
 
                 if (product is not null)
                 {
-                    Subset defaultSubset = product.GetSubset(guess_defaultSubsetKM);
+                    ISubset defaultSubset = product.GetSubset(guess_defaultSubsetKM);
                     if (defaultSubset is not null)
                     {
                         // When the subset is missing, any earlier value is kept rather than

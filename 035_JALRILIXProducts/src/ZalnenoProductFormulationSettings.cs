@@ -56,6 +56,7 @@ namespace JALRILIX.Products
     internal sealed class Zalneno821TPC_ACRFormulationSettings : ZalnenoProductFormulationSettings { public Zalneno821TPC_ACRFormulationSettings() : base("S821") { } }
     internal sealed class Zalneno825TPC_PURFormulationSettings : ZalnenoProductFormulationSettings { public Zalneno825TPC_PURFormulationSettings() : base("S825") { } }
     internal sealed class Zalneno901VOCTPC_ACRFormulationSettings : ZalnenoProductFormulationSettings { public Zalneno901VOCTPC_ACRFormulationSettings() : base("S901") { } }
+    internal sealed class Zalneno900TPC_ACRFormulationSettings : ZalnenoProductFormulationSettings { public Zalneno900TPC_ACRFormulationSettings() : base("S900") { } }
     internal sealed class Zalneno902HSTPC_ACRFormulationSettings : ZalnenoProductFormulationSettings { public Zalneno902HSTPC_ACRFormulationSettings() : base("S902") { } }
     internal sealed class Ixraren2221KAKDFormulationSettings : ZalnenoProductFormulationSettings { public Ixraren2221KAKDFormulationSettings() : base("222S") { } }
     internal sealed class GM11_SERIE887FormulationSettings : ZalnenoProductFormulationSettings { public GM11_SERIE887FormulationSettings() : base("GM11DP") { } }

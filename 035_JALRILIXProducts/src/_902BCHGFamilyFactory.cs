@@ -6,6 +6,55 @@ using JALRILIX.Common.Agents;
 
 namespace JALRILIX.Products
 {
+#if DUPLICATE_902BCHG // older copy of the factory; the full factory (with its MEF attribute) is in 902BCHGFamily.cs
+    /// <summary>
+    /// 
+    /// _902BCHGFamilyFactory is a factory to create _902BCHG ColorProductProfiles
+    /// </summary>
+    public class _902BCHGFamilyFactory : ProductProfileFactory
+    {
+       /// <summary>
+       /// 
+       /// Factory constructor
+       /// </summary>
+       public _902BCHGFamilyFactory()
+        {
+            // One ColorProduct instance is reused and its name and ID are overwritten below; only
+            // the DerivedProducts entries keep each identifier and name.
+            ColorProduct _products = new ColorProduct();
+            _products.Name = "BW 902G HG";
+            _products.ID = 498;
+            // Each identifier may be added only once; the extension getters below look variants up
+            // by these same numbers, so changing one means changing both.
+            DerivedProducts.Add(498, "BW 902G HG");
+            _products.Name = "902BC HG";
+            _products.ID = 502;
+            DerivedProducts.Add(502, "902BC HG");
+            _products.Name = "BW 922HG";
+            _products.ID = 503;
+            DerivedProducts.Add(503, "BW 922HG");            
+            // Identifiers 502 and 509 carry the same display name, so the name alone does not tell
+            // these two variants apart.
+            _products.Name = "902BC HG";
+            _products.ID = 509;
+            DerivedProducts.Add(509, "902BC HG");
+            _products.Name = "ECO-901HG";
+            _products.ID = 499;
+            DerivedProducts.Add(499, "ECO-901HG");
+        }
+
+       /// <summary>
+       /// 
+       /// a static method to Create _902BCHGFamilyFactory
+       /// </summary>
+       /// <returns></returns>
+        public static _902BCHGFamilyFactory CreateFactory()
+        {
+            return new _902BCHGFamilyFactory();
+        }
+    }
+#endif
+
     [ComVisible(false)]
     public static class _902BCHGFamilyFactoryExtension
     {

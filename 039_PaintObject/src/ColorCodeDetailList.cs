@@ -174,11 +174,6 @@ namespace PaintObject
 			}
 		}
 
-		public IEnumerator GetEnumerator()
-		{
-			return base.GetEnumerator();
-		}
-
 		public object[] List
 		{
 			get

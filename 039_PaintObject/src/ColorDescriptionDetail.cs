@@ -271,12 +271,6 @@ namespace PaintObject
             o.FromStrings(values);
             this.Add(o);
         }
-        public System.Collections.IEnumerator GetEnumerator()
-        {
-            // Non-generic enumerator for the IPropertyObjectList contract. It walks the same items
-            // as the generic one.
-            return (System.Collections.IEnumerator)base.GetEnumerator();
-        }
 
         /// <summary>
         /// Builds a new array on every read, so changes to the array do not touch the list.

@@ -388,10 +388,6 @@ namespace PaintObject
             o.FromStrings(values);
             this.Add(o);
         }
-        public System.Collections.IEnumerator GetEnumerator()
-        {
-            return (System.Collections.IEnumerator)base.GetEnumerator();
-        }
 
         /// <summary>
         /// A new array is built on each read.

@@ -95,14 +95,6 @@ namespace PaintObject
         }
 
         /// <summary>
-        /// Hides List.GetEnumerator so non generic callers enumerate the same items.
-        /// </summary>
-        public new IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
-        }
-
-        /// <summary>
         /// A new array each time; edits to it do not affect the list.
         /// </summary>
         public object[] List

@@ -100,15 +100,6 @@ namespace PaintObject
         }
 
         /// <summary>
-        /// Hides List.GetEnumerator so that callers holding this list as a non generic IEnumerable
-        /// get the same items.
-        /// </summary>
-        public new IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
-        }
-
-        /// <summary>
         /// Builds a new array on every get, so changes to the array do not change this list.
         /// </summary>
         public object[] List

@@ -72,13 +72,6 @@ namespace PaintObject {
 			o.FromStrings(values);
 			this.Add(o);
 		}
-        /// <summary>
-        /// Non-generic enumerator that the property-object list interface exposes, passed through
-        /// to the base list.
-        /// </summary>
-        public System.Collections.IEnumerator GetEnumerator() {
-			return base.GetEnumerator();
-		}
 		/// <summary>
 		/// A fresh array on every read, so changing the array does not change the list.
 		/// </summary>

@@ -60,9 +60,6 @@ namespace PaintObject {
 			o.FromStrings(values);
 			this.Add(o);
 		}
-        public System.Collections.IEnumerator GetEnumerator() {
-			return base.GetEnumerator();
-		}
 		/// <summary>
 		/// Snapshot array, rebuilt on each read.
 		/// </summary>

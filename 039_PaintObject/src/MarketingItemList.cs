@@ -77,14 +77,6 @@ namespace PaintObject
 		}
 	
 	
-		/// <summary>
-		/// Returns the non-generic enumerator to satisfy IPropertyObjectList; it walks the same
-		/// items as the generic one.
-		/// </summary>
-		public IEnumerator GetEnumerator() {
-			return base.GetEnumerator();
-		}
-	
 	
 	
 		

@@ -72,10 +72,6 @@ namespace PaintObject
 		}
 	
 	
-		public IEnumerator GetEnumerator() {
-			return base.GetEnumerator();
-		}
-	
 	
 	
 		

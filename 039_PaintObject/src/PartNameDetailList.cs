@@ -70,10 +70,6 @@ namespace PaintObject
 		}
 	
 	
-		public IEnumerator GetEnumerator() {
-			return base.GetEnumerator();
-		}
-	
 	
 	
 		

@@ -361,11 +361,6 @@ namespace PaintObject
 
     #region IEnumerable Members
 
-    new public System.Collections.IEnumerator GetEnumerator()
-    {
-      return base.GetEnumerator();
-    }
-    
     #endregion
 
     #region IPropertyObjectList Members

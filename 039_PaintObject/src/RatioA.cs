@@ -699,15 +699,6 @@ namespace PaintObject
 		#region implementation of IPropertyObjectList
 
 		/// <summary>
-		/// GetEnumerator - gets a non-generic enumerator over the list
-		/// </summary>
-		/// <returns>IEnumerator</returns>
-		public new IEnumerator GetEnumerator()
-		{
-			// The new modifier hides the generic enumerator only when this type is used directly.
-			return base.GetEnumerator();
-		}
-		/// <summary>
 		/// IPropertyObjectList.List - property - gets a array of PropertyObject objects (array of object)
 		/// </summary>
 		public object[] List

@@ -281,15 +281,6 @@ namespace PaintObject
 
     #region IEnumerable Members
 
-    /// <summary>
-    /// Hides List&lt;T&gt;.GetEnumerator with the non-generic enumerator. The underlying sequence
-    /// is the same.
-    /// </summary>
-    new public System.Collections.IEnumerator GetEnumerator()
-    {
-      return base.GetEnumerator();
-    }
-    
     #endregion
 
     #region IPropertyObjectList Members

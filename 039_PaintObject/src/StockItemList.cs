@@ -62,7 +62,6 @@ namespace PaintObject
             o1.FromStrings(values);
             Add(o1);
         }
-        public System.Collections.IEnumerator GetEnumerator() { return base.GetEnumerator(); }
         public object[] List
         {
             get

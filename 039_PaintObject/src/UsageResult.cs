@@ -27,6 +27,17 @@ namespace PaintObject
             return new UsageResult();
         }
 
+        /// <summary>
+        /// The usage that heads a list of compared results (colour chip, make, description): a
+        /// copy of the first entry, so changing it leaves the list as it is.
+        /// </summary>
+        public static UsageResult BuildFromList(System.Collections.Generic.List<UsageResult> list)
+        {
+            UsageResult ur = ObjectMap.ActiveMap.UsageResult;
+            ur.CloneFromObject(list[0]);
+            return ur;
+        }
+
         public override object EmptyList
         {
             get { return ObjectMap.ActiveMap.ListUsageResult; }

@@ -80,15 +80,6 @@ namespace PaintObject
 
 		#region IPropertyObjectList Members
 
-		/// <summary>
-		/// Explicit non-generic enumerator for IPropertyObjectList; it forwards to the
-		/// List&lt;UsageResult&gt; enumerator.
-		/// </summary>
-		public System.Collections.IEnumerator GetEnumerator ()
-		{
-			return ((List<UsageResult>)this).GetEnumerator();
-		}
-
 		#endregion
 		#region IPropertyObjectList Members
 

@@ -252,10 +252,6 @@ namespace PaintObject
 		}
 
 		#region IPropertyObjectList Members
-		public System.Collections.IEnumerator GetEnumerator()
-		{
-			return (System.Collections.IEnumerator)((List<UsageSearchCriteria>)this).GetEnumerator();
-		}		
 		#endregion
 
 		#region IPropertyObjectList Members

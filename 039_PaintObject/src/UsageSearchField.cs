@@ -286,10 +286,6 @@ namespace PaintObject
 		}
 
 		#region IPropertyObjectList Members
-		public System.Collections.IEnumerator GetEnumerator()
-		{
-			return (System.Collections.IEnumerator)((List<UsageSearchField>)this).GetEnumerator();
-		}		
 		#endregion
 
 		#region IPropertyObjectList Members

@@ -287,6 +287,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
                 case BRAMENEX.LANTALIA.Standards.ColorDescriptors.Illuminants.A: return ColorimetricsFacade.DataDefinition.CIEIlluminant.A;
                 case BRAMENEX.LANTALIA.Standards.ColorDescriptors.Illuminants.D65: return CIEIlluminant.D65;
                 case BRAMENEX.LANTALIA.Standards.ColorDescriptors.Illuminants.F2: return CIEIlluminant.F2;
+                case BRAMENEX.LANTALIA.Standards.ColorDescriptors.Illuminants.F11: return CIEIlluminant.F11;
                 default:
                     throw new NotSupportedException("This illuminant cannot be converted: " + ill);
             }
@@ -305,6 +306,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
                 case CIEIlluminant.A: return BRAMENEX.LANTALIA.Standards.ColorDescriptors.Illuminants.A;
                 case CIEIlluminant.D65: return BRAMENEX.LANTALIA.Standards.ColorDescriptors.Illuminants.D65;
                 case CIEIlluminant.F2: return BRAMENEX.LANTALIA.Standards.ColorDescriptors.Illuminants.F2;
+                case CIEIlluminant.F11: return BRAMENEX.LANTALIA.Standards.ColorDescriptors.Illuminants.F11;
                 default:
                     throw new NotSupportedException("This illuminant cannot be converted: " + ill);
             }

@@ -114,9 +114,9 @@ namespace SELROTEC.DDC.Fractal
                     case "preferred":
                         var limit = new Limit(Number(t[2]), Number(t[3]));
                         if (t[0] == "required")
-                            required = t[1] == "*" ? new Limits(required ?? new Dictionary<string, Limit>(), limit, model.Unit) : Set(required, model, t[1], limit);
+                            required = t[1] == "*" ? new Limits((IDictionary<string, Limit>)required ?? new Dictionary<string, Limit>(), limit, model.Unit) : Set(required, model, t[1], limit);
                         else
-                            preferred = t[1] == "*" ? new Limits(preferred ?? new Dictionary<string, Limit>(), limit, model.Unit) : Set(preferred, model, t[1], limit);
+                            preferred = t[1] == "*" ? new Limits((IDictionary<string, Limit>)preferred ?? new Dictionary<string, Limit>(), limit, model.Unit) : Set(preferred, model, t[1], limit);
                         break;
                 }
             }

@@ -54,6 +54,20 @@ namespace SELROTEC.DDC.Fractal
         {
         }
 
+        /// <summary>The common form without the binder ratio.</summary>
+        public IngredientInfo(IngredientType type, double density, ColorGroup group, Availability availability, int number,
+            bool isOption, double value6, IngredientValue sequenceNumber, double additiveFraction, double value9, string description)
+            : this(type, density, group, availability, number, isOption, value6, sequenceNumber, additiveFraction, value9, 0, description)
+        {
+        }
+
+        /// <summary>The common form with the description after the sequence number, then binder ratio and two values.</summary>
+        public IngredientInfo(IngredientType type, double density, ColorGroup group, Availability availability, int number,
+            bool isOption, double value6, IngredientValue sequenceNumber, string description, double binderRatio, double value11, double value12)
+            : this(type, density, group, availability, number, isOption, value6, sequenceNumber, 0, 0, binderRatio, description)
+        {
+        }
+
         /// <summary>Five values and a description.</summary>
         public IngredientInfo(IngredientType type, double density, ColorGroup group, Availability availability, int number,
             double value5, double value6, double value7, double value8, double value9, string description)
@@ -103,6 +117,7 @@ namespace SELROTEC.DDC.Fractal
         public static implicit operator IngredientValue(double value) { return new IngredientValue(value); }
         public static implicit operator IngredientValue(DispenseProfiles value) { return new IngredientValue((double)value); }
         public static implicit operator IngredientValue(LotControl value) { return new IngredientValue((double)value); }
+        public static implicit operator IngredientValue(OpacityType value) { return new IngredientValue((double)value); }
     }
 
     /// <summary>Colour groups under the names used for ingredient grouping.</summary>

@@ -34,6 +34,12 @@ namespace SELROTEC.DDC.Fractal
         }
     }
 
+    /// <summary>The concentrations of a mixture's toners, in toner order.</summary>
+    public class Concentrations : List<double>
+    {
+        public Concentrations(IEnumerable<double> values) : base(values) { }
+    }
+
     public class Mixture : IEnumerable<Toner>
     {
         private static readonly IngredientType[] EffectTypes =
@@ -89,9 +95,9 @@ namespace SELROTEC.DDC.Fractal
             get { return new Ingredients(Product, toners.Select(t => t.Name).ToArray()); }
         }
 
-        public IList<double> Values
+        public Concentrations Values
         {
-            get { return toners.Select(t => t.Concentration).ToList(); }
+            get { return new Concentrations(toners.Select(t => t.Concentration)); }
         }
 
         public IList<double> Concentrations

@@ -196,7 +196,7 @@ namespace SELROTEC.DDC.Fractal
     }
 
     /// <summary>Limits per ingredient name, with a default for ingredients not listed.</summary>
-    public class Limits : Dictionary<string, Limit>
+    public class Limits : SortedList<string, Limit>
     {
         public Limits(Limit defaultLimit, Model.Units unit = Model.Units.None)
         {
@@ -210,7 +210,15 @@ namespace SELROTEC.DDC.Fractal
             Unit = unit;
         }
 
+        /// <summary>Limits with a default for listed and a limit for available but unlisted ingredients.</summary>
+        public Limits(Limit defaultLimit, Limit available) : this(defaultLimit)
+        {
+            Available = available;
+        }
+
         public Limit Default { get; private set; }
+
+        public Limit Available { get; private set; }
 
         public Model.Units Unit { get; private set; }
     }

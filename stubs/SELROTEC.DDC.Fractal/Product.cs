@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
 
 namespace SELROTEC.DDC.Fractal
@@ -14,6 +15,12 @@ namespace SELROTEC.DDC.Fractal
 
         /// <summary>Combinations of ingredients that must not be used together.</summary>
         protected List<Ingredients> dont = new List<Ingredients>();
+
+        /// <summary>The same list under its other name.</summary>
+        protected List<Ingredients> DONT { get { return dont; } }
+
+        /// <summary>Forbidden combinations kept as text ("a, b").</summary>
+        protected StringCollection Dont { get; } = new StringCollection();
 
         private readonly IDictionary<int, Model> models = new Dictionary<int, Model>();
 
@@ -36,6 +43,9 @@ namespace SELROTEC.DDC.Fractal
         public string Name { get; protected set; }
         public int Number { get; protected set; }
         public string ShortName { get; protected set; }
+
+        /// <summary>The code of the product's binder ("" when the data names none).</summary>
+        public string BindingCode { get; protected set; } = "";
 
         public IDictionary<int, Model> Models { get { return models; } }
 
@@ -157,6 +167,17 @@ namespace SELROTEC.DDC.Fractal
         }
     }
 
+    /// <summary>An ingredient named by its schedule number.</summary>
+    public class Ingredient : INamed
+    {
+        public Ingredient(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; private set; }
+    }
+
     /// <summary>A set of ingredient names of one product (order kept, no duplicates).</summary>
     public class Ingredients : IEnumerable<string>
     {
@@ -219,6 +240,8 @@ namespace SELROTEC.DDC.Fractal
         {
             return names.Any(n => Mixture.IsEffectType(Product.GetIngredient(n).Type));
         }
+
+        public static implicit operator string(Ingredients ingredients) { return ingredients.ToString(); }
 
         public static Ingredients operator +(Ingredients ingredients, string name)
         {

@@ -21,6 +21,8 @@ namespace JALRILIX.Common.Engines.FormulaConversion
             DerivedProduct = derivedProduct;
         }
 
+        protected log4net.ILog Logger => log4net.LogManager.GetLogger(GetType());
+
         public ProductFamily FamilyProduct { get; }
 
         public ZENBEZAProduct DerivedProduct { get; }

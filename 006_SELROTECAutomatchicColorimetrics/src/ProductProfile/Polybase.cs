@@ -49,7 +49,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.ProductProfile {
             return new Solid_GenerateMethod(details);
         }
 
-        private class Solid_BankSearchMethod : BankSearchMethod {
+        private class Solid_BankSearchMethod : Methods.Solid.BankSearchMethod {
             public Solid_BankSearchMethod(BankSearchDetails details)
                 : base(details) {
             }
@@ -67,7 +67,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.ProductProfile {
             }
         }
 
-        private class Solid_CorrectionMethod : CorrectionMethod {
+        private class Solid_CorrectionMethod : Methods.Solid.CorrectionMethod {
             public Solid_CorrectionMethod(CorrectionDetails details)
                 : base(details) {
             }
@@ -81,7 +81,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.ProductProfile {
             }
         }
 
-        private class Solid_GenerateMethod : GenerateMethod {
+        private class Solid_GenerateMethod : Methods.Solid.GenerateMethod {
             public Solid_GenerateMethod(GenerateDetails details)
                 : base(details) {
             }

@@ -137,5 +137,15 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Effect
         {
             return new AM3KSMap();
         }
+
+        public override bool OptimizeCombinedMethods(Domain.Formula formula, KSTable ksTable, Dictionary<string, Facade.DataDefinition.Bounds> colorantBounds, Measurement target, string whiteColorantName, string blackColorantName)
+        {
+            throw new NotSupportedException("Generate is not supported for effect colors");
+        }
+
+        public override double OptimizeHidingLayerThickness(Domain.Formula formula, KSTable ksTable)
+        {
+            throw new NotSupportedException("Hiding is not supported for effect colors");
+        }
     }
 }

@@ -25,9 +25,9 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Effect
         #region Overrides
         public override Lab GetLab(Reflection reflection, IlluminantType illuminant, ObserverType observer)
         {
-            // The domain illuminant and observer convert implicitly to the library's CIE types.
-            DD.CIEIlluminant cieIlluminant = illuminant;
-            DD.CIEObserver cieObserver = observer;
+            // Map maps the domain illuminant and observer to the library's CIE types.
+            DD.CIEIlluminant cieIlluminant = Map(illuminant);
+            DD.CIEObserver cieObserver = Map(observer);
             // The curve is wrapped on the default 10 nm wavelength range with 0 as the last
             // argument, the same wrapping used by every method in this class, so all results share
             // one sampling.
@@ -44,8 +44,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Effect
 
         public override Lch GetLch(Reflection reflection, IlluminantType illuminant, ObserverType observer)
         {
-            DD.CIEIlluminant cieIlluminant = illuminant;
-            DD.CIEObserver cieObserver = observer;
+            DD.CIEIlluminant cieIlluminant = Map(illuminant);
+            DD.CIEObserver cieObserver = Map(observer);
             DD.LCh lCh = TccPerceptionFacade.CalculateLCh(
                 new FdReflectionCurve(reflection, DD.WaveLengthRange.Default10nm, 0d),
                 cieIlluminant, cieObserver);
@@ -73,7 +73,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Effect
         /// </summary>
         public override Color GetRGB(Reflection reflection, IlluminantType illuminant)
         {
-            DD.CIEIlluminant cieIlluminant = illuminant;
+            DD.CIEIlluminant cieIlluminant = Map(illuminant);
             return TccPerceptionFacade.ConvertToRGB(new FdReflectionCurve(reflection, DD.WaveLengthRange.Default10nm, 0d), cieIlluminant);
         }
 

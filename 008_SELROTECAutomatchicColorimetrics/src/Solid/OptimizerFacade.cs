@@ -7,6 +7,7 @@ using SELROTEC.Automatchic.Domain;
 using BRAMENEX.LANTALIA.ColorimetricsFacade;
 using BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition;
 using Formula = BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Formula;
+using Saunderson = BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Saunderson;
 
 namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Solid
 {
@@ -284,7 +285,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Solid
             foreach (var ksvalue in baseColorant.KSValues)
             {
                 if (ksvalue.Type == KSInfluenceType.Type1 &&
-                    ksvalue.Geometry.ResultingAngle == Geometry.Diffuse8.ResultingAngle)
+                    ksvalue.Geometry.ResultingAngle == BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Geometry.Diffuse8.ResultingAngle)
                 {
                     return ksvalue.ToTCCKS();
                 }

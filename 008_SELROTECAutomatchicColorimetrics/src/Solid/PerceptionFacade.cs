@@ -4,6 +4,7 @@ using System.Drawing;
 using SELROTEC.Automatchic.Domain;
 using BRAMENEX.LANTALIA.ColorimetricsFacade;
 using BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition;
+using Geometry = BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Geometry;
 using Lab = SELROTEC.Automatchic.Domain.Lab;
 using Reflection = SELROTEC.Automatchic.Domain.Reflection;
 
@@ -36,10 +37,10 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Solid
         /// <returns>Lab value</returns>
         public override Lab GetLab(Reflection reflection, IlluminantType illuminant, ObserverType observer)
         {
-            // Implicit conversions map the domain illuminant and observer enums to the colorimetry
+            // Map maps the domain illuminant and observer enums to the colorimetry
             // library types.
-            CIEIlluminant tccIlluminant = illuminant;
-            CIEObserver tccObserver = observer;
+            CIEIlluminant tccIlluminant = Map(illuminant);
+            CIEObserver tccObserver = Map(observer);
 
             var tccLab = TccPerceptionFacade.CalculateLab(new FdReflectionCurve(reflection, WaveLengthRange.Default10nm, Gloss), tccIlluminant, tccObserver);
 
@@ -60,8 +61,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Solid
         /// <returns>Lch value</returns>
         public override Lch GetLch(Reflection reflection, IlluminantType illuminant, ObserverType observer)
         {
-            CIEIlluminant tccIlluminant = illuminant;
-            CIEObserver tccObserver = observer;
+            CIEIlluminant tccIlluminant = Map(illuminant);
+            CIEObserver tccObserver = Map(observer);
             var tccLch = TccPerceptionFacade.CalculateLCh(new FdReflectionCurve(reflection, WaveLengthRange.Default10nm, Gloss), tccIlluminant, tccObserver);
 
             return new Lch {L = tccLch.L, C = tccLch.C, H = tccLch.h};
@@ -89,7 +90,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Solid
         /// <returns>RGB color value</returns>
         public override Color GetRGB(Reflection reflection, IlluminantType illuminant)
         {
-            CIEIlluminant tccIlluminant = illuminant;
+            CIEIlluminant tccIlluminant = Map(illuminant);
 
             return TccPerceptionFacade.ConvertToRGB(new FdReflectionCurve(reflection, WaveLengthRange.Default10nm, Gloss), tccIlluminant);
         }

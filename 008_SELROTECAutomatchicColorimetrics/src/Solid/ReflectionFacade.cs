@@ -9,10 +9,9 @@ using BRAMENEX.LANTALIA.ColorimetricsFacade;
 using BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition;
 using BRAMENEX.LANTALIA.Common;
 using BRAMENEX.LANTALIA.Standards.ColorDescriptors;
-using Concentration = SELROTEC.Automatchic.Domain.Concentration;
 using Formula = BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Formula;
 using FormulaColorant = SELROTEC.Automatchic.Domain.FormulaColorant;
-using IReflectionFacade = SELROTEC.Automatchic.Colorimetrics.Facade.IReflectionFacade;
+using Saunderson = BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Saunderson;
 using Lab = BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Lab;
 using Reflection = SELROTEC.Automatchic.Domain.Reflection;
 

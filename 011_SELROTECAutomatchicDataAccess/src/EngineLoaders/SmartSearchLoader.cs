@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using SELROTEC.Automatchic.Colorimetrics.Engine;
 using SELROTEC.Automatchic.Domain;
-using DataLoader = SELROTEC.Automatchic.Colorimetrics.Facade;
 
 namespace SELROTEC.Automatchic.DataAccess.EngineLoaders
 {

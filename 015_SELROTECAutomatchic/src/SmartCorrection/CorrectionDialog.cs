@@ -8,6 +8,7 @@ using SELROTEC.Automatchic.Domain;
 using SELROTEC.Automatchic.SmartSearch;
 using SELROTEC.Automatchic.SmartSearch.Core;
 using SELROTEC.Automatchic.SmartSearch.Properties;
+using Panel = System.Windows.Forms.Panel;
 
 namespace SELROTEC.Automatchic.SmartCorrection
 {

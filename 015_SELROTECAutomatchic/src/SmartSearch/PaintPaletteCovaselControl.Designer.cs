@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Common = BRAMENEX.LANTALIA.Common;
+using Geometry = BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition.Geometry;
 using ReflectionMeasurement = BRAMENEX.LANTALIA.Standards.ReflectionMeasurement;
 using SELROTEC.Automatchic.Colorimetrics.Utilities;
 using SELROTEC.Automatchic.Domain;
@@ -454,7 +455,7 @@ namespace SELROTEC.Automatchic.SmartSearch
                 // the diffuse 8 coarseness measurement
                 var coarsenessmeasurement =
                     new Diffuse8ReflectionMeasurement(
-                        new TCC10nmRC(Common.MeasurementConversion.AM3ToDiffuse8(panelmeasurement).Geometries[0]));
+                        new TCC10nmRC(global::BRAMENEX.LANTALIA.Common.MeasurementConversion.AM3ToDiffuse8(panelmeasurement).Geometries[0]));
 
                 var paintimitation = new PaintMeasurement(standardmeasurement, coarsenessmeasurement,
                                                           AM3Face, AM3Flop, 0,
@@ -480,7 +481,7 @@ namespace SELROTEC.Automatchic.SmartSearch
                     });
             var blowupcoarsenessmeasurement =
                 new Diffuse8ReflectionMeasurement(
-                    new TCC10nmRC(Common.MeasurementConversion.AM3ToDiffuse8(blowuppanelmeasurement).Geometries[0]));
+                    new TCC10nmRC(global::BRAMENEX.LANTALIA.Common.MeasurementConversion.AM3ToDiffuse8(blowuppanelmeasurement).Geometries[0]));
             var coarseness = imitation.Panel.Measurement.DiffuseCoarseness;
             var flakemeasurement = new Dictionary<Geometry, double>(3)
                 {

@@ -79,4 +79,12 @@ namespace Translation
             return t.ToString();
         }
     }
+
+    public static class TranslationExtensions
+    {
+        public static string trx(this string english)
+        {
+            return Translator.CurrentTranslator.GetTrx(english);
+        }
+    }
 }

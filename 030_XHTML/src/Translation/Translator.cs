@@ -87,6 +87,16 @@ namespace Translation
             }
         }
 
+        public static string Trx(string english)
+        {
+            return CurrentTranslator.GetTrx(english);
+        }
+
+        public static string Strx(string english)
+        {
+            return new strx(english).ToString();
+        }
+
         public static Translator GetTranslator(string languageName)
         {
             // Lookups lower-case the language name; an unknown language with no handler or a null

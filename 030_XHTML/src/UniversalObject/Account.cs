@@ -84,15 +84,6 @@ namespace UniversalObject
             this.Add(o);
         }
         
-        /// <summary>
-        /// Hides List&lt;T&gt;.GetEnumerator with a non-generic IEnumerator; a foreach over a
-        /// variable typed as AccountList binds to this one and yields items as object.
-        /// </summary>
-        public new  IEnumerator GetEnumerator()
-        {
-            return (IEnumerator)base.GetEnumerator();
-        }
-
 
         #region IPropertyObjectList Members
 
@@ -506,11 +497,6 @@ namespace UniversalObject
             this.Add(o);
         }
         
-        public new  IEnumerator GetEnumerator()
-        {
-            return (IEnumerator)base.GetEnumerator();
-        }
-
 
         #region IPropertyObjectList Members
 

@@ -228,14 +228,6 @@ namespace UniversalObject
             this.Add(o);
         }
         
-        /// <summary>
-        /// Hides the generic enumerator, so foreach over a DomainList yields items as object.
-        /// </summary>
-        public new  IEnumerator GetEnumerator()
-        {
-            return (IEnumerator)base.GetEnumerator();
-        }
-
 
         #region IPropertyObjectList Members
 

@@ -280,11 +280,6 @@ namespace UniversalObject
             this.Add(o);
         }
         
-        public new  IEnumerator GetEnumerator()
-        {
-            return (IEnumerator)base.GetEnumerator();
-        }
-
 
         #region IPropertyObjectList Members
 

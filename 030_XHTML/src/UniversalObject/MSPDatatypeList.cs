@@ -75,10 +75,6 @@ namespace UniversalObject
 		}
 
 		#region IList
-		public System.Collections.IEnumerator GetEnumerator()
-		{
-			return base.GetEnumerator() as System.Collections.IEnumerator;
-		}
 
 		public object[] List
 		{

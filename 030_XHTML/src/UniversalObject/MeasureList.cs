@@ -74,10 +74,6 @@ namespace UniversalObject
 		}
 
 		#region IList
-		public System.Collections.IEnumerator GetEnumerator()
-		{
-			return base.GetEnumerator() as System.Collections.IEnumerator;
-		}
 
 		public object[] List
 		{

@@ -84,15 +84,6 @@ namespace UniversalObject
 		}
 
         /// <summary>
-        /// Non-generic enumerator for IPropertyObjectList; the cast makes it return the
-        /// List&lt;Price&gt; enumerator rather than call itself.
-        /// </summary>
-        public IEnumerator GetEnumerator()
-        {
-            return ((System.Collections.Generic.List<Price>)this).GetEnumerator();
-        }
-
-        /// <summary>
         /// Snapshot copy in a new array; changing the array does not change the list.
         /// </summary>
         public object[] List

@@ -80,14 +80,6 @@ namespace UniversalObject
 		}
 
         /// <summary>
-        /// Cast keeps this from calling itself and returns the List enumerator.
-        /// </summary>
-        public IEnumerator GetEnumerator()
-        {
-            return ((System.Collections.Generic.List<ReferenceObject>)this).GetEnumerator();
-        }
-
-        /// <summary>
         /// Array copy; editing it leaves the list as it was.
         /// </summary>
         public object[] List

@@ -119,15 +119,6 @@ namespace UniversalObject
 			o.FromStrings(values);
 			this.Add(o);
 		}
-		/// <summary>
-		/// Returns an enumerator over the objects in the list.
-		/// </summary>
-		public new IEnumerator GetEnumerator()
-		{
-			// This hides List's typed enumerator. Callers that use this type directly get a
-			// non-generic IEnumerator.
-			return (IEnumerator)base.GetEnumerator();
-		}
 		#region IPropertyObjectList Implementation
 		/// <summary>
 		/// Returns the SysObjects in this list as an array of objects.

@@ -117,15 +117,6 @@ namespace UniversalObject
 			o.FromStrings(values);
 			this.Add(o);
 		}
-		/// <summary>
-		/// Returns an enumerator over the objects in the list.
-		/// </summary>
-		public new IEnumerator GetEnumerator()
-		{
-			// This hides the typed enumerator from List, so code using this type gets a
-			// non-generic IEnumerator.
-			return (IEnumerator)base.GetEnumerator();
-		}
 		#region IPropertyObjectList Implementation
 		/// <summary>
 		/// Returns the Translations in this list as an array of objects.

@@ -116,14 +116,6 @@ namespace UniversalObject
 			o.FromStrings(values);
 			this.Add(o);
 		}
-		/// <summary>
-		/// Returns an enumerator over the objects in the list.
-		/// </summary>
-		public new IEnumerator GetEnumerator()
-		{
-			// This hides List's typed enumerator, so callers get a non-generic IEnumerator.
-			return (IEnumerator)base.GetEnumerator();
-		}
 		#region IPropertyObjectList Implementation
 		/// <summary>
 		/// Returns the TranslationScreens in this list as an array of objects.

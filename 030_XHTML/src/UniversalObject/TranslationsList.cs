@@ -116,14 +116,6 @@ namespace UniversalObject
 			o.FromStrings(values);
 			this.Add(o);
 		}
-		/// <summary>
-		/// Returns an enumerator over the objects in the list.
-		/// </summary>
-		public new IEnumerator GetEnumerator()
-		{
-			// This hides the typed enumerator and returns a non-generic IEnumerator.
-			return (IEnumerator)base.GetEnumerator();
-		}
 		#region IPropertyObjectList Implementation
 		/// <summary>
 		/// Returns the Translations objects in this list as an array of objects.

@@ -334,10 +334,6 @@ namespace UniversalObject
 			o.FromStrings(values);
 			Add(o);
 		}
-		public System.Collections.IEnumerator GetEnumerator()
-		{
-			return base.GetEnumerator();
-		}
 		public object[] List
 		{
 			get 

@@ -484,15 +484,6 @@ namespace UniversalObject
 
         #region IENUMERABLE
 
-        /// <summary>
-        /// This hides List's typed enumerator with the non-generic IEnumerable form. It still
-        /// enumerates the same elements.
-        /// </summary>
-        public new System.Collections.IEnumerator GetEnumerator()
-        {
-            return ((List<UserParameters>)this).GetEnumerator();
-        }    
-
         #endregion
         
         #region GETATTRIBUTESLIST

@@ -365,11 +365,6 @@ namespace UniversalObject
 
         #region IENUMERABLE
 
-        public new System.Collections.IEnumerator GetEnumerator()
-        {
-            return ((List<UserPreference>)this).GetEnumerator();
-        }    
-
         #endregion
         
         #region GETATTRIBUTESLIST

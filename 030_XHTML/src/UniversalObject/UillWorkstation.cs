@@ -373,11 +373,6 @@ namespace UniversalObject
 
         #region IENUMERABLE
 
-        public new System.Collections.IEnumerator GetEnumerator()
-        {
-            return ((List<Workstation>)this).GetEnumerator();
-        }    
-
         #endregion
         
         #region GETATTRIBUTESLIST

@@ -52,14 +52,6 @@ namespace UniversalObject
             a.FromStrings(values);
             Add(a);
         }
-        /// <summary>
-        /// This hides the generic enumerator so the class can serve as a non-generic
-        /// IPropertyObjectList.
-        /// </summary>
-        public new IEnumerator GetEnumerator()
-        {
-            return (IEnumerator)base.GetEnumerator();
-        }
 
         public object[] List
         {

@@ -1549,6 +1549,11 @@ namespace XHTML
         {
             return;
         }
+
+        public Div()
+            : this(null)
+        {
+        }
     }
 
     public class DivFloatLeft : Div

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Translation;
 using System.Drawing;
 using MixLogic;
-using AppBrowserDll;
-using Compatibility;
 using System.Drawing.Imaging;
 using SelreVex;
 

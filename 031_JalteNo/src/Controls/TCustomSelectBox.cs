@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-using JalteNo.Services;
 namespace JalteNo.Controls
 {
     /// <summary>

@@ -441,7 +441,7 @@ namespace JalteNo.Controls
 
         }
 
-        private int PageTop{get {return property.PageTop;} set {property.PageTop=value;}}
+        public int PageTop{get {return property.PageTop;} set {property.PageTop=value;}}
         private int PageBottom {get{return property.PageBottom;}set { property.PageBottom=value;}}
         private int PageRows { get {return property.PageRows;}set{property.PageRows=value;}}
         public bool PageRedraw { get{return property.PageRedraw; } set{ property.PageRedraw=value;}}

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Translation;
 using MixLogic;
-using AppBrowserDll;
-using Compatibility;
 using System.Drawing.Imaging;
 using SelreVex;
 

@@ -7,7 +7,9 @@ namespace JalteNo.Controls
     public enum TKEYS
     {
         ENTER = 10,
+        Enter = ENTER,
         ESCAPE = 27,
+        Esc = ESCAPE,
         _0 = 48,
         _1 = 49,
         _2 = 50,

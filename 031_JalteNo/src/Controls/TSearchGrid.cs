@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JalteNo.Screens.Data;
-using PaintCommand;
 
 namespace JalteNo.Controls
 {

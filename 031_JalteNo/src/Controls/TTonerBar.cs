@@ -1,4 +1,3 @@
-using PaintCommand;
 
 namespace JalteNo.Controls
 {

@@ -1,5 +1,4 @@
 using System;
-using PaintCommand;
 
 namespace JalteNo.Controls
 {

@@ -7,8 +7,6 @@ using System.Text;
 using SelreVex.IPC;
 using JalteNo.Controls;
 using JalteNo.Screens;
-using Logic.MixLogic;
-using Logic.MixLogicSettings;
 
 namespace JalteNo.Scale
 {

@@ -4,13 +4,11 @@ using System.Linq;
 using System.Text;
 using MixLogic;
 using JalteNo.Controls;
-using ProductionDatabase;
-using CommonCode;
 using UniversalObject;
 using System.Threading;
 using Translation;
 
-using DwsData = ao.QueueItem;
+using DwsData = caldafen.QueueItem;
 
 namespace JalteNo.Screens
 {

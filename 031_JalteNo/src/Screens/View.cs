@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO.Ports;
-using PaintCommand;
 using JalteNo.Screens;
 
 namespace JalteNo.Screens

@@ -797,7 +797,7 @@ ORDER BY dbo.BaseRatio.BaseRatioNumber", EscapeSqlLiteral(accountguid));
             // fill the list
             SynchronizationInformationList lst = ObjectMap.ActiveMap.ListSynchronizationInformation;
 
-            base.FillListFromApplicationData(lst, typeof(SynchronizationInformation));
+            base.FillListFromApplicationData(lst, typeof(SynchronizationInformation), "", "");
 
             return lst;
         }

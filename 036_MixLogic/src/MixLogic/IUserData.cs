@@ -262,7 +262,7 @@ namespace MixLogic
         /// <summary>
         /// SinceLastActionDate is in ticks.
         /// </summary>
-        ao.SpectroWorkItemList FillSpectroWorkItems(String accountguid, string recordguid, String worklistguid, String PanelName, String CarMake, long SinceLastActionDate, string QueueItemGUID, string SampleStatus, string BrandName, string MeasuredByUser, string ProductLine);
+        ao.SpectroWorkItemList FillSpectroWorkItems(String accountguid, string recordguid, String worklistguid = "", String PanelName = "", String CarMake = "", long SinceLastActionDate = 0, string QueueItemGUID = "", string SampleStatus = "", string BrandName = "", string MeasuredByUser = "", string ProductLine = "");
         /// <summary>
         /// The NoReference variant takes the same filters but does not load references.
         /// </summary>

@@ -784,7 +784,7 @@ namespace MixLogic
 
                     if (_pg.Redirect && _pg.RedirectPage != string.Empty)
                     {
-                        foreach (var s in _pg.Cookies)
+                        foreach (string s in _pg.Cookies)
                         {
                             _cookies.Add(s, _pg.Cookies[s]);
                         }
@@ -816,7 +816,7 @@ namespace MixLogic
 
                     _sb.Append(doc.ToString());
 
-                    foreach (var s in _pg.Cookies)
+                    foreach (string s in _pg.Cookies)
                     {
                         var val = _pg.Cookies[s];
                         var ary = val.Split(';');
@@ -1617,7 +1617,11 @@ namespace MixLogic
                         break;
 
                     case "workstationsettings":
+#if WORKSTATIONSETTINGS_PAGE // the devices page this case creates is in no file; MixLogic.Measurement.WorkStationSettings is only its settings panel
                         pg = new WorkStationSettings();
+#else
+                        goto default; // answered like any unknown name
+#endif
                         break;
 
                     case "colordocsettings":
@@ -1778,7 +1782,7 @@ namespace MixLogic
                         break;
 
                     case "savetoqueue":
-                        pg = new SaveToQueue();
+                        pg = new Data.Mixing.SaveToQueue();
                         break;
 
                     case "queuelist":
@@ -2169,7 +2173,7 @@ namespace MixLogic
                         break;
 
                     case "getqueueitem":
-                        pg = new GetQueueItem();
+                        pg = new Data.Mixing.GetQueueItem();
                         break;
 
                     // Added for user preferences

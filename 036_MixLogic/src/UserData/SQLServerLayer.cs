@@ -46,6 +46,7 @@ namespace UserData
                 // Zero means no timeout, so a long statement blocks its caller until the server
                 // finishes.
                 command.CommandTimeout = 0;
+                Manager.AddParameters(command);
                 using (SqlDataReader reader = command.ExecuteReader()) {
                     while (reader.Read()) {
                         object[] pvObj = new object[reader.FieldCount];
@@ -83,6 +84,7 @@ namespace UserData
         private static int RunNonQuery(SqlConnection conn, string query) {
             using (SqlCommand command = new SqlCommand(query, conn)) {
                 command.CommandTimeout = 0;
+                Manager.AddParameters(command);
                 return command.ExecuteNonQuery();
             }
         }
@@ -109,6 +111,7 @@ namespace UserData
             // from a trigger that inserts into another table.
             using (SqlCommand command = new SqlCommand(query + "\r\nSelect @@Identity", conn)) {
                 command.CommandTimeout = 0;
+                Manager.AddParameters(command);
                 using (SqlDataReader reader = command.ExecuteReader()) {
                     while (reader.Read()) {
                         return Convert.ToInt32(reader[0]);

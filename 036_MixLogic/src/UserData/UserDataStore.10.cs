@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using MixLogic;
-using Conversion = MixLogicData.Conversion;
-using Manager = MixLogicData.Manager;
-using ao = MixLogicData.ao;
+using ao = caldafen;
 
 namespace UserData
 {

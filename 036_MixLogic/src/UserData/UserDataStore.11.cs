@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using System.Data;
-using ao = MixLogic.ObjectMap;
+using ao = caldafen;
 using MixLogic;
-using MixLogicCore;
 using System.Management;
-using Manager.Log;
 using System.Data.SqlClient;
 
 namespace UserData
@@ -20,6 +18,7 @@ namespace UserData
 		/// RelatedColors are also passed as the Context of child list loads, so renaming one
 		/// changes which child rows are found.
 		/// </summary>
+#if DUPLICATE_NAME_CONSTANTS // these names are declared once, in UserDataStore.cs
 		public const string Brand = "Brand";
 		public const string LastMeasurement = "LastMeasurement";
 		public const string MainColor = "MainColor";
@@ -28,6 +27,7 @@ namespace UserData
 		public const string RoleAuthorizations = "RoleAuthorizations";
 
 		public const string Settings = "Settings";
+#endif
 		#endregion
 
 		/// <summary>

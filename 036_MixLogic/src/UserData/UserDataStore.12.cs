@@ -2,20 +2,12 @@
 
 using BaseObject;
 using ValtaDex;
-using SelreVex;
-using SelreVex.Exceptions;
 using MixLogic;
-using MixLogicPackage;
-using MixLogicSettings.Exceptions;
 using PaintObject;
 using UniversalManagement;
-using SelreVex.ObjectMapTools;
 using UniversalObject;
-using PreviewObject;
-using PreviewObject.Enums;
 
 using System.Web.UI.WebControls;
-using UniversalObject_Tools;
 using ColorDB;
 #endregion
 
@@ -51,7 +43,7 @@ namespace UserData
         {
             // Rows are appended to the list obtained here. When Select returns no row, the list is
             // returned without anything added by this call.
-            InventoryItemList ret = ObjectMap.ActiveMap.ListInventoryItem;
+            InventoryItemList ret = PaintObject.ObjectMap.ActiveMap.ListInventoryItem;
 
             Manager.InventoryItem xInventoryItem;
             
@@ -81,7 +73,7 @@ namespace UserData
             {
                 // Each row gets the object handed out by ActiveMap, filled field by field before
                 // it is added.
-                InventoryItem recActive = ObjectMap.ActiveMap.InventoryItem;
+                InventoryItem recActive = PaintObject.ObjectMap.ActiveMap.InventoryItem;
 
                 recActive.MarketingItemNumber = xInventoryItem.MarketingItemNumber;
                 recActive.OwnCost = xInventoryItem.OwnCost;
@@ -138,7 +130,7 @@ namespace UserData
 
             // Matching ratios are appended to the list obtained here. When Select finds nothing,
             // the list is returned without anything added by this call.
-            RatioList myList = ObjectMap.ActiveMap.ListRatio;
+            RatioList myList = PaintObject.ObjectMap.ActiveMap.ListRatio;
 
             Manager.Ratio xRatio;
 
@@ -171,7 +163,7 @@ namespace UserData
             {
                 // Each row gets the object handed out by ActiveMap, and that object is filled
                 // field by field before it is added.
-                Ratio ActiveRatio = ObjectMap.ActiveMap.Ratio;
+                Ratio ActiveRatio = PaintObject.ObjectMap.ActiveMap.Ratio;
 
                 ActiveRatio.RatioID = xRatio.RatioID;
                 ActiveRatio.IsColorRatio = xRatio.IsColorRatio;
@@ -300,7 +292,7 @@ namespace UserData
         {
             // Matching ingredients are appended to this list. An empty result leaves it without
             // any entries added by this call.
-            RTSIngredientList ret = ObjectMap.ActiveMap.ListRTSIngredient;
+            RTSIngredientList ret = PaintObject.ObjectMap.ActiveMap.ListRTSIngredient;
 
             Manager.RTSIngredient xRTSIngredient;
              
@@ -393,7 +385,7 @@ namespace UserData
             {
                 // A fresh object from ActiveMap receives the copied values for each database row
                 // before it is added.
-                var recActive = ObjectMap.ActiveMap.RTSIngredient ;
+                var recActive = PaintObject.ObjectMap.ActiveMap.RTSIngredient ;
 
                 recActive.ByWeight = xRTSIngredient.ByWeight;
                 recActive.Percentage = xRTSIngredient.Percentage;

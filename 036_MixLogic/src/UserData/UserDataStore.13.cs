@@ -77,8 +77,8 @@ namespace UserData
                 // QuantityOnHand is stored and filtered as a string, unlike the other quantities,
                 // which are numeric.
                 StockItem.QuantityOnHand = (string)mStockItem.QuantityOnHand;
-                StockItem.IsSelected = (bool?)mStockItem.IsSelected;
-                StockItem.IsStockingUnit = (bool?)mStockItem.IsStockingUnit;
+                StockItem.IsSelected = (bool)mStockItem.IsSelected;
+                StockItem.IsStockingUnit = (bool)mStockItem.IsStockingUnit;
                 StockItem.OpenQuantity = (double)(double)mStockItem.OpenQuantity;
                 StockItem.DesiredQuantity = (double)(double)mStockItem.DesiredQuantity;
                 StockItem.OnOrderQuantity = (double)(double)mStockItem.OnOrderQuantity;
@@ -88,7 +88,7 @@ namespace UserData
                 StockItem.VOCDryMinusExempt = (double)(double)mStockItem.VOCDryMinusExempt;
                 StockItem.VOCTotal = (double)(double)mStockItem.VOCTotal;
                 StockItem.VOCTotalMinusExempt = (double)(double)mStockItem.VOCTotalMinusExempt;
-                StockItem.ContainsLead = (bool?)mStockItem.ContainsLead;
+                StockItem.ContainsLead = (bool)mStockItem.ContainsLead;
                 StockItem.PriceRegion = (string)mStockItem.PriceRegion;
                 StockItem.SpecialUse = (string)mStockItem.SpecialUse;
                 StockItem.Name = (string)mStockItem.Name;
@@ -110,7 +110,7 @@ namespace UserData
                 StockItem.ProductId = (string)mStockItem.ProductId;
                 StockItem.GUID = (string)mStockItem.GUID;
                 StockItem.OwnerGUID = (string)mStockItem.OwnerGUID;
-                StockItem.Deleted = (bool?)mStockItem.Deleted;
+                StockItem.Deleted = (bool)mStockItem.Deleted;
                 StockItem.DateCreated = (string)mStockItem.DateCreated;
                 StockItem.DateChanged = (string)mStockItem.DateChanged;
                 StockItem.DateDeleted = (string)mStockItem.DateDeleted;
@@ -221,10 +221,10 @@ namespace UserData
                 UsageResult.Owner = (string)mUsageResult.Owner;
                 UsageResult.ExternalColorID = (string)mUsageResult.ExternalColorID;
                 UsageResult.ProductNumbers = (string)mUsageResult.ProductNumbers;
-                UsageResult.PastMixCount = (int?)mUsageResult.PastMixCount;
-                UsageResult.HasOwnVariant = (bool?)mUsageResult.HasOwnVariant;
-                UsageResult.HasColorSwatch = (bool?)mUsageResult.HasColorSwatch;
-                UsageResult.IsOwnVariant = (bool?)mUsageResult.IsOwnVariant;
+                UsageResult.PastMixCount = (int)mUsageResult.PastMixCount;
+                UsageResult.HasOwnVariant = (bool)mUsageResult.HasOwnVariant;
+                UsageResult.HasColorSwatch = (bool)mUsageResult.HasColorSwatch;
+                UsageResult.IsOwnVariant = (bool)mUsageResult.IsOwnVariant;
                 UsageResult.OwnColorDescription = (string)mUsageResult.OwnColorDescription;
                 UsageResult.HTMLColor = (string)mUsageResult.HTMLColor;
                 // handle .Documentations
@@ -239,7 +239,7 @@ namespace UserData
                 UsageResult.PanelName = (string)mUsageResult.PanelName;
                 UsageResult.OtherCarMake = (string)mUsageResult.OtherCarMake;
                 UsageResult.CoarsenessEffect = (string)mUsageResult.CoarsenessEffect;
-                UsageResult.IsMeasurement = (bool?)mUsageResult.IsMeasurement;
+                UsageResult.IsMeasurement = (bool)mUsageResult.IsMeasurement;
                 UsageResult.MeasureInformation = (string)mUsageResult.MeasureInformation;
                 UsageResult.SpecialUse = (string)mUsageResult.SpecialUse;
                 // The colour differences are cast to double like the stock figures. A result with
@@ -247,10 +247,10 @@ namespace UserData
                 UsageResult.ColorDifferenceAfterOptimize = (double)(double)mUsageResult.ColorDifferenceAfterOptimize;
                 UsageResult.ColorDifferenceBeforeOptimize = (double)(double)mUsageResult.ColorDifferenceBeforeOptimize;
                 UsageResult.ColorRankingClassification = (string)mUsageResult.ColorRankingClassification;
-                UsageResult.IsOptimized = (bool?)mUsageResult.IsOptimized;
+                UsageResult.IsOptimized = (bool)mUsageResult.IsOptimized;
                 UsageResult.GUID = (string)mUsageResult.GUID;
                 UsageResult.OwnerGUID = (string)mUsageResult.OwnerGUID;
-                UsageResult.Deleted = (bool?)mUsageResult.Deleted;
+                UsageResult.Deleted = (bool)mUsageResult.Deleted;
                 UsageResult.DateCreated = (string)mUsageResult.DateCreated;
                 UsageResult.DateChanged = (string)mUsageResult.DateChanged;
                 UsageResult.DateDeleted = (string)mUsageResult.DateDeleted;
@@ -287,7 +287,7 @@ namespace UserData
                 Domain.Name = (string)mDomain.Name;
                 Domain.GUID = (string)mDomain.GUID;
                 Domain.OwnerGUID = (string)mDomain.OwnerGUID;
-                Domain.Deleted = (bool?)mDomain.Deleted;
+                Domain.Deleted = (bool)mDomain.Deleted;
                 Domain.DateCreated = (string)mDomain.DateCreated;
                 Domain.DateChanged = (string)mDomain.DateChanged;
                 Domain.DateDeleted = (string)mDomain.DateDeleted;
@@ -329,7 +329,7 @@ namespace UserData
                 Language.Notes = (string)mLanguage.Notes;
                 Language.GUID = (string)mLanguage.GUID;
                 Language.OwnerGUID = (string)mLanguage.OwnerGUID;
-                Language.Deleted = (bool?)mLanguage.Deleted;
+                Language.Deleted = (bool)mLanguage.Deleted;
                 Language.DateCreated = (string)mLanguage.DateCreated;
                 Language.DateChanged = (string)mLanguage.DateChanged;
                 Language.DateDeleted = (string)mLanguage.DateDeleted;
@@ -369,7 +369,7 @@ namespace UserData
                 Locale.Notes = (string)mLocale.Notes;
                 Locale.GUID = (string)mLocale.GUID;
                 Locale.OwnerGUID = (string)mLocale.OwnerGUID;
-                Locale.Deleted = (bool?)mLocale.Deleted;
+                Locale.Deleted = (bool)mLocale.Deleted;
                 Locale.DateCreated = (string)mLocale.DateCreated;
                 Locale.DateChanged = (string)mLocale.DateChanged;
                 Locale.DateDeleted = (string)mLocale.DateDeleted;

@@ -1,7 +1,7 @@
 using System;
 using MixLogic;
-using Manager;
 using UniversalManagement;
+using caldafen;
 using ao = UniversalObject;
 namespace UserData
 {
@@ -280,16 +280,16 @@ namespace UserData
         /// Builds the list of purchase-order lines. Only OrderQuantity is available as a filter.
         /// These rows carry no GUID, deleted flag or date fields, so none are copied.
         /// </summary>
-        private ao.POLineItemList xLoadPOLineItemList(
+        private caldafen.POLineItemList xLoadPOLineItemList(
             string OwnerGUID,
             string Context,
             decimal? OrderQuantity = null)
         {
-            ao.POLineItemList aoListPOLineItem = ao.ObjectMap.ActiveMap.ListPOLineItem;
+            caldafen.POLineItemList aoListPOLineItem = caldafen.ObjectMap.ActiveMap.ListPOLineItem;
             Manager.POLineItem managerPOLineItem = Manager.POLineItem.Select(OwnerGUID: OwnerGUID, Context: Context, OrderQuantity: OrderQuantity);
             while (managerPOLineItem != null)
             {
-                ao.POLineItem aoPOLineItem = ao.ObjectMap.ActiveMap.POLineItem;
+                caldafen.POLineItem aoPOLineItem = caldafen.ObjectMap.ActiveMap.POLineItem;
                 // The stock item is resolved through the row's StockItem_Id, which costs one extra
                 // load per order line.
                 aoPOLineItem.StockItem = xLoadStockItem(managerPOLineItem.StockItem_Id);
@@ -307,7 +307,7 @@ namespace UserData
         /// rows whose flag matches the given value. Every flag found on a matching row is copied
         /// one for one.
         /// </summary>
-        private ao.RoleAuthorizationSettingList xLoadRoleAuthorizationSettingList(
+        private caldafen.RoleAuthorizationSettingList xLoadRoleAuthorizationSettingList(
             string OwnerGUID,
             string Context,
             bool? ManageUsers = null,
@@ -333,14 +333,14 @@ namespace UserData
             bool? ManageColorDocumentation = null,
             bool? DeleteOwnColors = null)
         {
-            ao.RoleAuthorizationSettingList aoListRoleAuthorizationSetting = ao.ObjectMap.ActiveMap.ListRoleAuthorizationSetting;
+            caldafen.RoleAuthorizationSettingList aoListRoleAuthorizationSetting = caldafen.ObjectMap.ActiveMap.ListRoleAuthorizationSetting;
             Manager.RoleAuthorizationSetting managerRoleAuthorizationSetting = Manager.RoleAuthorizationSetting.Select(OwnerGUID: OwnerGUID, Context: Context, ManageUsers: ManageUsers, ManageDevices: ManageDevices, ManageShopPreferences: ManageShopPreferences, ManageProducts: ManageProducts, ChangeMixOwner: ChangeMixOwner, ChangeWorkOrderAssignment: ChangeWorkOrderAssignment, CreateReports: CreateReports, OrganizeRatioFavorites: OrganizeRatioFavorites, ManuallyRegisterNewMixes: ManuallyRegisterNewMixes, ManuallyRegisterMixUsage: ManuallyRegisterMixUsage, ManageWorkOrders: ManageWorkOrders, PreviewColorFormula: PreviewColorFormula, QueueMixes: QueueMixes, StartMix: StartMix, CreateWorkOrders: CreateWorkOrders, AssignNewMixesToOtherPainters: AssignNewMixesToOtherPainters, UseAllRatios: UseAllRatios, RegisterMixUsage: RegisterMixUsage, ManageInventory: ManageInventory, CreateColorStockMixes: CreateColorStockMixes, ManageColorDocumentation: ManageColorDocumentation, DeleteOwnColors: DeleteOwnColors);
             while (managerRoleAuthorizationSetting != null)
             {
                 // Every permission flag from the stored row is copied. A flag added to the stored
                 // row also needs a parameter, a Select argument and an assignment here, or it will
                 // never reach the object.
-                ao.RoleAuthorizationSetting aoRoleAuthorizationSetting = ao.ObjectMap.ActiveMap.RoleAuthorizationSetting;
+                caldafen.RoleAuthorizationSetting aoRoleAuthorizationSetting = caldafen.ObjectMap.ActiveMap.RoleAuthorizationSetting;
                 aoRoleAuthorizationSetting.ManageUsers = managerRoleAuthorizationSetting.ManageUsers;
                 aoRoleAuthorizationSetting.ManageDevices = managerRoleAuthorizationSetting.ManageDevices;
                 aoRoleAuthorizationSetting.ManageShopPreferences = managerRoleAuthorizationSetting.ManageShopPreferences;
@@ -372,17 +372,17 @@ namespace UserData
         /// <summary>
         /// Builds the list of feature switches. Only the two RTS flags and the row key are copied.
         /// </summary>
-        private ao.SoftwareFeatureSettingList xLoadSoftwareFeatureSettingList(
+        private caldafen.SoftwareFeatureSettingList xLoadSoftwareFeatureSettingList(
             string OwnerGUID,
             string Context,
             bool? RTSForColor = null,
             bool? RTSForProduct = null)
         {
-            ao.SoftwareFeatureSettingList aoListSoftwareFeatureSetting = ao.ObjectMap.ActiveMap.ListSoftwareFeatureSetting;
+            caldafen.SoftwareFeatureSettingList aoListSoftwareFeatureSetting = caldafen.ObjectMap.ActiveMap.ListSoftwareFeatureSetting;
             Manager.SoftwareFeatureSetting managerSoftwareFeatureSetting = Manager.SoftwareFeatureSetting.Select(OwnerGUID: OwnerGUID, Context: Context, RTSForColor: RTSForColor, RTSForProduct: RTSForProduct);
             while (managerSoftwareFeatureSetting != null)
             {
-                ao.SoftwareFeatureSetting aoSoftwareFeatureSetting = ao.ObjectMap.ActiveMap.SoftwareFeatureSetting;
+                caldafen.SoftwareFeatureSetting aoSoftwareFeatureSetting = caldafen.ObjectMap.ActiveMap.SoftwareFeatureSetting;
                 aoSoftwareFeatureSetting.RTSForColor = managerSoftwareFeatureSetting.RTSForColor;
                 aoSoftwareFeatureSetting.RTSForProduct = managerSoftwareFeatureSetting.RTSForProduct;
                 aoSoftwareFeatureSetting.Internal_Id = managerSoftwareFeatureSetting.SoftwareFeatureSetting_Id;
@@ -395,7 +395,7 @@ namespace UserData
         /// Builds the list of spectrophotometer readings. MeasurementDateTicks is kept as a raw
         /// long and is not converted to a DateTime here. DateLastCalibrated stays a string.
         /// </summary>
-        private ao.SpectroMeasurementList xLoadSpectroMeasurementList(
+        private caldafen.SpectroMeasurementList xLoadSpectroMeasurementList(
             string OwnerGUID,
             string Context,
             string DeviceSerialNumber = null,
@@ -409,13 +409,13 @@ namespace UserData
             string RGBColor = null,
             string MeasurementInfo = null)
         {
-            ao.SpectroMeasurementList aoListSpectroMeasurement = ao.ObjectMap.ActiveMap.ListSpectroMeasurement;
+            caldafen.SpectroMeasurementList aoListSpectroMeasurement = caldafen.ObjectMap.ActiveMap.ListSpectroMeasurement;
             Manager.SpectroMeasurement managerSpectroMeasurement = Manager.SpectroMeasurement.Select(OwnerGUID: OwnerGUID, Context: Context, DeviceSerialNumber: DeviceSerialNumber, DateLastCalibrated: DateLastCalibrated, DeviceType: DeviceType, FirmwareVersion: FirmwareVersion, MeasurementDateTicks: MeasurementDateTicks, Rank: Rank, MixLogicCode: MixLogicCode, CoarsenessEffectType: CoarsenessEffectType, RGBColor: RGBColor, MeasurementInfo: MeasurementInfo);
             while (managerSpectroMeasurement != null)
             {
                 // One reading object is created for each stored row. RGBColor and MeasurementInfo
                 // are copied as stored strings without any parsing.
-                ao.SpectroMeasurement aoSpectroMeasurement = ao.ObjectMap.ActiveMap.SpectroMeasurement;
+                caldafen.SpectroMeasurement aoSpectroMeasurement = caldafen.ObjectMap.ActiveMap.SpectroMeasurement;
                 aoSpectroMeasurement.DeviceSerialNumber = managerSpectroMeasurement.DeviceSerialNumber;
                 aoSpectroMeasurement.DateLastCalibrated = managerSpectroMeasurement.DateLastCalibrated;
                 aoSpectroMeasurement.DeviceType = managerSpectroMeasurement.DeviceType;
@@ -436,16 +436,16 @@ namespace UserData
         /// Builds the list of spectrophotometer settings. The communications port is the only field
         /// copied besides the row key.
         /// </summary>
-        private ao.SpectrophotometerSettingsList xLoadSpectrophotometerSettingsList(
+        private caldafen.SpectrophotometerSettingsList xLoadSpectrophotometerSettingsList(
             string OwnerGUID,
             string Context,
             string CommunicationsPort = null)
         {
-            ao.SpectrophotometerSettingsList aoListSpectrophotometerSettings = ao.ObjectMap.ActiveMap.ListSpectrophotometerSettings;
+            caldafen.SpectrophotometerSettingsList aoListSpectrophotometerSettings = caldafen.ObjectMap.ActiveMap.ListSpectrophotometerSettings;
             Manager.SpectrophotometerSettings managerSpectrophotometerSettings = Manager.SpectrophotometerSettings.Select(OwnerGUID: OwnerGUID, Context: Context, CommunicationsPort: CommunicationsPort);
             while (managerSpectrophotometerSettings != null)
             {
-                ao.SpectrophotometerSettings aoSpectrophotometerSettings = ao.ObjectMap.ActiveMap.SpectrophotometerSettings;
+                caldafen.SpectrophotometerSettings aoSpectrophotometerSettings = caldafen.ObjectMap.ActiveMap.SpectrophotometerSettings;
                 aoSpectrophotometerSettings.CommunicationsPort = managerSpectrophotometerSettings.CommunicationsPort;
                 aoSpectrophotometerSettings.Internal_Id = managerSpectrophotometerSettings.SpectrophotometerSettings_Id;
                 aoListSpectrophotometerSettings.Add(aoSpectrophotometerSettings);

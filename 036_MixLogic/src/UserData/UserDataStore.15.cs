@@ -1,10 +1,7 @@
 using MixLogic;
 using System;
 using System.Linq;
-using UserData.BaseObject;
-using UserData.Database;
-using UserData.UniversalObject;
-using ao = UserData.AccountObject;
+using ao = caldafen;
 using paint = PaintObject;
 
 namespace UserData

@@ -14,6 +14,7 @@ namespace UserData
         /// record's id. Changing a value here makes existing stored children unreachable, so treat
         /// them as persisted data, not display text.
         /// </summary>
+#if DUPLICATE_NAME_CONSTANTS // these names are declared once, in UserDataStore.cs
         public const string Amount = "Amount";
         public const string AmountLeft = "AmountLeft";
         public const string AmountOfFinalColor = "AmountOfFinalColor";
@@ -34,16 +35,17 @@ namespace UserData
         public const string Stability = "Stability";
         public const string Usage = "Usage";
         public const string UsageSearchCriteria = "UsageSearchCriteria";
+#endif
 
         #region Load Methods
 
-        private MixLogic.FavoriteRatio xLoadFavoriteRatio(int FavoriteRatio_Id)
+        private caldafen.FavoriteRatio xLoadFavoriteRatio(int FavoriteRatio_Id)
         {
             // The target object comes from the active object map before the row is read. When no
             // row matches the id, this object is returned without any of the assignments below, so
             // callers get a non-null object even for a missing or zero id and must not treat a
             // non-null result as proof the record exists.
-            MixLogic.FavoriteRatio xobj = MixLogic.ObjectMap.ActiveMap.FavoriteRatio;
+            caldafen.FavoriteRatio xobj = caldafen.ObjectMap.ActiveMap.FavoriteRatio;
             UserData.Manager.FavoriteRatio obj = Manager.FavoriteRatio.Select(FavoriteRatio_Id);
             if (obj != null) 
             {
@@ -65,9 +67,9 @@ namespace UserData
             }
             return xobj;
         }
-        private MixLogic.MixingScale xLoadMixingScale(int MixingScale_Id)
+        private caldafen.MixingScale xLoadMixingScale(int MixingScale_Id)
         {
-            MixLogic.MixingScale xobj = MixLogic.ObjectMap.ActiveMap.MixingScale;
+            caldafen.MixingScale xobj = caldafen.ObjectMap.ActiveMap.MixingScale;
             UserData.Manager.MixingScale obj = Manager.MixingScale.Select(MixingScale_Id);
             if (obj != null) 
             {
@@ -99,9 +101,9 @@ namespace UserData
             }
             return xobj;
         }
-        private MixLogic.MixingScaleType xLoadMixingScaleType(int MixingScaleType_Id)
+        private caldafen.MixingScaleType xLoadMixingScaleType(int MixingScaleType_Id)
         {
-            MixLogic.MixingScaleType xobj = MixLogic.ObjectMap.ActiveMap.MixingScaleType;
+            caldafen.MixingScaleType xobj = caldafen.ObjectMap.ActiveMap.MixingScaleType;
             UserData.Manager.MixingScaleType obj = 
                 Manager.MixingScaleType.Select(MixingScaleType_Id);
             if (obj != null) 
@@ -138,9 +140,9 @@ namespace UserData
         /// the same order as in xLoadQueueItem; a field added to one loader should be added to the
         /// other.
         /// </summary>
-        private MixLogic.OwnColor xLoadOwnColor(int OwnColor_Id)
+        private caldafen.OwnColor xLoadOwnColor(int OwnColor_Id)
         {
-            MixLogic.OwnColor xobj = MixLogic.ObjectMap.ActiveMap.OwnColor;
+            caldafen.OwnColor xobj = caldafen.ObjectMap.ActiveMap.OwnColor;
             UserData.Manager.OwnColor obj = Manager.OwnColor.Select(OwnColor_Id);
             if (obj != null) 
             {
@@ -229,9 +231,9 @@ namespace UserData
             }
             return xobj;
         }
-        private MixLogic.PurchaseOrder xLoadPurchaseOrder(int PurchaseOrder_Id)
+        private caldafen.PurchaseOrder xLoadPurchaseOrder(int PurchaseOrder_Id)
         {
-            MixLogic.PurchaseOrder xobj = MixLogic.ObjectMap.ActiveMap.PurchaseOrder;
+            caldafen.PurchaseOrder xobj = caldafen.ObjectMap.ActiveMap.PurchaseOrder;
             UserData.Manager.PurchaseOrder obj = Manager.PurchaseOrder.Select(PurchaseOrder_Id);
             if (obj != null) 
             {
@@ -254,11 +256,11 @@ namespace UserData
             }
             return xobj;
         }
-        private MixLogic.Queue xLoadQueue(int Queue_Id)
+        private caldafen.Queue xLoadQueue(int Queue_Id)
         {
             // A queue is loaded without its items; queued mixes refer back to the queue through
             // QueueGUID and are loaded separately.
-            MixLogic.Queue xobj = MixLogic.ObjectMap.ActiveMap.Queue;
+            caldafen.Queue xobj = caldafen.ObjectMap.ActiveMap.Queue;
             UserData.Manager.Queue obj = Manager.Queue.Select(Queue_Id);
             if (obj != null) 
             {
@@ -281,9 +283,9 @@ namespace UserData
         /// Mirrors xLoadOwnColor field for field; only the source table and the id copied into
         /// Internal_Id differ.
         /// </summary>
-        private MixLogic.QueueItem xLoadQueueItem(int QueueItem_Id)
+        private caldafen.QueueItem xLoadQueueItem(int QueueItem_Id)
         {
-            MixLogic.QueueItem xobj = MixLogic.ObjectMap.ActiveMap.QueueItem;
+            caldafen.QueueItem xobj = caldafen.ObjectMap.ActiveMap.QueueItem;
             UserData.Manager.QueueItem obj = Manager.QueueItem.Select(QueueItem_Id);
             if (obj != null) 
             {
@@ -359,9 +361,9 @@ namespace UserData
             }
             return xobj;
         }
-        private MixLogic.Report xLoadReport(int Report_Id)
+        private caldafen.Report xLoadReport(int Report_Id)
         {
-            MixLogic.Report xobj = MixLogic.ObjectMap.ActiveMap.Report;
+            caldafen.Report xobj = caldafen.ObjectMap.ActiveMap.Report;
             UserData.Manager.Report obj = Manager.Report.Select(Report_Id);
             if (obj != null) 
             {
@@ -381,11 +383,11 @@ namespace UserData
             }
             return xobj;
         }
-        private MixLogic.Role xLoadRole(int Role_Id)
+        private caldafen.Role xLoadRole(int Role_Id)
         {
             // A role is returned with its authorization groups attached; the extra null and false
             // arguments leave the group query unfiltered apart from the owner GUID and field name.
-            MixLogic.Role xobj = MixLogic.ObjectMap.ActiveMap.Role;
+            caldafen.Role xobj = caldafen.ObjectMap.ActiveMap.Role;
             UserData.Manager.Role obj = Manager.Role.Select(Role_Id);
             if (obj != null) 
             {
@@ -405,11 +407,11 @@ namespace UserData
             }
             return xobj;
         }
-        private MixLogic.RoleAuthorization xLoadRoleAuthorization(int RoleAuthorization_Id)
+        private caldafen.RoleAuthorization xLoadRoleAuthorization(int RoleAuthorization_Id)
         {
             // A single authorization holds only a name and a setting reference; which setting it
             // grants is resolved elsewhere through SettingReference.
-            MixLogic.RoleAuthorization xobj = MixLogic.ObjectMap.ActiveMap.RoleAuthorization;
+            caldafen.RoleAuthorization xobj = caldafen.ObjectMap.ActiveMap.RoleAuthorization;
             UserData.Manager.RoleAuthorization obj = 
                 Manager.RoleAuthorization.Select(RoleAuthorization_Id);
             if (obj != null) 

@@ -18,20 +18,20 @@ namespace UserData
 
         public System.Collections.Generic.Dictionary<string, int> geSearchOwnColors(string whichLike, string AccountGUID, string MixNumber, string MixProduct, string CreatedBy, string MixLogicCode, string OwnCustomerReference, string OwnSprayoutID, string OwnColorDescription, string OwnColorNumber, long OwnCreatedDateTicks, string OwnColorType, string OwnColorFamily, string SprayOutAvailable)
         {
-            string acc = this.xGetString(AccountGUID);
-            string mix = this.xGetString(MixNumber);
-            string mixp = this.xGetString(MixProduct)
+            string acc = xGetString(AccountGUID);
+            string mix = xGetString(MixNumber);
+            string mixp = xGetString(MixProduct)
                 ;
-            string createby = this.xGetString(CreatedBy);
-            string mixl = this.xGetString(MixLogicCode);
-            string customer = this.xGetString(OwnCustomerReference);
-            string sprayout = this.xGetString(OwnSprayoutID);
-            string description = this.xGetString(OwnColorDescription);
-            string colornumber = this.xGetString(OwnColorNumber);
-            string coltyp = this.xGetString(OwnColorType)
+            string createby = xGetString(CreatedBy);
+            string mixl = xGetString(MixLogicCode);
+            string customer = xGetString(OwnCustomerReference);
+            string sprayout = xGetString(OwnSprayoutID);
+            string description = xGetString(OwnColorDescription);
+            string colornumber = xGetString(OwnColorNumber);
+            string coltyp = xGetString(OwnColorType)
                 ;
-            string ownCol = this.xGetString(OwnColorFamily);
-            bool? isSprayOutAvailable = this.xGetBool(SprayOutAvailable);
+            string ownCol = xGetString(OwnColorFamily);
+            bool? isSprayOutAvailable = xGetBool(SprayOutAvailable);
             string sprayoutavailable = null;
             if (isSprayOutAvailable.HasValue) sprayoutavailable = isSprayOutAvailable.Value ? "Available" : "Unavailable";
             System.Collections.Generic.Dictionary<string, int> ret = null;
@@ -137,11 +137,11 @@ namespace UserData
 
         public caldafen.PurchaseOrderList FillPurchaseOrders(string accountguid, string recordguid, string PONumber)
         {
-            string name = caldafen.ObjectMap.ActiveMap.ListPurchaseOrder;
+            var name = caldafen.ObjectMap.ActiveMap.ListPurchaseOrder;
 
-            string acc = this.xGetString(accountguid);
-            string rec = this.xGetString(recordguid);
-            string PO = this.xGetString(PONumber);
+            string acc = xGetString(accountguid);
+            string rec = xGetString(recordguid);
+            string PO = xGetString(PONumber);
             bool? usesql = false;
             return this.xLoadPurchaseOrderList(acc, null, null, PO, null, null, rec, usesql, null, null, null, null);
         }
@@ -200,8 +200,8 @@ namespace UserData
             DirectoryInfo di = new System.IO.DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\MixLogic\\MixLogic\\Reports");
             if (di.Exists == false)
                 di.Create();
-            string acc = this.xGetString(AccountGUID);
-            string rec = this.xGetString(ReportGUID);
+            string acc = xGetString(AccountGUID);
+            string rec = xGetString(ReportGUID);
             bool? usesql = false;
             ReportList ret = this.xLoadReportList(acc, null, null, null, null, null, rec, usesql, null, null, null, null);
             if (loaddocument)
@@ -264,7 +264,7 @@ namespace UserData
         public PaintObject.InventoryItemList FillInventoryItems(string recordguid)
         {
             // Get item list
-            string rec = this.xGetString(recordguid);
+            string rec = xGetString(recordguid);
             decimal? weight = null;
             decimal? ounces = null;
             decimal? qts = null;

@@ -2,17 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using ao = MixLogic;
+using ao = caldafen;
 using BaseObject;
 using UniversalObject;
-using CommonCode;
-using Lookup;
-using COLOR;
+using caldafen;
 using bs = UniversalManagement;
 
 namespace UserData {
-    public class UserDataStore : ao.IUserData, bs.IUniversalManager, ao.IUserData_Database {
+    public partial class UserDataStore : MixLogic.IUserData, bs.IUniversalManager, MixLogic.IUserData_Database {
 		///<summary>Amount</summary>
+#if DUPLICATE_NAME_CONSTANTS // these names are declared once, in UserDataStore.cs
 		public const string Amount = "Amount";
 		///<summary>AmountLeft</summary>
 		public const string AmountLeft = "AmountLeft";
@@ -46,6 +45,7 @@ namespace UserData {
 		public const string Usage = "Usage";
 		///<summary>UsageSearchCriteria</summary>
 		public const string UsageSearchCriteria = "UsageSearchCriteria";
+#endif
         /// <summary>
         /// Writes the scale row first and then rewrites its four value lists. Each list is cleared
         /// and saved again in order, with sequence starting at 0, so list order is kept in the
@@ -138,7 +138,7 @@ namespace UserData {
                 if (Amount1.Count == 0) {
                     // No stored amount under this context means a first save, so a fresh object
                     // from the active map receives the copied values.
-                    amount = ObjectMap.ActiveMap.UOM;
+                    amount = UniversalObject.ObjectMap.ActiveMap.UOM;
                 }
                 else {
                     amount = Amount1[0];
@@ -153,7 +153,7 @@ namespace UserData {
                 UOM amountOriginalSearch = null;
                 UOMList AmountOriginalSearch1 = this.xLoadUOMList(x.GUID, AmountOriginalSearch, null, null, false, null, null, null, null);
                 if (AmountOriginalSearch1.Count == 0) {
-                    amountOriginalSearch = ObjectMap.ActiveMap.UOM;
+                    amountOriginalSearch = UniversalObject.ObjectMap.ActiveMap.UOM;
                 }
                 else {
                     amountOriginalSearch = AmountOriginalSearch1[0];
@@ -168,7 +168,7 @@ namespace UserData {
                 UOM amountPoured = null;
                 UOMList AmountPoured1 = this.xLoadUOMList(x.GUID, AmountPoured, null, null, false, null, null, null, null);
                 if (AmountPoured1.Count == 0) {
-                    amountPoured = ObjectMap.ActiveMap.UOM;
+                    amountPoured = UniversalObject.ObjectMap.ActiveMap.UOM;
                 }
                 else {
                     amountPoured = AmountPoured1[0];
@@ -183,7 +183,7 @@ namespace UserData {
                 UOM amountLeft = null;
                 UOMList AmountLeft1 = this.xLoadUOMList(x.GUID, AmountLeft, null, null, false, null, null, null, null);
                 if (AmountLeft1.Count == 0) {
-                    amountLeft = ObjectMap.ActiveMap.UOM;
+                    amountLeft = UniversalObject.ObjectMap.ActiveMap.UOM;
                 }
                 else {
                     amountLeft = AmountLeft1[0];
@@ -198,7 +198,7 @@ namespace UserData {
                 UOM amountOfFinalColor = null;
                 UOMList AmountOfFinalColor1 = this.xLoadUOMList(x.GUID, AmountOfFinalColor, null, null, false, null, null, null, null);
                 if (AmountOfFinalColor1.Count == 0) {
-                    amountOfFinalColor = ObjectMap.ActiveMap.UOM;
+                    amountOfFinalColor = UniversalObject.ObjectMap.ActiveMap.UOM;
                 }
                 else {
                     amountOfFinalColor = AmountOfFinalColor1[0];
@@ -213,7 +213,7 @@ namespace UserData {
                 UOM amountOfPreTintColor = null;
                 UOMList AmountOfPreTintColor1 = this.xLoadUOMList(x.GUID, AmountOfPreTintColor, null, null, false, null, null, null, null);
                 if (AmountOfPreTintColor1.Count == 0) {
-                    amountOfPreTintColor = ObjectMap.ActiveMap.UOM;
+                    amountOfPreTintColor = UniversalObject.ObjectMap.ActiveMap.UOM;
                 }
                 else {
                     amountOfPreTintColor = AmountOfPreTintColor1[0];
@@ -228,7 +228,7 @@ namespace UserData {
                 UOM amountSprayed = null;
                 UOMList AmountSprayed1 = this.xLoadUOMList(x.GUID, AmountSprayed, null, null, false, null, null, null, null);
                 if (AmountSprayed1.Count == 0) {
-                    amountSprayed = ObjectMap.ActiveMap.UOM;
+                    amountSprayed = UniversalObject.ObjectMap.ActiveMap.UOM;
                 }
                 else {
                     amountSprayed = AmountSprayed1[0];
@@ -243,7 +243,7 @@ namespace UserData {
                 UOM amountWasted = null;
                 UOMList AmountWasted1 = this.xLoadUOMList(x.GUID, AmountWasted, null, null, false, null, null, null, null);
                 if (AmountWasted1.Count == 0) {
-                    amountWasted = ObjectMap.ActiveMap.UOM;
+                    amountWasted = UniversalObject.ObjectMap.ActiveMap.UOM;
                 }
                 else {
                     amountWasted = AmountWasted1[0];

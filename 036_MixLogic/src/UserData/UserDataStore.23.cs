@@ -1,7 +1,6 @@
 using System;
 using UniversalManagement;
 using MixLogic;
-using AMI;
 using PaintObject;
 using BaseObject;
 
@@ -11,6 +10,7 @@ namespace UserData
     public partial class UserDataStore : IUserData, IUniversalManager, IUserData_Database
     {
         #region Public Variables
+#if DUPLICATE_NAME_CONSTANTS // these names are declared once, in UserDataStore.cs
         public const string Colorants = "Colorants";
         public const string Formula = "Formula";
         public const string Messages = "Messages";
@@ -18,6 +18,7 @@ namespace UserData
         public const string PrimerUsageInfo = "PrimerUsageInfo";
         public const string Ratio = "Ratio";
         public const string StockItem = "StockItem";
+#endif
         #endregion
         
         

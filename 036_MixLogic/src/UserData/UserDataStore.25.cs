@@ -8,6 +8,7 @@ using PaintObject;
 using MixLogic;
 using System.Data;
 using System.Data.SqlClient;
+using caldafen;
 
 #region IUserData_Database
 namespace UserData
@@ -18,6 +19,7 @@ namespace UserData
         /// These strings are passed as the Context of child rows, which together with OwnerGUID
         /// tells which parent property a row belongs to.
         /// </summary>
+#if DUPLICATE_NAME_CONSTANTS // these names are declared once, in UserDataStore.cs
         public const string Brand = "Brand";
         public const string Families = "Families";
         public const string Language = "Language";
@@ -26,6 +28,7 @@ namespace UserData
         public const string RoleAuthorizationSetting = "RoleAuthorizationSetting";
         public const string UsageSearchCriteria = "UsageSearchCriteria";
         public const string UsageSearchFields = "UsageSearchFields";
+#endif
         #region Save
         //RoleAuthorizationSetting
         private int? xSaveRoleAuthorizationSetting(string ownerguid, string context, int sequence, RoleAuthorizationSetting x)

@@ -4,8 +4,8 @@ using System.Linq;
 using BaseObject;
 using UniversalManagement;
 using MixLogic;
-using ao = MixLogic.Objects_Old;
-using Manager;
+using ao = caldafen;
+using static UserData.Manager;
 
 namespace UserData
 {

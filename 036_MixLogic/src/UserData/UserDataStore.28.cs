@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 
-using AMI;
 using MixLogic;
 
 using System.Data.SqlTypes;

@@ -1,32 +1,15 @@
 using System;
 using System.Data;
 using System.Data.SqlTypes;
-using AMI;
-using AMI.Monitor;
-using AMI.Misc;
-using AMI.Data;
-using AMI.IniSettings;
 using System.Linq;
 using System.Windows.Forms;
 using BaseObject;
-using BaseObject.EntityList;
-using BaseObject.PropertyList;
-using BaseObject.Windows.Forms;
 using MixLogic;
-using MixLogic.ShadeScanning;
-using MixLogic.Manual;
 using MixLogicData;
 using MixLogicSettings;
-using MixLogicSettings.modMain;
-using MixLogicSettings.SettingsLoad;
-using MixLogicCore.SprayoutCore;
-using Scale;
-using Spectrometer;
 using ColorDB;
 using PaintObject;
-using liquidProductivity;
-using ValtaDex.Drawing;
-using ao = MixLogic.PropertyObjects;
+using ao = caldafen;
 using UniversalManagement;
 
 namespace UserData

@@ -3,8 +3,9 @@ using System.Linq;
 using System.Collections.Generic;
 using MixLogic;
 using PaintObject;
-using ao = MixLogic;
+using ao = caldafen;
 using UniversalObject;
+using caldafen;
 
 namespace UserData
 {

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Manager;
 using caldafen;
 using MixLogic;
 using PaintObject;
 using ColorDB;
-using AMI;
 using MixLogicSettings;
 using System.Resources;
+using geQueueItem = UserData.Manager.geQueueItem;
 
 namespace UserData
 {

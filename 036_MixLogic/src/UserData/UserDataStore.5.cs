@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ao = MixLogic;
+using ao = caldafen;
 using MixLogic;
 using System.Data.OleDb;
 using System.Data;
+using caldafen;
 
 namespace UserData
 {
@@ -13,9 +14,11 @@ namespace UserData
         /// <summary>
         /// These constants are names used as keys elsewhere in this partial class.
         /// </summary>
+#if DUPLICATE_NAME_CONSTANTS // these names are declared once, in UserDataStore.cs
         public const string RelatedUsages = "RelatedUsages";
         public const string SoftwareFeature = "SoftwareFeature";
         public const string Usage = "Usage";
+#endif
 
         public ao.QueueItemList FillScheduledMixesByWorkOrder(string AccountGUID, string WorkOrderGUID, string WorkOrderNumber)
         {

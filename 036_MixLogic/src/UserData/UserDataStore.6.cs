@@ -4,17 +4,12 @@ namespace UserData
     using System.Collections.Generic;
     using System.Data.SqlClient;
     using System.Windows.Forms;
-    using ao = AradoImport;
+    using ao = caldafen;
     using BaseObject;
-    using BusinessRule;
-    using SelreVex;
     using DataStore;
-    using Manager;
     using MixLogic;
     using ML = MixLogic;
     using MixLogicData;
-    using MixLogicLib;
-    using PaintMain;
     using PaintObject;
     using System.Linq;
     using UniversalManagement;
@@ -26,6 +21,7 @@ namespace UserData
         /// Record-type names used as table or owner keys; a rename must match the names the store
         /// already holds.
         /// </summary>
+#if DUPLICATE_NAME_CONSTANTS // these names are declared once, in UserDataStore.cs
         public const string Colorants = "Colorants";
         public const string Formula = "Formula";
         public const string Ingredients = "Ingredients";
@@ -34,6 +30,7 @@ namespace UserData
         public const string ProductIngredient = "ProductIngredient";
         public const string Ratio = "Ratio";
         public const string StockItem = "StockItem";
+#endif
 
         /// <summary>
         /// Searches work orders on the field named by whichLike, matched case-insensitively. Every

@@ -9,9 +9,10 @@ namespace UserData {
     using System.Windows.Forms;
     using System.Web;
 
-    using ao = UniversalObject;
+    using ao = caldafen;
 
     using MixLogic;
+    using MixLabels = MixLogic.MixLabels;
     using BaseObject;
     using PaintObject;
     using ApplicationManagement;
@@ -19,6 +20,7 @@ namespace UserData {
 
 using MixLogicSettings;
 using MixLogicData;
+using caldafen;
 
     public partial class UserDataStore : IUserData, UniversalManagement.IUniversalManager, IUserData_Database
     {
@@ -53,7 +55,7 @@ using MixLogicData;
             {
                 if (mi.Length > 0)
                 {
-                    foreach (PaintObject.InventoryItem ail in this.xLoadInventoryItemList(xacctGuid, "USER", mi, DeepUpdate: false))
+                    foreach (PaintObject.InventoryItem ail in this.xLoadInventoryItemList(xacctGuid, "USER", mi))
                     {
                         ailList.Add(ail);
                     }
@@ -275,11 +277,10 @@ String.Format(
         {
             string xaccountguid = xGetString(accountguid);
 
-            ao.QueueItemList qilist = UserDataStore.xLoadSearchQueueItemList(xaccountguid, "USER"
+            ao.QueueItemList qilist = this.xLoadSearchQueueItemList(xaccountguid, "USER"
                                                             , MixStatus: "Complete"
-                                                            , Registered: false
-                                                            , loadAll: loadAll
-                                                            , DeepUpdate: false);
+                                                            , MixRegistered: false
+                                                            , loadAll: loadAll);
             List<string> registeredGUIDList = new List<string>();
             foreach (ao.QueueItem qi in qilist)
             {
@@ -341,25 +342,23 @@ String.Format(
             // The count query uses the same filters as the load below. When more than 200 rows
             // match, the flag is set but the full list is still returned.
             if (xGetSpectroWorkItemCount(xaccountguid, "USER"
-                                                                    , ld_paneldescription: xld_paneldescription
-                                                                    , ld_make: xld_make
-                                                                    , activitysince: xactivitysince
-                                                                    , ld_measurementstatus: xld_measurementstatus
-                                                                    , ld_productline: xld_productline
-                                                                    , ld_measuredbyuser: xld_measuredbyuser
-                                                                    , DeepUpdate: false) > 200)
+                                                                    , PanelName: xld_paneldescription
+                                                                    , CarMake: xld_make
+                                                                    , LastActionTicks: xactivitysince
+                                                                    , Status: xld_measurementstatus
+                                                                    , ProductLine: xld_productline
+                                                                    , MeasuredByUser: xld_measuredbyuser) > 200)
             {
                 TooManyRecords = true;
             }
 
             return xLoadSearchSpectroWorkItemList(xaccountguid, "USER"
-                                                                    , ld_paneldescription: xld_paneldescription
-                                                                    , ld_make: xld_make
-                                                                    , activitysince: xactivitysince
-                                                                    , ld_measurementstatus: xld_measurementstatus
-                                                                    , ld_productline: xld_productline
-                                                                    , ld_measuredbyuser: xld_measuredbyuser
-                                                                    , DeepUpdate: false);
+                                                                    , PanelName: xld_paneldescription
+                                                                    , CarMake: xld_make
+                                                                    , LastActionTicks: xactivitysince
+                                                                    , Status: xld_measurementstatus
+                                                                    , ProductLine: xld_productline
+                                                                    , MeasuredByUser: xld_measuredbyuser);
         }
 
         public Hashtable dds_SpectroWorkItemQueueItems(string accountguid, List<string> queueitemguids)
@@ -371,7 +370,7 @@ String.Format(
                 // collapse to the first one, and GUIDs with no product number are left out.
                 if (qid.Length > 0)
                 {
-                    string mixproductnumber = xGetQueueItemMixProductNumber(qid: qid);
+                    string mixproductnumber = xGetQueueItemMixProductNumber(QueueItemGUID: qid);
                     if (mixproductnumber != null && !skus.Contains(qid.ToLower()))
                     {
                         skus.Add(qid.ToLower(), mixproductnumber);
@@ -390,9 +389,8 @@ String.Format(
             {
                 if (qid.Length > 0)
                 {
-                    OwnColorList ownclrlist1 = UserDataStore.xLoadSearchOwnColorList(accountguid, "USER"
-                                                                                                            , ownColorGUIDs: qid
-                                                                                                            , DeepUpdate: false);
+                    OwnColorList ownclrlist1 = this.xLoadSearchOwnColorList(accountguid, "USER"
+                                                                                                            , GUID: qid);
                     if (ownclrlist1 != null) ownclrlist.AddRange(ownclrlist1.ToArray());
                 }
             }
@@ -428,7 +426,7 @@ String.Format(
             ToMixedTicks = FixSQLDate(ToMixedTicks);
 
             return xLoadQueueItemHeaderList(xaccountguid, "USER"
-                                                            , QueueItemGUID: xQueueItemGUID
+                                                            , GUID: xQueueItemGUID
                                                             , QueueGUID: xQueueGUID
                                                             , MixNumber: xMixNumber
                                                             , MixProduct: xMixProduct
@@ -439,9 +437,8 @@ String.Format(
                                                             , BillingNumber: xBillingNumber
                                                             , CreatedBy: xCreatedBy
                                                             , MixLogicCode: xMixLogicCode
-                                                            , DeepUpdate: false
-                                                            , LastMixedTicks: LastMixedTicks
-                                                            , ToMixedTicks: ToMixedTicks);
+                                                            , StartDateRange: LastMixedTicks
+                                                            , EndDateRange: ToMixedTicks);
         }
 
         public List<ApplicationManagement.QueueItemHeader> dds_QueueItemHeaderForPastMixes(string accountguid, string[] mixLogicCodes)
@@ -454,8 +451,7 @@ String.Format(
                 if (mixLogicCode.Length > 0)
                 {
                     List<ApplicationManagement.QueueItemHeader> qilist = xLoadQueueItemHeaderList(xaccountguid, "USER"
-                                                                                                        , MixLogicCode: mixLogicCode
-                                                                                                        , DeepUpdate: false);
+                                                                                                        , MixLogicCode: mixLogicCode);
                     // Headers are concatenated across codes without removing duplicates.
                     results.AddRange(qilist.ToArray());
                 }
@@ -485,6 +481,30 @@ String.Format(
                 qi.Add(qitem.GUID);
             }
             return qi;
+        }
+
+        public List<string> GetSpectroWorkItemGuids(string accountguid)
+        {
+            List<string> guids = new List<string>();
+            foreach (caldafen.SpectroWorkItem item in this.FillSpectroWorkItemsNoReference(xGetString(accountguid), null, null, null, null, 0, null, null, null, null, null))
+                guids.Add(item.GUID);
+            return guids;
+        }
+
+        public List<string> GetWorkOrderGuids(string accountguid)
+        {
+            List<string> guids = new List<string>();
+            foreach (caldafen.WorkOrder item in this.FillWorkOrderbyToFromDate(xGetString(accountguid), DateTime.MinValue.Ticks, DateTime.MaxValue.Ticks))
+                guids.Add(item.GUID);
+            return guids;
+        }
+
+        public List<string> GetBillingGuids(string accountguid)
+        {
+            List<string> guids = new List<string>();
+            foreach (caldafen.Billing item in this.FillBillings(accountguid, null, null))
+                guids.Add(item.GUID);
+            return guids;
         }
 
         public void dds_DeleteFavoriteRatios(string accountguid)

@@ -4,6 +4,8 @@ using System.Data;
 using System.Data.SqlClient; 
 using System.Xml.Serialization;
 using EvveVik;
+using MixLogic;
+using caldafen;
 
 namespace UserData
 {

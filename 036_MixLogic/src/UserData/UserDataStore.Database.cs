@@ -1,3 +1,4 @@
+using static UserData.Manager;
 namespace UserData
 {
    using System;
@@ -7,7 +8,6 @@ namespace UserData
    using System.Web.Caching;
    using MixLogic;
    using UniversalManagement;
-   using Manager;
 
    partial class UserDataStore
    {

@@ -5,11 +5,8 @@ using MixLogic;
 using BaseObject;
 using PaintObject;
 using UniversalObject;
-using Manager;
-using Manager.Helper;
-using Manager.Helper.SQL;
-using Web.Helpers;
 
+using static UserData.Manager;
 namespace UserData
 {
   public partial class UserDataStore : IUserData_Database
@@ -17,7 +14,7 @@ namespace UserData
 
     private FormulaColorantList xLoadFormulaColorantList(string OwnerGUID, string Context, string ColorantNr = null, decimal? WeightPct = null, string ColorantType = null, string ColorantGroup = null, int? ColorantProductSequence = null, decimal? PriceFactor = null, decimal? FinalColorActualGrams = null, decimal? FinalColorTargetGrams = null, string FinalColorStatus = null, string ProductNr = null, string IngredientNr = null, string IngredientName = null, string IngredientDescription = null, string SpecificGravity = null, string AdditiveType = null, string AdditiveGroup = null, bool? RTSIngredient = null, decimal? ToleranceUnder = null, decimal? ToleranceOver = null, int? SequenceNr = null, decimal? BaseGrams = null, decimal? OriginalGrams = null, decimal? TargetGrams = null, decimal? UpperGrams = null, decimal? LowerGrams = null, decimal? ActualGrams = null, decimal? TintedGrams = null, decimal? StockGrams = null, string MixStatus = null, decimal? ListPrice = null, decimal? OwnPrice = null, decimal? ListCost = null, decimal? OwnCost = null, string QuantityOnHand = null, bool? IsSelected = null, bool? IsStockingUnit = null, decimal? OpenQuantity = null, decimal? DesiredQuantity = null, decimal? OnOrderQuantity = null, decimal? PricePerLiter = null,  decimal? PricePerGram = null, decimal? VOCDry = null, decimal? VOCDryMinusExempt = null, decimal? VOCTotal = null, decimal? VOCTotalMinusExempt = null, bool? ContainsLead = null, string PriceRegion = null, string SpecialUse = null, string Name = null, string BrandNumber = null, string BrandDescription = null, string ProductFamilyNumber = null, string ProductFamilyDescription = null, string ProductCategoryNumber = null, string ProductCategoryDescription = null, string BarCode = null, string CreateDate = null, string Description = null, string Status = null, string UnitOfMeasure = null, string MarketingItemNumber = null, string MSDSNumber = null, string NetWeight = null, string Size = null, string ProductId = null, string GUID = null, bool? Deleted = null, string DateCreated = null, string DateChanged = null, string DateDeleted = null, string RecordType = null)
     {
-      FormulaColorantList Results = ObjectMap.ActiveMap.ListFormulaColorant;
+      FormulaColorantList Results = PaintObject.ObjectMap.ActiveMap.ListFormulaColorant;
       Manager.FormulaColorant listitem;
       // Every optional filter defaults to null, so a caller that passes only OwnerGUID and Context
       // gets every colorant row for that pair. The Select argument order does not follow the
@@ -29,7 +26,7 @@ namespace UserData
         // A FormulaColorant object is taken from the active map for every row. Each row is copied
         // field by field and then added to Results, so a colorant field that is not assigned below
         // keeps whatever value the map supplied.
-        PaintObject.FormulaColorant item = ObjectMap.ActiveMap.FormulaColorant;
+        PaintObject.FormulaColorant item = PaintObject.ObjectMap.ActiveMap.FormulaColorant;
         item.ColorantNr = (string)listitem.ColorantNr;
         // The decimal columns are converted to double with an explicit cast. A value such as
         // 12.345 grams becomes the nearest double, so equality tests on the converted amounts can
@@ -119,7 +116,7 @@ namespace UserData
     }
     private IngredientList xLoadIngredientList(string OwnerGUID, string Context, string ProductNr = null, string IngredientNr = null, string IngredientName = null, string IngredientDescription = null, string SpecificGravity = null, string AdditiveType = null, string AdditiveGroup = null, bool? RTSIngredient = null, decimal? ToleranceUnder = null, decimal? ToleranceOver = null, int? SequenceNr = null, decimal? BaseGrams = null, decimal? OriginalGrams = null, decimal? TargetGrams = null, decimal? UpperGrams = null, decimal? LowerGrams = null, decimal? ActualGrams = null, decimal? TintedGrams = null, decimal? StockGrams = null, string MixStatus = null, decimal? ListPrice = null, decimal? OwnPrice = null, decimal? ListCost = null, decimal? OwnCost = null, string QuantityOnHand = null, bool? IsSelected = null, bool? IsStockingUnit = null, decimal? OpenQuantity = null, decimal? DesiredQuantity = null, decimal? OnOrderQuantity = null, decimal? PricePerLiter = null, decimal? PricePerGram = null, decimal? VOCDry = null, decimal? VOCDryMinusExempt = null, decimal? VOCTotal = null, decimal? VOCTotalMinusExempt = null, bool? ContainsLead = null, string PriceRegion = null, string SpecialUse = null, string Name = null, string BrandNumber = null, string BrandDescription = null, string ProductFamilyNumber = null, string ProductFamilyDescription = null, string ProductCategoryNumber = null, string ProductCategoryDescription = null, string BarCode = null, string CreateDate = null, string Description = null, string Status = null, string UnitOfMeasure = null, string MarketingItemNumber = null, string MSDSNumber = null, string NetWeight = null, string Size = null, string ProductId = null, string GUID = null, bool? Deleted = null, string DateCreated = null, string DateChanged = null, string DateDeleted = null, string RecordType = null)
     {
-      IngredientList Results = ObjectMap.ActiveMap.ListIngredient;
+      IngredientList Results = PaintObject.ObjectMap.ActiveMap.ListIngredient;
       Manager.Ingredient listitem;
       // This follows the same pattern as the colorant query, but the Select argument order is
       // different again. Each position has to be checked against Manager.Ingredient.Select, not
@@ -129,7 +126,7 @@ namespace UserData
       {
         // An Ingredient object is taken from the active map for every row. The block below copies
         // the ingredient and product fields of the row into it.
-        PaintObject.Ingredient item = ObjectMap.ActiveMap.Ingredient;
+        PaintObject.Ingredient item = PaintObject.ObjectMap.ActiveMap.Ingredient;
         item.ProductNr = (string)listitem.ProductNr;
         item.IngredientNr = (string)listitem.IngredientNr;
         item.IngredientName = (string)listitem.IngredientName;

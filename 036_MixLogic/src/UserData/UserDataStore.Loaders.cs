@@ -2,9 +2,9 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 
 using MixLogic;
-using ao = MixLogic.BusinessObject;
-using Manager;
+using ao = caldafen;
 
+using static UserData.Manager;
 namespace UserData
 {
 	public partial class UserDataStore

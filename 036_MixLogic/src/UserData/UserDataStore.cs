@@ -8,7 +8,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using UniversalObject;
-using MixLogicData.MixLogicDataStoreTableAdapters;
 using MixLogicData;
 
 

@@ -1,18 +1,13 @@
 #pragma warning disable 0219
 #pragma warning disable CS0219
 
-using ao = Data.Objects;
-using Manager;
+using ao = caldafen;
 using System;
 
-using Connection = Data.Connection;
 using BaseObject;
-using ScalesReadout;
 using MixLogic;
-using UniversalMasterDataContainer;
 using UniversalObject;
 using PaintObject;
-using PaintObject.ColorModel;
 
 namespace UserData
 {

@@ -1,7 +1,7 @@
+using com = UserData.Manager;
 using System;
 using System.Linq;
 using MixLogic;
-using com = Manager;
 
 namespace UserData
 {

@@ -5,9 +5,8 @@ using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Linq;
 using caldafen;
-using AutomationModel;
 using BaseObject;
-using Manager;
+using static UserData.Manager;
 
 #endregion
 

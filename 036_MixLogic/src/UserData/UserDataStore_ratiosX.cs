@@ -1,6 +1,5 @@
 using System.Linq;
 
-using AnyObject;
 using UniversalManagement;
 using UniversalObject;
 using PaintObject;
@@ -14,6 +13,7 @@ namespace UserData
 		/// These names tag which child list of a parent row is being loaded. Changing a value here
 		/// stops rows saved under the old name from being found.
 		/// </summary>
+#if DUPLICATE_NAME_CONSTANTS // these names are declared once, in UserDataStore.cs
 		public const string Documentations = "Documentations";
 		public const string Ingredients = "Ingredients";
 		public const string Messages = "Messages";
@@ -21,6 +21,7 @@ namespace UserData
 		public const string Ratio = "Ratio";
 		public const string RelatedUsages = "RelatedUsages";
 		public const string StockItem = "StockItem";
+#endif
 
 		/// <summary>
 		/// Builds a Ratio from its stored row. If no row matches Ratio_Id, the object from the

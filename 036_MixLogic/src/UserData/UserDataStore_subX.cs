@@ -1,6 +1,5 @@
 using System.Linq;
 
-using AnyObject;
 using UniversalManagement;
 using UniversalObject;
 

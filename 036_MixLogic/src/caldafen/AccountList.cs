@@ -21,6 +21,8 @@ namespace caldafen
         }
 
         #region implicit conversions
+        // The IUserData stores hand their accounts out in the UniversalObject list that holds these caldafen items.
+        public static implicit operator AccountList(UniversalObject.AccountList l) { return new AccountList(l); }
         public static implicit operator AccountList(Account o)
         {
             // Wraps one account in a new list taken from the active object map.

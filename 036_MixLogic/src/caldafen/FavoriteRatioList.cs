@@ -85,7 +85,7 @@ namespace caldafen
         /// Hides the generic enumerator so callers holding this type get the non-generic
         /// IEnumerator the untyped interfaces expect.
         /// </summary>
-        new public IEnumerator GetEnumerator()
+        new public Enumerator GetEnumerator()
         {
             return base.GetEnumerator();
         }

@@ -81,7 +81,7 @@ namespace caldafen
         /// <summary>
         /// Hides the generic enumerator so the non-generic interfaces get a plain IEnumerator.
         /// </summary>
-        new public IEnumerator GetEnumerator()
+        new public Enumerator GetEnumerator()
         {
             return base.GetEnumerator();
         }

@@ -79,7 +79,7 @@ namespace caldafen
         /// <summary>
         /// Hides the generic enumerator so non-generic callers get a plain IEnumerator.
         /// </summary>
-        new public IEnumerator GetEnumerator()
+        new public Enumerator GetEnumerator()
         {
             return base.GetEnumerator();
         }

@@ -75,7 +75,7 @@ namespace caldafen
 
 	    #region IList Members
 
-		public System.Collections.IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
             return base.GetEnumerator();
 		}

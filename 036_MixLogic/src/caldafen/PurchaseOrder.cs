@@ -298,7 +298,7 @@ namespace caldafen
 		#region[Implementation]
 		#region IList Members
 
-		public System.Collections.IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
             return base.GetEnumerator();
 		}

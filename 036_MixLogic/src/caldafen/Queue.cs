@@ -272,7 +272,7 @@ namespace caldafen
 		#region[Implementation]
 		#region IList Members
 
-		public System.Collections.IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
             return base.GetEnumerator();
 		}

@@ -10,7 +10,7 @@ namespace caldafen
 	/// shifted by 61.
 	/// </summary>
 	[Serializable()]
-	public class QueueItem : UniversalObject.SysObject
+	public partial class QueueItem : UniversalObject.SysObject
 	{
 		private Property property = new Property();
 

@@ -102,10 +102,10 @@ namespace caldafen {
 		///<summary>
 		///Returns an enumerator to iterate through the object list.
 		///</summary>
-		public IEnumerator GetEnumerator(){
+		new public Enumerator GetEnumerator(){
 			// This hides the List<T> enumerator; only callers that hold the variable as this class
 			// type, or as non-generic IEnumerable, reach it.
-			return (IEnumerator)base.GetEnumerator();
+			return base.GetEnumerator();
 		} //GetEnumerator
 
     ///<summary>

@@ -97,10 +97,10 @@ namespace caldafen {
 		///<summary>
 		///Returns an enumerator to iterate through the object list.
 		///</summary>
-		public IEnumerator GetEnumerator(){
+		new public Enumerator GetEnumerator(){
 			// Hides the List<T> enumerator only for callers using this class type or non-generic
 			// IEnumerable.
-			return (IEnumerator)base.GetEnumerator();
+			return base.GetEnumerator();
 		} //GetEnumerator
 
     ///<summary>

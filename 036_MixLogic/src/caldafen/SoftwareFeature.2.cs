@@ -80,9 +80,9 @@ namespace caldafen
 		}
 
 		// Begin .NET specific
-		new public IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
-			return (IEnumerator)base.GetEnumerator();
+			return base.GetEnumerator();
 		}
 
 		/// <summary>
@@ -438,9 +438,9 @@ namespace caldafen
 		}
 
 		// Begin .NET specific
-		new public IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
-			return (IEnumerator)base.GetEnumerator();
+			return base.GetEnumerator();
 		}
 
 		public Object[] List

@@ -73,9 +73,9 @@ namespace caldafen
 		}
 
 		// Begin .NET specific
-		new public IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
-			return (IEnumerator)base.GetEnumerator();
+			return base.GetEnumerator();
 		}
 
 		/// <summary>

@@ -79,7 +79,7 @@ namespace caldafen
         #endregion
 
         #region IPropertyCollection Members
-        public System.Collections.IEnumerator GetEnumerator()
+        new public Enumerator GetEnumerator()
 		{ return base.GetEnumerator(); }
 
 		/// <summary>

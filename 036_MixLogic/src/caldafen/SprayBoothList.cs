@@ -67,7 +67,7 @@ namespace caldafen
 		}
 
 		//Mimic a BaseObject.PropertyObject
-		public System.Collections.IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
 			// Returns the non-generic enumerator so the list can be walked the same way as a
 			// property object.

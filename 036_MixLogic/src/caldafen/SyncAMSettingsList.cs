@@ -64,7 +64,7 @@ namespace caldafen
 		}
 
 		//Mimic a BaseObject.PropertyObject
-		public System.Collections.IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
 			// Non-generic enumerator for property-object style iteration.
 			return base.GetEnumerator();

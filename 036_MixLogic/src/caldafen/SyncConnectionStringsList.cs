@@ -64,7 +64,7 @@ public class SyncConnectionStringsList : List<SyncConnectionStrings> , IProperty
 
     #region IPropertyObjectList Members
 
-    public System.Collections.IEnumerator GetEnumerator()
+    new public Enumerator GetEnumerator()
     {
         return base.GetEnumerator();
     }

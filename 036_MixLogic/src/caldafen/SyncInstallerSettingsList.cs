@@ -62,7 +62,7 @@ public class SyncInstallerSettingsList : List<SyncInstallerSettings> , IProperty
 
     #region IPropertyObjectList Members
 
-    public System.Collections.IEnumerator GetEnumerator()
+    new public Enumerator GetEnumerator()
     {
         return base.GetEnumerator();
     }

@@ -62,7 +62,7 @@ public class SyncLicenseSettingsList : List<SyncLicenseSettings> , IPropertyObje
 
     #region IPropertyObjectList Members
 
-    public System.Collections.IEnumerator GetEnumerator()
+    new public Enumerator GetEnumerator()
     {
         return base.GetEnumerator();
     }

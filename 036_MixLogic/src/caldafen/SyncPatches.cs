@@ -169,8 +169,8 @@ namespace caldafen {
 			this.Add(o);
 		}
 
-		public System.Collections.IEnumerator GetEnumerator() {
-			return (System.Collections.IEnumerator)base.GetEnumerator();
+		new public Enumerator GetEnumerator() {
+			return base.GetEnumerator();
 		}
 
 

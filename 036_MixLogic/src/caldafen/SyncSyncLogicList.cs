@@ -106,7 +106,7 @@ namespace caldafen
 		/// <summary>
 		/// Non-generic enumerator for callers that see the list only through the interface.
 		/// </summary>
-		public System.Collections.IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
 			return base.GetEnumerator();
 		}

@@ -64,7 +64,7 @@ public class SynchronizationInformationList : List<SynchronizationInformation> ,
 
     #region IPropertyObjectList Members
 
-    public System.Collections.IEnumerator GetEnumerator()
+    new public Enumerator GetEnumerator()
     {
         return base.GetEnumerator();
     }

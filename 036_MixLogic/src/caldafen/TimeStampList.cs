@@ -97,7 +97,7 @@ namespace caldafen
         #endregion
 
         #region IEnumerator GetEnumerator
-		public System.Collections.IEnumerator GetEnumerator()
+		new public Enumerator GetEnumerator()
 		{
 			return base.GetEnumerator();
 		}

@@ -192,6 +192,8 @@ namespace caldafen
         /// The list comes from the active map, and the single User is added to it. Whether the
         /// result is a fresh list depends on what ListUser returns.
         /// </summary>
+        // The IUserData stores hand their users out in the UniversalObject list that holds these caldafen items.
+        public static implicit operator UserList(UniversalObject.UserList l) { return new UserList(l); }
         public static implicit operator UserList(User o)
         {
             caldafen.UserList lst = caldafen.ObjectMap.ActiveMap.ListUser;

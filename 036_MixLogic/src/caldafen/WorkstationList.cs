@@ -31,6 +31,8 @@ namespace caldafen
 		/// <summary>
 		/// Promote a Workstation to a WorkstationList
 		/// </summary>
+		// The IUserData stores hand their workstations out in the UniversalObject list that holds these caldafen items.
+		public static implicit operator WorkstationList(UniversalObject.WorkstationList l) { return new WorkstationList(l); }
 		public static implicit operator WorkstationList(Workstation o)
 		{
 			// The list comes from the active ObjectMap rather than from the protected constructor,

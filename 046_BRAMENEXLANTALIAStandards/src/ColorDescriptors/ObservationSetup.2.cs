@@ -36,6 +36,8 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 		_2deg = 0,
 		TwoDegree = 0,
 		CIE1931Pract = 0,
+		CIE1931_2deg = 0,
+		TwoDeg = 0,
 		/// <summary>
 		/// The CIE 2 degree observer setup.
 		/// </summary>
@@ -49,7 +51,8 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 		CIE10degree = 1,
 		OBS10 = 1,
 		TenDegree = 1,
-		CIE1964 = 1
+		CIE1964 = 1,
+		TenDegrees = 1
 	}
 
 	/// <summary>
@@ -137,5 +140,13 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 		/// Illuminant F10
 		/// </summary>
 		F10		= 19,
+		/// <summary>
+		/// Custom illuminant whose weights come from a caller-given stream (SunGun low)
+		/// </summary>
+		Custom	= 20,
+		/// <summary>
+		/// Second custom illuminant (SunGun high)
+		/// </summary>
+		Custom1	= 21,
 	}
 }

@@ -10,7 +10,7 @@ namespace BRAMENEX.LANTALIA.Standards.DataObjects
 	/// <summary>
 	/// DataObject for ReflectionColorDescriptorSettings.
 	/// </summary>
-	[Standard("Illuminant", "Observer")]
+	[Standard("Illuminant", "Observer", "GlossCorrection", "WeightTableDescription")]
 	class ReflectionColorDescriptorSettings : DataObject
 	{
 		[DataColumn]

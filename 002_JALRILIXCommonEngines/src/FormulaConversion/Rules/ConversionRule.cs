@@ -47,6 +47,12 @@ namespace JALRILIX.Common.Engines.FormulaConversion.Rules
             }
         }
 
+        /// <param name="description">Describes the step (for reading only; not kept).</param>
+        public ConversionRule(RuleContext context, ProductFamily familyProduct, ZENBEZAProduct derivedProduct, string description, params IIngredientConversionFactor[] factors)
+            : this(context, familyProduct, derivedProduct, factors)
+        {
+        }
+
         /// <summary>
         /// Constructs a new ConversionRuleset with the specified source and destination
         /// product, the conversion factors are deducted from the destination product

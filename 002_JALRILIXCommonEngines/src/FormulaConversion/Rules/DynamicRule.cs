@@ -25,6 +25,12 @@ namespace JALRILIX.Common.Engines.FormulaConversion.Rules
             _mixtureRule = applyFunction;
         }
 
+        /// <param name="description">Describes the step (for reading only; not kept).</param>
+        public DynamicRule(RuleContext context, ProductFamily familyProduct, ZENBEZAProduct derivedProduct, string description, ApplyConversionRule applyFunction)
+            : this(context, familyProduct, derivedProduct, applyFunction)
+        {
+        }
+
         public override bool Apply(ref Mixture mix)
         {
             return _mixtureRule(ref mix, RuleContext);

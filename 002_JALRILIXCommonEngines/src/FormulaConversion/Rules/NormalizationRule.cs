@@ -26,9 +26,15 @@ namespace JALRILIX.Common.Engines.FormulaConversion.Rules
         /// representation in a mixture, either "0.25" for 25% or "25" for 25%).
         /// </summary>
         /// <param name="factor">The factor to divide toners with in the normalization process.</param>
-        public NormalizationRule(RuleContext context, ProductFamily familyProduct, ZENBEZAProduct derivedProduct, double factor) : base(context, familyProduct, derivedProduct)
+        public NormalizationRule(RuleContext context, ProductFamily familyProduct, ZENBEZAProduct derivedProduct, double factor = 1.0) : base(context, familyProduct, derivedProduct)
         {
             _factor = factor;
+        }
+
+        /// <param name="description">Describes the step (for reading only; not kept); the factor is 1.</param>
+        public NormalizationRule(RuleContext context, ProductFamily familyProduct, ZENBEZAProduct derivedProduct, string description)
+            : this(context, familyProduct, derivedProduct)
+        {
         }
 
         /// <summary>

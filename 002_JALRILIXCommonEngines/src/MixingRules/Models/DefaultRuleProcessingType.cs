@@ -17,6 +17,11 @@ namespace JALRILIX.Common.Engines.MixingRules.Models
         /// <summary>
         /// None, rule not applicable.
         /// </summary>
-        None
+        None,
+
+        /// <summary>
+        /// The custom engine decides per layer.
+        /// </summary>
+        LayerBased
     }
 }

@@ -1,5 +1,4 @@
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
-using SELROTEC.Automatchic.Colorimetrics.Engine.Sequences.Common;
 
 namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
 {

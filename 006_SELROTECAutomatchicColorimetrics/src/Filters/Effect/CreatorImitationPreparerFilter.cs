@@ -1,4 +1,3 @@
-using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Inversion;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 
 namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Effect

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Exceptions;
-using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Inversion;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 using SELROTEC.Automatchic.Colorimetrics.Facade.DataDefinition;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common;
-using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Inversion;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 using SELROTEC.Automatchic.Colorimetrics.Facade.DataDefinition;
 using SELROTEC.Automatchic.Domain;

@@ -1,5 +1,4 @@
 using System;
-using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Inversion;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 using SELROTEC.Automatchic.Domain;
 

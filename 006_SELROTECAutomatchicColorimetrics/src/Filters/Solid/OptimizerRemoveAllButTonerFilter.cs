@@ -1,4 +1,3 @@
-using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Inversion;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 using SELROTEC.Automatchic.Colorimetrics.Facade.DataDefinition;
 using SELROTEC.Automatchic.Domain;

@@ -2,7 +2,6 @@ using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Effect;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Input;
 using SELROTEC.Automatchic.Colorimetrics.Facade;
-using SELROTEC.Automatchic.Colorimetrics.Utilities.Data;
 using SELROTEC.Automatchic.Domain;
 
 namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Effect
@@ -51,8 +50,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Effect
         {
             // The search filter produces the candidates; the colour-difference filter after it
             // needs them and records each one's difference before optimisation.
-            FilterHost.Creator.Filters.Add(new CreatorBankSearchFilter<IBankSearchLoader>(this));
-            FilterHost.Creator.Filters.Add(new CreatorOriginalColorDifferenceFilter (this));
+            FilterHost.Creator.Filters.Add(new Filters.Effect.CreatorBankSearchFilter<IBankSearchLoader>(this));
+            FilterHost.Creator.Filters.Add(new Filters.Effect.CreatorOriginalColorDifferenceFilter (this));
         }
 
         protected override void InitializeOptimizerFilters()

@@ -2,7 +2,6 @@ using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Effect;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Input;
 using SELROTEC.Automatchic.Colorimetrics.Facade;
-using SELROTEC.Automatchic.Colorimetrics.Utilities.Data;
 using SELROTEC.Automatchic.Domain;
 
 namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Effect

@@ -91,7 +91,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Effect
             FilterHost.Evaluator.Filters.Add(new EvaluatorColorScoreFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorRestoreRemovedTonersFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorConversionFilter(this));
-            FilterHost.Evaluator.Filters.Add(new EvaluatorColorrankingFilter(this));
+            FilterHost.Evaluator.Filters.Add(new Filters.Effect.EvaluatorColorrankingFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorFormulaTypeFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorSortingColorantsFilter(this));
             // Runs last, after sorting, so it sets the date on the final ranked results.

@@ -34,10 +34,10 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Effect
 
         protected override void InitializeCreatorFilters()
         {
-            FilterHost.Creator.Filters.Add(new CreatorBankSearchFilter<ISmartSearchLoader>(this));
+            FilterHost.Creator.Filters.Add(new Filters.Effect.CreatorBankSearchFilter<ISmartSearchLoader>(this));
             // Original colour differences are computed right after the bank search, while
             // candidates are still as stored.
-            FilterHost.Creator.Filters.Add(new CreatorOriginalColorDifferenceFilter(this));
+            FilterHost.Creator.Filters.Add(new Filters.Effect.CreatorOriginalColorDifferenceFilter(this));
         }
 
         protected override void InitializeOptimizerFilters()

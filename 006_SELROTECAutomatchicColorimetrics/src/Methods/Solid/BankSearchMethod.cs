@@ -31,8 +31,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 		{
 			// Creator searches the bank through IBankSearchLoader, then stores each candidate's
 			// original color difference.
-			FilterHost.Creator.Filters.Add(new CreatorBankSearchFilter<IBankSearchLoader>(this));
-			FilterHost.Creator.Filters.Add(new CreatorOriginalColorDifferenceFilter(this));
+			FilterHost.Creator.Filters.Add(new Filters.Solid.CreatorBankSearchFilter<IBankSearchLoader>(this));
+			FilterHost.Creator.Filters.Add(new Filters.Solid.CreatorOriginalColorDifferenceFilter(this));
 		}
 
 		protected override void InitializeOptimizerFilters()
@@ -59,7 +59,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 			}
 			else
 			{
-				FilterHost.Optimizer.Filters.Add(new OptimizerPreparationFilter(this));
+				FilterHost.Optimizer.Filters.Add(new Filters.Solid.OptimizerPreparationFilter(this));
 			}
 		}
 
@@ -71,7 +71,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 			}
 			else
 			{
-				FilterHost.Corrector.Filters.Add(new CorrectorFinishFormulaFilter(this));
+				FilterHost.Corrector.Filters.Add(new Filters.Solid.CorrectorFinishFormulaFilter(this));
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 			FilterHost.Evaluator.Filters.Add(new EvaluatorRestoreRemovedTonersFilter(this));
 			FilterHost.Evaluator.Filters.Add(new CreatorCalculateMissingGreyshadeFilter(this));
 			FilterHost.Evaluator.Filters.Add(new EvaluatorConversionFilter(this));
-			FilterHost.Evaluator.Filters.Add(new EvaluatorColorrankingFilter(this));
+			FilterHost.Evaluator.Filters.Add(new Filters.Solid.EvaluatorColorrankingFilter(this));
 			FilterHost.Evaluator.Filters.Add(new EvaluatorFormulaTypeFilter(this));
 			FilterHost.Evaluator.Filters.Add(new EvaluatorSortingColorantsFilter(this));
 		}

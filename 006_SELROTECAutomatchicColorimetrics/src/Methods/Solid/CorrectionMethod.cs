@@ -110,7 +110,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
             // them.
             FilterHost.Evaluator.Filters.Add(new EvaluatorRestoreRemovedTonersFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorConversionFilter(this));
-            FilterHost.Evaluator.Filters.Add(new EvaluatorColorrankingFilter(this));
+            FilterHost.Evaluator.Filters.Add(new Filters.Solid.EvaluatorColorrankingFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorFormulaTypeFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorSortingColorantsFilter(this));
         }
@@ -127,7 +127,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
             }
             else
             {
-                FilterHost.Optimizer.Filters.Add(new OptimizerPreparationFilter(this));
+                FilterHost.Optimizer.Filters.Add(new Filters.Solid.OptimizerPreparationFilter(this));
             }
         }
 
@@ -143,7 +143,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
             }
             else
             {
-                FilterHost.Corrector.Filters.Add(new CorrectorFinishFormulaFilter(this));
+                FilterHost.Corrector.Filters.Add(new Filters.Solid.CorrectorFinishFormulaFilter(this));
             }
         }
 

@@ -66,7 +66,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
             // Toners are restored after colour scoring, as in the correction method.
             FilterHost.Evaluator.Filters.Add(new EvaluatorRestoreRemovedTonersFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorConversionFilter(this));
-            FilterHost.Evaluator.Filters.Add(new EvaluatorColorrankingFilter(this));
+            FilterHost.Evaluator.Filters.Add(new Filters.Solid.EvaluatorColorrankingFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorSortingColorantsFilter(this));
         }
 
@@ -81,7 +81,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
             }
             else
             {
-                FilterHost.Optimizer.Filters.Add(new OptimizerPreparationFilter(this));
+                FilterHost.Optimizer.Filters.Add(new Filters.Solid.OptimizerPreparationFilter(this));
             }
         }
 
@@ -93,7 +93,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
             }
             else
             {
-                FilterHost.Corrector.Filters.Add(new CorrectorFinishFormulaFilter(this));
+                FilterHost.Corrector.Filters.Add(new Filters.Solid.CorrectorFinishFormulaFilter(this));
             }
         }
 

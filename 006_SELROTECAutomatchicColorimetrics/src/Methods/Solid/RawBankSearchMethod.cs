@@ -52,7 +52,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
             FilterHost.Evaluator.Filters.Add(new CreatorImitationPreparerFilter(this));
             FilterHost.Evaluator.Filters.Add(new CreatorCalculateMissingGreyshadeFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorConversionFilter(this));
-            FilterHost.Evaluator.Filters.Add(new EvaluatorColorrankingFilter(this));
+            FilterHost.Evaluator.Filters.Add(new Filters.Solid.EvaluatorColorrankingFilter(this));
             FilterHost.Evaluator.Filters.Add(new EvaluatorFormulaTypeFilter(this));
         }
 

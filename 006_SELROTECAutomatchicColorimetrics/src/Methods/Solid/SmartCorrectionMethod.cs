@@ -7,7 +7,7 @@ using SELROTEC.Automatchic.Colorimetrics.Engine.Exceptions;
 
 namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 {
-	public class SmartCorrectionMethod : CorrectionMethod
+	public class SmartCorrectionMethod : Methods.CorrectionMethod
 	{
 		public SmartCorrectionMethod(CorrectionDetails details)
 			: base(details, PhysicalModelType.Kubelka)
@@ -82,7 +82,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 			FilterHost.Evaluator.Filters.Add(new EvaluatorColorScoreFilter(this));
 			FilterHost.Evaluator.Filters.Add(new EvaluatorRestoreRemovedTonersFilter(this));
 			FilterHost.Evaluator.Filters.Add(new EvaluatorConversionFilter(this));
-			FilterHost.Evaluator.Filters.Add(new EvaluatorColorrankingFilter(this));
+			FilterHost.Evaluator.Filters.Add(new Filters.Solid.EvaluatorColorrankingFilter(this));
 			FilterHost.Evaluator.Filters.Add(new EvaluatorFormulaTypeFilter(this));
 			FilterHost.Evaluator.Filters.Add(new EvaluatorSortingColorantsFilter(this));
 			FilterHost.Evaluator.Filters.Add(new EvaluatorSetDatetimeToNowFilter(this));
@@ -100,7 +100,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 			}
 			else
 			{
-				FilterHost.Optimizer.Filters.Add(new OptimizerPreparationFilter(this));
+				FilterHost.Optimizer.Filters.Add(new Filters.Solid.OptimizerPreparationFilter(this));
 			}
 		}
 
@@ -112,7 +112,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 			}
 			else
 			{
-				FilterHost.Corrector.Filters.Add(new CorrectorFinishFormulaFilter(this));
+				FilterHost.Corrector.Filters.Add(new Filters.Solid.CorrectorFinishFormulaFilter(this));
 			}
 		}
 

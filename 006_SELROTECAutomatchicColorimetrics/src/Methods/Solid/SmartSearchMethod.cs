@@ -32,8 +32,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 		{
 			// Bank search creates the candidates, then their color difference to the target is
 			// computed before optimization.
-			FilterHost.Creator.Filters.Add(new CreatorBankSearchFilter<ISmartSearchLoader>(this));
-			FilterHost.Creator.Filters.Add(new CreatorOriginalColorDifferenceFilter(this));
+			FilterHost.Creator.Filters.Add(new Filters.Solid.CreatorBankSearchFilter<ISmartSearchLoader>(this));
+			FilterHost.Creator.Filters.Add(new Filters.Solid.CreatorOriginalColorDifferenceFilter(this));
 		}
 
 		protected override void InitializeOptimizerFilters()
@@ -92,7 +92,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 			}
 			else
 			{
-				FilterHost.Optimizer.Filters.Add(new OptimizerPreparationFilter(this));
+				FilterHost.Optimizer.Filters.Add(new Filters.Solid.OptimizerPreparationFilter(this));
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods.Solid
 			}
 			else
 			{
-				FilterHost.Corrector.Filters.Add(new CorrectorFinishFormulaFilter(this));
+				FilterHost.Corrector.Filters.Add(new Filters.Solid.CorrectorFinishFormulaFilter(this));
 			}
 		}
 

@@ -16,7 +16,7 @@ namespace SELROTEC.Automatchic.SmartSearch.Core
 
 		public int Compare(IFilterItem x, IFilterItem y)
 		{
-			return (_dir == SortDir.Ascending)
+			return (_dir == SortDir.Asc)
 			? y.Count().CompareTo(x.Count())
 			: x.Count().CompareTo(y.Count());
 		}

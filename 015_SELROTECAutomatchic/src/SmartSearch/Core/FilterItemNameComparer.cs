@@ -17,7 +17,7 @@ namespace SELROTEC.Automatchic.SmartSearch.Core
 
 		public int Compare(IFilterItem x, IFilterItem y)
 		{
-			return (_dir == SortDir.Ascending)
+			return (_dir == SortDir.Asc)
 			? String.CompareOrdinal(y.Name, x.Name)
 			: String.CompareOrdinal(x.Name, y.Name);
 		}

@@ -7,9 +7,6 @@ using SELROTEC.Automatchic.Colorimetrics.Engine.Input;
 using SELROTEC.Automatchic.DataAccess.EngineLoaders;
 using SELROTEC.Automatchic.Domain;
 using SELROTEC.Automatchic.SmartSearch.Properties;
-using SELROTEC.TCC.Engines.Rendering.Layouts;
-using TCC.Standards.Enumerators;
-using TCC.Standards.Enumerators.Colorimetri;
 
 namespace SELROTEC.Automatchic.SmartSearch.Core
 {

@@ -71,11 +71,6 @@ namespace BaseObject.Lists
             }
         }
 
-        public System.Collections.IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
-        }
-
         /// <summary>
         /// Returns a fresh array on every read; changing the array leaves the list untouched.
         /// </summary>

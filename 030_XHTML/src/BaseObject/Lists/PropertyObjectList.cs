@@ -57,15 +57,6 @@ namespace BaseObject.Lists
             }
         }
 
-        /// <summary>
-        /// Hides the generic enumerator so that callers through IPropertyObjectList get a
-        /// non-generic enumerator over the items.
-        /// </summary>
-        public new IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
-        }
-
         public object[] List
         {
             get
@@ -151,11 +142,6 @@ namespace BaseObject.Lists
             }
         }
 
-        public new IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
-        }
-
         public object[] List
         {
             get
@@ -210,11 +196,6 @@ namespace BaseObject.Lists
             {
                 Add(conv.ToBoolean(e));
             }
-        }
-
-        public new IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
         }
 
         public object[] List
@@ -273,11 +254,6 @@ namespace BaseObject.Lists
             {
                 Add(conv.ToDouble(e));
             }
-        }
-
-        public new IEnumerator GetEnumerator()
-        {
-            return base.GetEnumerator();
         }
 
         public object[] List

@@ -39,7 +39,7 @@ namespace XHTML.JSControl
 		/// <param name="addDropDownImgForMonthYear"></param>
 		/// <param name="onshowFunction"></param>
 		public DatePicker(XHTMLDocument document, Element parent, string clientId, DateTime startDate, int startYear, int stopYear,
-			bool isDisplayInitiallyBlank, bool addDropDownImgForMonthYear, string onshowFunction) : base(document, parent, clientId + ".inputForDate")
+			bool isDisplayInitiallyBlank, bool addDropDownImgForMonthYear, string onshowFunction = null) : base(document, parent, clientId + ".inputForDate")
 		{
 			if (onshowFunction != null)
 			{

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using JalteNo.Controls;
 using System.Windows.Forms;
 using AppBrowser;
-using Logic_Core;
 using PaintObject;
 using caldafen;
-using Eco.Controllers;
-using Language;
 using SelreVex;
 using SelreVex.IPC;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using JalteNo.Controls;
 using PaintObject;
-using PaintObject.Formula;
 using caldafen;
 using Translation;
 

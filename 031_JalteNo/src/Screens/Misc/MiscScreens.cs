@@ -1,11 +1,8 @@
 using JalteNo.Controls;
 using System.Windows.Forms;
 using AppBrowser;
-using Logic_Core;
 using PaintObject;
 using caldafen;
-using Eco.Controllers;
-using Language;
 
 
 #region main menu related

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using sw = System.Windows.Forms;
 using sd = System.Drawing;
-using ao = ValtaDex.BusinessObjects;
-using ValtaDex.Utility;
+using ao = caldafen;
 using JalteNo.Controls;
 
 namespace JalteNo.Screens.Mixing

@@ -1,6 +1,5 @@
 using caldafen;
 using JalteNo.Controls;
-using JalteNo.Data;
 using MixLogic;
 
 namespace JalteNo.Screens.Registration

@@ -1,7 +1,6 @@
 using System.Text;
 using caldafen;
 using JalteNo.Controls;
-using JalteNo.Data;
 using MixLogic;
 
 namespace JalteNo.Screens.Registration

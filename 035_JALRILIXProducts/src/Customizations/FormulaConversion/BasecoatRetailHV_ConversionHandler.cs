@@ -13,7 +13,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
         public BasecoatRetailHV_ConversionHandler(ProductFamily familyProduct, ZENBEZAProduct derivedProduct)
             : base(familyProduct, derivedProduct, "")
         {
-            this.Version = new ZENBEZA.Common.Engines.LogicalVersion("1.0.0.0", new System.DateTime(2015, 5, 13) /* date on which this Version was Checked in and Published */, "Alex Sample: Initial version rule");
+            this.Version = new JALRILIX.Common.Engines.LogicalVersion("1.0.0.0", new System.DateTime(2015, 5, 13) /* date on which this Version was Checked in and Published */, "Alex Sample: Initial version rule");
         }
 
         public override System.Collections.Generic.IEnumerable<JALRILIX.Common.Engines.FormulaConversion.Rules.ConversionRuleBase> CreateConversionRules(JALRILIX.Common.Engines.FormulaConversion.RuleContext context)

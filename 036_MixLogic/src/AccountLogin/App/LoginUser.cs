@@ -588,7 +588,7 @@ namespace AccountLogin.App
             if (OnGetUsers != null)
             {
                 Users = OnGetUsers(this.State.SessionInformation.AccountGUID);
-                Users.Sort(new UserList.UserSorter("Login"));
+                Users.Sort(new UniversalObject.UserList.UserSorter("Login"));
             }
         }
 

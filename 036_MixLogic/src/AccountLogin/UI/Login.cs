@@ -21,7 +21,7 @@ namespace AccountLogin.UI
 			Style us = new Style();
 			us.backgroundColor_rgb("#6699CC");
 			us.color_rgb("#FFFFFF");
-			basePage.AddInternalStyle(us.ToStyleTagText("CenteredHeader", Style.SelectorType.Class));
+			basePage.AddInternalStyle(us.ToStyleTagText("CenteredHeader", Style.SelectorType.ClassName));
 
 			Div mainBody = new Div(null);
 			basePage.AddElement(mainBody);

@@ -1,4 +1,5 @@
 using System;
+using ao = caldafen;
 using AppObject;
 using XHTML;
 

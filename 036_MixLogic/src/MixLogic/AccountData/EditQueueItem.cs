@@ -1,5 +1,6 @@
 using System;
 using XHTML;
+using ao = caldafen;
 using AppObject;
 
 namespace MixLogic.AccountData {

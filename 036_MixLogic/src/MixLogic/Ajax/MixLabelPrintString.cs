@@ -11,6 +11,7 @@ using PaintObject;
 using XHTML;
 using caldafen;
 using Translation;
+using Label = MixLogic.MixLabels.Label;
 
 namespace MixLogic.Ajax
 {

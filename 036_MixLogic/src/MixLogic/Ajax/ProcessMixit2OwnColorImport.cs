@@ -51,7 +51,7 @@ namespace MixLogic.Ajax
 
 						string[] importarr = CompoundSplit(wereIsImportLine, ',', '"');
 
-						OwnColor ownColor = AppObject.ObjectMap.ActiveMap.OwnColor;
+						caldafen.OwnColor ownColor = caldafen.ObjectMap.ActiveMap.OwnColor;
 						ownColor.OwnColorDescription = importarr.Length > 1 ? importarr[1] : "Unknown";
 
 						if (importarr.Length != 112)

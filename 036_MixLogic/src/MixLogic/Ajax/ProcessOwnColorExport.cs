@@ -5,6 +5,7 @@ using AppObject;
 using ApplicationManagement;
 using MixLogic.App;
 using Logger;
+using PaintObject.ObjectExtension;
 using MixLogicSettings;
 using ao = caldafen;
 
@@ -85,6 +86,7 @@ namespace MixLogic.Ajax
 						{
 						    if (oco.GUID == ownercolorguid)
 						    {
+#if AMI // AMI (001) is called in-process; defined in MixLogic.csproj once 001 builds
 						        var rawmeasdata = AMI.Program.RunIt(new[] { "D", "GetOwn" }, new[] {ownercolorguid});
 						        oco.AddOwnerReferenceNames(new[] {"AMOwnColorBank"});
 						        if (oco.OwnerReferenceObjects.Count > 0)
@@ -99,6 +101,7 @@ namespace MixLogic.Ajax
 						            }
 						        }
 						        oco.SerializeField("AMOwnColorBank");
+#endif
 						        break;
 						    }
 						}

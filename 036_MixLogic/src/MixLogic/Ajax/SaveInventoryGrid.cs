@@ -73,7 +73,7 @@ namespace MixLogic.Ajax
 			// ONLY DO THIS IF WE CAN'T GET THE ITEMS PER BRAND
 
             PaintObject.StockItemList alllines = ColorData.GetPaintData("1").GetStockItems(ld_brandname, ld_productcategory);
-            StockItemList byProductLine = new PaintObject.StockItemList();
+            StockItemList byProductLine = PaintObject.ObjectMap.ActiveMap.ListStockItem;
 
             // look for a product line, and then create a smaller select from all lines
             if (ld_productline != "Select" && ld_productline != "" && ld_productline != null)

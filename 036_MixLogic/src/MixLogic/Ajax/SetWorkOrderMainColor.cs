@@ -44,7 +44,7 @@ namespace MixLogic.Ajax
             {
                 if (hShadeVariants == null)
                     hShadeVariants = new Hashtable();
-                foreach (OwnColor oc in usages)
+                foreach (ao.OwnColor oc in usages)
                 {
                     if (oc.GUID == ld_usageguid)
                     {
@@ -58,7 +58,7 @@ namespace MixLogic.Ajax
             UsageResult ur = hShadeVariants[this.ld_usageguid] as UsageResult;
 
             IUserData m_Manager = ApplicationManagement.ManagerFactory.GetManager();
-            WorkOrder workorder = m_Manager.FillWorkOrder(this.ld_workorderguid)[0];
+            ao.WorkOrder workorder = m_Manager.FillWorkOrder(this.ld_workorderguid)[0];
             workorder.MainColor.Clone(ur);
 
             workorder.RelatedColors.Clear(); 

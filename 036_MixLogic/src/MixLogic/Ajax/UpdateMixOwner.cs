@@ -1,4 +1,5 @@
 using XHTML;
+using ao = caldafen;
 using AppObject;
 using Translation;
 

@@ -28,7 +28,7 @@ namespace MixLogic.Ajax
 
             //This is the equivalent to calling ApplicationManagement.ManagerFactory.GetManager(); which returns the UserData object
             IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
-            PaintObject.PaintData countrydata = MixLogicData.ColorData.GetPaintData("1");
+            MixLogicData.ColorData countrydata = MixLogicData.ColorData.GetPaintData("1");
 
             StockItemList objstockItemList = manager.FillAllStockItems(State.SessionInformation.AccountGUID, "", "", "", ld_productid, "");
 

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using XHTML;
+using ao = caldafen;
 using AppObject;
 using BaseObject;
 using System.Web.Security;

@@ -526,7 +526,7 @@ namespace MixLogic.Measurement
 			_workItemGuid = this["guid"];
 			// Only the first work item returned is used; with none, the page keeps its empty
 			// defaults, effect type -1 and a white color swatch.
-			AppObject.SpectroWorkItemList workitems = manager.FillSpectroWorkItems(Account.GUID, _workItemGuid, string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+			caldafen.SpectroWorkItemList workitems = manager.FillSpectroWorkItems(Account.GUID, _workItemGuid, string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
 
 			if (workitems.Count > 0)
 			{

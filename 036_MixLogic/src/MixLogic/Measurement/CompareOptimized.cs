@@ -287,7 +287,7 @@ namespace MixLogic.Measurement
                 initScript.Append("$FormulaList.push($Formula);");
             }
 
-            Container outerContainer = Content.Container;
+            Div outerContainer = Content.Container;
             outerContainer.AddBreak();
 
             outerContainer.Style.marginleft_len("20px");

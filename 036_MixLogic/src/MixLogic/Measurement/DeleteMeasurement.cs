@@ -10,7 +10,7 @@ namespace MixLogic.Measurement
         {
             base.Load();
 
-            ApplicationManagement.IDataConnector manager = ApplicationManagement.ManagerFactory.GetManager();
+            MixLogic.IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
             manager.DeleteSpectroWorkItem(this["guid"]);
         }
 

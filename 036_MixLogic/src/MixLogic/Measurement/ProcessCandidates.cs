@@ -219,7 +219,7 @@ namespace MixLogic.Measurement
                     {
                         uf.IsFromOwnColor = true;
 
-                        foreach (OwnColor own in ApplicationManagement.ManagerFactory.GetManager().FillOwnColors(sOwnColorId))
+                        foreach (caldafen.OwnColor own in ApplicationManagement.ManagerFactory.GetManager().FillOwnColors(sOwnColorId))
                         {
                             // If the own colour yields several entries, the last entry's primer
                             // code wins.
@@ -637,7 +637,7 @@ namespace MixLogic.Measurement
                                 var colorCode = string.Empty;
                                 var specialUse = string.Empty;
                                 var usageType = string.Empty;
-                                QueueItem qi = null;
+                                caldafen.QueueItem qi = null;
 
                                 var sCarMake = string.Empty;
 

@@ -15,7 +15,7 @@ namespace MixLogic.Measurement
         protected override void Load()
         {
             base.Load();
-            IUserData dataMgr = MixLogic.ApplicationManagement.ManagerFactory.GetManager();
+            IUserData dataMgr = ApplicationManagement.ManagerFactory.GetManager();
             var spctr = dataMgr.FillSpectroWorkItems(this.PageState.SessionInformation.AccountGUID, this["GUID"], string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
             if (spctr.Count == 1)
             {

@@ -104,7 +104,7 @@ namespace MixLogic.Measurement
             int lf_ProductFamilyNumber = lcd1.OldProductFamilyNumber(ProductFamilyMemberNumber);
             string lf_ProductFamilyMemberName = lcd1.OldProductFamilyMember(ProductFamilyMemberNumber);
 
-            PaintObject.StockItemList lsi = dl.FillStockItems(Account.GUID, ProductFamilyMemberNumber);
+            PaintObject.StockItemList lsi = dl.FillAllStockItems(Account.GUID, ProductFamilyMemberNumber);
 
             List<string> lstProductID = new List<string>();
 

@@ -58,7 +58,7 @@ namespace MixLogic.NetworkScale
                     // whichever comes first.
                     ApplicationManagement.ManagerFactory.NetworkScaleInterfaceFillonDaisyWheel.WaitOne(timeout);
 
-                    foreach (var account in ApplicationManagement.ManagerFactory.GetManager().FillAccounts(String.Empty))
+                    foreach (ao.Account account in ApplicationManagement.ManagerFactory.GetManager().FillAccounts(String.Empty))
                     {
                         // Only the result for the last account in the loop decides the next wait:
                         // 5 s if a DaisyWheel scale was found there, otherwise 30 s.
@@ -88,7 +88,7 @@ namespace MixLogic.NetworkScale
             Logger.LogNet.Debug("** Fillon UpdateNetworkScaleQueue Account GUID={0} Name={1}", account.GUID, account.Name);
 
             var workStationControllers = ud.FillWorkStationControllers(account.GUID, String.Empty);
-            foreach (ao.WorkstationController wsc in workStationControllers)
+            foreach (UniversalObject.WorkstationController wsc in workStationControllers)
             {
                 ao.WorkstationList workStations = ud.FillWorkStations(wsc.GUID, String.Empty);
                 foreach (ao.Workstation ws in workStations)

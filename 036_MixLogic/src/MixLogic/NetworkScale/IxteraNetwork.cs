@@ -1849,7 +1849,7 @@ private static string GetResultsUrl(caldafen.MixingScale ms)
 				labelStringBuilder.Append(foundLabel.PageSize.Width.ToString());
 				foreach (MixLogic.MixLabels.LabelField field in page.Fields)
 				{
-					string labelText = LabelGeneratorLookup.GetText(qi, field, labelDateTimeString, cultureName, account, false);
+					string fieldText = LabelGeneratorLookup.GetText(qi, field, labelDateTimeString, cultureName, account, false);
 
 					// to supress more , in the label
 					if (labelStringBuilder.Length > 0)
@@ -1857,19 +1857,19 @@ private static string GetResultsUrl(caldafen.MixingScale ms)
 						labelStringBuilder.Append("\t");
 					}
 
-					string labelEncoded = Convert.ToBase64String(Encoding.Unicode.GetBytes(labelText));
+					string labelEncoded = Convert.ToBase64String(Encoding.Unicode.GetBytes(fieldText));
 					labelStringBuilder.Append(field.XInches + "~" + field.YInches + "~" + field.WidthInches + "~" + field.HeightInches + "~" + labelEncoded + "~" + field.FontSize + "~" + field.FontName + "~0.125~" + field.WrapText + "~" + field.Justification + "~" + field.BackgroundColor + "~" + field.Color + "~" + field.Bold + "~" + field.Underline);
 				}
 			}
 
-			var label = labelStringBuilder.ToString();
+			var labelText = labelStringBuilder.ToString();
 
-			Logger.LogNet.Debug("Label: {0}", label);
+			Logger.LogNet.Debug("Label: {0}", labelText);
 			Logger.LogNet.Info("DefaultLabelPrinter={0}", ws.Settings.DefaultLabelPrinter);
 
 			// Zero or a negative count prints nothing.
 			for (int i = 0; i < numberAutomaticLabels; ++i)
-				new PrintHandler(ws.Settings.DefaultLabelPrinter, label, false, null).DoPrint();
+				new PrintHandler(ws.Settings.DefaultLabelPrinter, labelText, false, null).DoPrint();
 		}
 
 		#endregion

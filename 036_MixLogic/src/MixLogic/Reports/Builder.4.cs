@@ -34,7 +34,7 @@ namespace MixLogic.Reports
             if (ld_cbComplete) { statusTypes.Add("Complete"); }
             if (ld_cbIncomplete) { statusTypes.Add("Incomplete"); }
             if (ld_cbCancelled) { statusTypes.Add("Cancelled"); }
-            AppObject.QueueItemList tempList = ao.ObjectMap.ActiveMap.ListQueueItem;
+            ao.QueueItemList tempList = ao.ObjectMap.ActiveMap.ListQueueItem;
             if (statusTypes.Count > 0)
             {
                 foreach (String status in statusTypes)
@@ -273,7 +273,7 @@ namespace MixLogic.Reports
             if (ld_cbCancelled) { statusTypes.Add("Cancelled"); }
             
             List<String> painterNames = painters.Split('\t').ToList();
-            AppObject.QueueItemList tempList = ao.ObjectMap.ActiveMap.ListQueueItem;
+            ao.QueueItemList tempList = ao.ObjectMap.ActiveMap.ListQueueItem;
             if (statusTypes.Count == 0) // no status types
             {
                 tempList = _mgr.FillQueueItemNoReferences(PageState.SessionInformation.AccountGUID, "", "History", "", fromDateTicks, toDateTicks);

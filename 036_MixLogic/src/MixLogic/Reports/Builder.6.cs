@@ -26,7 +26,7 @@ namespace MixLogic.Reports
             #endregion varibale setup
 
             #region create document
-            _whichColumnHeader = (int)ColumnHeader.reportVOCAdvanced;
+            _whichColumnHeader = 11;
             _document = new PDFHeader();
             //Create header of new PDF document, Set page dimensions
             SetPageDimensions(true);
@@ -214,8 +214,8 @@ namespace MixLogic.Reports
                         stockIngredientCount    = group.Items.OrderBy(x => x.RTSIngredient).Where(x => x.RTSIngredient == false.ToString()).Count();
                         rtsIngredientCount      = group.Items.OrderBy(x => x.RTSIngredient).Where(x => x.RTSIngredient == true.ToString()).Count();
 
-                        List<string> formulaIng = SmartSplit(item.Formula, _columns[3] - _columns[2], 10, 4, size: 10);
-                        List<string> additiveIng = SmartSplit(item.Additives, _columns[4] - _columns[3], 10, 4, size: 10);
+                        List<string> formulaIng = SmartSplit(item.Formula, _columns[3] - _columns[2], 10, 4, 10);
+                        List<string> additiveIng = SmartSplit(item.Additives, _columns[4] - _columns[3], 10, 4, 10);
                         int rowHeight = Math.Max(formulaIng.Count, additiveIng.Count);
                         // A row that wraps onto several lines forces a new page when it would run
                         // below the bottom margin of 36.
@@ -553,7 +553,7 @@ namespace MixLogic.Reports
             // saved.
             if (transactionId == "") return;
             //Create header of new PDF document
-            _whichColumnHeader = (int)ColumnHeader.reportOwnColor;
+            _whichColumnHeader = 4;
             _document = new PDFHeader();
             //Set page dimensions
             SetPageDimensions(false);

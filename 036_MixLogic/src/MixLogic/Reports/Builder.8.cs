@@ -9,7 +9,7 @@ using MixLogic.App;
 using PaintObject;
 using Translation;
 using UniversalObject;
-using ao = MixLogicData;
+using ao = caldafen;
 using Settings = MixLogicSettings.Settings;
 
 namespace MixLogic.Reports
@@ -449,7 +449,7 @@ namespace MixLogic.Reports
                     _y += _lineHeight;
                     // Stored notes may contain a literal backslash-n sequence, which is turned
                     // into a real newline before the text is wrapped to the note width.
-                    string[] noteLines = SmartSplit(workOrder.Notes.Replace("\\n", "\n"), 530, 10, 3, 10);
+                    List<string> noteLines = SmartSplit(workOrder.Notes.Replace("\\n", "\n"), 530, 10, 3, 10);
                     foreach (string line in noteLines)
                     {
                         WriteCell(10, 3, 1, _y, line, ReportAlign.Left, 5, true);

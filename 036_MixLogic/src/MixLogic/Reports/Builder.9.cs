@@ -74,13 +74,13 @@ namespace MixLogic.Reports
 
             _pg = new PDFPage(_document, _pageWidth, _pageHeight, _reportLanguageName, _showLogo);
 
-            QueueItemList queueItemList = _mgr.FillQueueItems(string.Empty, mixGuid);
+            ao.QueueItemList queueItemList = _mgr.FillQueueItems(string.Empty, mixGuid);
 
             // With zero or several matching queue items the page body stays empty, yet a report is
             // still saved and announced below.
             if (queueItemList.Count == 1)
             {
-                QueueItem queueItem = queueItemList[0];
+                ao.QueueItem queueItem = queueItemList[0];
 
                 // Calculate the Orginal Ingredients incase there has been a repick, to display the original formula
                 queueItem.Formula.CalculateOriginalIngredients(queueItem.Amount, 10);
@@ -333,7 +333,7 @@ namespace MixLogic.Reports
 
             _report.Document = _document.ToString();
 
-            _mgr.SaveReports((ReportList)_report);
+            _mgr.SaveReports((ao.ReportList)_report);
 
             SendReportCompleteMessage(_report);
         }

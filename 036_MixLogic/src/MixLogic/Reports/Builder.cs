@@ -606,7 +606,7 @@ namespace MixLogic.Reports
       }
     }
 
-    private void SingleLineAdvance(bool dark)
+    private void SingleLineAdvance(bool dark = false)
     {
       SingleLineAdvance(dark, true);
     }

@@ -468,7 +468,7 @@ namespace MixLogic.Reports
 
                 doc.InitScripts.Add(sl.GetScript(dvProviders.ID));
 
-                XHTML.Element rightStuff = new XHTML.Div(dvLeft);
+                XHTML.Div rightStuff = new XHTML.Div(dvLeft);
                 rightStuff.Style.width_len(RightWidth + "px");
                 rightStuff.AddBreak();
 
@@ -615,7 +615,7 @@ namespace MixLogic.Reports
                 }
                 doc.InitScripts.Add(sl.GetScript(dvPainters.ID));
 
-                XHTML.Element rightStuff = new XHTML.Div(dvLeft);
+                XHTML.Div rightStuff = new XHTML.Div(dvLeft);
                 rightStuff.Style.width_len(RightWidth + "px");
                 rightStuff.AddBreak();
 
@@ -777,7 +777,7 @@ namespace MixLogic.Reports
                 doc.InitScripts.Add(productCategorySelector.GetScript(dvProductCategories.ID));
 
 
-                XHTML.Element rightStuff = new XHTML.Div(dvLeft);
+                XHTML.Div rightStuff = new XHTML.Div(dvLeft);
                 rightStuff.Style.width_len(RightWidth + "px");
                 // The right column is left empty; it keeps the same two-column structure as the
                 // other reports.
@@ -809,7 +809,7 @@ namespace MixLogic.Reports
                 }
                 doc.InitScripts.Add(sl.GetScript(dvPainters.ID));
 
-                XHTML.Element rightStuff = new XHTML.Div(dvLeft);
+                XHTML.Div rightStuff = new XHTML.Div(dvLeft);
                 rightStuff.Style.width_len(RightWidth + "px");
                 rightStuff.AddBreak();
 

@@ -115,7 +115,7 @@ namespace MixLogic.Search
 						// would throw if none comes back.
 						Account a = dal.FillAccounts("", this.PageState.SessionInformation.AccountGUID, "", "")[0] as Account;
 						dal.AddAllReferences(a);
-						DocumentationList ldl=dal.FillDocumentations(a.GUID);
+						caldafen.DocumentationList ldl=dal.FillDocumentations(a.GUID);
 						Hashtable htFenbelixTintCount=dal.GetMixedFenbelixCount(a.GUID,true);
 						Hashtable htOwnColorCount=dal.GetOwnColorFenbelixCodes(a.GUID);
 						foreach(UsageResult ur in this._results)
@@ -156,7 +156,7 @@ namespace MixLogic.Search
 								rur.HasColorSwatch=false;
 								foreach(DocumentationDetail dd in rur.Documentations)
 								{
-									foreach(Documentation ld in ldl)
+									foreach(caldafen.Documentation ld in ldl)
 									{
 										if(dd.Name==ld.Name)
 										{
@@ -177,7 +177,7 @@ namespace MixLogic.Search
 						// PrimeVariantSearch runs on its own thread and builds its own context
 						// from them.
 						this._dc = ColorData.Context;
-						User u = dal.FillUsers("",this.PageState.SessionInformation.UserGUID)[0] as User;
+						caldafen.User u = dal.FillUsers("",this.PageState.SessionInformation.UserGUID)[0] as caldafen.User;
 						this._mTranslationLanguage = u.Settings.Language.Name;
 						Thread t = new Thread(new ThreadStart(this.PrimeVariantSearch));
 						// A new thread does not take on the request's culture, so the default

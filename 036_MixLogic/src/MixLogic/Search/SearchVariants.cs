@@ -402,15 +402,15 @@ namespace MixLogic.Search
 								if (usage.htTemporary.ContainsKey("OwnColorNumber"))
 									item1.OwnColorNumber = usage.htTemporary["OwnColorNumber"].ToString();
 
-								StringBuilder header = new StringBuilder();
-								header.Append("var lt1 = \"" + (string)(strx)item1.WizardLeftFirstRow(true) + "\";");
-								header.Append("var lt2 = \"" + (string)(strx)item1.WizardLeftSecondRow(true) + "\";");
-								header.Append("var lt3 = \"" + (string)(strx)item1.WizardLeftThirdRow(true, PageState.SessionInformation.LocalShortDatePattern) + "\";");
+								StringBuilder headerScript = new StringBuilder();
+								headerScript.Append("var lt1 = \"" + (string)(strx)item1.WizardLeftFirstRow(true) + "\";");
+								headerScript.Append("var lt2 = \"" + (string)(strx)item1.WizardLeftSecondRow(true) + "\";");
+								headerScript.Append("var lt3 = \"" + (string)(strx)item1.WizardLeftThirdRow(true, PageState.SessionInformation.LocalShortDatePattern) + "\";");
 
 								// SpecialUse packs four tab-separated fields, in this order: stock
 								// list, version, last-mix GUID and header script. Anything that
 								// parses it depends on this order.
-								formula.SpecialUse = stockList + "\t" + version + "\t" + lastMixVersion + "\t" + header;
+								formula.SpecialUse = stockList + "\t" + version + "\t" + lastMixVersion + "\t" + headerScript;
 
 								// When ProductFamilyMemberNumber is empty, every formula is
 								// written out. Otherwise only matching products are written, plus
@@ -499,7 +499,7 @@ namespace MixLogic.Search
 									else
 										content.Append("f.HighPrecisionNotify = '';\r\n");
 
-									content.Append("f.MixHeader = \"" + header.ToString().Replace("\"", "'").Replace("\\u", "\\\\u") + "\";\r\n");
+									content.Append("f.MixHeader = \"" + headerScript.ToString().Replace("\"", "'").Replace("\\u", "\\\\u") + "\";\r\n");
 
 									content.Append("f.Colorants = new Array();\r\n");
 									foreach (FormulaColorant fcolorant in formula.Colorants)

@@ -208,7 +208,7 @@ namespace MixLogic.Terminal
                 case "queuebyname":
                     {
                         string queueName = this["QueueName"];
-                        foreach (Queue q in this._queues)
+                        foreach (ao.Queue q in this._queues)
                         {
                             if (q.Name == queueName)
                             {

@@ -41,7 +41,7 @@ namespace MixLogic.UI
       }
       else
       {
-        foreach(WorkProvider wp in _wplst)
+        foreach(ao.WorkProvider wp in _wplst)
         {
           if(wp.IsDefaultProvider)
           {
@@ -187,7 +187,7 @@ namespace MixLogic.UI
       if(_wplst.Count > 0)
       {
         selWorkProvider.Disabled = false;
-        foreach(WorkProvider wp in _wplst)
+        foreach(ao.WorkProvider wp in _wplst)
         {
           option = new Option(selWorkProvider, "wpOpt", wp.GUID, wp.Name, false);
           if(!_isAddMode)

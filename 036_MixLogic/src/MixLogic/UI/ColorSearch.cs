@@ -56,7 +56,7 @@ namespace MixLogic.UI
             get
             {
 
-                foreach (UniversalObject.Documentation d in DocumentationsSelected)
+                foreach (caldafen.Documentation d in DocumentationsSelected)
                 {
                     if (String.Compare(d.Name, "ColorMap", true) == 0)
                     {
@@ -76,7 +76,7 @@ namespace MixLogic.UI
             get
             {
 
-                foreach (UniversalObject.Documentation d in DocumentationsSelected)
+                foreach (caldafen.Documentation d in DocumentationsSelected)
                 {
                     if (String.Compare(d.Name, "ColorMap FD", true) == 0)
                     {
@@ -96,7 +96,7 @@ namespace MixLogic.UI
             get
             {
 
-                foreach (UniversalObject.Documentation d in DocumentationsSelected)
+                foreach (caldafen.Documentation d in DocumentationsSelected)
                 {
                     // If d.Name is shorter than 14 characters the compared substrings differ in
                     // length, so the result is never 0 and the name does not match.
@@ -117,7 +117,7 @@ namespace MixLogic.UI
             get
             {
 
-                foreach (UniversalObject.Documentation d in DocumentationsSelected)
+                foreach (caldafen.Documentation d in DocumentationsSelected)
                 {
                     if (String.Compare(d.Name, 0, "ColorScala Selector", 0, 19, true) == 0)
                     {

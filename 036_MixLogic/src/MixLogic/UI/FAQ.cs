@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ao = UniversalObject;
 using bo = BaseObject;
 using po = PaintObject;
-using jsc = XHTML.JSControl;
+using jsc = js;
 using AppObject;
 using MixLogic.App;
 using ValtaDex;
@@ -204,7 +204,7 @@ namespace MixLogic.UI
         }
         public XHTML.IDocument Render()
         {
-            XHTML.IDocument page = new XHTML.XHTMLDocument("FAQ's");
+            XHTML.XHTMLDocument page = new XHTML.XHTMLDocument("FAQ's");
             page.AddInternalStyle("a:link { color: blue;}");
             page.AddInternalStyle("a:visited { color: blue;}");
             page.AddInternalStyle("a:focus { color: blue;}");
@@ -278,7 +278,7 @@ namespace MixLogic.UI
             btnSearch.evtOnClick = "DoSearch();";
             Div.AddBreak();
             XHTML.Div Div2 = new XHTML.Div(Div);
-            Div2.Style.width_100pct().height_len("420px").overflow_auto();
+            Div2.Style.width_100pct(); Div2.Style.height_len("420px"); Div2.Style.overflow_auto();
             // An ordinal string sort of the whole tab-joined line, so lessons are ordered by id
             // first.
             _lessons.Sort();

@@ -48,12 +48,12 @@ namespace MixLogic.UI
         }
         public XHTML.IDocument Render()
         {
-            XHTML.IDocument page = new XHTML.XHTMLDocument("Initializing Settings");
+            XHTML.XHTMLDocument page = new XHTML.XHTMLDocument("Initializing Settings");
             page.AddInternalStyle("body {margin: 0px; display: none;Font-Family: Tahoma, Verdana, Arial; Font-Size: 8pt; background-color: " + MixLogicConfiguration.BackgroundColor + ";}");
             page.AddScriptFromResource("FirstRun.js");
             XHTML.Div Div = new XHTML.Div(null);
             page.AddElement(Div);
-            Div.Style.marginleft_len("20px").marginright_len("20px").margintop_len("20px");
+            Div.Style.marginleft_len("20px"); Div.Style.marginright_len("20px"); Div.Style.margintop_len("20px");
             XHTML.Element label1 = new XHTML.Label(Div, "Your application defaults including stock and inventory are now being set.  Please wait while the application completes this task.");
             label1.Style.fontsize_large();
             label1.Style.color_rgb("Blue");

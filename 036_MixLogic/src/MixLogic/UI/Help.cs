@@ -43,7 +43,7 @@ namespace MixLogic.UI
             // as a path segment under ./help.
             string helpfilepath = User.Settings.Language.Name == "" ? "English" : User.Settings.Language.Name;
 
-            XHTML.IDocument page = new XHTML.XHTMLDocument("Help");
+            XHTML.XHTMLDocument page = new XHTML.XHTMLDocument("Help");
             page.AddInternalStyle("body {margin: 0px; Font-Family: Tahoma, Verdana, Arial; Font-Size: 8pt; background-color: " + MixLogicConfiguration.BackgroundColor + ";}");
             page.AddInternalStyle(MixLogicConfiguration.InfoTitleStyle);
             page.AddScriptFromResource("standard.js");
@@ -72,7 +72,7 @@ namespace MixLogic.UI
             Div.AddBreak();
             Div.AddBreak();
             Div RLbtns = new Div(Div);
-            RLbtns.Style.textalign_right().marginright_len("25px");
+            RLbtns.Style.textalign_right(); RLbtns.Style.marginright_len("25px");
             RLbtns.attrID = "RLbtns";
             jsc.ButtonGroup btngrp = new jsc.ButtonGroup("Action");
             btngrp.SetButtonText(new[] { "Close" });

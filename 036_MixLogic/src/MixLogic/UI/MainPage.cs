@@ -303,7 +303,7 @@ namespace MixLogic.UI {
                 bb.Append("]);");
                 // BrandChanged is called last, after products and product lines are set.
                 bb.Append("BrandChanged('" + Brands[b].Name + "');");
-                Element script = new Script(space);
+                Script script = new Script(space);
                 // The function name carries the brand index, e.g. DoBrandChanged_0 for the first
                 // brand.
                 script.Append("function DoBrandChanged_" + b + "(){" + bb.ToString() + "}\r\n");

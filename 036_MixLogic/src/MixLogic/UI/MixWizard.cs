@@ -19,6 +19,9 @@ namespace MixLogic.UI
 	internal class MixWizard : MixWizardHeader, IUIPage
 	{
 		private caldafen.MixingScale _currentScale;
+		// The profile of the scale the wizard mixes on: a PMA.Vision scale gets the numbered, shorter grids.
+		private class MixScaleProfile { public bool IsPmaVisionProfile; }
+		private MixScaleProfile ScaleProfile => new MixScaleProfile { IsPmaVisionProfile = _currentScale != null && string.Compare(_currentScale.ScaleType.Model, NetworkScale.IxteraNetwork.ScalePmaVision, true) == 0 };
 		protected QueueList Queues = caldafen.ObjectMap.ActiveMap.ListQueue;
 
 		protected override void Load()
@@ -102,7 +105,7 @@ namespace MixLogic.UI
 				CurrentItem.SplitFromQueueItemGUID = this["SplitFrom"];
 				data.SaveQueueItems(CurrentItem);
 			}
-			foreach (MixingScale m in WorkStation.MixingScales)
+			foreach (caldafen.MixingScale m in WorkStation.MixingScales)
 			{
 				if (m.ScaleType.TypeOfScale == "PC")
 					_currentScale = m;
@@ -304,7 +307,7 @@ namespace MixLogic.UI
 			WorkstationControllerList wsList = data.FillWorkStationControllers(Account.GUID, "");
 			var pmaVisionQueues = new List<string>();
 			foreach (var wsController in wsList) {
-				foreach (Workstation wstation in data.FillWorkStations(wsController.GUID, "")) {
+				foreach (caldafen.Workstation wstation in data.FillWorkStations(wsController.GUID, "")) {
 					foreach (var scale in wstation.MixingScales) {
 						if (String.Compare(scale.ScaleType.Brand, "Ixtera", true) == 0 && String.Compare(scale.ScaleType.Model, "PMA.Vision", true) == 0) {
 							pmaVisionQueues.Add(scale.Location);
@@ -1003,13 +1006,13 @@ namespace MixLogic.UI
 				var i = 1;
 				foreach (FormulaColorant fc in CurrentItem.Formula.Colorants) {
 					string state = (fc.StateSymbol() == "") ? "" : "`images/" + fc.StateSymbol() + ".png";
-					var curVol = "!! " + fc.ActualGrams.ToString(fc.Measure, this.User.Localization);
-					var target = "!! " + fc.TargetGrams.ToString(fc.Measure, this.User.Localization);
+					var curVol = "!! " + fc.ActualGrams.ToString("N1", MixLogicSettings.Settings.UserCulture);
+					var target = "!! " + fc.TargetGrams.ToString("N1", MixLogicSettings.Settings.UserCulture);
 					if (ScaleProfile.IsPmaVisionProfile) {
-						cg.AddRow(fc.GUID, new string[] { state, (i++).ToString(), fc.GetCode(this.ScaleProfile.CodeType), fc.Description, target, curVol });
+						cg.AddRow(fc.GUID, new string[] { state, (i++).ToString(), fc.Name, fc.Description, target, curVol });
 					}
 					else {
-						cg.AddRow(fc.GUID, new string[] { state, fc.GetCode(this.ScaleProfile.CodeType), fc.Description, target, curVol });
+						cg.AddRow(fc.GUID, new string[] { state, fc.Name, fc.Description, target, curVol });
 					}
 				}
 				xd.InitScripts.Add(cg.GetScript(dvColorGrid.ID));
@@ -1054,8 +1057,8 @@ namespace MixLogic.UI
 				int j = 1;
 				foreach (RTSIngredient rts in CurrentItem.Formula.Ratio.Ingredients) {
 					string state = (rts.StateSymbol() == "") ? "" : "`images/" + rts.StateSymbol() + ".png";
-					var curVol = "!! " + rts.ActualGrams.ToString(rts.Measure, this.User.Localization);
-					var target = "!! " + rts.TargetGrams.ToString(rts.Measure, this.User.Localization);
+					var curVol = "!! " + rts.ActualGrams.ToString("N1", MixLogicSettings.Settings.UserCulture);
+					var target = "!! " + rts.TargetGrams.ToString("N1", MixLogicSettings.Settings.UserCulture);
 					if (ScaleProfile.IsPmaVisionProfile) {
 						cg.AddRow(rts.GUID, new string[] { state, (j++).ToString(), rts.Name, target, curVol });
 					}

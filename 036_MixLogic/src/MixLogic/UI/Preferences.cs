@@ -11,6 +11,7 @@ using UniversalObject;
 using Translation;
 using MixLogic.Measurement;
 using EvveVik.Measurement;
+using MixLogicData;
 
 namespace MixLogic.UI
 {
@@ -177,7 +178,7 @@ namespace MixLogic.UI
       // Unknown GUIDs are dropped, and duplicate names only set the same flag again.
       foreach (string str in featureGUIDs)
       {
-        foreach (MixLogicObject.Accounts.SoftwareFeature feature in AvailableFeatures)
+        foreach (caldafen.SoftwareFeature feature in AvailableFeatures)
         {
           if (str.ToLower() == feature.GUID.ToLower())
           {
@@ -472,18 +473,18 @@ namespace MixLogic.UI
 
       Option objFeatureOption;
 
-      foreach (MixLogicObject.Accounts.SoftwareFeature feature in AvailableFeatures)
+      foreach (caldafen.SoftwareFeature feature in AvailableFeatures)
       {
-        Div objDiv = new Div(objRTS);
-        objDiv.Style.border_solid_1px("transparent");
-        objDiv.Style.paddingleft_len("1px");
-        objDiv.Style.paddingtop_len("1px");
-        objDiv.Style.paddingright_len("1px");
-        objDiv.Style.paddingleft_len("1px");
+        Div objDivFeature = new Div(objRTS);
+        objDivFeature.Style.border_solid_1px("transparent");
+        objDivFeature.Style.paddingleft_len("1px");
+        objDivFeature.Style.paddingtop_len("1px");
+        objDivFeature.Style.paddingright_len("1px");
+        objDivFeature.Style.paddingleft_len("1px");
 
         // The select name carries the feature GUID. PostBack reads it back from the post names
         // with this prefix.
-        Select sel = new Select(objDiv, "SOFTWAREFEATURE_" + feature.GUID);
+        Select sel = new Select(objDivFeature, "SOFTWAREFEATURE_" + feature.GUID);
         sel.Style.width_len("90px");
         // The enabled or disabled texts are translated in their own context, which is popped right
         // after so later labels use the outer context.
@@ -505,7 +506,7 @@ namespace MixLogic.UI
 
         // Marks the page as changed so the script can warn before leaving.
         sel.evtOnChange = "DataChanged = true;";
-        new Label(objDiv, feature.Description);
+        new Label(objDivFeature, feature.Description);
       }
 
       #endregion
@@ -588,10 +589,10 @@ namespace MixLogic.UI
       /// FILLS
       IUserData objUserDataManager = ManagerFactory.GetManager();
 
-      foreach (MixLogicObject.Accounts.Queue que in this.AccountQueues)
+      foreach (caldafen.Queue que in this.AccountQueues)
       {
         // One query per queue to count its items, so render time grows with the number of queues.
-        QueueItemList items = objUserDataManager.FillQueueItems(que.GUID, "");
+        caldafen.QueueItemList items = objUserDataManager.FillQueueItems(que.GUID, "");
         objGrid.AddRow(que.GUID, new string[] { que.Name, que.CreationDate, que.CreatorName, items.Count.ToString() });
       }
 
@@ -808,7 +809,7 @@ namespace MixLogic.UI
       /// FILLS
       IUserData objUserDataManager3 = ManagerFactory.GetManager();
 
-      VendorList lstVendor = objUserDataManager3.FillVendors(PageState.SessionInformation.AccountGUID, "",
+      caldafen.VendorList lstVendor = objUserDataManager3.FillVendors(PageState.SessionInformation.AccountGUID, "",
          "");
 
       // An account with no vendors gets one default vendor, named from configuration with all
@@ -816,7 +817,7 @@ namespace MixLogic.UI
       // database.
       if (lstVendor.Count < 1)
       {
-        Vendor objVendor = (Vendor)ObjectMap.ActiveMap.Vendor;
+        caldafen.Vendor objVendor = (caldafen.Vendor)caldafen.ObjectMap.ActiveMap.Vendor;
 
         objVendor.AccountGUID = PageState.SessionInformation.AccountGUID;
         objVendor.VendorName = MixLogicConfiguration.VendorName;
@@ -833,10 +834,10 @@ namespace MixLogic.UI
       }
 
       // Vendors are read again after any save, so the grid shows the stored rows with their GUIDs.
-      VendorList lstVendor2 = objUserDataManager3.FillVendors(PageState.SessionInformation.AccountGUID, "",
+      caldafen.VendorList lstVendor2 = objUserDataManager3.FillVendors(PageState.SessionInformation.AccountGUID, "",
          "");
 
-      foreach (Vendor objVendors in lstVendor2)
+      foreach (caldafen.Vendor objVendors in lstVendor2)
       {
         // A leading backquote in a cell means an image path, shown for the default vendor only.
         objGrid6.AddRow(objVendors.GUID, new string[] {objVendors.IsDefault ? "`images/checkm.PNG" : "",
@@ -1075,13 +1076,13 @@ namespace MixLogic.UI
 
       IUserData objUserDataManager4 = ManagerFactory.GetManager();
 
-      WorkProviderList workProvidersList = objUserDataManager4.FillWorkProvider(string.Empty, this.State.SessionInformation.AccountGUID, string.Empty, string.Empty, string.Empty, string.Empty);
+      caldafen.WorkProviderList workProvidersList = objUserDataManager4.FillWorkProvider(string.Empty, this.State.SessionInformation.AccountGUID, string.Empty, string.Empty, string.Empty, string.Empty);
 
       // Stays -1 when no provider is default. If several are marked default, the last one wins.
       int defaultProviderRow = -1;
       for (int workProvider = 0; workProvider < workProvidersList.Count; workProvider++)
       {
-        WorkProvider provider = workProvidersList[workProvider];
+        caldafen.WorkProvider provider = workProvidersList[workProvider];
         if( provider.IsDefaultProvider)
         {
           defaultProviderRow = workProvider;
@@ -1625,10 +1626,10 @@ namespace MixLogic.UI
       /// FILLS
       IUserData objUserDataManager2 = ManagerFactory.GetManager();
 
-      SprayBoothList lstSprayBooth = objUserDataManager2.FillSprayBooths(PageState.SessionInformation.AccountGUID, "",
+      caldafen.SprayBoothList lstSprayBooth = objUserDataManager2.FillSprayBooths(PageState.SessionInformation.AccountGUID, "",
          "", "");
 
-      foreach (SprayBooth objSprayBooth in lstSprayBooth)
+      foreach (caldafen.SprayBooth objSprayBooth in lstSprayBooth)
       {
         objGrid19.AddRow(objSprayBooth.GUID, new string[] {objSprayBooth.IsDefault ? "`images/checkm.PNG" : "",
           objSprayBooth.Name, objSprayBooth.PermitNumber});

@@ -31,7 +31,7 @@ namespace SELROTEC.TCC.CVD.Control
         /// One reflection facade shared by all instances; it is built when the class is first used.
         /// </summary>
         private static readonly BRAMENEX.LANTALIA.ColorimetricsFacade.IReflectionFacade reflectionFacade =
-            new BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.TCCFacadeFactory(false).CreateReflectionFacade();
+            ((BRAMENEX.LANTALIA.ColorimetricsFacade.IFacadeFactory)new BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation.TCCFacadeFactory(false)).CreateReflectionFacade();
 
         private SignificantAngle significantAngleDifference;
         private PaintMeasurement paintMeasurement;

@@ -578,7 +578,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.select.UseVisualStyleBackColor = false;
 			// lightnessFace
 			this.lightnessFace.Anchor = AnchorStyles.Top;
-			this.lightnessFace.BackgroundImageLayout = ImageLayout.None;
+			this.lightnessFace.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.lightnessFace.Location = new Point(55, 0);
 			this.lightnessFace.Margin = new Padding(0);
 			this.lightnessFace.Name = "lightnessFace";
@@ -588,7 +588,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.lightnessFace.Paint += new PaintEventHandler(this.CVDIcon_Paint);
 			// face
 			this.face.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			this.face.BackgroundImageLayout = ImageLayout.None;
+			this.face.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.face.Controls.Add(this.faceIcon);
 			this.face.Controls.Add(this.faceColor);
 			this.face.Controls.Add(this.faceImportant);
@@ -620,7 +620,7 @@ namespace SELROTEC.TCC.CVD.Control
 			// faceImportant
 			this.faceImportant.Anchor = AnchorStyles.Top;
 			this.faceImportant.BackgroundImage = Properties.Resources.ArrowRight;
-			this.faceImportant.BackgroundImageLayout = ImageLayout.Center;
+			this.faceImportant.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.faceImportant.Location = new Point(2, 0);
 			this.faceImportant.Margin = new Padding(0);
 			this.faceImportant.Name = "faceImportant";
@@ -628,7 +628,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.faceImportant.TabIndex = 5;
 			// chromaFace
 			this.chromaFace.Anchor = AnchorStyles.Top;
-			this.chromaFace.BackgroundImageLayout = ImageLayout.None;
+			this.chromaFace.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.chromaFace.Location = new Point(75, 0);
 			this.chromaFace.Margin = new Padding(0);
 			this.chromaFace.Name = "chromaFace";
@@ -638,7 +638,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.chromaFace.Paint += new PaintEventHandler(this.CVDIcon_Paint);
 			// hueFace
 			this.hueFace.Anchor = AnchorStyles.Top;
-			this.hueFace.BackgroundImageLayout = ImageLayout.None;
+			this.hueFace.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.hueFace.Location = new Point(95, 0);
 			this.hueFace.Margin = new Padding(0);
 			this.hueFace.Name = "hueFace";
@@ -648,7 +648,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.hueFace.Paint += new PaintEventHandler(this.CVDIcon_Paint);
 			// textureFace
 			this.textureFace.Anchor = AnchorStyles.Top;
-			this.textureFace.BackgroundImageLayout = ImageLayout.None;
+			this.textureFace.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.textureFace.Location = new Point(115, 0);
 			this.textureFace.Margin = new Padding(0);
 			this.textureFace.Name = "textureFace";
@@ -694,7 +694,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.mixture.SizeChanged += new EventHandler(this.mixture_SizeChanged);
 			// flop
 			this.flop.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			this.flop.BackgroundImageLayout = ImageLayout.None;
+			this.flop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.flop.Controls.Add(this.flopIcon);
 			this.flop.Controls.Add(this.flopColor);
 			this.flop.Controls.Add(this.flopImportant);
@@ -726,7 +726,7 @@ namespace SELROTEC.TCC.CVD.Control
 			// flopImportant
 			this.flopImportant.Anchor = AnchorStyles.Top;
 			this.flopImportant.BackgroundImage = Properties.Resources.ArrowRight;
-			this.flopImportant.BackgroundImageLayout = ImageLayout.Center;
+			this.flopImportant.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.flopImportant.Location = new Point(2, 0);
 			this.flopImportant.Margin = new Padding(0);
 			this.flopImportant.Name = "flopImportant";
@@ -734,7 +734,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.flopImportant.TabIndex = 7;
 			// lightnessFlop
 			this.lightnessFlop.Anchor = AnchorStyles.Top;
-			this.lightnessFlop.BackgroundImageLayout = ImageLayout.None;
+			this.lightnessFlop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.lightnessFlop.Location = new Point(55, 0);
 			this.lightnessFlop.Margin = new Padding(0);
 			this.lightnessFlop.Name = "lightnessFlop";
@@ -744,7 +744,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.lightnessFlop.Paint += new PaintEventHandler(this.CVDIcon_Paint);
 			// chromaFlop
 			this.chromaFlop.Anchor = AnchorStyles.Top;
-			this.chromaFlop.BackgroundImageLayout = ImageLayout.None;
+			this.chromaFlop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.chromaFlop.Location = new Point(75, 0);
 			this.chromaFlop.Margin = new Padding(0);
 			this.chromaFlop.Name = "chromaFlop";
@@ -754,7 +754,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.chromaFlop.Paint += new PaintEventHandler(this.CVDIcon_Paint);
 			// hueFlop
 			this.hueFlop.Anchor = AnchorStyles.Top;
-			this.hueFlop.BackgroundImageLayout = ImageLayout.None;
+			this.hueFlop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.hueFlop.Location = new Point(95, 0);
 			this.hueFlop.Margin = new Padding(0);
 			this.hueFlop.Name = "hueFlop";
@@ -764,7 +764,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.hueFlop.Paint += new PaintEventHandler(this.CVDIcon_Paint);
 			// textureFlop
 			this.textureFlop.Anchor = AnchorStyles.Top;
-			this.textureFlop.BackgroundImageLayout = ImageLayout.None;
+			this.textureFlop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.textureFlop.Location = new Point(115, 0);
 			this.textureFlop.Margin = new Padding(0);
 			this.textureFlop.Name = "textureFlop";
@@ -838,7 +838,7 @@ namespace SELROTEC.TCC.CVD.Control
 			this.dataGridViewTextBoxColumn3.MinimumWidth = 50;
 			this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
 			this.dataGridViewTextBoxColumn3.ReadOnly = true;
-			this.dataGridViewTextBoxColumn3.Width = 30;
+			this.dataGridViewTextBoxColumn3.Width = 50; // the minimum width; .NET raises a smaller width to it, Mono throws
 			// dataGridViewTextBoxColumn4
 			this.dataGridViewTextBoxColumn4.FillWeight = 50f;
 			this.dataGridViewTextBoxColumn4.HeaderText = "R";

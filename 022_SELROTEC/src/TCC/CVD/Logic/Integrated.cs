@@ -27,7 +27,7 @@ namespace SELROTEC.TCC.CVD.Logic
 
         private readonly List<CalculationResult> calculationResults = new List<CalculationResult>();
 
-        private static readonly ObservationSetup os = new ObservationSetup(Illuminants.D65, Observers.CIE10degree /*TEMPALIAS*/, TRange.Default10nm);
+        private static readonly ObservationSetup os = new ObservationSetup(Illuminants.D65, Observers.TenDegrees, TRange.Default10nm);
 
         public Integrated(CVDMeasurementDecorated standardMeasurement)
             : base(standardMeasurement)

@@ -1,12 +1,8 @@
 using System;
 using PaintObject;
-using Logic_Core;
 using AppBrowser;
 using JalteNo.Controls;
-using Language;
-using PaintApp.Controls;
 using caldafen;
-using Eco.Controllers;
 using SelreVex;
 
 namespace JalteNo.Screens.Mixing.Alert

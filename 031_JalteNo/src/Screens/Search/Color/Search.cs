@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using JalteNo.Controls;
-using JalteNo.Data;
-using JalteNo.Delegates;
 using Translation;
 using System.Windows.Forms;
 

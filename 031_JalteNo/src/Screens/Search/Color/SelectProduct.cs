@@ -6,7 +6,6 @@ using JalteNo.Controls;
 using JalteNo.Screens.Login;
 using PaintObject;
 using MixLogic;
-using MixLogic.trxCache;
 
 namespace JalteNo.Screens.Search.Color
 {

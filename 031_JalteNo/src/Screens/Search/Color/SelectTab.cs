@@ -4,7 +4,6 @@ using JalteNo.Controls;
 using Color = System.Drawing.Color;
 using JalteNo.Screens.Login;
 using PaintObject;
-using JalteNo.ControlImplementation.AlertPopup;
 
 namespace JalteNo.Screens.Search.Color
 {

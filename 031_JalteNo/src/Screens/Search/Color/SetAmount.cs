@@ -39,7 +39,7 @@ namespace JalteNo.Screens.Search.Color
         private string tabGroup = Data.currentSession.CurrentSearch.tabGroup.Length > 0 ? Data.currentSession.CurrentSearch.tabGroup.Substring(0, 1) : "";
 
         #region Start
-        public override JalteNo.View Start()
+        public override JalteNo.Screens.View Start()
         {
             // MixBuilder must exist and hold a copy of the formula before any handler below runs,
             // since every handler reads MixBuilder.Formula.
@@ -133,7 +133,7 @@ namespace JalteNo.Screens.Search.Color
         #endregion
 
         #region Show
-        public override JalteNo.View Show()
+        public override JalteNo.Screens.View Show()
         {
             if (Data.currentSession.ResetSearch)
                 return View.Backup;

@@ -33,7 +33,7 @@ namespace JalteNo.Screens.Search.Color
         #endregion
 
         #region show
-        public override JalteNo.View Show()
+        public override JalteNo.Screens.View Show()
         {
             // The area under the popup plus a one-pixel border is saved and restored after the
             // grid loses focus, so the screen below needs no redraw.

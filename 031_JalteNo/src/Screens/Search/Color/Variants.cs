@@ -1,7 +1,5 @@
 using System;
 using JalteNo.Controls;
-using JalteNo.Data;
-using JalteNo.Delegates;
 
 namespace JalteNo.Screens.Search.Color
 {

@@ -1,5 +1,4 @@
 using System;
-using Telrovik.Utility;
 using JalteNo.Controls;
 using PaintObject;
 

@@ -1,9 +1,7 @@
 using System;
-using Translation = Telrovik.Utility.Translation;
 using JalteNo.Controls;
 using UniversalObject;
 using PaintObject;
-using SelreVex.ProcessUnit;
 
 namespace JalteNo.Screens.Search.MixHistory
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Telrovik.Utility;
-using Translation = Telrovik.Utility.Translation;
 using JalteNo.Controls;
 
 namespace JalteNo.Screens.Search.MixHistory

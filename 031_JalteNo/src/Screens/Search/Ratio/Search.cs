@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using ao = PaintObject;
 using ds = UniversalObject;
-using cc = ValtaDex.Communication;
 
 using JalteNo.Controls;
 using JalteNo.Screens.Login;

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using JalteNo.Controls;
 using ao = PaintObject;
-using cc = ValtaDex.Communication;
 
-using SearchFilter = PaintObject.SearchFilter;
 using Lg = Translation;
 
 namespace JalteNo.Screens.Search.Ratio

@@ -1,7 +1,6 @@
 using System;
 
 using JalteNo.Controls;
-using cc = ValtaDex.Communication;
 using ao = PaintObject;
 using ds = UniversalObject;
 using Lg = Translation;

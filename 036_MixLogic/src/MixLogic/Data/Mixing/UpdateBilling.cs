@@ -202,7 +202,7 @@ namespace MixLogic.Data.Mixing
 					{
 						StringBuilder wo = new StringBuilder();
 
-						this._billings.Sort (new ApplicationObjects.BillingList.BillingSorter ("Sequence,WorkOrderNumber"));
+						this._billings.Sort (new ao.BillingList.BillingSorter ("Sequence,WorkOrderNumber"));
 						foreach (ao.Billing b in this._billings)
 						{
 							if (!b.Deleted)
@@ -296,7 +296,7 @@ namespace MixLogic.Data.Mixing
 					if (base ["type"] == "JavaScript")
 					{
 						ostr.Append ("$Billings = new Array();\r\n");
-						this._billings.Sort (new ApplicationObjects.BillingList.BillingSorter ("Sequence,WorkOrderNumber"));
+						this._billings.Sort (new ao.BillingList.BillingSorter ("Sequence,WorkOrderNumber"));
 						foreach (ao.Billing b in this._billings)
 						{
 							if (ostr.Length > 0)

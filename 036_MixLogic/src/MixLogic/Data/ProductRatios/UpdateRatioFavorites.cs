@@ -53,7 +53,7 @@ namespace MixLogic.Data.ProductRatios
             {
                 // We are adding a new favorite number.
                 MixLogicData.ColorData data2 = MixLogicData.ColorData.GetPaintData("1");
-                PaintObject.RatioCombinationList ratios = data2.GetProductRatios(ld_productnr);
+                System.Collections.Generic.List<PaintObject.RatioCombinations> ratios = data2.GetProductRatios(ld_productnr);
                 foreach (PaintObject.RatioCombinations ratioList in ratios)
                 {
                     foreach (PaintObject.Ratio r in ratioList.Ratios)

@@ -106,7 +106,9 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 			StripNoon,
 			StripTwilight,
 			StripSpotLight,
-			Custom
+			Custom,
+			// Name used by 015's smart search palettes: their own settings, as Custom.
+			White = Custom
 		}
 
 		private Presets preset = Presets.Custom;
@@ -138,7 +140,9 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 			None,
 			SingleLine,
 			DisplayedInfo,
-			CompleteInfo
+			CompleteInfo,
+			// Name used by 015's smart search palettes.
+			Adaptive = CompleteInfo
 		}
 		private ToolTipStyle infoToolTipStyle = ToolTipStyle.SingleLine;
 
@@ -718,7 +722,9 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 			ColorTypeHueDecreasing,
 			ColorTypeLightness,
 			ColorTypeChroma,
-			ColorTypeHue
+			ColorTypeHue,
+			// Name used by 015's smart search palettes: items stay in the order they were added.
+			DisplayIndex = None
 		}
 		private SortMode sorting = SortMode.ColorTypeLightnessDecreasing;
 

@@ -11,7 +11,7 @@ namespace SELROTEC.TCC.Engines.Rendering.UI
     /// </summary>
     public enum PaintItemsChange { ItemAdded, ItemRemoved, Cleared }
 
-    public enum ColorType { Solid, Metallic, Pearl, Effect = Metallic }
+    public enum ColorType { Solid, Metallic, Pearl, Effect = Metallic, Standard = Solid, FactorySolidEfct = Solid }
     public enum CustomIconTypes { CustomImage, StackedBar }
 
     /// <summary>

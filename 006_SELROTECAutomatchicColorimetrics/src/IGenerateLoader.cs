@@ -1,0 +1,6 @@
+namespace SELROTEC.Automatchic.Colorimetrics.Engine
+{
+    public interface IGenerateLoader : IDataLoader
+    {
+    }
+}

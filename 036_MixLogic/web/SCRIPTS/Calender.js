@@ -1,0 +1,5 @@
+// Calender.js - the functions the page calls (see the C# that loads it); each posts the page,
+// opens the dialog page of its name or closes the dialog.
+function CalNext() { $PageAction('CalNext', arguments); }
+function CalPrev() { $PageAction('CalPrev', arguments); }
+function CalReturn() { $PageAction('CalReturn', arguments); }

@@ -1,0 +1,4 @@
+// ExportMixes.js - the functions the page calls (see the C# that loads it); each posts the page,
+// opens the dialog page of its name or closes the dialog.
+function Browse() { $Browse(); }
+function Cancel() { CloseDialog(false); }

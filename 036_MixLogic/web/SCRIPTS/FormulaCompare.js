@@ -1,0 +1,1 @@
+// FormulaCompare.js - page script of the FormulaCompare page; its actions are wired by the page itself (nothing further is called by name).

@@ -1,0 +1,3 @@
+// SetPassword.js - the functions the page calls (see the C# that loads it); each posts the page,
+// opens the dialog page of its name or closes the dialog.
+function OnSetNewPassword() { $PageAction('OnSetNewPassword', arguments); }

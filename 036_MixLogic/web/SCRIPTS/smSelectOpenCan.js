@@ -1,0 +1,4 @@
+// smSelectOpenCan.js - the functions the page calls (see the C# that loads it); each posts the page,
+// opens the dialog page of its name or closes the dialog.
+function SelectList() { $PageAction('SelectList', arguments); }
+function SelectOpenCan() { $OpenPage('SelectOpenCan', 'selectopencan.cli'); }

@@ -1,0 +1,188 @@
+// standard.js - shared helpers of every MixLogic page: IE event calls, element lookup,
+// resizing, HTTP (Ajax) calls to .cli pages, dialogs and user preferences.
+if (!window.attachEvent) {
+  var $attach = function (name, fn) { this.addEventListener(name.replace(/^on/, ''), fn, false); return true; };
+  var $detach = function (name, fn) { this.removeEventListener(name.replace(/^on/, ''), fn, false); };
+  window.attachEvent = $attach; window.detachEvent = $detach;
+  document.attachEvent = $attach; document.detachEvent = $detach;
+  Element.prototype.attachEvent = $attach; Element.prototype.detachEvent = $detach;
+}
+(function () {
+  var ext = window.external || {};
+  try {
+    if (!ext.CloseDialog) ext.CloseDialog = function () { CloseDialog(); };
+    if (!ext.Exit) ext.Exit = function () { location.href = 'logout.cli'; };
+    if (!ext.SetStatus) ext.SetStatus = function (s) { window.status = s; };
+    if (!ext.ExecuteScriptOnParentWindow) ext.ExecuteScriptOnParentWindow = function (s) { (parent || window).eval(s); };
+    if (!ext.ExecuteScriptOnTopLevelWindow) ext.ExecuteScriptOnTopLevelWindow = function (s) { top.eval(s); };
+    if (!ext.DateString) ext.DateString = function (d) { return new Date(d).toLocaleDateString(); };
+  } catch (e) { }
+})();
+
+function gebi(id) { return document.getElementById(id); }
+
+function reportError(e, title) {
+  try { if (window.console) console.log((title || 'Error') + ': ' + e.message + ' ' + e.fileName + ':' + e.lineNumber); } catch (x) { }
+}
+
+// ---- resizing: elements marked fullheight / heightless / fillrightscreen follow the window.
+var ResizeElements = [];
+var WidthAdjustElements = [];
+function AddResizeElement(el) {
+  if (el == null) return;
+  ResizeElements.push(el);
+  DoResize();
+}
+function DoResize() {
+  var h = window.innerHeight || document.documentElement.clientHeight;
+  var w = window.innerWidth || document.documentElement.clientWidth;
+  for (var i = 0; i < ResizeElements.length; i++) {
+    var el = ResizeElements[i];
+    var top = GetLocationOfElement(el).y;
+    if (el.getAttribute('fullheight') != null)
+      el.style.height = Math.max(0, h - top - 2) + 'px';
+    else if (el.getAttribute('heightless') != null)
+      el.style.height = Math.max(0, h - top - parseInt(el.getAttribute('heightless'), 10)) + 'px';
+    if (el.getAttribute('fillrightscreen') != null)
+      el.style.width = Math.max(0, w - GetLocationOfElement(el).x - 2) + 'px';
+  }
+  for (var j = 0; j < WidthAdjustElements.length; j++)
+    if (WidthAdjustElements[j]) WidthAdjustElements[j].style.width = Math.max(0, w - GetLocationOfElement(WidthAdjustElements[j]).x - 2) + 'px';
+}
+window.attachEvent('onresize', DoResize);
+
+function GetLocationOfElement(el) {
+  var x = 0, y = 0;
+  while (el) { x += el.offsetLeft; y += el.offsetTop; el = el.offsetParent; }
+  return { x: x, y: y };
+}
+
+function FocusFirst(id) {
+  var el = typeof id == 'string' ? gebi(id) : id;
+  if (el == null) return;
+  var f = el.getElementsByTagName('input');
+  for (var i = 0; i < f.length; i++) if (f[i].type != 'hidden' && !f[i].disabled) { f[i].focus(); return; }
+}
+function SetInputFocus(id) { var el = typeof id == 'string' ? gebi(id) : id; if (el) try { el.focus(); } catch (e) { } }
+
+// ---- HTTP: calls .cli pages; the session cookie goes along by itself.
+function $encode(o) {
+  if (o == null) return null;
+  if (typeof o == 'string') return o;
+  var s = [];
+  for (var k in o) if (typeof o[k] != 'function') s.push(encodeURIComponent(k) + '=' + encodeURIComponent(o[k] == null ? '' : o[k]));
+  return s.join('&');
+}
+var HTTP = {
+  request: function (method, url, data, callback, ctx, async) {
+    var x = new XMLHttpRequest();
+    x.open(method, url, async);
+    if (method == 'POST') x.setRequestHeader('Content-Type', 'application/x-www-form-urlencoded');
+    if (async) x.onreadystatechange = function () { if (x.readyState == 4 && callback) callback(x.responseText, ctx, x.status); };
+    x.send(method == 'POST' ? ($encode(data) || '') : null);
+    return async ? x : x.responseText;
+  },
+  get: function (url, data, callback, ctx) { var q = $encode(data); return HTTP.request('GET', q ? url + (url.indexOf('?') < 0 ? '?' : '&') + q : url, null, callback, ctx, true); },
+  post: function (url, data, callback, ctx) { return HTTP.request('POST', url, data, callback, ctx, true); },
+  getImmediate: function (url) { return HTTP.request('GET', url, null, null, null, false); },
+  postImmediate: function (url, data) { return HTTP.request('POST', url, data, null, null, false); },
+  postObjectImmediate: function (url, o) { return HTTP.request('POST', url, o, null, null, false); }
+};
+// Runs the script an Ajax page answers with (its text may be wrapped in //<script> comments).
+function EvalResponse(text) { if (text) try { eval(text); } catch (e) { reportError(e, 'Ajax answer'); } return text; }
+function EncodeValue(v) { return encodeURIComponent(v == null ? '' : v); }
+
+// Posts the page's first form (or the given one) back to the server: pb_<page>.cli.
+function PostData(form) {
+  if (!form && document.forms.length == 0) { $PostPage(); return; }
+  form = form || document.forms[0];
+  if (form) form.submit();
+}
+function Navigate(url) { if (typeof url == 'string') location.href = url; else history.go(url); }
+
+function SetSessionVariable(name, value) { return HTTP.getImmediate('setsessionvar.cli?varname=' + EncodeValue(name) + '&varvalue=' + EncodeValue(value)); }
+function GetSessionVariable(name) { return HTTP.getImmediate('getsessionvar.cli?varname=' + EncodeValue(name)); }
+function GetUserPersistentData(name) {
+  var v = HTTP.getImmediate('getuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || '') + '&prefname=' + EncodeValue(name));
+  return v == '' ? null : v;
+}
+function SaveUserPersistentData(name, value) {
+  return HTTP.getImmediate('setuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || '') + '&prefname=' + EncodeValue(name) + '&prefvalue=' + EncodeValue(value));
+}
+function SaveUserState(userguid, state) { window.$UserGuid = userguid; SaveUserPersistentData('UserState', state); }
+function DoLogout(userguid) { location.href = 'logout.cli'; }
+
+// ---- dialogs
+function DoStandardAlert(msg, title) { alert(msg); }
+function DoStandardConfirm(msg, title) { return confirm(msg); }
+// Shows a .cli page over this one in a frame; CloseDialog in the page closes it again.
+function DoShowDialog(title, width, height, url) {
+  var cover = document.createElement('div');
+  cover.id = 'dlgCover' + (top.$dialogs ? top.$dialogs.length : 0);
+  cover.style.cssText = 'position:fixed;left:0;top:0;right:0;bottom:0;background:rgba(0,0,0,0.3);z-index:1000';
+  var frame = document.createElement('iframe');
+  frame.src = url; frame.title = title;
+  frame.style.cssText = 'position:absolute;background:white;border:1px solid black;left:50%;top:50%;width:' + width + 'px;height:' + height + 'px;margin-left:-' + (width / 2) + 'px;margin-top:-' + (height / 2) + 'px';
+  cover.appendChild(frame);
+  document.body.appendChild(cover);
+  window.$dialog = cover;
+  return window.returnValue;
+}
+function DoShowNormalWindow(title, url) { return window.open(url, '_blank'); }
+function OpenFloater(url) { if (url) window.open(url, '_blank'); }
+function CloseDialog(value) {
+  if (value !== undefined) window.returnValue = value;
+  if (window.frameElement && parent.$dialog) {
+    parent.returnValue = window.returnValue;
+    parent.document.body.removeChild(parent.$dialog);
+    parent.$dialog = null;
+  } else if (window.opener) window.close();
+}
+function ShowPleaseWait() { var w = gebi('$pleasewait'); if (!w) { w = document.createElement('div'); w.id = '$pleasewait'; w.style.cssText = 'position:fixed;left:45%;top:45%;background:#ffffe0;border:1px solid black;padding:8px;z-index:999'; w.appendChild(document.createTextNode('Please wait...')); document.body.appendChild(w); } w.style.display = 'block'; }
+function HidePleaseWait() { var w = gebi('$pleasewait'); if (w) w.style.display = 'none'; }
+function Help() { window.open('help.cli?page=' + EncodeValue(window.MasterScreenName || ''), '_blank'); }
+
+// ---- main page menu: the toolbar buttons start the other screens.
+function StartPage(name) { location.href = name + '.cli'; }
+function StartSearch(search) { if (window.DoStartSearch) DoStartSearch(search); else StartPage('colorsearch'); }
+function showWorkOrders() { StartPage('workorders'); }
+function showStockManagement() { StartPage('stock'); }
+function StartMixingQueues() { StartPage('mixingqueues'); }
+function StartPastMixes() { StartPage('mixes'); }
+function BeginPastMixes() { StartPastMixes(); }
+function StartMeasurements() { StartPage('measurements'); }
+function OpenColors() { StartPage('color'); }
+function ReloadColors() { location.reload(); }
+function UpdateMenuBar() { EvalResponse(HTTP.getImmediate('setmenutoolbar.cli?screen=' + EncodeValue(window.MasterScreenName || ''))); }
+function ShowSettings() { DoShowDialog('Settings', 700, 580, 'Preferences.cli'); }
+function StartMix() { if (window.MixingQueue && MixingQueue.StartMix) MixingQueue.StartMix(); else StartPage('mixwizard'); }
+function StartQueueMixingWizard() { StartPage('mixwizard'); }
+
+// ---- generic page actions used by the page scripts
+// Collects the values of the page's fields (name or id) into one object.
+function $PageFields(parent) {
+  var o = {}, tags = ['input', 'select', 'textarea'];
+  for (var t = 0; t < tags.length; t++) {
+    var l = (parent || document).getElementsByTagName(tags[t]);
+    for (var i = 0; i < l.length; i++) {
+      var k = l[i].name || l[i].id; if (!k || l[i].type == 'button') continue;
+      o[k] = (l[i].type == 'checkbox' || l[i].type == 'radio') ? l[i].checked : l[i].value;
+    }
+  }
+  return o;
+}
+function $PageName() { var p = location.pathname.replace(/^.*\//, '').replace(/\.cli$/i, '').replace(/^pb_/i, ''); return p || 'main'; }
+// Posts the page's fields back to the page (pb_<page>.cli) and shows the answer.
+function $PostPage(extra) {
+  var f = document.createElement('form'); f.method = 'post'; f.action = 'pb_' + $PageName() + '.cli';
+  var o = $PageFields(); if (extra) for (var k in extra) o[k] = extra[k];
+  for (var n in o) { var i = document.createElement('input'); i.type = 'hidden'; i.name = n; i.value = o[n]; f.appendChild(i); }
+  document.body.appendChild(f); f.submit();
+}
+function $PageAction(name, args) {
+  var a = { action: name }; if (args) for (var i = 0; i < args.length; i++) a['arg' + i] = args[i];
+  $PostPage(a);
+}
+function $OpenPage(title, page) { DoShowDialog(title, 700, 580, page); }
+function $ShowElement(id, show) { var e = gebi(id); if (e) e.style.display = show ? 'block' : 'none'; }
+function $Browse(field) { var v = prompt('Path', ''); if (v != null) { var f = gebi(field) || document.getElementsByTagName('input')[0]; if (f) f.value = v; } }

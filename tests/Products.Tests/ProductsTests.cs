@@ -1,0 +1,67 @@
+using System.IO;
+using System.Linq;
+using JALRILIX.Common.Engines;
+using JALRILIX.Common.Entities;
+using SELROTEC.Automatchic.DCPP;
+using SELROTEC.DDC.Fractal;
+using SELROTEC.DDC.Fractal.Data;
+using Xunit;
+
+namespace Products.Tests
+{
+    /// <summary>The product profiles of DigitalPassports.dll, loaded from bin/ as 012 loads them.</summary>
+    public class ProductsTests
+    {
+        private static DcppFactory Dcpp()
+        {
+            var dcpp = DcppFactory.Instance();
+            dcpp.Initialize(Path.GetDirectoryName(typeof(DcppFactory).Assembly.Location));
+            return dcpp;
+        }
+
+        [Fact]
+        public void DcppFactoryFindsEveryFamilyOfDigitalPassports()
+        {
+            var dcpp = Dcpp();
+            ProductFamily family;
+
+            Assert.True(dcpp.FamilyProducts.Count() >= 100);
+            Assert.True(dcpp.TryGetFamilyProduct(1147, out family));
+            Assert.True(dcpp.TryGetFamilyProduct(1171, out family));
+            Assert.True(dcpp.TryGetFamilyProductByDerivedProductNumber(375, out family));
+            Assert.Equal("Autowave MM 2.0 Family", family.Name);
+        }
+
+        [Fact]
+        public void FamilyAndProductLookUpIngredientsAndSettings()
+        {
+            ZENBEZAProduct watRbase;
+            ProductFamily family;
+            Assert.True(Dcpp().TryGetDerivedProduct(375, out watRbase));
+            Assert.True(Dcpp().TryGetFamilyProductByDerivedProductNumber(375, out family));
+
+            Assert.Equal(IngredientType.MixLacquer, family.GetIngredient("600").Type);
+            Assert.Contains("S900", watRbase.GetIngredients());
+            Assert.Equal("600", family.GetFormulationSettings().BinderIngredient);
+        }
+
+        [Fact]
+        public void FormulaConvertsToDerivedProductAndBack()
+        {
+            ZENBEZAProduct watRbase;
+            ProductFamily family;
+            Assert.True(Dcpp().TryGetDerivedProduct(375, out watRbase));
+            Assert.True(Dcpp().TryGetFamilyProductByDerivedProductNumber(375, out family));
+            var engine = watRbase.GetConversionHandlers().First().CreateFormulaConversionEngine();
+            var mix = new Mixture(new Toner(family, "00", 0.25), new Toner(family, "266", 0.75));
+            var recipe = new Recipe("R1", new Layer(null, mix, family.Number, watRbase.Number), null, "test", System.DateTime.Now, null, null, null);
+
+            var converted = engine.Convert(recipe);
+            Assert.Equal(new[] { "S900", "S106" }, converted.Basecoat.Toners.Select(t => t.Name));
+            Assert.Equal(0.75, converted.Basecoat.Toners.Last().Concentration, 6);
+
+            var inverted = engine.Invert(converted);
+            Assert.Equal(new[] { "00", "266" }, inverted.Basecoat.Toners.Select(t => t.Name));
+        }
+    }
+}
