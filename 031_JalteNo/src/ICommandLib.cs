@@ -24,7 +24,7 @@ namespace JalteNo
         string DrawTextWithWidthInverted(int x, int y, int maxwidth, string text, int font);
         string DrawText(int x, int y, string text, int font);
         string DrawInvertedText(int x, int y, string text, int font);
-        Size MeasureText(string text, int fontnumber);
+        Size MeasureText(string text, int fontnumber = 0);
         string InvertText(int x, int y, int length, int font);
         string InvertArea(int x, int y, int w, int h);
 

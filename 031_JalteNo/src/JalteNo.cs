@@ -133,6 +133,9 @@ namespace JalteNo
 
     internal class Translator
     {
+        /// <summary>The translator of the web application's texts (Translation), which the controls and screens use.</summary>
+        public static Translation.Translator CurrentTranslator { get { return Translation.Translator.CurrentTranslator; } }
+
         /// <summary>
         /// Reads Translations.ini next to the executable as UTF-16 text. Each line needs exactly
         /// five tab-separated fields: .NET identifier, MixItPro language, XML language, source text

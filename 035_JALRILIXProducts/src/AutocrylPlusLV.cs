@@ -81,34 +81,34 @@ namespace JALRILIX.Products
 		// Specify the conversions involved in the basic ingredient set
 		protected override void InitializeConversionFactors()
 		{
-			// The | operator makes every AddConversionFactor call run, so all pairs are registered
+			// The & operator makes every AddConversionFactor call run, so all pairs are registered
 			// before any duplicate result throws.
 			if
+				(!
 				(
-				(
-				false
-				| AddConversionFactor("444", "444", 1, false)
-				| AddConversionFactor("A065", "R065", 1, false)
-				| AddConversionFactor("A110", "R110", 1.1173200226, false)
-				| AddConversionFactor("A140", "R140", 0.9876799774, false)
-				| AddConversionFactor("A160", "R160", 1.0681800079, false)
-				| AddConversionFactor("A220", "R220", 1.2098200226, false)
-				| AddConversionFactor("A235", "R235", 1.0866000366, false)
-				| AddConversionFactor("A237", "R237", 1.3369999695, false)
-				| AddConversionFactor("A273", "R273", 1.090530014, false)
-				| AddConversionFactor("A275", "R275", 1.0541699982, false)
-				| AddConversionFactor("A277", "R277", 1.3932000732, false)
-				| AddConversionFactor("A345", "R345", 0.968730011, false)
-				| AddConversionFactor("A432", "R432", 1.9258000183, false)
-				| AddConversionFactor("A438", "R438", 0.9438400269, false)
-				| AddConversionFactor("A450", "R450", 1.0853399658, false)
-				| AddConversionFactor("A452", "R452", 1.0853399658, false)
-				| AddConversionFactor("A454", "R454", 1.1665000153, false)
-				| AddConversionFactor("A546", "R546", 1.077539978, false)
-				| AddConversionFactor("A565", "R565", 1.0706600189, false)
-				| AddConversionFactor("A653", "R653", 1.9140600586, false)
-				| AddConversionFactor("A675", "R675", 2.3820799255, false)
-				| AddConversionFactor("A767", "R767", 1.902749939, false)
+				true
+				& AddConversionFactor("444", "444", 1, false)
+				& AddConversionFactor("A065", "R065", 1, false)
+				& AddConversionFactor("A110", "R110", 1.1173200226, false)
+				& AddConversionFactor("A140", "R140", 0.9876799774, false)
+				& AddConversionFactor("A160", "R160", 1.0681800079, false)
+				& AddConversionFactor("A220", "R220", 1.2098200226, false)
+				& AddConversionFactor("A235", "R235", 1.0866000366, false)
+				& AddConversionFactor("A237", "R237", 1.3369999695, false)
+				& AddConversionFactor("A273", "R273", 1.090530014, false)
+				& AddConversionFactor("A275", "R275", 1.0541699982, false)
+				& AddConversionFactor("A277", "R277", 1.3932000732, false)
+				& AddConversionFactor("A345", "R345", 0.968730011, false)
+				& AddConversionFactor("A432", "R432", 1.9258000183, false)
+				& AddConversionFactor("A438", "R438", 0.9438400269, false)
+				& AddConversionFactor("A450", "R450", 1.0853399658, false)
+				& AddConversionFactor("A452", "R452", 1.0853399658, false)
+				& AddConversionFactor("A454", "R454", 1.1665000153, false)
+				& AddConversionFactor("A546", "R546", 1.077539978, false)
+				& AddConversionFactor("A565", "R565", 1.0706600189, false)
+				& AddConversionFactor("A653", "R653", 1.9140600586, false)
+				& AddConversionFactor("A675", "R675", 2.3820799255, false)
+				& AddConversionFactor("A767", "R767", 1.902749939, false)
 				)
 				)
 			{

@@ -98,6 +98,8 @@ namespace SqlServerStandIn
             var toks = Lexer.Tree(text);
             if (toks.Count >= 3 && (toks[0].Is("CREATE") || toks[0].Is("ALTER")) && (toks[1].Is("PROCEDURE") || toks[1].Is("PROC") || toks[1].Is("FUNCTION")))
             { CreateProc(toks, text); return; }
+            string expanded = ExpandFunctions(text);
+            if (!ReferenceEquals(expanded, text)) toks = Lexer.Tree(expanded);
             int p = 0;
             var stmts = new List<Stmt>();
             while (p < toks.Count) { var s = Parse(toks, ref p); if (s != null) stmts.Add(s); }
@@ -240,6 +242,50 @@ namespace SqlServerStandIn
                 c.Parameters.AddWithValue("@p", string.Join(" ", ptoks.Select(TokText))); c.Parameters.AddWithValue("@b", body);
                 c.ExecuteNonQuery();
             }
+        }
+
+        // User-defined functions: a call of a stored FUNCTION whose body is one RETURN (an inline table-valued
+        // function, RETURNS TABLE AS RETURN SELECT ..., or a scalar one, RETURNS type AS BEGIN RETURN expr END) is
+        // replaced in the batch text by that SELECT or expression in parentheses, with each @parameter replaced by
+        // the argument given.
+        string ExpandFunctions(string text)
+        {
+            var funcs = new List<KeyValuePair<string, KeyValuePair<string[], string>>>();
+            using (var c = Conn.CreateCommand())
+            {
+                c.CommandText = "SELECT name, params, body FROM __procs WHERE kind = 'FUNCTION'";
+                using (var r = c.ExecuteReader())
+                    while (r.Read())
+                    {
+                        var ps = System.Text.RegularExpressions.Regex.Matches(r.GetString(1), @"@\w+").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToArray();
+                        string body = System.Text.RegularExpressions.Regex.Replace(r.GetString(2).Trim(), @"^BEGIN\s+|\s*;?\s*END\s*;?$", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Trim();
+                        body = System.Text.RegularExpressions.Regex.Replace(body, @"^RETURN\b", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Trim().TrimEnd(';');
+                        funcs.Add(new KeyValuePair<string, KeyValuePair<string[], string>>(r.GetString(0), new KeyValuePair<string[], string>(ps, body)));
+                    }
+            }
+            foreach (var fn in funcs)
+            {
+                var re = new System.Text.RegularExpressions.Regex(@"(?<![\w@#\]])(?:\[?\w+\]?\s*\.\s*)?(?:\[?dbo\]?\s*\.\s*)?\[?" + System.Text.RegularExpressions.Regex.Escape(fn.Key) + @"\]?\s*\(", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                for (var m = re.Match(text); m.Success; m = re.Match(text))
+                {
+                    var args = new List<string>();
+                    int depth = 1, start = m.Index + m.Length, i = start;
+                    for (; i < text.Length && depth > 0; i++)
+                    {
+                        char ch = text[i];
+                        if (ch == '\'') { i = text.IndexOf('\'', i + 1); while (i + 1 < text.Length && text[i + 1] == '\'') i = text.IndexOf('\'', i + 2); }
+                        else if (ch == '(') depth++;
+                        else if (ch == ')') { if (--depth == 0) args.Add(text.Substring(start, i - start)); }
+                        else if (ch == ',' && depth == 1) { args.Add(text.Substring(start, i - start)); start = i + 1; }
+                    }
+                    string body = fn.Value.Value;
+                    for (int k = 0; k < fn.Value.Key.Length; k++)
+                        body = System.Text.RegularExpressions.Regex.Replace(body, System.Text.RegularExpressions.Regex.Escape(fn.Value.Key[k]) + @"\b", "(" + (k < args.Count ? args[k].Trim() : "NULL") + ")", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (!(body.StartsWith("(") && body.EndsWith(")"))) body = "(" + body + ")";
+                    text = text.Substring(0, m.Index) + body + text.Substring(i);
+                }
+            }
+            return text;
         }
 
         static string TokText(Tok t)

@@ -23,6 +23,7 @@ namespace SqlServerStandIn
         public static DateTime ParseDate(string s)
         {
             DateTime d;
+            if (s.Trim().Length == 0) return new DateTime(1900, 1, 1); // as SQL Server converts an empty string
             if (DateTime.TryParseExact(s.Trim(), DateFormats, Inv, DateTimeStyles.None, out d)) return d;
             if (DateTime.TryParse(s, Inv, DateTimeStyles.None, out d)) return d;
             throw new FormatException("Conversion failed when converting date and/or time from character string.");
@@ -166,7 +167,7 @@ namespace SqlServerStandIn
                         return s;
                     }
                 case "int": case "bigint": case "smallint": case "tinyint":
-                    if (v is string si) { long r; if (long.TryParse(si.Trim(), NumberStyles.Integer, Inv, out r)) return r; throw new FormatException("Conversion failed when converting the varchar value '" + si + "' to data type int."); }
+                    if (v is string si) { if (si.Trim().Length == 0) return 0L; long r; if (long.TryParse(si.Trim(), NumberStyles.Integer, Inv, out r)) return r; throw new FormatException("Conversion failed when converting the varchar value '" + si + "' to data type int."); }
                     return (long)Math.Truncate(Convert.ToDouble(v, Inv));
                 case "float": case "real": case "decimal": case "numeric": case "money": case "smallmoney":
                     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Colorimetrics.Tests
 {
-    /// <summary>Optimizer job through the factory (left out of the build: see the csproj).</summary>
+    /// <summary>Optimizer job through the factory.</summary>
     public class OptimizerTests
     {
         static readonly IFacadeFactory Factory = new TCCFacadeFactory(false);
@@ -30,7 +30,8 @@ namespace Colorimetrics.Tests
             var ksMap = new Diffuse8KSMap(range);
             ksMap.Add("W", new[] { new KS(Geometry.Diffuse8, range, Curve(i => 0.02), Curve(i => 1.0)) });
             ksMap.Add("R", new[] { new KS(Geometry.Diffuse8, range, Curve(i => i < 18 ? 3.0 : 0.1), Curve(i => 0.5)) });
-            var saunderson = new Saunderson(0, 0, 0, 0);
+            // fTheta 1 as the domain's ToTCCSaunderson passes it: the optimizer's KM model scales by it.
+            var saunderson = new Saunderson(0, 0, 0, 1);
             var target = Factory.CreateReflectionFacade().GenerateReflectionKM(Formula(0.7, 0.3), ksMap, saunderson, 0);
             var start = Factory.CreateReflectionFacade().GenerateReflectionKM(Formula(0.5, 0.5), ksMap, saunderson, 0);
             Assert.NotEqual(start[0].ToArray()[5], target[0].ToArray()[5], 3);

@@ -9,7 +9,7 @@ using SELROTEC.Automatchic.Domain;
 namespace MatchingEngine.Tests
 {
     /// <summary>
-    /// A small solid product (white, black, red, yellow with K/S data on diffuse/8), its subset and a bank of
+    /// A small solid product (white, black, red, yellow, blue with K/S data on diffuse/8), its subset and a bank of
     /// imitations whose panels are predicted from their formulas, served from memory through the engine's
     /// loader interfaces.
     /// </summary>
@@ -17,7 +17,7 @@ namespace MatchingEngine.Tests
     {
         public const int ProductNr = 1;
 
-        public static readonly string[] Names = { "W", "K", "R", "Y" };
+        public static readonly string[] Names = { "W", "K", "R", "Y", "B" };
 
         private readonly Product _product = CreateProduct();
 
@@ -66,6 +66,20 @@ namespace MatchingEngine.Tests
             return measurement;
         }
 
+        /// <summary>The same curve at the three AM3 angles (25, 45, 110), the multi-angle input MaiSai reduces to diffuse/8.</summary>
+        public static Measurement AsAm3(Measurement diffuse)
+        {
+            var am3 = new Measurement { InstrumentType = InstrumentType.AM3, Reflections = new List<Reflection>() };
+            foreach (var code in new[] { Geometry.G625, Geometry.G645, Geometry.G6110 })
+            {
+                var reflection = new Reflection { Geometry = Geometries.Get(code) };
+                reflection.ReflectionValues.AddRange(diffuse.Reflections[0].ReflectionValues.Select(v => new ReflectionValue(v.Wavelength, v.Reflection)));
+                am3.Reflections.Add(reflection);
+            }
+
+            return am3;
+        }
+
         private static Product CreateProduct()
         {
             var product = new Product
@@ -84,9 +98,10 @@ namespace MatchingEngine.Tests
                 w => 0.01,
                 w => 2.0,
                 w => w < 580 ? 3.0 : 0.05,
-                w => w < 500 ? 3.0 : 0.03
+                w => w < 500 ? 3.0 : 0.03,
+                w => w > 520 ? 3.0 : 0.1
             };
-            Func<int, double>[] s = { w => 1.0, w => 0.3, w => 0.4, w => 0.5 };
+            Func<int, double>[] s = { w => 1.0, w => 0.3, w => 0.4, w => 0.5, w => 0.4 };
             for (int i = 0; i < Names.Length; i++)
             {
                 var colorant = new Colorant(Names[i], ColorantType.Solid) { ColorantNr = i + 1, Description = "Toner " + Names[i], SequenceNumber = i + 1, HasKsSolid = true };
@@ -142,6 +157,7 @@ namespace MatchingEngine.Tests
             subset.AddBlackColorant(_product.GetColorantByName("K"));
             subset.AddColorant(_product.GetColorantByName("R"));
             subset.AddColorant(_product.GetColorantByName("Y"));
+            subset.AddColorant(_product.GetColorantByName("B"));
             return subset;
         }
 

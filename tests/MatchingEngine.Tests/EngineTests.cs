@@ -21,5 +21,31 @@ namespace MatchingEngine.Tests
             Assert.NotEmpty(results);
             Assert.Equal(1, results[0].ImitationId);
         }
+        [Fact]
+        public void SolidGenerateMakesAFormulaWithTheRedToner()
+        {
+            var loader = new InMemoryLoader();
+            var target = InMemoryLoader.AsAm3(loader.Predict(InMemoryLoader.Formula(0.85, 0, 0.15, 0)));
+
+            var results = FormulationEngineFactory.CreateGenerateEngine(new GenerateDetails(target, 10, loader)).Execute();
+
+            Assert.NotEmpty(results);
+            Assert.Contains(results[0].Formulas[0].FormulaColorants, c => c.ColorantName == "R" && c.Concentration > 0.05);
+        }
+
+        [Fact]
+        public void SolidCorrectionMovesTheFormulaTowardsTheTarget()
+        {
+            var loader = new InMemoryLoader();
+            var original = InMemoryLoader.Formula(0.9, 0, 0.1, 0);
+            loader.CorrectionInput = new Imitation { ImitationId = 7, ProductNumber = InMemoryLoader.ProductNr, IsSolidFormula = true, Formulas = { original }, Panel = new Panel { Measurement = InMemoryLoader.AsAm3(loader.Predict(original)) } };
+            var target = InMemoryLoader.AsAm3(loader.Predict(InMemoryLoader.Formula(0.85, 0, 0.15, 0)));
+
+            var results = FormulationEngineFactory.CreateCorrectionEngine(new CorrectionDetails(target, loader)).Execute();
+
+            Assert.NotEmpty(results);
+            var red = results[0].Formulas[0].FormulaColorants.Single(c => c.ColorantName == "R");
+            Assert.True(red.Concentration > 0.12, "red " + red.Concentration);
+        }
     }
 }

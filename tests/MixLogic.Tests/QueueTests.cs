@@ -8,20 +8,29 @@ namespace MixLogic.Tests
     public class QueueTests
     {
         [Fact]
-        public void QueueSetupKeepsTheListedQueuesAndDropsAnEmptyUnlistedOne()
+        public void QueueSetupAddsListedQueuesDropsEmptyUnlistedOnesAndKeepsThoseHoldingMixes()
         {
             var manager = ApplicationManagement.ManagerFactory.GetManager();
-            ao.Queue shopQueue = manager.FillQueues(Shop.Account.GUID)[0];
+            ao.Queue busy = manager.FillQueues(Shop.Account.GUID)[0];
+            ao.QueueItem mix = ao.ObjectMap.ActiveMap.QueueItem;
+            mix.QueueGUID = mix.OwnerGUID = busy.GUID;
+            mix.LastMixedDate = System.DateTime.Now.ToShortDateString(); // see MixWorkflowTests
+            manager.SaveQueueItems(mix);
+            ao.Queue spare = ao.ObjectMap.ActiveMap.Queue;
+            spare.Name = "Spare Queue";
+            spare.AccountGUID = spare.OwnerGUID = Shop.Account.GUID;
+            manager.SaveQueues(spare);
 
             string reply = Shop.Request("dataupdatequeues.cli", new NameValueCollection {
                 { "QueueList", "~Booth Queue~01/01/2020~sm" }, { "QueueMoves", "" }, { "QueueEnabled", "true" } });
 
-            Assert.Contains("var Results = new Array();", reply);
             var names = new List<string>();
             foreach (ao.Queue q in manager.FillQueues(Shop.Account.GUID))
                 names.Add(q.Name);
-            Assert.Equal(new[] { "Booth Queue" }, names);
-            Assert.DoesNotContain(shopQueue.GUID, reply);
+            Assert.Contains("Booth Queue", names);
+            Assert.DoesNotContain("Spare Queue", names);
+            Assert.Contains(busy.Name, names);
+            Assert.True(reply.Contains("tmp.GUID = '" + busy.GUID + "';"), reply);
         }
     }
 }

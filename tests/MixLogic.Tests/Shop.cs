@@ -24,23 +24,38 @@ namespace MixLogic.Tests
             string dir = Path.Combine(Path.GetTempPath(), "MixLogic.Tests." + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "registry"));
             SqlServerStandIn.Session.DataDir = Path.Combine(dir, "sql");
-            string db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "db");
+            string db = Path.Combine(Path.GetDirectoryName(typeof(Shop).Assembly.Location), "..", "db");
             foreach (string script in new[] { "DataStore.sql", "MixitConfig.sql", "db20Market.sql" })
                 SqlServerStandIn.Program.LoadScript(Path.Combine(db, script));
             int port = SqlServerStandIn.Program.Start(IPAddress.Loopback, 0).Port;
 
             string server = "Data Source=127.0.0.1," + port + ";User ID=sa;Password=x;Initial Catalog=";
-            MixLogicSettings.Settings.gs.MixLogicConfigConnectionString = server + "MixitConfig";
+            // In the application server (APP_SERVER) this connection is also the market colour database.
+            MixLogicSettings.Settings.gs.MixLogicConfigConnectionString = server + "db20Market";
             MixLogicSettings.Settings.gs.DataStoreConnectionString = server + "DataStore";
             MixLogicSettings.Settings.gs.DataStoreName = "DataStore";
 
             Startup = new Startup();
 
-            Account = AccountLogin.App.Login.CreateAccount("TESTSHOP", "pw", DateTime.Now.ToShortDateString());
+            // What pb_login.cli does once AccountOk has passed: the account, a web workstation and the session.
             var manager = ApplicationManagement.ManagerFactory.GetManager();
+            Account = AccountLogin.App.Login.CreateAccount("TESTSHOP", "pw", DateTime.Now.ToShortDateString());
+            Account.NeedsInitialization = false; // as the first run (firstrun.cli) leaves it
+            manager.SaveAccounts(Account);
+            UniversalObject.WorkstationController wc = UniversalObject.ObjectMap.ActiveMap.WorkstationController;
+            wc.OwnerGUID = Account.GUID;
+            manager.SaveWorkStationControllers(wc);
+            caldafen.Workstation workstation = caldafen.ObjectMap.ActiveMap.Workstation;
+            workstation.Name = Guid.NewGuid().ToString();
+            workstation.TypeOfWorkstation = "Web";
+            workstation.OwnerGUID = wc.GUID;
+            manager.SaveWorkStations(workstation);
             UniversalObject.AccountGroup group = manager.FillAccountGroups("", Account.OwnerGUID)[0];
             SessionId = Guid.NewGuid().ToString();
-            AppObject.Globals.AddStateObject(SessionId, new AppObject.SessionInformation(SessionId, group.OwnerGUID, "", "", Account.GUID, group.GUID));
+            AppObject.Globals.AddStateObject(SessionId, new AppObject.SessionInformation(SessionId, group.OwnerGUID, workstation.GUID, "", Account.GUID, group.GUID));
+
+            // The user login page (userlogin.cli) of the shop manager that CreateAccount made.
+            Request("pb_userlogin.cli", new NameValueCollection { { "userlogin", MixLogicConfiguration.ShopManagerName }, { "userpassword", "" } });
         }
 
         /// <summary>A request to Startup.ProcessFile as the web server hands it on, with the session cookie.</summary>

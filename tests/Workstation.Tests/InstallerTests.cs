@@ -14,6 +14,7 @@ namespace Workstation.Tests
 
         public InstallerTests()
         {
+            Machine.UsePrivateRegistry();
             Directory.CreateDirectory(Source);
             File.WriteAllText(Path.Combine(Source, "Service.Helper.dll"), "dll");
             Directory.CreateDirectory(Path.Combine(Target, "shared"));

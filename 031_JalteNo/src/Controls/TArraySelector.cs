@@ -213,7 +213,7 @@ namespace JalteNo.Controls
         public TArraySelector() { }
         public TArraySelector(string id) : base(id) { }
         // Constructor to add this component to a panel
-        public TArraySelector(TControlBase tcb, int x, int y, int w, int h, int font, bool invert, string header)
+        public TArraySelector(TControlBase tcb, int x, int y, int w, int h, int font, bool invert, string header = "")
         {
             Left = x;
             Top = y;

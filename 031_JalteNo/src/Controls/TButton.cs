@@ -71,6 +71,10 @@ namespace JalteNo.Controls
 
         #region Constructors
 
+        /// <summary>Kinds of button, given where the font is: a normal button uses the standard button font.</summary>
+        public static class ButtonType { public const int Normal = 0; }
+        public class Key : JalteNo.Key { }
+
         public TButton()
 		{
 		}
@@ -84,7 +88,7 @@ namespace JalteNo.Controls
 					int h, 
 					string image, 
 					string text, 
-					int font)
+					int font = 0)
 		{
 			ID		= id;
 			Left	= x;

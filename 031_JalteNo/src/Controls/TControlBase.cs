@@ -17,6 +17,14 @@ namespace JalteNo.Controls
 	public abstract class TControlBase
 	{
         private Property property = new Property();
+
+        /// <summary>Font numbers of the terminal (see the simulator's GetFont): 0 Tahoma 7 bold, 24 Tahoma 8, 5 Tahoma 12.</summary>
+        public static class Fonts { public const int Button = 0, Info = 24, Label = 24, Formula = 5; }
+        /// <summary>Header font of a grid with raised (bold) column titles.</summary>
+        public const int Raised = Fonts.Button;
+        /// <summary>Keys of the mixing screens' buttons (Enter, F2 initials, F4 open can, F7 cancel, F9 mix details).</summary>
+        public const int ContinueKey = Key.Enter, LogoutKey = Key.F2, OpenCanKey = Key.F4, CancelKey = Key.F7, CancelMixKey = Key.F7, MixDetailsKey = Key.F9;
+        public const int F5Key = Key.F5, F6Key = Key.F6, F8Key = Key.F8, F10Key = Key.F10;
 		
 		#region Constructors
 		public TControlBase(string id)

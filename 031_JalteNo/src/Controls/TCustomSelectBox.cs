@@ -71,7 +71,7 @@ namespace JalteNo.Controls
         {
             this.Init();
         }
-        public TCustomSelectBox(TControlBase tcb, string id, int x, int y, int w, int h, bool frame, string header, int font)
+        public TCustomSelectBox(TControlBase tcb, string id, int x, int y, int w, int h, bool frame, string header, int font = 24)
         {
             this.ID = id;
             this.Left = x;
@@ -394,12 +394,12 @@ namespace JalteNo.Controls
 
         public void AddRegion(string title)
         {
-            this.Items.Add((object)Translation.trx(title));
+            this.Items.Add((object)Translation.Translator.Trx(title));
             this.isRegion.Add((object)true);
         }
         public void Add(string title)
         {
-            this.Items.Add((object)Translation.trx(title));
+            this.Items.Add((object)Translation.Translator.Trx(title));
             this.isRegion.Add((object)false);
         }
         /// <summary>
@@ -430,7 +430,7 @@ namespace JalteNo.Controls
         /// </summary>
         public void AddwithExit(string title, int exitkey, bool translate)
         {
-            this.Items.Add((object)(exitkey.ToString() + "> " + (translate ? Translation.trx(title).ToString() : title)));
+            this.Items.Add((object)(exitkey.ToString() + "> " + (translate ? Translation.Translator.Trx(title).ToString() : title)));
             this.AddExitKey((int)exitkey + 48);
             this.ExitMaps.Add(new TCustomSelectBox.Exit_Map((int)exitkey, this.Items.Count - 1));
             this.isRegion.Add((object)false);

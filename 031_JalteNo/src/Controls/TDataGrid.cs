@@ -10,7 +10,7 @@ namespace JalteNo.Controls
         public TDataGrid() {}
         public TDataGrid(string id) : base(id) {}
 
-        public TDataGrid(TControlBase tcb,string id, int x, int y, int w, int h, bool frame, int font, int headerFont)
+        public TDataGrid(TControlBase tcb,string id, int x, int y, int w, int h, bool frame = false, int font = 24, int headerFont = 0)
         {
             ID = id;
             Left = x; Top = y; Width = w; Height = h; Frame = frame; Font = font; SelectedRow = 0;HeaderFont=headerFont;
@@ -57,11 +57,11 @@ namespace JalteNo.Controls
 
             public Grid_Column(string header)
             {
-                Header = Translation.trx(header);
+                Header = Translation.Translator.Trx(header);
             }
             public Grid_Column(string header, int width, int indent, Alignment alignment, bool isimage)
             {
-                Header = Translation.trx(header);
+                Header = Translation.Translator.Trx(header);
                 Width = width;
                 _Alignment = alignment;
                 IsImage = isimage;
@@ -565,7 +565,12 @@ namespace JalteNo.Controls
             Columns.Add(gm);
         }
 
-        public void AddColumn(string header, int width,int indent, Alignment alignment, bool isimage)
+        public void AddColumn(string header, int width, Alignment alignment, bool isimage)
+        {
+            AddColumn(header, width, 0, alignment, isimage);
+        }
+
+        public void AddColumn(string header, int width,int indent, Alignment alignment = Alignment.Left, bool isimage = false)
         {
 
             Grid_Column gm1 = new Grid_Column(header, width, indent,alignment, isimage);
@@ -582,6 +587,7 @@ namespace JalteNo.Controls
         }
 
         public enum Alignment { Left = 1, Center, Right }
+        public enum ControlFontStyle { normal = 24, small = 0 }
 
         #endregion
 

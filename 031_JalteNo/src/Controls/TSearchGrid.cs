@@ -370,7 +370,7 @@ namespace JalteNo.Controls
                 case FieldType.ArraySelector:
                     TArraySelector theField = new TArraySelector(
                         null, Left, Top + (22 * SearchFields.Count),
-                        Width - 10, 15, (uint)24, false, header);
+                        Width - 10, 15, 24, false, header);
                     // For array selectors, otherArgs holds the choices separated by tabs.
                     theField.Add(otherArgs.Split('\t'));
                     field.theField = theField;

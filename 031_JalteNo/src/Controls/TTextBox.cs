@@ -142,7 +142,9 @@ namespace JalteNo.Controls
         /// <summary>
         /// Constructor placing the textbox, optionally inside a parent panel
         /// </summary>
-        public TTextBox(TControlBase tcb, int x, int y, int w, int h, string text, int font, bool password, bool frame, bool invert)
+        public enum ControlFontStyle { normal = 24, bold = 0 }
+
+        public TTextBox(TControlBase tcb, int x, int y, int w, int h, string text, int font = 24, bool password = false, bool frame = true, bool invert = false)
         {
             Left = x;
             Top = y;

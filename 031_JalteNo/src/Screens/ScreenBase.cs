@@ -25,6 +25,16 @@ namespace JalteNo.Screens
 		public bool ScreenSkipped = false;
 		List<int> exitKeys = new List<int>();
 
+		/// <summary>Fonts by size and weight: Tahoma 18 bold, Tahoma 8 (the normal font) and Tahoma 12.</summary>
+		protected const int fontB14 = 6, fontN8 = 24, fontN10 = 5;
+		/// <summary>Text placement asked of a button; the value is given as its font, so Left is the standard button font.</summary>
+		protected enum Alignment { Left, Center, Right }
+		/// <summary>Width of the terminal screen.</summary>
+		protected int Width { get { return tScreen.Width; } }
+		protected static readonly Dictionary<ScanCode, int> ScancoderToAsciiCode = new Dictionary<ScanCode, int> {
+			{ ScanCode.F1, Key.F1 }, { ScanCode.F2, Key.F2 }, { ScanCode.F3, Key.F3 }, { ScanCode.F4, Key.F4 }, { ScanCode.F5, Key.F5 },
+			{ ScanCode.F6, Key.F6 }, { ScanCode.F7, Key.F7 }, { ScanCode.F8, Key.F8 }, { ScanCode.F9, Key.F9 }, { ScanCode.F10, Key.F10 } };
+
 		/// <summary>
 		/// One Data instance per thread, created lazily on first read of data, so screens on the
 		/// same thread share it.
@@ -267,7 +277,7 @@ namespace JalteNo.Screens
 			return new TPanel(tcb, 0, 0, tcb.Width, 25, false, true, false);
 		}
 
-		protected TPanel AddAdjustedHeader(TControlBase tcb, int adjustment)
+		protected TPanel AddAdjustedHeader(TControlBase tcb, int adjustment = 15)
 		{
 			return new TPanel(tcb, 0, 0, tcb.Width, 25 + adjustment, false, true, false);
 		}
@@ -279,7 +289,7 @@ namespace JalteNo.Screens
 			return new TPanel(tcb, 0, 24, tcb.Width, tcb.Height - 48, false, true, false);
 		}
 
-		protected TPanel AddAdjustedBody(TControlBase tcb, int adjustment)
+		protected TPanel AddAdjustedBody(TControlBase tcb, int adjustment = -15)
 		{
 			// A positive adjustment moves the body top up and grows its height by the same amount,
 			// so its bottom stays fixed.

@@ -1045,12 +1045,8 @@ ORDER BY dbo.BaseRatio.BaseRatioNumber", EscapeSqlLiteral(accountguid));
 
         public List<string> GetPaintLine(string BrandName) 
         {
-#if USERDATA
             UserData.UserDataStore UDStore = new UserData.UserDataStore();
             return UDStore.GetPaintLine(BrandName);
-#else
-            throw new NotSupportedException("The UserData store is not part of this build (define USERDATA).");
-#endif
         }
         #endregion
 

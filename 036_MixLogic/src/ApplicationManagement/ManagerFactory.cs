@@ -28,12 +28,8 @@ namespace ApplicationManagement
                 MixLogicSettings.Settings.gs.DataStoreName = "UserData";
                 // Handlers are set up before the store object is created, matching
                 // GetUserDataManager.
-#if USERDATA
                 UserData.SQLServerLayer.SetupHandlers();
                 return new UserData.UserDataStore();
-#else
-                throw new NotSupportedException("The UserData store is not part of this build (define USERDATA).");
-#endif
             }
             else
             {
@@ -50,12 +46,8 @@ namespace ApplicationManagement
         /// </summary>
         public static IUserData GetUserDataManager()
         {
-#if USERDATA
             UserData.SQLServerLayer.SetupHandlers();
             return new UserData.UserDataStore();
-#else
-            throw new NotSupportedException("The UserData store is not part of this build (define USERDATA).");
-#endif
         }
     }
 }

@@ -123,14 +123,52 @@ namespace UserData
             return first;
         }
 
-        static T To<T>(object v)
+        static T To<T>(object v) { return (T)ToType(v, typeof(T)); }
+
+        static object ToType(object v, Type type)
         {
-            if (v == null || v is DBNull) return default(T);
-            Type t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
-            if (t == typeof(Number)) return (T)(object)new Number(Convert.ToDecimal(v, CultureInfo.InvariantCulture));
-            if (typeof(INVarChar).IsAssignableFrom(t)) return (T)Activator.CreateInstance(t, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { Convert.ToString(v, CultureInfo.InvariantCulture) }, null);
-            if (t == typeof(string) && v is DateTime d) return (T)(object)d.ToString(CultureInfo.InvariantCulture);
-            return (T)Convert.ChangeType(v, t, CultureInfo.InvariantCulture);
+            if (v == null || v is DBNull) return type.IsValueType ? Activator.CreateInstance(type) : null;
+            Type t = Nullable.GetUnderlyingType(type) ?? type;
+            if (t == typeof(Number)) return new Number(Convert.ToDecimal(v, CultureInfo.InvariantCulture));
+            if (typeof(INVarChar).IsAssignableFrom(t)) return Activator.CreateInstance(t, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { Convert.ToString(v, CultureInfo.InvariantCulture) }, null);
+            if (t == typeof(string) && v is DateTime d) return d.ToString(CultureInfo.InvariantCulture);
+            return Convert.ChangeType(v, t, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The names of the outer SELECT list of a query: the alias, or the last [name] or dotted part of each item.</summary>
+        static string[] QueryColumns(string query)
+        {
+            var m = Regex.Match(query, @"^\s*SELECT\s+(?:DISTINCT\s+)?(?:TOP\s*\(?\d+\)?\s+)?", RegexOptions.IgnoreCase);
+            int depth = 0, start = m.Length, i = start;
+            var items = new List<string>();
+            for (; i < query.Length; i++)
+            {
+                char c = query[i];
+                if (c == '(') depth++;
+                else if (c == ')') depth--;
+                else if (depth == 0 && c == ',') { items.Add(query.Substring(start, i - start)); start = i + 1; }
+                else if (depth == 0 && Regex.IsMatch(query.Substring(i), @"^\sFROM\s", RegexOptions.IgnoreCase)) break;
+            }
+            items.Add(query.Substring(start, i - start));
+            return items.Select(x => Regex.Match(x.Trim(), @"([\w]+)\]?\s*$").Groups[1].Value).ToArray();
+        }
+
+        /// <summary>Fills a row object from a result row by the column names of its query; names without a property are skipped.</summary>
+        static T ReadNamed<T>(object[] r, string[] names) where T : new()
+        {
+            var o = new T();
+            for (int i = 0; i < r.Length && i < names.Length; i++)
+            {
+                var p = typeof(T).GetProperty(names[i], System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+                if (p != null && p.CanWrite) p.SetValue(o, ToType(r[i], p.PropertyType), null);
+            }
+            return o;
+        }
+
+        static T ChainQuery<T>(string query, object[] args, Action<T, T> link) where T : class, new()
+        {
+            var names = QueryColumns(query);
+            return Chain(SelectWithQuery(query, args), r => ReadNamed<T>(r, names), link);
         }
 
         /// <summary>A decimal column that the code reads as double.</summary>
@@ -149,12 +187,12 @@ namespace UserData
 
         interface INVarChar { }
 
-        // nvarchar column values of the given length (0 = max): explicit from string, read back as string.
-        public struct nvarchar0 : INVarChar { readonly string v; nvarchar0(string s) { v = s; } public static explicit operator nvarchar0(string s) { return new nvarchar0(s); } public static implicit operator string(nvarchar0 n) { return n.v; } public override string ToString() { return v; } }
-        public struct nvarchar50 : INVarChar { readonly string v; nvarchar50(string s) { v = s; } public static explicit operator nvarchar50(string s) { return new nvarchar50(s); } public static implicit operator string(nvarchar50 n) { return n.v; } public override string ToString() { return v; } }
-        public struct nvarchar150 : INVarChar { readonly string v; nvarchar150(string s) { v = s; } public static explicit operator nvarchar150(string s) { return new nvarchar150(s); } public static implicit operator string(nvarchar150 n) { return n.v; } public override string ToString() { return v; } }
-        public struct nvarchar250 : INVarChar { readonly string v; nvarchar250(string s) { v = s; } public static explicit operator nvarchar250(string s) { return new nvarchar250(s); } public static implicit operator string(nvarchar250 n) { return n.v; } public override string ToString() { return v; } }
-        public struct nvarchar255 : INVarChar { readonly string v; nvarchar255(string s) { v = s; } public static explicit operator nvarchar255(string s) { return new nvarchar255(s); } public static implicit operator string(nvarchar255 n) { return n.v; } public override string ToString() { return v; } }
-        public struct nvarchar1000 : INVarChar { readonly string v; nvarchar1000(string s) { v = s; } public static explicit operator nvarchar1000(string s) { return new nvarchar1000(s); } public static implicit operator string(nvarchar1000 n) { return n.v; } public override string ToString() { return v; } }
+        // nvarchar column values of the given length (0 = max): made from and read back as string.
+        public struct nvarchar0 : INVarChar { readonly string v; nvarchar0(string s) { v = s; } public static implicit operator nvarchar0(string s) { return new nvarchar0(s); } public static implicit operator string(nvarchar0 n) { return n.v; } public override string ToString() { return v; } }
+        public struct nvarchar50 : INVarChar { readonly string v; nvarchar50(string s) { v = s; } public static implicit operator nvarchar50(string s) { return new nvarchar50(s); } public static implicit operator string(nvarchar50 n) { return n.v; } public override string ToString() { return v; } }
+        public struct nvarchar150 : INVarChar { readonly string v; nvarchar150(string s) { v = s; } public static implicit operator nvarchar150(string s) { return new nvarchar150(s); } public static implicit operator string(nvarchar150 n) { return n.v; } public override string ToString() { return v; } }
+        public struct nvarchar250 : INVarChar { readonly string v; nvarchar250(string s) { v = s; } public static implicit operator nvarchar250(string s) { return new nvarchar250(s); } public static implicit operator string(nvarchar250 n) { return n.v; } public override string ToString() { return v; } }
+        public struct nvarchar255 : INVarChar { readonly string v; nvarchar255(string s) { v = s; } public static implicit operator nvarchar255(string s) { return new nvarchar255(s); } public static implicit operator string(nvarchar255 n) { return n.v; } public override string ToString() { return v; } }
+        public struct nvarchar1000 : INVarChar { readonly string v; nvarchar1000(string s) { v = s; } public static implicit operator nvarchar1000(string s) { return new nvarchar1000(s); } public static implicit operator string(nvarchar1000 n) { return n.v; } public override string ToString() { return v; } }
     }
 }

@@ -7,6 +7,11 @@ namespace UserData
     {
         public partial class SearchQueueItem
         {
+            public string KindOfVariant { get; set; }
+            public string PrimerColorCode { get; set; }
+            /// <summary>The export query's name for the variant kind.</summary>
+            public string KindOfVariation { get { return KindOfVariant; } set { KindOfVariant = value; } }
+
             /// <summary>Runs the export query; its extra columns (OwnColorVariant, KindOfVariant, PrimerColorCode) are read by name.</summary>
             public static SearchQueueItem SelectWithQueryXMLExportMix(string query, params object[] args)
             {

@@ -128,7 +128,7 @@ namespace UserData
                      null, null, null, null, null, null, null, null, null, null,
                      null, null, null, null, null, null, null, null, null, null,
                      null, null, null, null, null, null, null, null, null, null,
-                     null, null, null
+                     null
                      );
 
 

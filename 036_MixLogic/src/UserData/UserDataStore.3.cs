@@ -378,7 +378,7 @@ namespace UserData
 
             // Passwords are stored enciphered, so each account password is deciphered with the
             // "account" key before the list is handed out.
-            lst = xLoadAccountList(null, null, aSPRAYBOOTHLIMIT, aPRIMARYQUEUELIMIT, aSECONDARYQUEUELIMIT, aHISTORYQUEUELIMIT, aSECURITYCANMODIFYQUEUE, aNAME, aLOGIN, aSECURITYCONTROLPROGRAMACCESS, aPASSWORD, aACCOUNTGUID, aAUTOLOAD_ACCOUNT, null, null, null, null);
+            lst = xLoadAccountList(null, null, aSPRAYBOOTHLIMIT, aPRIMARYQUEUELIMIT, aSECONDARYQUEUELIMIT, aHISTORYQUEUELIMIT, aSECURITYCANMODIFYQUEUE, aNAME, aLOGIN, null, aPASSWORD, aACCOUNTGUID, aAUTOLOAD_ACCOUNT, null, null, null, null);
 
             foreach (ao.Account ac in lst)
             {
@@ -451,7 +451,7 @@ namespace UserData
             bool? aAUTOLOAD_USER = false;
             ao.UserList lst = null;
 
-            lst = xLoadUserList(aACCOUNTGROUPGUID, null, aSPRAYBOOTHLIMIT, aHISTORYQUEUELIMIT, aPRIMARYQUEUELIMIT, aSECONDARYQUEUELIMIT, aSECURITYCANMODIFYQUEUE, aSECURITYCONTROLPROGRAMACCESS, aUSERGUID, aAUTOLOAD_USER, null, null, null, null);
+            lst = xLoadUserList(aACCOUNTGROUPGUID, null, null, null, null, null, aSECURITYCANMODIFYQUEUE, aSECURITYCONTROLPROGRAMACCESS, aUSERGUID, aAUTOLOAD_USER, null, null, null, null);
 
             foreach (ao.User u in lst)
             {
@@ -479,7 +479,7 @@ namespace UserData
             bool? aAUTOLOAD_USER = false;
             ao.UserList lst = null;
 
-            lst = xLoadUserList(aACCOUNTGROUPGUID, null, aSPRAYBOOTHLIMIT, aHISTORYQUEUELIMIT, aPRIMARYQUEUELIMIT, aSECONDARYQUEUELIMIT, aSECURITYCANMODIFYQUEUE, aSECURITYCONTROLPROGRAMACCESS, aUSERGUID, aAUTOLOAD_USER, null, null, null, null);
+            lst = xLoadUserList(aACCOUNTGROUPGUID, null, null, null, null, null, aSECURITYCANMODIFYQUEUE, aSECURITYCONTROLPROGRAMACCESS, aUSERGUID, aAUTOLOAD_USER, null, null, null, null);
 
             foreach (ao.User u in lst)
             {

@@ -312,8 +312,12 @@ namespace caldafen
 		}
 
 		public string Category { get { return Formula.Ratio.ProductCategory; } }
-		public string OwnColorVariant { get { return OwnColorType; } }
-		public string PrimerColorCode { get { return Formula.PrimerColorCode; } }
+		// Set by the UserData loader from its joined rows; otherwise taken from the own colour and the formula.
+		private string _ownColorVariant, _primerColorCode;
+		public string OwnColorVariant { get { return _ownColorVariant ?? OwnColorType; } set { _ownColorVariant = value; } }
+		public string PrimerColorCode { get { return _primerColorCode ?? Formula.PrimerColorCode; } set { _primerColorCode = value; } }
+		public string KindOfVariant { get; set; }
+		public string VersionDate { get; set; }
 
 		private string SearchField(string name)
 		{

@@ -1,5 +1,5 @@
 using System;
-using SelreVex;
+using SelreVex.IPC;
 using JalteNo.Controls;
 using PaintObject;
 using caldafen;

@@ -1,5 +1,6 @@
 using PaintObject;
 using UniversalObject;
+using JalteNo.Controls;
 using Controls = JalteNo.Controls;
 
 namespace JalteNo.Screens.Mixing
@@ -38,7 +39,7 @@ namespace JalteNo.Screens.Mixing
                 dgComponents.AddColumn((string)(Translation.trx)"Current", 60, 0, Controls.TDataGrid3.Alignment.Left, Controls.TDataGrid3.ItemType.Label);
                 dgComponents.AddColumn((string)(Translation.trx)"Required", 60, 0, Controls.TDataGrid3.Alignment.Left, Controls.TDataGrid3.ItemType.Label);
 
-                foreach (PaintObject.FormulaColorant colorant in PaintObject.Data.currentSession.Mix.Formula.Colorants)
+                foreach (PaintObject.FormulaColorant colorant in Data.currentSession.Mix.Formula.Colorants)
                 {
                     dgComponents.AddRow(new object[] { "", colorant.Name, colorant.Description, colorant.ActualGrams.ToString("N1"), colorant.TargetGrams.ToString("N1") });
                 }
@@ -68,7 +69,7 @@ namespace JalteNo.Screens.Mixing
         /// <returns>Next screen to navigate to</returns>
         public override View Show()
         {
-            if (PaintObject.Data.currentSession.Mix == null) // There is no mix in progress
+            if (Data.currentSession.Mix == null) // There is no mix in progress
                 return View.Backup;
             if (ScreenSkipped)
                 return View.Backup;
@@ -85,7 +86,7 @@ namespace JalteNo.Screens.Mixing
                     else
                     {
                         ScreenBase.data.UpdateQueueItem("Finish");
-                        PaintObject.Data.currentSession.Mix = null;
+                        Data.currentSession.Mix = null;
                         return View.Backup;
                     }
                 }
@@ -97,7 +98,7 @@ namespace JalteNo.Screens.Mixing
                 else if (selectedKey == TControlBase.CancelMixKey)
                 {
                     View action = HandlePopup(View.CancelMix);
-                    if (PaintObject.Data.currentSession.Mix == null)
+                    if (Data.currentSession.Mix == null)
                     {
                         return View.Backup;
                     }

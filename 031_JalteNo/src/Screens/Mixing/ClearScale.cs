@@ -1,3 +1,4 @@
+using JalteNo.Controls;
 using Controls = JalteNo.Controls;
 
 namespace JalteNo.Screens.Mixing
@@ -54,7 +55,7 @@ namespace JalteNo.Screens.Mixing
         /// <returns>Next screen to navigate to</returns>
         public override View Show()
         {
-            if (PaintObject.Data.currentSession.Mix == null) // There is no mix in progress
+            if (Data.currentSession.Mix == null) // There is no mix in progress
                 return View.Backup;
             if (ScreenSkipped)
                 return View.Backup;
@@ -77,7 +78,7 @@ namespace JalteNo.Screens.Mixing
                 else if (selectedKey == TControlBase.CancelKey)
                 {
                     WeightBar.Hide();
-                    PaintObject.Data.currentSession.Mix = null;
+                    Data.currentSession.Mix = null;
                     return View.Backup;
                 }
                 else if (selectedKey == TControlBase.MixDetailsKey)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PaintObject;
+using JalteNo.Controls;
 using Controls = JalteNo.Controls;
 
 namespace JalteNo.Screens.Mixing
@@ -57,7 +58,7 @@ namespace JalteNo.Screens.Mixing
         /// <returns>Next screen to navigate to</returns>
         public override View Show()
         {
-            if (PaintObject.Data.currentSession.Mix == null) // There is no mix in progress
+            if (Data.currentSession.Mix == null) // There is no mix in progress
             {
                 Data.currentSession.ResetSearch = true;
                 WeightBar.PresetWeight(0);
@@ -92,7 +93,7 @@ namespace JalteNo.Screens.Mixing
                         while (WeightBar.TrueWeight() < Data.currentSession.Mix.CanWeight)
                         {
                             navTo = HandlePopup(View.TinRemoved);
-                            if (PaintObject.Data.currentSession.Mix == null) // There is no mix in progress
+                            if (Data.currentSession.Mix == null) // There is no mix in progress
                             {
                                 Data.currentSession.ResetSearch = true;
                                 WeightBar.PresetWeight(0);
@@ -263,7 +264,7 @@ namespace JalteNo.Screens.Mixing
                     WeightBar.Hide();
                     TonerBar.Hide();
                     navTo = HandlePopup(View.CancelMix);
-                    if (PaintObject.Data.currentSession.Mix == null) // There is no mix in progress
+                    if (Data.currentSession.Mix == null) // There is no mix in progress
                     {
                         Data.currentSession.ResetSearch = true;
                         WeightBar.PresetWeight(0);
@@ -337,7 +338,7 @@ namespace JalteNo.Screens.Mixing
         {
             double originalWeight = e.val;
 
-            if (PaintObject.Data.currentSession.CurrentIngredient == null)
+            if (Data.currentSession.CurrentIngredient == null)
                 return;
 
             Data.currentSession.CurrentIngredient.ActualGrams = Data.currentSession.CurrentIngredient.TargetGrams + WeightBar.Val;

@@ -1,6 +1,7 @@
 using System;
 using PaintObject;
 using UniversalObject;
+using JalteNo.Controls;
 using Controls = JalteNo.Controls;
 
 namespace JalteNo.Screens.Mixing
@@ -57,7 +58,7 @@ namespace JalteNo.Screens.Mixing
         /// <returns>Next screen to navigate to</returns>
         public override View Show()
         {
-            if (PaintObject.Data.currentSession.Mix == null) // There is no mix in progress
+            if (Data.currentSession.Mix == null) // There is no mix in progress
                 return View.Backup;
             if (ScreenSkipped)
                 return View.Backup;
@@ -93,7 +94,7 @@ namespace JalteNo.Screens.Mixing
                 }
                 else if (selectedKey == TControlBase.CancelKey)
                 {
-                    PaintObject.Data.currentSession.Mix = null;
+                    Data.currentSession.Mix = null;
                     return View.Backup;
                 }
                 else if (selectedKey == TControlBase.MixDetailsKey)

@@ -66,7 +66,7 @@ namespace JalteNo.Screens.Mixing
                     // the toner instead.
                     if(bBlockNext)
                     {
-                        DoStandardAlert(Translation.trx("At least one toner in the formula has the status 'Not Purchased'.  If you have the toner on stock, you can activate it in the stock item list on your PC."), "Warning");
+                        DoStandardAlert(Translation.Translator.Trx("At least one toner in the formula has the status 'Not Purchased'.  If you have the toner on stock, you can activate it in the stock item list on your PC."), "Warning");
                     }
                     else
                     {

@@ -24,12 +24,8 @@ namespace MixLogic.Reports
         private void BuildWorkOrder(string selectedProviders, string categories, bool showDetails, string brand, long fromDateTicks, long toDateTicks, string dateDisplay, bool hideCancelledMixes)
         {
             Logger.LogNet.Debug("BuildWorkOrder");
-#if USERDATA
             UserData.UserDataStore usr = new UserData.UserDataStore();
             ao.MixingScaleList mixingScaleList = usr.xLoadMixingScaleList(null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
-#else
-            ao.MixingScaleList mixingScaleList = ao.ObjectMap.ActiveMap.ListMixingScale;
-#endif
 
             _whichColumnHeader = 8;
 

@@ -19,14 +19,10 @@ namespace MixLogic.Reports
         private void BuildSingleWorkOrderReport(string workOrderGuid, bool hideCancelledMixes)
         {
             Logger.LogNet.Debug("BuildSingleWorkOrderReport");
-#if USERDATA
             UserData.UserDataStore mixLogicDataStore = new UserData.UserDataStore();
             // All mixing scales are loaded once, with no filters, so the per-mix location
             // substitutions below do not query the store again.
             caldafen.MixingScaleList mixingScales = mixLogicDataStore.xLoadMixingScaleList(null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
-#else
-            caldafen.MixingScaleList mixingScales = caldafen.ObjectMap.ActiveMap.ListMixingScale;
-#endif
 
             // A fresh document and first page are created for every call, so state from a previous
             // report is not carried over.

@@ -196,10 +196,8 @@ namespace MixLogic.Search {
             }
             string mixlogiccode = ld_MixLogicCode;
             IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
-#if USERDATA
             if (manager is UserData.UserDataStore)
                 mixlogiccode = mixlogiccode.Replace("*","");
-#endif
                 
 
             int nocount = manager.CountSearchPastMixes(State.SessionInformation.AccountGUID, string.Empty, "History", ld_mixnumber, ld_mixproduct, ld_mixcreator, ld_mixtype, ld_mixstate,

@@ -1,3 +1,4 @@
+using Views = JalteNo.Screens;
 using System;
 using PaintObject;
 using AppBrowser;

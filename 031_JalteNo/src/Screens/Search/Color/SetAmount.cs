@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using JalteNo.Controls;
-using ao = AppObject;
+using ao = caldafen;
 using PaintObject;
 using UniversalObject;
 
@@ -31,7 +31,7 @@ namespace JalteNo.Screens.Search.Color
         private int TabIndex = 0;
         private bool SelectingRatio = false;
         private bool ScreenRendered = false;
-        private StockItemList stockItems = ObjectMap.ActiveMap.ListStockItem;
+        private StockItemList stockItems = PaintObject.ObjectMap.ActiveMap.ListStockItem;
         /// <summary>
         /// Only the first character of the search tab group is kept; an empty tab group gives an
         /// empty string instead of letting Substring throw.
@@ -56,8 +56,8 @@ namespace JalteNo.Screens.Search.Color
             TButton btnHome = this.AddbtnHome(Pheader);
             TButton btnInit = this.AddbtnInitials(Pheader);
 
-            TLabel lblColor = new TLabel(Pheader, 5, 23, 220, 25, Translation.trx("Formula Amount") + " (" + Data.currentSession.CurrentFormula.Colorants.Count.ToString() + ")", 24, false, false, 1);
-            TButton btnColorInfo = new TButton(Pheader, "btnColorInfo", 210, 20, 110, 20, "F9", Translation.trx("Color Information"), 0);
+            TLabel lblColor = new TLabel(Pheader, 5, 23, 220, 25, Translation.Translator.Trx("Formula Amount") + " (" + Data.currentSession.CurrentFormula.Colorants.Count.ToString() + ")", 24, false, false, 1);
+            TButton btnColorInfo = new TButton(Pheader, "btnColorInfo", 210, 20, 110, 20, "F9", Translation.Translator.Trx("Color Information"), 0);
 
             TPanel PAmount = new TPanel(this.tScreen, 0, 39, 320, 35, false, true, false); 
             // A default mix amount of zero or less falls back to "1.0"; a positive one is shown
@@ -115,7 +115,7 @@ namespace JalteNo.Screens.Search.Color
             PRatio = new TPanel(Pbody, 0, 121, 320, 22, false, true, false);  
             TLabel lblRatio = new TLabel(PRatio, 5, 4, 50, 16, "Ratio", 24, false, false, 1); 
             tbRatio = new TTextBox(PRatio, 55, 4, 32, 15, "", 24, false, true, false); 
-            TButton btnF7 = new TButton(PRatio, "btnF7", 190, 3, 130, 16, "F7", Translation.trx("Select Ratio"), 0);
+            TButton btnF7 = new TButton(PRatio, "btnF7", 190, 3, 130, 16, "F7", Translation.Translator.Trx("Select Ratio"), 0);
 
             TPanel Pfooter = this.AddStandardFooter(this.tScreen);
             TButton btnEsc = AddbtnEsc(Pfooter);
@@ -211,7 +211,7 @@ namespace JalteNo.Screens.Search.Color
                     // RTS mode cannot start a mix without a ratio.
                     if (asMixType.Value == "Color RTS" && Data.currentSession.CurrentRatio == null)
                     {
-                        DoStandardAlert(Translation.trx("Please select a Ready to Spray ratio to proceed."), Translation.trx("Ratio Selection Required"));
+                        DoStandardAlert(Translation.Translator.Trx("Please select a Ready to Spray ratio to proceed."), Translation.Translator.Trx("Ratio Selection Required"));
                         continue;
                     }
                     // ScreenRendered is switched off so UpdateAmount recalculates without drawing;
@@ -439,7 +439,7 @@ namespace JalteNo.Screens.Search.Color
                 tbRatio.Text = "";
                 // Colour-only mode replaces the ratio with a new one from the object map, so no
                 // ratio ingredients are weighed.
-                Data.currentSession.MixBuilder.Formula.Ratio = ObjectMap.ActiveMap.Ratio;
+                Data.currentSession.MixBuilder.Formula.Ratio = PaintObject.ObjectMap.ActiveMap.Ratio;
                 Data.currentSession.MixBuilder.Formula.CalculateOriginalIngredients(Data.currentSession.MixBuilder.Amount, 10);
             }
 
@@ -468,7 +468,7 @@ namespace JalteNo.Screens.Search.Color
             UOM MinimumAmountNeeded = Data.currentSession.MixBuilder.Formula.MinimumAmount();
             // The minimum is shown in the chosen unit.
             MinimumAmountNeeded.ConvertTo(asUOM.Value);
-            lblMinimumQuantity.Text = Translation.trx("Min Qty") + " " + MinimumAmountNeeded.Display("N2", false, null);
+            lblMinimumQuantity.Text = Translation.Translator.Trx("Min Qty") + " " + MinimumAmountNeeded.Display("N2", false, null);
             if (ScreenRendered) lblMinimumQuantity.Render();
         }
 
@@ -477,7 +477,7 @@ namespace JalteNo.Screens.Search.Color
             // Without own pricing the label stays empty.
             if (data.Account.Settings.UseOwnPricing)
             {
-                lblOwnPrice.Text = Translation.trx("Own Price :") + " " + Data.currentSession.MixBuilder.Formula.CalculateCostofAmount(Data.currentSession.MixBuilder.Amount).ToString("N2");
+                lblOwnPrice.Text = Translation.Translator.Trx("Own Price :") + " " + Data.currentSession.MixBuilder.Formula.CalculateCostofAmount(Data.currentSession.MixBuilder.Amount).ToString("N2");
                 if (ScreenRendered) lblOwnPrice.Render();
             } // end if
         }

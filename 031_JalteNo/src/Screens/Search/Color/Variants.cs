@@ -71,7 +71,7 @@ namespace JalteNo.Screens.Search.Color
 
             // A finished registration sets ResetSearch, so this screen steps straight back instead
             // of showing a stale list.
-            if (JalteNo.Data.currentSession.ResetSearch)
+            if (Data.currentSession.ResetSearch)
             {
                 retval = View.Backup;
             }
@@ -102,7 +102,7 @@ namespace JalteNo.Screens.Search.Color
                             // A variant marked "!" in the list (it lacks the selected product) is
                             // stored as CurrentVariant but never opens; with no product chosen
                             // every variant qualifies.
-                            if (JalteNo.Data.currentSession.Product == null || Data.currentSession.CurrentVariant.ProductNumbers.IndexOf(Data.currentSession.Product.ProductNumber) > -1)
+                            if (Data.currentSession.Product == null || Data.currentSession.CurrentVariant.ProductNumbers.IndexOf(Data.currentSession.Product.ProductNumber) > -1)
                             {
                                 data.SearchFormulas(Data.currentSession.CurrentVariant.ExternalColorID);
                                 // If the search returns no formulas, the screen stays put with no
@@ -143,7 +143,7 @@ namespace JalteNo.Screens.Search.Color
                         // detected. A null product compares as an empty string.
                         string prd = Data.currentSession.Product == null ? "" : Data.currentSession.Product.Name;
                         // tempValue tells the product popup which screen opened it.
-                        JalteNo.Data.currentSession.tempValue = "Variant";
+                        Data.currentSession.tempValue = "Variant";
                         HandlePopup(View.ColorSelectProduct);
                         if (prd != (Data.currentSession.Product == null ? "" : Data.currentSession.Product.Name))
                         {
@@ -275,7 +275,7 @@ namespace JalteNo.Screens.Search.Color
                             // "!" flags a variant that lacks the selected product. Enter will
                             // refuse it.
                             string status = "!";
-                            if (JalteNo.Data.currentSession.Product == null || ur.ProductNumbers.IndexOf(Data.currentSession.Product.ProductNumber) > -1)
+                            if (Data.currentSession.Product == null || ur.ProductNumbers.IndexOf(Data.currentSession.Product.ProductNumber) > -1)
                             {
                                 status = "";
                             }

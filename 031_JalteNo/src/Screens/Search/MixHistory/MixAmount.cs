@@ -62,7 +62,7 @@ namespace JalteNo.Screens.Search.MixHistory
 
             TLabel panelLabel = new TLabel(headerPanel, 5, 23, 220, 25, "Mix Amount", 24, false, false);
 
-            TButton btnColorInfo = new TButton(headerPanel, "btnColorInfo", 210, 20, 110, 20, "F9", Translation.trx("Color Info"));
+            TButton btnColorInfo = new TButton(headerPanel, "btnColorInfo", 210, 20, 110, 20, "F9", Translation.Translator.Trx("Color Info"));
 
 
             TPanel amountPanel = new TPanel(tScreen, 0, 39, 320, 35, false, true);
@@ -109,11 +109,11 @@ namespace JalteNo.Screens.Search.MixHistory
             TLabel lblRatio = new TLabel(PRatio, 5, 4, 50, 16, "Ratio", 24, false, false);
             tbRatio = new TTextBox(PRatio, 55, 4, 32, 15, "", 24, false, true);
 
-            TButton btnF7 = new TButton(PRatio, "btnF7", 190, 3, 130, 16, "F7", Translation.trx("Select Ratio"));
+            TButton btnF7 = new TButton(PRatio, "btnF7", 190, 3, 130, 16, "F7", Translation.Translator.Trx("Select Ratio"));
 
             TPanel footerPanel = AddStandardFooter(tScreen);
             TButton btnEsc = AddbtnEsc(footerPanel);
-            TButton btnF10 = new TButton(footerPanel, "btnF10", 90, 4, 130, 20, "F10", Translation.trx("Split"));
+            TButton btnF10 = new TButton(footerPanel, "btnF10", 90, 4, 130, 20, "F10", Translation.Translator.Trx("Split"));
             TButton btnEnter = AddbtnEnter(footerPanel, "Update");
             // Both handlers run once before the first render, so ScreenRendered is still false and
             // they only fill in text without drawing.
@@ -185,7 +185,7 @@ namespace JalteNo.Screens.Search.MixHistory
                         // has to pick one with F7.
                         if (asMixType.Value == "Color RTS" && Data.currentSession.CurrentRatio == null)
                         {
-                            DoStandardAlert(Translation.trx("Please select a Ready to Spray ratio to proceed."), Translation.trx("Ratio Selection Required"));
+                            DoStandardAlert(Translation.Translator.Trx("Please select a Ready to Spray ratio to proceed."), Translation.Translator.Trx("Ratio Selection Required"));
                         }
                         else
                         {
@@ -311,7 +311,7 @@ namespace JalteNo.Screens.Search.MixHistory
                     Data.currentSession.MixBuilder.Formula.CalculateOriginalIngredients(Data.currentSession.MixBuilder.Amount, 10);
                     if (data.Account.Settings.UseOwnPricing)
                     {
-                        lblOwnPrice.Text = string.Format(Translation.trx("Own Price {0}"), Data.currentSession.MixBuilder.Formula.CalculateCostofAmount(Data.currentSession.MixBuilder.Amount).ToString("N2"));
+                        lblOwnPrice.Text = string.Format(Translation.Translator.Trx("Own Price {0}"), Data.currentSession.MixBuilder.Formula.CalculateCostofAmount(Data.currentSession.MixBuilder.Amount).ToString("N2"));
                         if (ScreenRendered)
                             lblOwnPrice.Render();
                     }
@@ -374,7 +374,7 @@ namespace JalteNo.Screens.Search.MixHistory
         {
             UniversalObject.UOM NewAmount = SourceMix.Formula.CurrentVolumeofMix(SourceMix.Amount.Measure);
             NewAmount.ConvertTo(asUOM.Value);
-            lblMaximumQuantity.Text = string.Format(Translation.trx("Max Amount {0}"), NewAmount.Display("N2"));
+            lblMaximumQuantity.Text = string.Format(Translation.Translator.Trx("Max Amount {0}"), NewAmount.Display("N2"));
             if (ScreenRendered)
                 lblMaximumQuantity.Render();
 

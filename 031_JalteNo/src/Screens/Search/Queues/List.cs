@@ -7,6 +7,26 @@ using System.Collections.Generic;
 
 namespace JalteNo.Screens.Search.Queues
 {
+    /// <summary>The texts of the queue screens, each translated through the current translator when read.</summary>
+    public class trx : Translation.trx
+    {
+        public trx(string t) : base(t) { }
+        public static implicit operator trx(string s) { return new trx(s); }
+        public static string MixingQueues { get { return new trx("Mixing Queues"); } }
+        public static string Select { get { return new trx("Select"); } }
+        public static string Description { get { return new trx("Description"); } }
+        public static string Amount { get { return new trx("Amount"); } }
+        public static string L { get { return new trx("L"); } }
+        public static string HideDetails { get { return new trx("Hide Details"); } }
+        public static string ShowDetails { get { return new trx("Show Details"); } }
+        public static string Refresh { get { return new trx("Refresh"); } }
+        public static string Message { get { return new trx("Message"); } }
+        public static string Start { get { return new trx("Start"); } }
+        public static string ViewMessage { get { return new trx("View Message"); } }
+        public static string SelectMixingQueue { get { return new trx("Select Mixing Queue"); } }
+        public static string SetAsDefault { get { return new trx("Set As Default"); } }
+    }
+
     public class List : ScreenBase
     {
         public override View Start()

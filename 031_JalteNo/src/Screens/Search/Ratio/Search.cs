@@ -85,7 +85,7 @@ namespace JalteNo.Screens.Search.Ratio
 						// for a real row.
 						if (dgFavorites.SelectedRow < dgFavorites.RowCount())
 						{
-							Data.currentSession.CurrentRatio = (ao.FavoriteRatio)dgFavorites.Value;
+							Data.currentSession.CurrentRatio = (caldafen.FavoriteRatio)dgFavorites.Value;
 							// From inside a mix the choice is handed back to the caller through
 							// CurrentRatio; otherwise the amount screen is next.
 							if(Data.currentSession.Mix != null)
@@ -181,8 +181,8 @@ namespace JalteNo.Screens.Search.Ratio
 		{
 			data.GetFavoriteRatios();
 			this.dgFavorites.RemoveAll();
-			data.FavoriteRatios.Sort(new ao.FavoriteRatioList.FavoriteRatioSorter("Number"));
-			foreach (ao.FavoriteRatio favoriteRatio in data.FavoriteRatios)
+			data.FavoriteRatios.Sort(new caldafen.FavoriteRatioList.FavoriteRatioSorter("Number"));
+			foreach (caldafen.FavoriteRatio favoriteRatio in data.FavoriteRatios)
 			{
 				int index = favoriteRatio.Number.IndexOf(this.tbFavorite.Text);
 				// With no product chosen, only non-colour ratios whose product is among the ratio

@@ -38,7 +38,7 @@ namespace JalteNo.Screens.Search.Ratio
 				return View.Backup;
 			}
 				stockItems = data.GetStockItems("");
-				Data.currentSession.MixBuilder = ao.ObjectMap.ActiveMap.QueueItem;
+				Data.currentSession.MixBuilder = caldafen.ObjectMap.ActiveMap.QueueItem;
 				Data.currentSession.MixBuilder.Formula.Ratio.CloneFromObject(Data.currentSession.CurrentRatio.Ratio);
 			
 			#region Header

@@ -17,14 +17,14 @@ namespace JalteNo.Screens.Search.WorkOrder
             TPanel PHead = new TPanel(tScreen, 0, 0, 320, 43);
             TButton btnNull = AddbtnHome(PHead);
             TButton btnUser = AddbtnInitials(PHead);
-            TLabel lblTitle = new TLabel(PHead, 10, 25, 280, 25, Translation.trx("Work order") + " " + Data.currentSession.CurrentWorkOrder.Number, 24);
+            TLabel lblTitle = new TLabel(PHead, 10, 25, 280, 25, Translation.Translator.Trx("Work order") + " " + Data.currentSession.CurrentWorkOrder.Number, 24);
 
             TPanel Ptitle = new TPanel(tScreen, 0, 42, 320, 22);
             lblQueueName = new TLabel(Ptitle, 10, 3, 210, 15, "Main color", 24);
 
             // F8 must be registered as an exit key so Focus returns it here.
             AddExitKey((int)TKeys.F8);
-            TButton btnChangeQueue = new TButton(Ptitle, "btnSwitch", 240, 2, 70, 20, "F8", Translation.trx("Switch"), TButton.ButtonType.Normal);
+            TButton btnChangeQueue = new TButton(Ptitle, "btnSwitch", 240, 2, 70, 20, "F8", Translation.Translator.Trx("Switch"), TButton.ButtonType.Normal);
 
             Pbody = new TPanel(tScreen, 0, 63, 320, 103);
             dgColors = new TDataGrid(Pbody, "dgColors", 5, 5, 310, 98, false, 24, 0);

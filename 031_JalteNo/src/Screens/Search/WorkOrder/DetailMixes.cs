@@ -18,7 +18,7 @@ namespace JalteNo.Screens.Search.WorkOrder
             TPanel PHead = new TPanel(tScreen, 0, 0, 320, 43);
             TButton btnNull = AddbtnHome(PHead);
             TButton btnUser = AddbtnInitials(PHead);
-            TLabel lblTitle = new TLabel(PHead, 10, 25, 280, 25, Translation.trx("Work order") + " " + Data.currentSession.CurrentWorkOrder.Number, 24);
+            TLabel lblTitle = new TLabel(PHead, 10, 25, 280, 25, Translation.Translator.Trx("Work order") + " " + Data.currentSession.CurrentWorkOrder.Number, 24);
 
             TPanel Ptitle = new TPanel(tScreen, 0, 42, 320, 22);
             lblQueueName = new TLabel(Ptitle, 10, 3, 210, 15, "Mixes", 24);

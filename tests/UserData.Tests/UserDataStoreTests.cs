@@ -1,0 +1,86 @@
+using System;
+using ApplicationManagement;
+using MixLogic;
+using Xunit;
+
+namespace UserData.Tests
+{
+    [Collection("userdata")]
+    public class UserDataStoreTests
+    {
+        readonly IUserData store;
+
+        public UserDataStoreTests(UserDataFixture fixture)
+        {
+            store = ManagerFactory.GetManager();
+        }
+
+        [Fact]
+        public void ManagerFactoryPicksTheUserDataStore()
+        {
+            Assert.IsType<UserDataStore>(store);
+            Assert.False(ManagerFactory.IsOldDataStore);
+        }
+
+        [Fact]
+        public void SavesAndReadsBackAUser()
+        {
+            string group = Guid.NewGuid().ToString();
+            var user = caldafen.ObjectMap.ActiveMap.User;
+            user.OwnerGUID = group;
+            user.Name = "Painter One";
+            user.Login = "painter1";
+            user.Password = "secret";
+            var list = caldafen.ObjectMap.ActiveMap.ListUser;
+            list.Add(user);
+            store.SaveUsers(new UniversalObject.UserList(list));
+
+            var back = store.FillUsers(group, user.GUID);
+            Assert.Single(back);
+            var u = (caldafen.User)back[0];
+            Assert.Equal("painter1", u.Login);
+            Assert.Equal("Painter One", u.Name);
+            Assert.Equal("secret", u.Password);
+        }
+
+        [Fact]
+        public void SavesAndReadsBackAWorkOrder()
+        {
+            string account = Guid.NewGuid().ToString();
+            var order = caldafen.ObjectMap.ActiveMap.WorkOrder;
+            order.Number = "WO-1001";
+            order.Customer = "Garage Miller";
+            order.VehicleMake = "VW";
+            var list = caldafen.ObjectMap.ActiveMap.ListWorkOrder;
+            list.Add(order);
+            store.SaveWorkOrder(account, list);
+
+            var back = store.FillWorkOrder(order.GUID);
+            Assert.Single(back);
+            Assert.Equal("WO-1001", back[0].Number);
+            Assert.Equal("Garage Miller", back[0].Customer);
+            Assert.Equal(account, back[0].AccountGUID);
+        }
+
+        [Fact]
+        public void SavesAndReadsBackAQueueItem()
+        {
+            string account = Guid.NewGuid().ToString(), queue = Guid.NewGuid().ToString();
+            var item = caldafen.ObjectMap.ActiveMap.QueueItem;
+            item.OwnerGUID = account;
+            item.QueueGUID = queue;
+            item.MixProduct = "Basecoat";
+            item.MixNumber = 7;
+            item.MixStatus = "Complete";
+            var list = caldafen.ObjectMap.ActiveMap.ListQueueItem;
+            list.Add(item);
+            store.SaveQueueItems(list);
+
+            var back = store.FillQueueItems(queue, item.GUID);
+            Assert.Single(back);
+            Assert.Equal("Basecoat", back[0].MixProduct);
+            Assert.Equal(7, back[0].MixNumber);
+            Assert.Equal(queue, back[0].QueueGUID);
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using WebServer;
+using Xunit;
+
+namespace Workstation.Tests
+{
+    /// <summary>
+    /// 031: the scale terminal's data requests (Screens.Data) against MixLogicService on 127.0.0.1: the SQL Server
+    /// stand-in with the schemas of db/, a shop made by the login's own CreateAccount, a workstation and its session
+    /// (as the browser login leaves them; the licence check before it is not passed here).
+    /// </summary>
+    public class JalteNoDataTests
+    {
+        private static readonly caldafen.Account Account;
+
+        static JalteNoDataTests()
+        {
+            Machine.UsePrivateRegistry();
+            string dir = Path.Combine(Path.GetTempPath(), "Workstation.Tests." + Guid.NewGuid().ToString("N"));
+            SqlServerStandIn.Session.DataDir = Path.Combine(dir, "sql");
+            string db = Path.Combine(Path.GetDirectoryName(typeof(JalteNoDataTests).Assembly.Location), "..", "db");
+            foreach (string script in new[] { "DataStore.sql", "MixitConfig.sql", "db20Market.sql" })
+                SqlServerStandIn.Program.LoadScript(Path.Combine(db, script));
+            string server = "Data Source=127.0.0.1," + SqlServerStandIn.Program.Start(IPAddress.Loopback, 0).Port + ";User ID=sa;Password=x;Initial Catalog=";
+            MixLogicSettings.Settings.gs.MixLogicConfigConnectionString = server + "db20Market";
+            MixLogicSettings.Settings.gs.DataStoreConnectionString = server + "DataStore";
+            MixLogicSettings.Settings.gs.DataStoreName = "DataStore";
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            AppServer.PortNumber = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+            listener.Stop();
+            MixLogicService.Program.Start();
+            MixLogicSettings.Settings.gs.PrimaryHostSite = "http://127.0.0.1:" + AppServer.PortNumber + "/";
+
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            Account = AccountLogin.App.Login.CreateAccount("TESTSHOP", "pw", DateTime.Now.ToShortDateString());
+            Account.NeedsInitialization = false;
+            manager.SaveAccounts(Account);
+            UniversalObject.WorkstationController wc = UniversalObject.ObjectMap.ActiveMap.WorkstationController;
+            wc.OwnerGUID = Account.GUID;
+            manager.SaveWorkStationControllers(wc);
+            caldafen.Workstation workstation = caldafen.ObjectMap.ActiveMap.Workstation;
+            workstation.Name = Guid.NewGuid().ToString();
+            workstation.TypeOfWorkstation = "EcoMix";
+            workstation.OwnerGUID = wc.GUID;
+            manager.SaveWorkStations(workstation);
+            UniversalObject.AccountGroup group = manager.FillAccountGroups("", Account.OwnerGUID)[0];
+            string sessionId = Guid.NewGuid().ToString();
+            AppObject.Globals.AddStateObject(sessionId, new AppObject.SessionInformation(sessionId, group.OwnerGUID, workstation.GUID, "", Account.GUID, group.GUID));
+
+            // What the terminal knows after the browser login: the workstation and its session.
+            JalteNo.Screens.Data.WorkStationID = workstation.GUID;
+            JalteNo.Screens.Data.SessionID = sessionId;
+        }
+
+        [Fact]
+        public void Terminal_LogsInAndReadsAccountAndUsersFromTheService()
+        {
+            var data = new JalteNo.Screens.Data();
+
+            Assert.Equal("TESTSHOP", data.GetAccount().Login);
+            Assert.Contains(data.GetUsers(), u => u.Login == MixLogic.MixLogicConfiguration.ShopManagerName);
+            Assert.NotEmpty(UniversalObject.Measure.Measures);
+        }
+    }
+
+    /// <summary>The settings and the installer's keys go to a registry folder of the tests' own.</summary>
+    internal static class Machine
+    {
+        private static readonly string Dir = Path.Combine(Path.GetTempPath(), "Workstation.Tests.registry." + Guid.NewGuid().ToString("N"));
+
+        public static void UsePrivateRegistry()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Dir);
+        }
+    }
+}
