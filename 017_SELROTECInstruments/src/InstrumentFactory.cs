@@ -16,7 +16,7 @@ namespace SELROTEC.Instruments
 
             switch (InstrumentType)
             {
-                // Both MacBeth variants are found by the same scan, and so are both AM6 variants.
+                // Both MacBeth variants are found by the same scan, and so are both AM6 variants; AMV is the AutomatchicVision.
                 case DeviceType.MacBethAsAM3:
                     connectionSettingsCollection = MacbethInstrumentG630.ScanForInstruments();
                     break;
@@ -32,6 +32,7 @@ namespace SELROTEC.Instruments
                 case DeviceType.AM6asAM3:
                     connectionSettingsCollection = BykInstrumentAM6.ScanForInstruments();
                     break;
+                case DeviceType.AMV:
                 case DeviceType.AutomatchicVision:
                     connectionSettingsCollection = AutomatchicVisionScanner.ScanForInstruments();
                     break;

@@ -13,7 +13,7 @@ using Microsoft.Data.Sqlite;
 
 namespace SqlServerStandIn
 {
-    public enum ColType { Int, BigInt, Bit, Float, Decimal, DateTime, Guid, NVarChar, VarBinary }
+    public enum ColType { Int, BigInt, SmallInt, TinyInt, Bit, Float, Decimal, DateTime, Guid, NVarChar, VarBinary }
 
     public class Column { public string Name; public ColType Type; public int Scale; public bool Max; }
 

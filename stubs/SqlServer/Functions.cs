@@ -354,7 +354,9 @@ namespace SqlServerStandIn
                 else t = ColType.NVarChar;
             }
             else if (d.StartsWith("bigint")) t = ColType.BigInt;
-            else if (d.StartsWith("int") || d.StartsWith("smallint") || d.StartsWith("tinyint")) t = ColType.Int;
+            else if (d.StartsWith("int")) t = ColType.Int;
+            else if (d.StartsWith("smallint")) t = ColType.SmallInt;
+            else if (d.StartsWith("tinyint")) t = ColType.TinyInt;
             else if (d.StartsWith("bit")) t = ColType.Bit;
             else if (d.StartsWith("float") || d.StartsWith("real") || d.StartsWith("double")) t = ColType.Float;
             else if (d.StartsWith("decimal") || d.StartsWith("numeric") || d.StartsWith("money") || d.StartsWith("smallmoney"))
@@ -391,7 +393,7 @@ namespace SqlServerStandIn
             if (v == null) return null;
             switch (t)
             {
-                case ColType.Int: case ColType.BigInt:
+                case ColType.Int: case ColType.BigInt: case ColType.SmallInt: case ColType.TinyInt:
                     return v is long ? v : v is double d ? (long)d : v is string s ? long.Parse(s.Trim(), Inv) : Convert.ToInt64(v, Inv);
                 case ColType.Bit:
                     if (v is string sb) return sb.Equals("true", StringComparison.OrdinalIgnoreCase) || sb.Trim() == "1" ? true : sb.Equals("false", StringComparison.OrdinalIgnoreCase) || sb.Trim() == "0" ? (object)false : throw new FormatException();

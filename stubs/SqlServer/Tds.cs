@@ -206,6 +206,8 @@ namespace SqlServerStandIn
             {
                 case ColType.Int: B(0x26); B(4); break;
                 case ColType.BigInt: B(0x26); B(8); break;
+                case ColType.SmallInt: B(0x26); B(2); break;
+                case ColType.TinyInt: B(0x26); B(1); break;
                 case ColType.Bit: B(0x68); B(1); break;
                 case ColType.Float: B(0x6D); B(8); break;
                 case ColType.Decimal: B(0x6A); B(17); B(38); B((byte)c.Scale); break;
@@ -229,6 +231,8 @@ namespace SqlServerStandIn
             {
                 case ColType.Int: B(4); U32((long)v); break;
                 case ColType.BigInt: B(8); U64((long)v); break;
+                case ColType.SmallInt: B(2); U16((int)(long)v & 0xFFFF); break;
+                case ColType.TinyInt: B(1); B((byte)(long)v); break;
                 case ColType.Bit: B(1); B((byte)((bool)v ? 1 : 0)); break;
                 case ColType.Float: B(8); U64(BitConverter.DoubleToInt64Bits((double)v)); break;
                 case ColType.Decimal: B(17); DecimalBytes((decimal)v, c.Scale); break;

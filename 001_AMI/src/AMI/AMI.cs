@@ -2238,7 +2238,7 @@ namespace AMI
                 switch (instrumentType.ToUpper())
                 {
                     case "AM3":
-                        _connectionSettings = new BykAM3ConnectionSettings { InstrumentId = GetInstrumentId(DeviceType.BYK_AM2) };
+                        _connectionSettings = new BykAM3ConnectionSettings { InstrumentId = GetInstrumentId(DeviceType.AM3) };
                         if (_connectionSettings.InstrumentId != string.Empty) connected = true;
                         break;
 
@@ -2545,8 +2545,8 @@ namespace AMI
             Logger.LogNet.Info("** AMI.OpenInstrumentFactory");
             try
             {
-                Logger.LogNet.Info("** InstrumentFactory.GetInstruments DeviceType={0}", DeviceType.AMVIM);
-                var connections = InstrumentFactory.GetInstruments(DeviceType.AMVIM);
+                Logger.LogNet.Info("** InstrumentFactory.GetInstruments DeviceType={0}", DeviceType.AMV);
+                var connections = InstrumentFactory.GetInstruments(DeviceType.AMV);
 
                 if (connections != null && connections.Count > 0)
                 {

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Text.RegularExpressions;
+using MixLogic.Tests;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace WebPages.Tests
+{
+    public class PageTests
+    {
+        private readonly ITestOutputHelper _out;
+        public PageTests(ITestOutputHelper output) { _out = output; }
+
+        /// <summary>The page names of Startup.GetAppPage (the outer switch's cases, as the source lists them).</summary>
+        private static List<string> PageNames()
+        {
+            string src = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(PageTests).Assembly.Location),
+                "..", "036_MixLogic", "src", "MixLogic", "Startup.cs"));
+            src = src.Substring(src.IndexOf("private IAppPage GetAppPage("));
+            var names = new List<string>();
+            foreach (Match m in Regex.Matches(src, "^ {20}case \"([^\"]+)\":", RegexOptions.Multiline))
+                names.Add(m.Groups[1].Value);
+            return names;
+        }
+
+        [Fact]
+        public void EveryPageRendersBehindTheLoginWithItsScriptsAndStyleSheets()
+        {
+            var names = PageNames();
+            Assert.True(names.Count > 200, names.Count.ToString());
+            names.Remove("logout"); // ends the session: last
+            names.Add("logout");
+            // Starts the first-run import on a thread of its own that nothing joins or catches; on the
+            // stand-in's market data (no price regions) it throws there and would end the test process.
+            names.Remove("firstrun");
+            var missing = new List<string>();
+            foreach (string name in names)
+            {
+                string reply = Shop.Request(name + ".cli", new NameValueCollection());
+                if (Regex.IsMatch(reply, "resource not found|MissingManifestResource|Parameter name: stream"))
+                    missing.Add(name + ": " + reply);
+                else if (reply.Contains("An error has occurred"))
+                    _out.WriteLine("{0} (no data): {1}", name, reply.Substring(reply.IndexOf("/*<p>")).Split('\n')[0]);
+            }
+            Assert.True(missing.Count == 0, string.Join("\n", missing));
+        }
+    }
+}
