@@ -9,7 +9,9 @@ runner="$cache/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
 status=0; passed=0; failed=0
 for t in bin/*.Tests.dll; do
-  out=$(timeout 900 xvfb-run -a mono "$runner" "$t" -noappdomain -parallel none 2>&1)
+  # each assembly gets a registry of its own (Mono keeps HKLM in files), so the settings one writes don't reach another
+  reg=$(mktemp -d)
+  out=$(MONO_REGISTRY_PATH="$reg" timeout 900 xvfb-run -a mono "$runner" "$t" -noappdomain -parallel none 2>&1)
   rc=$?
   echo "$out"
   [ $rc -eq 0 ] || status=1

@@ -46,3 +46,12 @@ CREATE TABLE [dbo].[tblSession] (
     [CreateDateTime] [datetime] NULL
 )
 GO
+-- TheRecord holds the record as base64 of its UTF-16 text (PropertyObject.ConvertToZippedUUEncode); 036's
+-- DirectDataStore and ApplicationManagement read it back as text with dbo.Decode(theRecord).
+CREATE FUNCTION [dbo].[Decode] (@data nvarchar(max))
+RETURNS nvarchar(max)
+AS
+BEGIN
+    RETURN CAST(CAST(N'' AS XML).value('xs:base64Binary(sql:variable("@data"))', 'varbinary(max)') AS nvarchar(max))
+END
+GO

@@ -62,12 +62,13 @@ namespace MixLogicData
 
         /// <summary>
         /// Color On Display: for each MixLogic code with a measurement (BMMeasurement), the start
-        /// of the chip viewer call that shows it: "AddEffect(" for metallic or pearl colours
-        /// (the OTOP rule of the callers' placeholders), else "AddSolid(", then the reflectances
-        /// (angles 15as, 15, 25, 45, 75 and 110, 400 to 700 nm in steps of 10, the order of the CVD
-        /// query), the coarseness and the three glint values. The callers append the info text,
-        /// flags, group and the closing bracket. Codes without a measurement get no entry, and the
-        /// callers show a placeholder for them.
+        /// of the chip viewer (ComPaintPalette) call that shows it: "AddBykMacEffect(" for metallic
+        /// or pearl colours (the OTOP rule of the callers' placeholders), else "AddBykMacSolid(",
+        /// then the reflectances (angles 15as, 15, 25, 45, 75 and 110, 400 to 700 nm in steps of 10,
+        /// the order of the CVD query); an effect adds the coarseness, the three glint values and
+        /// whether it is a pearl. The callers append the info text, icons, group, seed and the
+        /// closing bracket. Codes without a measurement get no entry, and the callers show a
+        /// placeholder for them.
         /// </summary>
         public Hashtable ColorOnDisplayCommands(List<string> mixLogicCodes)
         {
@@ -113,9 +114,10 @@ namespace MixLogicData
                             {
                                 lis.Add(dr.GetDouble(i).ToString(CultureInfo.InvariantCulture));
                             }
-                            ht[dr.GetString(0)] = string.Format(CultureInfo.InvariantCulture, "{0}({1}, {2}, {3}, {4}, {5}",
-                                (otop.IndexOf("metallic") >= 0 || otop.IndexOf("pearl") >= 0) ? "AddEffect" : "AddSolid",
-                                string.Join(",", lis.ToArray()), dr.GetDouble(2), dr.GetDouble(3), dr.GetDouble(4), dr.GetDouble(5));
+                            ht[dr.GetString(0)] = (otop.IndexOf("metallic") >= 0 || otop.IndexOf("pearl") >= 0)
+                                ? string.Format(CultureInfo.InvariantCulture, "AddBykMacEffect({0}, {1}, {2}, {3}, {4}, {5}",
+                                    string.Join(",", lis.ToArray()), dr.GetDouble(2), dr.GetDouble(3), dr.GetDouble(4), dr.GetDouble(5), otop.IndexOf("pearl") >= 0 ? "true" : "false")
+                                : "AddBykMacSolid(" + string.Join(",", lis.ToArray());
                         }
                     }
                 }

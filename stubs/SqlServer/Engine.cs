@@ -2,7 +2,8 @@
 // (kept as T-SQL text in each database's __procs table) on SQLite, one database file per SQL Server database.
 // Procedural T-SQL understood: DECLARE, SET @v, SELECT @v = ..., IF/ELSE, WHILE, BEGIN/END, RETURN, EXEC (with
 // OUTPUT), RAISERROR/THROW, PRINT, SET options, BEGIN TRAN/COMMIT/ROLLBACK, CREATE/DROP DATABASE, USE,
-// CREATE PROCEDURE/PROC, CREATE TABLE, and plain SELECT/INSERT/UPDATE/DELETE (see Translator).
+// CREATE PROCEDURE/PROC, CREATE TABLE, BACKUP DATABASE (a copy of the database file), sys.databases, and plain
+// SELECT/INSERT/UPDATE/DELETE (see Translator).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -554,6 +555,20 @@ namespace SqlServerStandIn
                 SqliteConnection.ClearAllPools();
                 File.Delete(DbPath(n)); return;
             }
+            if (toks[0].Is("BACKUP") && toks.Count > 2 && toks[1].Is("DATABASE"))
+            {
+                // BACKUP DATABASE x TO DISK = path [WITH ...]: a copy of the database file; a relative path goes to the
+                // instance's backup folder (DATA/Backup)
+                string n = toks[2].Text ?? toks[2].Parts.Last();
+                if (!DbExists(n) || n.Equals("master", StringComparison.OrdinalIgnoreCase)) throw new TsqlException(911, "Database '" + n + "' does not exist. Make sure that the name is entered correctly.");
+                int at = toks.FindIndex(x => x.IsOp("=")), with = toks.FindIndex(x => x.Is("WITH")); if (with < 0) with = toks.Count;
+                string file = Convert.ToString(Eval(toks.GetRange(at + 1, with - at - 1), f), CultureInfo.InvariantCulture);
+                if (!Path.IsPathRooted(file)) file = Path.Combine(DataDir, "Backup", file);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.Copy(DbPath(n), file, true);
+                sink.Info("BACKUP DATABASE successfully processed.");
+                return;
+            }
             if (toks[0].Is("DROP") && toks.Count > 2 && (toks[1].Is("PROCEDURE") || toks[1].Is("PROC") || toks[1].Is("FUNCTION")))
             {
                 using (var c = Conn.CreateCommand()) { c.CommandText = "DELETE FROM __procs WHERE name = @n"; c.Parameters.AddWithValue("@n", toks[2].Text ?? toks[2].Parts.Last()); c.ExecuteNonQuery(); }
@@ -598,6 +613,7 @@ namespace SqlServerStandIn
             var tr = new Translator(Database);
             string sql = tr.Translate(toks);
             Attach(tr.Databases);
+            if (tr.Sys.Contains("databases")) SysDatabases();
             using (var c = Conn.CreateCommand())
             {
                 c.CommandText = sql;
@@ -638,6 +654,21 @@ namespace SqlServerStandIn
                     using (var c2 = Conn.CreateCommand()) { c2.CommandText = "SELECT last_insert_rowid()"; Identity = (long)c2.ExecuteScalar(); }
                 return rs;
             }
+        }
+
+        /// <summary>sys.databases: master and one row per database file, refreshed for each query that names it.</summary>
+        void SysDatabases()
+        {
+            Raw("CREATE TEMP TABLE IF NOT EXISTS sys_databases (name nvarchar(128) COLLATE TSQL, database_id int)");
+            Raw("DELETE FROM temp.sys_databases");
+            var names = new[] { "master" }.Concat(Directory.GetFiles(DataDir, "*.db").Select(Path.GetFileNameWithoutExtension).Where(n => !n.Equals("master", StringComparison.OrdinalIgnoreCase)).OrderBy(n => n, StringComparer.OrdinalIgnoreCase)).ToList();
+            for (int i = 0; i < names.Count; i++)
+                using (var c = Conn.CreateCommand())
+                {
+                    c.CommandText = "INSERT INTO temp.sys_databases VALUES (@n, @i)";
+                    c.Parameters.AddWithValue("@n", names[i]); c.Parameters.AddWithValue("@i", i + 1);
+                    c.ExecuteNonQuery();
+                }
         }
 
         static string SafeDecl(SqliteDataReader r, int i) { try { return r.GetDataTypeName(i); } catch { return null; } }

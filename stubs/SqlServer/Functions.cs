@@ -253,6 +253,7 @@ namespace SqlServerStandIn
             c.CreateFunction("tsql_year", (object v) => Wrap(() => DatePart("yy", v)));
             c.CreateFunction("tsql_month", (object v) => Wrap(() => DatePart("mm", v)));
             c.CreateFunction("tsql_day", (object v) => Wrap(() => DatePart("dd", v)));
+            c.CreateFunction("tsql_base64", (object v) => { try { return N(v) == null ? null : Convert.FromBase64String(Str(v)); } catch (FormatException) { return null; } });
             c.CreateFunction("tsql_len", (object v) => N(v) == null ? null : (object)(long)Str(v).TrimEnd(' ').Length);
             c.CreateFunction("tsql_substring", (object v, object s, object l) =>
             {

@@ -2,7 +2,8 @@
 // Handled: [names], N'..', dbo./db.dbo./db..T names (other databases are ATTACHed), TOP n / TOP (n) [PERCENT],
 // string '+', nested JOIN ... JOIN ... ON ... ON, WITH (NOLOCK), GETDATE/ISNULL/LEN/CHARINDEX/LEFT/RIGHT/CONVERT/
 // CAST/STR/DATEPART/DATEADD/DATEDIFF/NEWID/ISNUMERIC..., SCOPE_IDENTITY()/@@IDENTITY/@@ROWCOUNT, #temp tables,
-// INFORMATION_SCHEMA.TABLES/COLUMNS, CREATE TABLE types (IDENTITY, bit, case-insensitive text).
+// INFORMATION_SCHEMA.TABLES/COLUMNS, sys.databases, xml.value('xs:base64Binary(sql:variable("@v"))', ...) (base64 decoding),
+// CREATE TABLE types (IDENTITY, bit, case-insensitive text).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -16,6 +17,7 @@ namespace SqlServerStandIn
         readonly string _currentDb;
         public readonly HashSet<string> Databases = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public readonly HashSet<string> Vars = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public readonly HashSet<string> Sys = new HashSet<string>(StringComparer.OrdinalIgnoreCase);     // sys.* catalog views named
 
         public Translator(string currentDb) { _currentDb = currentDb; }
 
@@ -136,6 +138,7 @@ namespace SqlServerStandIn
                 if (p == null || (!last && p.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i <= 1)) { hadSchema = true; continue; }
                 parts.Add(p); quoted.Add(t.Quoted[i]);
             }
+            if (parts.Count == 2 && parts[0].Equals("sys", StringComparison.OrdinalIgnoreCase)) { Sys.Add(parts[1]); return "temp.\"sys_" + parts[1].ToLowerInvariant() + "\""; }
             if (parts.Count > 0 && parts[0].Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase) && parts.Count > 1)
                 return "\"INFORMATION_SCHEMA_" + parts[1].ToUpperInvariant() + "\"" + string.Concat(parts.Skip(2).Select(p => "." + Q(p)));
             if (hadSchema && parts.Count >= 2 && t.Parts[0] != null && !t.Parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase))
@@ -168,6 +171,17 @@ namespace SqlServerStandIn
                 var t = toks[i];
                 var next = i + 1 < toks.Count ? toks[i + 1] : null;
                 bool call = next != null && next.Kind == TK.Group;
+                // xml.value('xs:base64Binary(sql:variable("@v"))', 'varbinary(max)'): the base64 decoding idiom of T-SQL
+                bool method = t.IsOp(".") && next != null && next.Is("value") && i + 2 < toks.Count && toks[i + 2].Kind == TK.Group && r.Count > 0;
+                bool nameMethod = t.Kind == TK.Name && call && t.Parts.Last().Equals("value", StringComparison.OrdinalIgnoreCase);
+                if (method || nameMethod)
+                {
+                    var xp = System.Text.RegularExpressions.Regex.Match(SplitArgs((method ? toks[i + 2] : next).Kids)[0][0].Text ?? "", @"^\s*xs:base64Binary\(\s*sql:(?:variable|column)\(""(.*)""\)\s*\)\s*$");
+                    if (!xp.Success) throw new TsqlException(50000, "The stand-in runs xml.value() only for xs:base64Binary(sql:variable/sql:column).");
+                    if (method) r.RemoveAt(r.Count - 1);
+                    r.Add(new Tok { Kind = TK.Op, Text = "tsql_base64(" + Emit(Lexer.Tree(xp.Groups[1].Value)) + ")" });
+                    i += method ? 2 : 1; continue;
+                }
                 if (t.Kind == TK.Word && call)
                 {
                     string u = t.Text.ToUpperInvariant();

@@ -32,5 +32,5 @@ namespace Instruments.Tests
     }
 
     [CollectionDefinition("Device")]
-    public class DeviceCollection : ICollectionFixture<DeviceFixture> { }
+    public class DeviceCollection : ICollectionFixture<DeviceFixture>, ICollectionFixture<AmiDatabase> { }
 }

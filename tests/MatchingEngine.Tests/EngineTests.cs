@@ -21,7 +21,7 @@ namespace MatchingEngine.Tests
             Assert.NotEmpty(results);
             Assert.Equal(1, results[0].ImitationId);
         }
-        [Fact(Skip = "042/043 GenerateReflectionKM throws NullReferenceException in TheoreticalReflection.CalcKMReflection (see /work/engine-needs.txt)")]
+        [Fact]
         public void SolidGenerateMakesAFormulaWithTheRedToner()
         {
             var loader = new InMemoryLoader();

@@ -10,15 +10,18 @@ namespace SqlServer.Tests
     {
         public readonly TdsServer Server;
         public readonly string DataDir;
+        public readonly string Root;
 
         public SqlServerFixture()
         {
-            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SqlServerFixture).Assembly.Location), ".."));
+            Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SqlServerFixture).Assembly.Location), ".."));
             DataDir = Path.Combine(Path.GetTempPath(), "sqlserver-standin-" + Guid.NewGuid().ToString("N"));
             Session.DataDir = DataDir;
-            foreach (var f in Directory.GetFiles(Path.Combine(root, "db"), "*.sql")) Program.LoadScript(f);
-            Program.LoadScript(Path.Combine(root, "tests", "SqlServer.Tests", "SampleData.sql"));
-            Server = Program.Start(IPAddress.Loopback, 0);
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(DataDir, "registry"));   // settings of the tests' own
+            foreach (var f in Directory.GetFiles(Path.Combine(Root, "db"), "*.sql")) Program.LoadScript(f);
+            Program.LoadScript(Path.Combine(Root, "tests", "SqlServer.Tests", "SampleData.sql"));
+            // the instance that 034's uninstall names (.\MixLogic) answers the lookup on UDP 1434
+            Server = Program.Start(IPAddress.Loopback, 0, "MixLogic", 1434);
         }
 
         public string ConnectionString(string database) =>

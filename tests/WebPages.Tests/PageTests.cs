@@ -38,7 +38,9 @@ namespace WebPages.Tests
             var missing = new List<string>();
             foreach (string name in names)
             {
-                string reply = Shop.Request(name + ".cli", new NameValueCollection());
+                var values = new NameValueCollection();
+                if (name == "loadscript") values["scriptname"] = "standard.js"; // the script it hands out by name
+                string reply = Shop.Request(name + ".cli", values);
                 if (Regex.IsMatch(reply, "resource not found|MissingManifestResource|Parameter name: stream"))
                     missing.Add(name + ": " + reply);
                 else if (reply.Contains("An error has occurred"))

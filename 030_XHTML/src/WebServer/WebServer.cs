@@ -268,9 +268,6 @@ namespace WebServer
 				Socket listener = so.Listener;
 				Socket skt = listener.EndAccept(ar);
 
-				// Change linger status for this socket to abort on closed.
-				// This prevents TIME_WAIT issues.
-				skt.LingerState = new LingerOption(true, 0);
 				StateObject state = new StateObject { WorkSocket = skt };
 
 				try

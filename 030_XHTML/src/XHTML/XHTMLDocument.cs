@@ -674,7 +674,10 @@ namespace XHTML
             sbOutput.Append("\r\n</head>\r\n<body  id=\"bodytag\" " + BodyStyle.ToString() + ">\r\n");
 
             //append the elements
-            sbOutput.Append("\r\n<script language=\"javascript\" type=\"text/javascript\" >$DEBUG = false;</script>\r\n");
+            // The page scripts call Internet Explorer's attachEvent/detachEvent; other browsers get them here, before any body script runs.
+            sbOutput.Append("\r\n<script language=\"javascript\" type=\"text/javascript\" >$DEBUG = false;" +
+                "if (!window.attachEvent) window.attachEvent = document.attachEvent = Element.prototype.attachEvent = function (n, f) { this.addEventListener(n.replace(/^on/, ''), f, false); return true; }, " +
+                "window.detachEvent = document.detachEvent = Element.prototype.detachEvent = function (n, f) { this.removeEventListener(n.replace(/^on/, ''), f, false); };</script>\r\n");
             foreach(Element e in Elements)
                 sbOutput.Append(e + "\r\n");
 

@@ -43,7 +43,13 @@ function MWNavigate(d) {
   if (CurrentView == $View.Password) { var p = gebi('dvUserPassword').getElementsByTagName('input')[0]; if (d > 0 && p && p.value != $PWord) { DoStandardAlert('Invalid password'); return; } }
   if (i + d >= 0 && i + d < s.length) $ShowView(s[i + d]);
 }
-function MWStartMix() { $ShowView($View.MixInProgress); }
+// A mix step (Start, Pause, Finish ...) goes to dataupdatequeueitem.cli; its answer, the mix record as
+// Results, becomes $QUEUEITEM and its number is shown in the header.
+function $UpdateMix(action) {
+  EvalResponse(HTTP.postObjectImmediate('dataupdatequeueitem.cli', { Mix: $QUEUEITEM.GUID, Action: action, type: 'JavaScript', WorkFlow: $Link, CanWeight: $QUEUEITEM.CanWeight }));
+  if (window.Results && Results.GUID == $QUEUEITEM.GUID) { $QUEUEITEM = Results; gebi('dvMixNumber').innerHTML = 'Mix # ' + Results.MixNumber; }
+}
+function MWStartMix() { $UpdateMix('Start'); $ShowView($View.MixInProgress); }
 function MWPauseMix() { $PageAction('MWPauseMix', arguments); }
 function MWCancel() { if (window.frameElement) CloseDialog(false); else location.href = 'colorsearch.cli'; }
 function MWConfirmCancel() { if (DoStandardConfirm('Are you sure?')) MWCancel(); }

@@ -131,7 +131,7 @@ function ShowResults(kind, results) {
     grid.AddColoredRow(o.StateGuid, o, false, row);
   }
   grid.RebuildRows();
-  var c = gebi('ResultCount'); if (c) c.innerHTML = results.length;
+  var c = gebi('ResultsCount'); if (c) c.innerHTML = results.length;
 }
 function ClearGrids(all) { Results = []; var l = document.getElementsByTagName('div'); for (var i = 0; i < l.length; i++) if (l[i].GridControl && l[i].id.indexOf('Queue') < 0) l[i].GridControl.Clear(); }
 function DoStartSearch(kind) { CurrentSearch = kind; for (var r = 0; r < ResultElements.length; r++) for (var e = 0; e < ResultElements[r].length; e++) if (ResultElements[r][e]) ResultElements[r][e].style.display = ResultElements[r] == kind.Results ? 'block' : 'none'; }

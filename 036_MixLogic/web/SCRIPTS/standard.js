@@ -88,8 +88,9 @@ var HTTP = {
   postImmediate: function (url, data) { return HTTP.request('POST', url, data, null, null, false); },
   postObjectImmediate: function (url, o) { return HTTP.request('POST', url, o, null, null, false); }
 };
-// Runs the script an Ajax page answers with (its text may be wrapped in //<script> comments).
-function EvalResponse(text) { if (text) try { eval(text); } catch (e) { reportError(e, 'Ajax answer'); } return text; }
+// Runs the script an Ajax page answers with (its text may be wrapped in //<script> comments), globally:
+// its variables (Results ...) are the page's.
+function EvalResponse(text) { if (text) try { window.eval(text); } catch (e) { reportError(e, 'Ajax answer'); } return text; }
 function EncodeValue(v) { return encodeURIComponent(v == null ? '' : v); }
 
 // Posts the page's first form (or the given one) back to the server: pb_<page>.cli.
@@ -102,7 +103,10 @@ function Navigate(url) { if (typeof url == 'string') location.href = url; else h
 
 function SetSessionVariable(name, value) { return HTTP.getImmediate('setsessionvar.cli?varname=' + EncodeValue(name) + '&varvalue=' + EncodeValue(value)); }
 function GetSessionVariable(name) { return HTTP.getImmediate('getsessionvar.cli?varname=' + EncodeValue(name)); }
+// User preferences the page wrote in already (grid widths and sort orders); others are asked for.
+var $UserPersistentData = {};
 function GetUserPersistentData(name) {
+  if (name in $UserPersistentData) return $UserPersistentData[name] == '' ? null : $UserPersistentData[name];
   var v = HTTP.getImmediate('getuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || '') + '&prefname=' + EncodeValue(name));
   return v == '' ? null : v;
 }
@@ -172,9 +176,10 @@ function $PageFields(parent) {
   return o;
 }
 function $PageName() { var p = location.pathname.replace(/^.*\//, '').replace(/\.cli$/i, '').replace(/^pb_/i, ''); return p || 'main'; }
-// Posts the page's fields back to the page (pb_<page>.cli) and shows the answer.
+// Posts the page's fields to the page (<page>.cli, which reads them as its values; pb_<page>.cli is only
+// for the pages that answer a postback of their own form) and shows the answer.
 function $PostPage(extra) {
-  var f = document.createElement('form'); f.method = 'post'; f.action = 'pb_' + $PageName() + '.cli';
+  var f = document.createElement('form'); f.method = 'post'; f.action = $PageName() + '.cli' + location.search;
   var o = $PageFields(); if (extra) for (var k in extra) o[k] = extra[k];
   for (var n in o) { var i = document.createElement('input'); i.type = 'hidden'; i.name = n; i.value = o[n]; f.appendChild(i); }
   document.body.appendChild(f); f.submit();

@@ -18,7 +18,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// Force intializing the mixtures
         /// </summary>
         InitializeMixture = 1,
-        SimpleOptimization = None,
+        SimpleOptimization = InitializeMixture,
         Start_With_Black = InitializeMixture,
     }
 }

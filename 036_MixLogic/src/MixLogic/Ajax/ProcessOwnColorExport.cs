@@ -86,7 +86,6 @@ namespace MixLogic.Ajax
 						{
 						    if (oco.GUID == ownercolorguid)
 						    {
-#if AMI // AMI (001) is called in-process; defined in MixLogic.csproj once 001 builds
 						        var rawmeasdata = AMI.Program.RunIt(new[] { "D", "GetOwn" }, new[] {ownercolorguid});
 						        oco.AddOwnerReferenceNames(new[] {"AMOwnColorBank"});
 						        if (oco.OwnerReferenceObjects.Count > 0)
@@ -101,7 +100,6 @@ namespace MixLogic.Ajax
 						            }
 						        }
 						        oco.SerializeField("AMOwnColorBank");
-#endif
 						        break;
 						    }
 						}

@@ -160,13 +160,11 @@ namespace MixLogic.Ajax
 										fellow.Add(propertyoc[15]);				//growerot
 										fellow.Add(propertyoc[14]);				//actualprice
 										fellow.Add(propertyoc[13]);				//chargedprice
-#if AMI // AMI (001) is called in-process; defined in MixLogic.csproj once 001 builds
 										string owncolorreturn = AMI.Program.RunIt(new string[] { "D", "SaveOwn" }, fellow.ToArray());
 										if (owncolorreturn.Length > 0)
 										{
 											_returnStatus = owncolorreturn.Split('\n')[0];
 										}
-#endif
 										break;
 									} // end if fieldname = bank
 								} // end foreach reference object

@@ -172,12 +172,10 @@ namespace MixLogic.Measurement
                     {
                         if (item.Internal_Id.HasValue)
                         {
-#if AMI // AMI (001) is called in-process; defined in MixLogic.csproj once 001 builds
                             if (!AMI.AMI.HasFacadeImitation(Account.GUID, item.Internal_Id.Value))
                             {
                                 lf_CanSmartCorrectCandidateFormula = false;
                             }
-#endif
                         }
                     }
 

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using MixLogicData;
+using SELROTEC.TCC.Engines.Rendering.UI;
+using Xunit;
+
+namespace MixData.Tests
+{
+    /// <summary>
+    /// Color On Display: the partial command ColorData builds from a BYK-mac measurement of the market database
+    /// (SQL Server stand-in) is completed as 036 completes it and played on the page's ComPaintPalette control.
+    /// </summary>
+    public class ColorOnDisplayTests
+    {
+        [Fact]
+        public void MetallicMeasurementBecomesAnAddBykMacEffectCallThePaletteTakes()
+        {
+            SqlServerStandIn.Session.DataDir = Path.Combine(Path.GetTempPath(), "MixData.Tests." + Guid.NewGuid().ToString("N"));
+            SqlServerStandIn.Program.LoadScript(Path.Combine(Path.GetDirectoryName(typeof(ColorOnDisplayTests).Assembly.Location), "..", "db", "db20Market.sql"));
+            var server = SqlServerStandIn.Program.Start(IPAddress.Loopback, 0);
+            try
+            {
+                string connection = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Initial Catalog=db20Market";
+                var columns = new List<string>();
+                foreach (string angle in new[] { "AM15", "A015", "A025", "A045", "A075", "A110" })
+                    for (int w = 400; w <= 700; w += 10) columns.Add("BM" + angle + "_R" + w);
+                using (var conn = new SqlConnection(connection))
+                {
+                    conn.Open();
+                    new SqlCommand("INSERT INTO OriginalColorType (OriginalColorTypeId, StandardDescription) VALUES (1, 'Metallic')", conn).ExecuteNonQuery();
+                    new SqlCommand("INSERT INTO Color (ColorId, ColorCode, OriginalColorTypeId) VALUES (1, 'R4411', 1)", conn).ExecuteNonQuery();
+                    var insert = new SqlCommand(string.Format("INSERT INTO BMMeasurement (ColorId, DiffuseCoarseness, Glint25, Glint45, Glint75, {0}) VALUES (1, 3.1, 2.0, 4.5, 1.2, @{1})",
+                        string.Join(", ", columns), string.Join(", @", columns)), conn);
+                    for (int i = 0; i < columns.Count; i++) insert.Parameters.AddWithValue("@" + columns[i], 0.05 + (i % 31) / 40.0);
+                    insert.ExecuteNonQuery();
+                }
+                if (ColorData.Context == null) ColorData.Context = new DataContext();
+                ColorData.Context.ConnectionString = connection;
+
+                string partial = (string)ColorData.GetPaintData("cod").ColorOnDisplayCommands(new List<string> { "R4411", "Y3001" })["R4411"];
+
+                Assert.StartsWith("AddBykMacEffect(", partial);
+                string name = partial.Substring(0, partial.IndexOf('('));
+                var args = partial.Substring(name.Length + 1).Split(',').Select(a => a.Trim()).Cast<object>()
+                    .Concat(new object[] { "R4411~Ford 3TYC~Focus~2004-2011~Radiant Red Metallic~Red", "[0]||12", "Red", 17 }).ToArray();
+                var palette = new ComPaintPalette();
+                var method = palette.GetType().GetMethods().Single(m => m.Name == name && m.GetParameters().Length == args.Length);
+                var parameters = method.GetParameters();
+                method.Invoke(palette, args.Select((a, i) => Convert.ChangeType(a, parameters[i].ParameterType, CultureInfo.InvariantCulture)).ToArray());
+                Assert.Equal(1, palette.ItemsCount);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+    }
+}
