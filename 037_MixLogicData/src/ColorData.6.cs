@@ -11,10 +11,18 @@ namespace MixLogicData
         /// <summary>
         /// ThreadStatic with an initializer: the initializer runs once, on the thread that first
         /// touches ColorData. Every other thread sees null here until it assigns its own
-        /// DataContext.
+        /// DataContext. Reached through a property because Mono runs the static initializer on the
+        /// first method call, not on a read or write of a ThreadStatic field, so a context assigned
+        /// before that first call would be replaced by the initializer's.
         /// </summary>
         [ThreadStatic]
-        public static DataContext Context = new DataContext();
+        private static DataContext _context = new DataContext();
+
+        public static DataContext Context
+        {
+            get { return _context; }
+            set { _context = value; }
+        }
    
         public static delIsColorCoat IsColorCoat=null;
         public static PaintObject.StockItemList lstALL_MARKET_ITEMS=null;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using JALRILIX.Common.Engines.MixingRules;
+using JALRILIX.Common.Engines.MixingRules.Exceptions;
 using JALRILIX.Common.Engines.MixingRules.Models;
 using JALRILIX.Common.Entities;
 using SELROTEC.Automatchic.Calculation;
@@ -13,13 +14,18 @@ namespace Products.Tests
     /// <summary>Mixing rules of a DigitalPassports product through 002's engines, and 005's conversion contexts.</summary>
     public class MixingAndContextTests
     {
-        [Fact]
-        public void AutowaveMM20MixingRulesHideLpAddFromTheListAndAddItTo338NS()
+        private static DcppFactory Dcpp()
         {
             var dcpp = DcppFactory.Instance();
             dcpp.Initialize(System.IO.Path.GetDirectoryName(typeof(DcppFactory).Assembly.Location));
+            return dcpp;
+        }
+
+        [Fact]
+        public void AutowaveMM20MixingRulesHideLpAddFromTheListAndAddItTo338NS()
+        {
             ZENBEZAProduct product;
-            Assert.True(dcpp.TryGetDerivedProduct(54, out product));
+            Assert.True(Dcpp().TryGetDerivedProduct(54, out product));
             var selected = new List<MixingToner> { new MixingToner("338NS", 1.0) };
 
             var list = product.GetTonerListUpdateMixingCompositeEngine().Execute(new MixingTonerListInput
@@ -34,6 +40,54 @@ namespace Products.Tests
             Assert.Equal(new[] { "336RA" }, list);
             Assert.Equal(new[] { "338NS", "LP-ADD" }, layer.SelectedToners.Select(t => t.Name));
             Assert.Equal(0.05 / 1.05, layer.SelectedToners[1].Concentration, 6);
+        }
+
+        [Fact]
+        public void TonerListUpdateWithoutCustomEngineDropsDuplicatesAndSelectedToners()
+        {
+            ZENBEZAProduct watRbase;
+            Assert.True(Dcpp().TryGetDerivedProduct(375, out watRbase));
+
+            var list = watRbase.GetTonerListUpdateMixingCompositeEngine().Execute(new MixingTonerListInput
+            {
+                ProductNr = 375, LayerNumber = 1, SelectedToners = new List<MixingToner> { new MixingToner("S106", 1.0) },
+                TonersInStock = new List<string> { "S900", "s900", "S106", "S101" }
+            }).TonerList;
+
+            Assert.Equal(new[] { "S900", "S101" }, list);
+        }
+
+        [Fact]
+        public void AutowaveMM20LayerTwoWith3360GetsFixed600And700()
+        {
+            ZENBEZAProduct product;
+            Assert.True(Dcpp().TryGetDerivedProduct(54, out product));
+            var stock = new List<string> { "338NS", "3360", "600", "700" };
+
+            var layers = product.GetBinderCorrectionMixingCompositeEngine().Execute(new MixingBinderCorrectInput
+            {
+                Layers = new List<MixingInputLayer>
+                {
+                    new MixingInputLayer(new List<MixingToner> { new MixingToner("338NS", 1.0) }, 1, 54) { TonersInStock = stock },
+                    new MixingInputLayer(new List<MixingToner> { new MixingToner("3360", 1.0) }, 2, 54) { TonersInStock = stock }
+                }
+            }).Layers;
+
+            var layer2 = layers.Single(l => l.LayerNumber == 2).SelectedToners.ToDictionary(t => t.Name, t => t.Concentration);
+            Assert.Equal(0.91, layer2["3360"], 6);
+            Assert.Equal(0.05, layer2["600"], 6);
+            Assert.Equal(0.04, layer2["700"], 6);
+        }
+
+        [Fact]
+        public void MultiProfileEngineListsTheProfilesOfAMultiProfileProduct()
+        {
+            var profiles = ConversionContextHandler.GetProfileSpecifications(99).ToList();
+            var engine = new MultiProfileEngineDefault(profiles);
+
+            Assert.True(profiles.Count > 1);
+            Assert.Equal(profiles, engine.Execute(new MixingMultiProfileInput { ProductNr = 99 }).MultiProfileNames);
+            Assert.Throws<DcppMixingArgumentException>(() => engine.Execute(null));
         }
 
         [Fact]

@@ -157,10 +157,10 @@ namespace JALRILIX.Common.Engines.MixingRules
                         else
                         {
                             // if the default rules are defined, binder correction is not applied on layer 2.
-                            if (DefaultRuleProcessingType == DefaultRuleProcessingType.Layer1)
+                            if (DefaultRuleProcessingType == DefaultRuleProcessingType.Layer1 || DefaultRuleProcessingType == DefaultRuleProcessingType.LayerBased)
                             {
-                                // For any other processing type the toner list stays empty and the
-                                // layer is output with no toners.
+                                // For BothLayers the toner list stays empty and the layer is output
+                                // with no toners.
                                 toners = new List<MixingToner>(layer.SelectedToners);
                             }
 
