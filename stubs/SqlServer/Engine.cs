@@ -78,6 +78,13 @@ namespace SqlServerStandIn
         }
 
         void Close() { if (_conn != null) { _conn.Dispose(); _conn = null; _attached.Clear(); } }
+
+        /// <summary>sp_reset_connection: back to the login's database; a full reset also ends the open transaction and drops temp tables.</summary>
+        public void Reset(string loginDb, bool keepTransaction)
+        {
+            if (!keepTransaction) { Close(); InTransaction = false; }
+            Use(loginDb);
+        }
         public void Dispose() => Close();
 
         void Attach(IEnumerable<string> dbs)

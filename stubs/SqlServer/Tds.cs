@@ -74,6 +74,7 @@ namespace SqlServerStandIn
         readonly MemoryStream _out = new MemoryStream();
         readonly Session _session = new Session();
         bool _inProc;
+        string _loginDb = "master";
 
         public TdsConnection(TcpClient c) { _client = c; _s = c.GetStream(); _client.NoDelay = true; }
 
@@ -86,7 +87,13 @@ namespace SqlServerStandIn
                     byte type; byte status;
                     var msg = ReadMessage(out type, out status);
                     if (msg == null) break;
-                    try { Handle(type, msg); }
+                    try
+                    {
+                        // RESETCONNECTION / RESETCONNECTIONSKIPTRAN: the pool hands the connection to a new user, who
+                        // gets the login's database back (and, without SKIPTRAN, no open transaction or temp tables)
+                        if ((status & 0x18) != 0) lock (Session.Gate) _session.Reset(_loginDb, (status & 0x10) != 0);
+                        Handle(type, msg);
+                    }
                     catch (Exception e) when (!(e is IOException))
                     {
                         Console.Error.WriteLine(e);
@@ -105,17 +112,19 @@ namespace SqlServerStandIn
         // ---------------------------------------------------------------- packets
         byte[] ReadMessage(out byte type, out byte status)
         {
-            var ms = new MemoryStream(); type = 0; status = 0;
+            var ms = new MemoryStream(); type = 0; status = 0; bool first = true;
             var h = new byte[8];
             while (true)
             {
                 if (!ReadFull(h, 8)) return null;
-                type = h[0]; status = h[1];
+                if (first) status = h[1]; // the reset flags are on the first packet
+                first = false;
+                type = h[0];
                 int len = (h[2] << 8) | h[3];
                 var body = new byte[len - 8];
                 if (!ReadFull(body, body.Length)) return null;
                 ms.Write(body, 0, body.Length);
-                if ((status & 0x01) != 0) return ms.ToArray();
+                if ((h[1] & 0x01) != 0) return ms.ToArray();
             }
         }
 
@@ -316,6 +325,7 @@ namespace SqlServerStandIn
                 Message(0xAA, 18456, 14, "Login failed for user '" + user + "'.");
                 Done(0xFD, 0x02, 0, 0); Flush(); return;
             }
+            _loginDb = _session.Database;
             EnvChange(1, _session.Database, "master");
             Message(0xAB, 5701, 0, "Changed database context to '" + _session.Database + "'.");
             B(0xE3); U16(1 + 1 + 5 + 1); B(7); B(5); Bytes(Collation); B(0);

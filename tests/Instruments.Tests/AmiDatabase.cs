@@ -24,7 +24,7 @@ namespace Instruments.Tests
                 Program.LoadScript(Path.Combine(root, "db", script));
             Program.LoadScript(Path.Combine(root, "tests", "Instruments.Tests", "AmiBank.sql"));
             _server = Program.Start(IPAddress.Loopback, 0);
-            ConnectionString = "Data Source=127.0.0.1," + _server.Port + ";Initial Catalog=Automatchic;User ID=sa;Password=stand-in;Connect Timeout=10;Pooling=false";
+            ConnectionString = "Data Source=127.0.0.1," + _server.Port + ";Initial Catalog=Automatchic;User ID=sa;Password=stand-in;Connect Timeout=10";
             MixLogicSettings.Settings.gs.AMConnectionString = ConnectionString;
         }
 

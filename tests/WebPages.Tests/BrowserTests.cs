@@ -54,6 +54,10 @@ namespace WebPages.Tests
                     Assert.Equal("In Progress", manager.FillQueueItems(string.Empty, mix.GUID)[0].MixStatus);
                     chromium.Eval("$PostPage({ link: 'FromScratch' })");
                     chromium.WaitFor("location.pathname == '/mixwizard.cli' && window.$Link == 'FromScratch' && $QUEUEITEM.GUID == '" + mix.GUID + "'");
+                    // Pausing the mix (dataupdatequeueitem.cli Action=Pause) leaves the wizard for the colour search.
+                    chromium.Eval("window.$before = true; MWPauseMix()");
+                    chromium.WaitFor("location.pathname == '/colorsearch.cli' && !window.$before");
+                    Assert.Equal("Incomplete", manager.FillQueueItems(string.Empty, mix.GUID)[0].MixStatus);
 
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
                 }

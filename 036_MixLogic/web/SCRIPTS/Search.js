@@ -1,5 +1,5 @@
-// Search.js - the functions the page calls (see the C# that loads it); each posts the page,
-// opens the dialog page of its name or closes the dialog.
+// Search.js - the colour search page: searches, result grids and the result actions (mix wizard, details);
+// the functions still marked $PageAction only post the page back.
 function CancelMix() { CloseDialog(false); }
 function ChangeMixOwner() { $OpenPage('ChangeMixOwner', 'changemixowner.cli'); }
 function ChangeVariantSelection() { $PageAction('ChangeVariantSelection', arguments); }
@@ -11,15 +11,15 @@ function HideOrShowVolumeEstimation() { $ShowElement('OrShowVolumeEstimation', f
 function HideVariantDescriptorView() { $ShowElement('VariantDescriptorView', false); }
 function InspectedSelectionChanged() { return true; }
 function MakeVariantSelection() { $PageAction('MakeVariantSelection', arguments); }
-function MixHistoryChangeBilling() { $PageAction('MixHistoryChangeBilling', arguments); }
+function MixHistoryChangeBilling() { $MixWizardFor('ReassignBilling'); }
 function MixHistorySaveAsOwnColor() { $PageAction('MixHistorySaveAsOwnColor', arguments); }
-function MixHistoryTintColor() { $PageAction('MixHistoryTintColor', arguments); }
+function MixHistoryTintColor() { $MixWizardFor('TintMix'); }
 function MixMore() { $OpenPage('MixMore', 'mixmore.cli'); }
-function MixRTS() { $PageAction('MixRTS', arguments); }
+function MixRTS() { $MixWizardFor('MixRTS'); }
 function OnVehicleStateChanged() { return true; }
 function OpenRatioInSelector() { $PageAction('OpenRatioInSelector', arguments); }
 function PrintMixLabel() { $PageAction('PrintMixLabel', arguments); }
-function QueueChangeBillingInformation() { $PageAction('QueueChangeBillingInformation', arguments); }
+function QueueChangeBillingInformation() { $MixWizardFor('ReassignBilling'); }
 function QueueMixGetMixAmount() { $PageAction('QueueMixGetMixAmount', arguments); }
 function RSSaveDefaultSearch() { $PageAction('RSSaveDefaultSearch', arguments); }
 function RatioSelectorAdditive_Selected() { return true; }
@@ -27,7 +27,7 @@ function RatioSelectorAdditivesComplete() { $PageAction('RatioSelectorAdditivesC
 function RegisterAllAsSprayed() { $PageAction('RegisterAllAsSprayed', arguments); }
 function RegisterManually() { $OpenPage('RegisterManually', 'registermanually.cli'); }
 function RegisterOnScale() { $OpenPage('RegisterOnScale', 'registeronscale.cli'); }
-function ResumeMix() { $PageAction('ResumeMix', arguments); }
+function ResumeMix() { $MixWizardFor('ResumeMix'); }
 function SaveDefaultSearch() { $PageAction('SaveDefaultSearch', arguments); }
 function SaveFavoriteRatio() { $PageAction('SaveFavoriteRatio', arguments); }
 function SelectMainColor() { $PageAction('SelectMainColor', arguments); }
@@ -143,7 +143,24 @@ function ShowSelectCriteria() { var e = window.event ? (window.event.target || w
 function $SelectedResult() { var l = document.getElementsByTagName('div'); for (var i = 0; i < l.length; i++) if (l[i].GridControl && l[i].GridControl.SelectedValue()) return l[i].GridControl.SelectedValue(); return null; }
 function SelectionChanged() { return true; }
 function ChoiceMade() { StartMix(); }
-function ViewDetails() { var r = $SelectedResult(); if (r) DoShowDialog('Color Details', 780, 590, 'colordetails.cli?guid=' + EncodeValue(r.RowID)); }
+// A selected past mix (its record has GUID) opens in mixdetail.cli: the result list goes first as
+// action=buildlist&mixlist, then the page opens on newmix. A selected colour opens in colordetails.cli:
+// its values go first as request=data, then the page opens.
+function ViewDetails() {
+  var r = $SelectedResult(); if (!r) return; var o = r.Object || {};
+  if (o.GUID) {
+    var l = []; for (var i = 0; i < Results.length; i++) if (Results[i].GUID) l.push(Results[i].GUID);
+    HTTP.postObjectImmediate('mixdetail.cli', { action: 'buildlist', mixlist: l.join(',') });
+    DoShowDialog('Mix Details', 780, 590, 'mixdetail.cli?newmix=' + EncodeValue(o.GUID));
+    return;
+  }
+  HTTP.postObjectImmediate('colordetails.cli', { request: 'data', colorid: o.MainColorID || o.ExternalColorId || '', colorcarmodelid: '', currentproduct: o.ProductNumbers || '',
+    info: [o.RGBColor || '', o.ColorCode || '', o.ColorDescription || '', o.Make || ''].join('\t'), isoem: CurrentSearch == window.eOEMSearch ? 'true' : 'false',
+    variantcolorid: '', usagetype: o.UsageType || '', MixLogicCode: o.MixLogicCode || '', variantMixLogicCode: '' });
+  DoShowDialog('Color Details', 780, 590, 'colordetails.cli');
+}
+// The mixing wizard on the selected mix (or queue entry) in the given workflow (MixWizard.cs reads EditItem, link).
+function $MixWizardFor(link) { var r = $SelectedResult(); if (!r) return; location.href = 'mixwizard.cli?EditItem=' + EncodeValue((r.Object && r.Object.GUID) || r.RowID) + '&link=' + link; }
 function StartMix() { var r = $SelectedResult(); location.href = 'mixwizard.cli' + (r ? '?guid=' + EncodeValue(r.RowID) : ''); }
 function StartQueueMixingWizard() { StartMix(); }
 var MixingQueue = { StartMix: function () { StartMix(); } };
