@@ -309,6 +309,13 @@ CREATE TABLE [dbo].[MarketingItemPrice] (
     [lkuCurrencyId] [int] NULL
 )
 GO
+-- Price regions of the market (029 MXPStockItems and MXPStockItemsByProducts: PriceRegion.Description by RegionId)
+CREATE TABLE [dbo].[Region] (
+    [RegionId] [int] NOT NULL PRIMARY KEY,
+    [RegionCode] [nvarchar](50) NULL,
+    [Description] [nvarchar](255) NULL
+)
+GO
 
 CREATE TABLE [dbo].[BaseRatio] (
     [BaseRatioId] [int] NOT NULL PRIMARY KEY,

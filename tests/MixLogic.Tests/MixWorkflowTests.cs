@@ -18,8 +18,8 @@ namespace MixLogic.Tests
         [Fact]
         public void StartPauseResumeFinishMovesTheMixThroughItsStatesAndNumbersIt()
         {
+            var shop = Shop.Account; // the shop first: it points the settings at its database, which GetManager reads
             var manager = ApplicationManagement.ManagerFactory.GetManager();
-            var shop = Shop.Account;
             ao.QueueItem qi = ao.ObjectMap.ActiveMap.QueueItem;
             qi.MixType = "Color";
             qi.MixStatus = "Queued";

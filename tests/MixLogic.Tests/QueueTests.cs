@@ -10,8 +10,9 @@ namespace MixLogic.Tests
         [Fact]
         public void QueueSetupAddsListedQueuesDropsEmptyUnlistedOnesAndKeepsThoseHoldingMixes()
         {
+            var shop = Shop.Account; // the shop first: it points the settings at its database, which GetManager reads
             var manager = ApplicationManagement.ManagerFactory.GetManager();
-            ao.Queue busy = manager.FillQueues(Shop.Account.GUID)[0];
+            ao.Queue busy = manager.FillQueues(shop.GUID)[0];
             ao.QueueItem mix = ao.ObjectMap.ActiveMap.QueueItem;
             mix.QueueGUID = mix.OwnerGUID = busy.GUID;
             mix.LastMixedDate = System.DateTime.Now.ToShortDateString(); // see MixWorkflowTests

@@ -50,6 +50,8 @@ namespace SqlServer.Tests
                 // 034 PostUninstall (removecondition ALL) on .\MixLogic as sa
                 try { Type.GetType("ZalroVex.PostUninstall, ZalroVex", true).GetMethod("BackupAndDeleteDatabases", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }
                 catch (TargetInvocationException e) { throw e.InnerException; }
+                // as InstallHelper ends every custom action: the installer log's worker thread stops (it would keep the process alive)
+                finally { ((IDisposable)Type.GetType("ZalroVex.Log, ZalroVex", true).GetProperty("Instance").GetValue(null)).Dispose(); }
 
                 var backups = Directory.GetFiles(Path.Combine(Session.DataDir, "Backup")).Select(Path.GetFileName).OrderBy(n => n).ToList();
                 Assert.Equal(2, backups.Count);

@@ -33,9 +33,11 @@ namespace WebPages.Tests
             while (!(line = _process.StandardError.ReadLine()).StartsWith("DevTools listening on ")) { }
             new Thread(() => _process.StandardError.ReadToEnd()) { IsBackground = true }.Start(); // keeps its pipe from filling
             var browser = new Uri(line.Substring("DevTools listening on ".Length));
-            string target;
+            object[] targets;
             using (var web = new System.Net.WebClient())
-                target = ((Dictionary<string, object>)((object[])_json.DeserializeObject(web.DownloadString("http://" + browser.Authority + "/json/list")))[0])["webSocketDebuggerUrl"].ToString();
+                // the about:blank page may be listed a moment after the browser's endpoint
+                for (var sw = Stopwatch.StartNew(); (targets = (object[])_json.DeserializeObject(web.DownloadString("http://" + browser.Authority + "/json/list"))).Length == 0 && sw.ElapsedMilliseconds < 30000; Thread.Sleep(100)) { }
+            string target = ((Dictionary<string, object>)targets[0])["webSocketDebuggerUrl"].ToString();
             _ws.ConnectAsync(new Uri(target), CancellationToken.None).Wait();
             new Thread(Receive) { IsBackground = true }.Start();
             foreach (string domain in new[] { "Page", "Runtime", "Log", "Network" })

@@ -7,16 +7,10 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>
-    /// 031: the scale terminal's data requests (Screens.Data) against MixLogicService on 127.0.0.1: the SQL Server
-    /// stand-in with the schemas of db/, a shop made by the login's own CreateAccount, a workstation and its session
-    /// (as the browser login leaves them; the licence check before it is not passed here).
-    /// </summary>
-    public class JalteNoDataTests
+    /// <summary>The service and its shop, set up once for the class and stopped after it (its listener would keep the process alive).</summary>
+    public sealed class TerminalService : IDisposable
     {
-        private static readonly caldafen.Account Account;
-
-        static JalteNoDataTests()
+        public TerminalService()
         {
             Machine.UsePrivateRegistry();
             string dir = Path.Combine(Path.GetTempPath(), "Workstation.Tests." + Guid.NewGuid().ToString("N"));
@@ -37,26 +31,39 @@ namespace Workstation.Tests
             MixLogicSettings.Settings.gs.PrimaryHostSite = "http://127.0.0.1:" + AppServer.PortNumber + "/";
 
             var manager = ApplicationManagement.ManagerFactory.GetManager();
-            Account = AccountLogin.App.Login.CreateAccount("TESTSHOP", "pw", DateTime.Now.ToShortDateString());
-            Account.NeedsInitialization = false;
-            manager.SaveAccounts(Account);
+            caldafen.Account account = AccountLogin.App.Login.CreateAccount("TESTSHOP", "pw", DateTime.Now.ToShortDateString());
+            account.NeedsInitialization = false;
+            manager.SaveAccounts(account);
             UniversalObject.WorkstationController wc = UniversalObject.ObjectMap.ActiveMap.WorkstationController;
-            wc.OwnerGUID = Account.GUID;
+            wc.OwnerGUID = account.GUID;
             manager.SaveWorkStationControllers(wc);
             caldafen.Workstation workstation = caldafen.ObjectMap.ActiveMap.Workstation;
             workstation.Name = Guid.NewGuid().ToString();
             workstation.TypeOfWorkstation = "EcoMix";
             workstation.OwnerGUID = wc.GUID;
             manager.SaveWorkStations(workstation);
-            UniversalObject.AccountGroup group = manager.FillAccountGroups("", Account.OwnerGUID)[0];
+            UniversalObject.AccountGroup group = manager.FillAccountGroups("", account.OwnerGUID)[0];
             string sessionId = Guid.NewGuid().ToString();
-            AppObject.Globals.AddStateObject(sessionId, new AppObject.SessionInformation(sessionId, group.OwnerGUID, workstation.GUID, "", Account.GUID, group.GUID));
+            AppObject.Globals.AddStateObject(sessionId, new AppObject.SessionInformation(sessionId, group.OwnerGUID, workstation.GUID, "", account.GUID, group.GUID));
 
             // What the terminal knows after the browser login: the workstation and its session.
             JalteNo.Screens.Data.WorkStationID = workstation.GUID;
             JalteNo.Screens.Data.SessionID = sessionId;
         }
 
+        public void Dispose()
+        {
+            MixLogicService.Program.Stop();
+        }
+    }
+
+    /// <summary>
+    /// 031: the scale terminal's data requests (Screens.Data) against MixLogicService on 127.0.0.1: the SQL Server
+    /// stand-in with the schemas of db/, a shop made by the login's own CreateAccount, a workstation and its session
+    /// (as the browser login leaves them; the licence check before it is not passed here).
+    /// </summary>
+    public class JalteNoDataTests : IClassFixture<TerminalService>
+    {
         [Fact]
         public void Terminal_LogsInAndReadsAccountAndUsersFromTheService()
         {
