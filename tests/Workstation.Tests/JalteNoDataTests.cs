@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>The service and its shop, set up once for the class and stopped after it (its listener would keep the process alive).</summary>
+    /// <summary>The service and its shop, set up once for the tests that use it and stopped after them (its listener would keep the process alive).</summary>
     public sealed class TerminalService : IDisposable
     {
         public TerminalService()
@@ -62,7 +62,11 @@ namespace Workstation.Tests
     /// stand-in with the schemas of db/, a shop made by the login's own CreateAccount, a workstation and its session
     /// (as the browser login leaves them; the licence check before it is not passed here).
     /// </summary>
-    public class JalteNoDataTests : IClassFixture<TerminalService>
+    [CollectionDefinition("Service")]
+    public class ServiceCollection : ICollectionFixture<TerminalService> { }
+
+    [Collection("Service")]
+    public class JalteNoDataTests
     {
         [Fact]
         public void Terminal_LogsInAndReadsAccountAndUsersFromTheService()
