@@ -60,6 +60,9 @@ namespace SqlServerStandIn
                     i--;
                 }
             }
+            // OPTION (...) query hints: SQLite plans on its own
+            int option = toks.FindIndex(t => t.Is("OPTION"));
+            if (option >= 0 && option + 1 < toks.Count && toks[option + 1].Kind == TK.Group) toks.RemoveRange(option, 2);
             string limit = null;
             // TOP n / TOP (n) [PERCENT]
             for (int i = 0; i < toks.Count; i++)

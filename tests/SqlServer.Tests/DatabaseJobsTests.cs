@@ -38,6 +38,18 @@ namespace SqlServer.Tests
         }
 
         [Fact]
+        public void Guided_exploration_counts_the_colours_of_each_make()
+        {
+            if (MixLogicData.ColorData.Context == null) MixLogicData.ColorData.Context = new MixLogicData.DataContext();
+            MixLogicData.ColorData.Context.ConnectionString = _db.ConnectionString("db20Market");
+            string e = string.Empty;
+
+            var makes = MixLogicData.ColorData.GetPaintData(string.Empty).geUsageCount("make", e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+
+            Assert.Equal("1", makes["Sample Make"]);
+        }
+
+        [Fact]
         public void Uninstall_backs_up_the_shop_databases_and_drops_the_colour_databases()
         {
             string saved = Session.DataDir;

@@ -1,5 +1,5 @@
 -- Small sample data set for tries and tests: one colour (SMP-001) with one two-toner basecoat formula in the
--- market colour database, one AM version per region in the configuration database.
+-- market colour database, used on one car model (guided exploration), one AM version per region in the configuration database.
 USE [db20Market]
 GO
 INSERT INTO [lkuLookupType] ([LookupTypeId], [Description]) VALUES (1, N'LayerType')
@@ -18,7 +18,17 @@ INSERT INTO [MarketingItemHierarchy] ([MarketingItemId], [ProductId], [BrandId],
 INSERT INTO [MarketingItemHierarchy] ([MarketingItemId], [ProductId], [BrandId], [ProductCategoryId]) VALUES (2, 2, 1, 1)
 INSERT INTO [Ingredient] ([IngredientId], [ProductId], [IngredientSequence], [Characteristic], [PriceFactor], [ContainsLead]) VALUES (1, 1, 1, N'', 1.0, 0)
 INSERT INTO [Ingredient] ([IngredientId], [ProductId], [IngredientSequence], [Characteristic], [PriceFactor], [ContainsLead]) VALUES (2, 2, 2, N'', 1.0, 0)
-INSERT INTO [Color] ([ColorId], [ColorCode], [RGBValue]) VALUES (1, N'SMP-001', N'808080')
+INSERT INTO [lkuLookup] ([LookupId], [LookupTypeId], [StandardDescription]) VALUES (2, 2, N'OEM')
+INSERT INTO [lkuLookup] ([LookupId], [LookupTypeId], [StandardDescription]) VALUES (3, 3, N'Car')
+INSERT INTO [OriginalColorType] ([OriginalColorTypeId], [StandardDescription]) VALUES (1, N'Solid')
+INSERT INTO [Color] ([ColorId], [ColorCode], [OriginalColorTypeId], [RGBValue], [lkuOwnerTypeId]) VALUES (1, N'SMP-001', 1, N'808080', 2)
+INSERT INTO [ColorFamily] ([ColorFamilyId], [StandardDescription]) VALUES (1, N'Grey')
+INSERT INTO [ColorFamily_Color] ([ColorFamilyId], [ColorId]) VALUES (1, 1)
+INSERT INTO [UsagePosition] ([UsagePositionId], [Description]) VALUES (1, N'Main')
+INSERT INTO [Usage] ([UsageId], [Description], [MasterUsageId], [lkuUsageClassId]) VALUES (1, N'Sample Make', NULL, 2)
+INSERT INTO [Usage] ([UsageId], [Description], [MasterUsageId], [lkuUsageClassId]) VALUES (2, N'Sample Model', 1, 3)
+INSERT INTO [ColorSource] ([ColorSourceId], [ColorId], [UsageId], [YearFirstUsed], [YearLastUsed]) VALUES (1, 1, 2, 2019, 2021)
+INSERT INTO [ColorSourcePosition] ([ColorId], [ColorSourceId], [UsagePositionId]) VALUES (1, 1, 1)
 INSERT INTO [Formula] ([FormulaId], [ProductFamilyMemberId], [VersionDate], [AlternateNumber], [TotalRespray], [FormulaExists]) VALUES (1, 1, '2020-03-15', 0, 0, 1)
 INSERT INTO [Color_Formula] ([ColorFormulaId], [ColorId], [FormulaId], [LayerNumber], [lkuLayerTypeId], [Profiler]) VALUES (1, 1, 1, 1, 1, N'')
 INSERT INTO [ColorFormula_Ingredient] ([ColorFormulaId], [IngredientId], [Sequence], [WeightPercentage]) VALUES (1, 1, 1, 60.0)
