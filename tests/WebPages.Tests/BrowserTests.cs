@@ -9,6 +9,15 @@ namespace WebPages.Tests
 {
     public class BrowserTests
     {
+        /// <summary>MixLogicService on a free port of 127.0.0.1, serving the web folder beside the tests; answers its address.</summary>
+        private static string StartService()
+        {
+            AppServer.PortNumber = Shop.FreePort().ToString();
+            AppServer.WorkingDir = Path.Combine(Path.GetDirectoryName(typeof(BrowserTests).Assembly.Location), "web");
+            MixLogicService.Program.Start();
+            return "http://127.0.0.1:" + AppServer.PortNumber + "/";
+        }
+
         /// <summary>
         /// MixLogicService on the shop's database, headless Chromium on its pages: the login page,
         /// the colour search and the mixing wizard load without a script error, and a form post and
@@ -27,10 +36,7 @@ namespace WebPages.Tests
             mix.LastMixedDate = System.DateTime.Now.ToShortDateString(); // see MixLogic.Tests' MixWorkflowTests
             manager.SaveQueueItems(mix);
 
-            AppServer.PortNumber = Shop.FreePort().ToString();
-            AppServer.WorkingDir = Path.Combine(Path.GetDirectoryName(typeof(BrowserTests).Assembly.Location), "web");
-            MixLogicService.Program.Start();
-            string url = "http://127.0.0.1:" + AppServer.PortNumber + "/";
+            string url = StartService();
             try
             {
                 using (var chromium = new Chromium())
@@ -58,6 +64,47 @@ namespace WebPages.Tests
                     chromium.Eval("window.$before = true; MWPauseMix()");
                     chromium.WaitFor("location.pathname == '/colorsearch.cli' && !window.$before");
                     Assert.Equal("Incomplete", manager.FillQueueItems(string.Empty, mix.GUID)[0].MixStatus);
+
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+        }
+
+        /// <summary>
+        /// The settings, own colour and work-order pages behind the login: Preferences' OK saves the shop's settings,
+        /// the own colour wizard saves an own colour, and the work-order search and details read a saved work order.
+        /// </summary>
+        [Fact]
+        public void SettingsOwnColourAndWorkOrderPagesWorkInChromium()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var wo = ao.ObjectMap.ActiveMap.WorkOrder;
+            wo.Number = "WO-15";
+            wo.Status = "Open";
+            var orders = ao.ObjectMap.ActiveMap.ListWorkOrder;
+            orders.Add(wo);
+            manager.SaveWorkOrder(shop.GUID, orders);
+
+            string url = StartService();
+            try
+            {
+                using (var chromium = new Chromium())
+                {
+                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
+                    chromium.Open(url + "preferences.cli");
+                    chromium.WaitFor("document.body.style.display == 'block' && gebi('dvBottom').style.display == 'block'");
+                    chromium.Eval("gebi('tiShopName').value = 'Shop15'; OKQueueSetup()");
+                    Assert.Equal("Shop15", ((ao.Account)manager.FillAccounts(string.Empty, shop.GUID, string.Empty, string.Empty)[0]).Settings.ShopName);
+
+                    chromium.Open(url + "owncolorwizard.cli?type=createowncolor");
+                    chromium.Eval("$WzStepNav.Show(3); gebi('ownColorDescription').value = 'MY OWN'; OwnColorWizardSave()");
+                    Assert.Contains(manager.FillOwnColors(shop.GUID, ""), o => o.OwnColorDescription == "MY OWN");
+
+                    chromium.Open(url + "workorders.cli");
+                    Assert.Equal("1", chromium.Eval("OnSearchAllWorkOrdersClick(); '' + gebi('WorkOrderResults').GridControl.Rows.length"));
+                    Assert.Equal(wo.Number, chromium.Eval("gebi('WorkOrderResults').GridControl.Select(0, 1); WorkOrders.OnViewDetailsClick(); gebi('dvForWoNum').innerHTML"));
 
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
                 }

@@ -21,7 +21,8 @@ CliDatePicker.prototype.SetDate = function (y, m, d) {
   if (this.Input) this.Input.value = this.Months[m - 1] + ' ' + d + ', ' + y;
   if (this.Hidden) this.Hidden.value = this.$pad(m) + '/' + this.$pad(d) + '/' + y;
 };
-CliDatePicker.prototype.GetDate = function () { return this.Hidden && this.Hidden.value != '' ? new Date(this.Year, this.Month - 1, this.Day) : null; };
+// The picked date as { year, month, day }; year 0 when no date is picked (AddEditWorkOrder reads it so).
+CliDatePicker.prototype.GetDate = function () { var set = this.Hidden && this.Hidden.value != ''; return { year: set ? this.Year : 0, month: set ? this.Month : 0, day: set ? this.Day : 0 }; };
 CliDatePicker.prototype.Draw = function () {
   var first = new Date(this.ShownYear, this.ShownMonth - 1, 1).getDay(), days = new Date(this.ShownYear, this.ShownMonth, 0).getDate();
   for (var i = 0; i < 42; i++) {

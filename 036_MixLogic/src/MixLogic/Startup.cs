@@ -2111,7 +2111,11 @@ namespace MixLogic
                         break;
 
                     case "getwodetailsbyguid":
-                        pg = new GetWorkOrderWithChildGridDataByGUID();
+                        // The work order of guid with its child grids' data (arWorkOrders, arMainColor,
+                        // arScheduled, arMixes, arRegistered): GetWorkOrderWithChildGridDataByGUID only loads it.
+                        foreach (string part in new[] { "isSummaryFetch", "useGuidInSummarySearch", "forceInclude", "isMainColorFetch", "isScheduledFetch", "isMixesFetch", "isRegisteredFetch" })
+                            if (_state[part] == string.Empty) _state[part] = "1";
+                        pg = new GetWorkOrderDetailsGridData();
                         break;
 
                     case "deleteworkorderprovider":

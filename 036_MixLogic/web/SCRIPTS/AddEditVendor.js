@@ -1,3 +1,8 @@
-// AddEditVendor.js - the functions the page calls (see the C# that loads it); each posts the page,
-// opens the dialog page of its name or closes the dialog.
-function SaveVendor() { $OpenPage('SaveVendor', 'savevendor.cli'); }
+// AddEditVendor.js - the add / edit vendor dialog: OK saves the vendor (savevendor.cli, guid empty for a new
+// one) and runs its answer, CloseDialog() or a message.
+function SaveVendor() {
+  var v = function (id) { return gebi(id).value.trim(); };
+  if (v('VendorName') == '') { gebi('VendorName').focus(); return; }
+  EvalResponse(HTTP.postImmediate('savevendor.cli', { guid: $SessionGUID, name: v('VendorName'), address: v('Address'), city: v('City'),
+    state: v('state'), postalcode: v('postalcode'), phone: v('phone'), contact: v('contact') }));
+}

@@ -1,5 +1,18 @@
-// CandidateSearch.js - the functions the page calls (see the C# that loads it); each posts the page,
-// opens the dialog page of its name or closes the dialog.
+// CandidateSearch.js - the candidate formula search of a colour sample: Search posts the criteria to
+// searchcandidates.cli and runs its answer (it hands the search to the workstation's ami.exe).
 function Cancel() { CloseDialog(false); }
-function Search() { $PageAction('Search', arguments); }
-function cmbProductLine_Changed() { return true; }
+function $Checked(name) { var l = document.getElementsByName(name); for (var i = 0; i < l.length; i++) if (l[i].checked) return l[i].value; return ''; }
+function Search() {
+  var profile = gebi('cmbProductProfile');
+  ShowPleaseWait();
+  EvalResponse(HTTP.postObjectImmediate('searchcandidates.cli', { spectroworkitemguid: gebi('txtWorkItemGuid').value, carmake: gebi('txtMake').value, effecttype: gebi('cmbEffectType').value,
+    formulacode: gebi('txtFormulaCode').value, productfamilymembernumber: gebi('cmbProductLine').value, productprofile: profile.style.display == 'none' ? '' : profile.value,
+    formulatype: $Checked('rbSearchType'), searchdatabase: $Checked('rbDatabase'), useamv: UseAMV, usecorrection: UseCorrection }));
+}
+// A product line with several profiles (option attributes productprofiles / trxproductprofiles) shows them to choose from.
+function cmbProductLine_Changed() {
+  var l = gebi('cmbProductLine'), o = l.options[l.selectedIndex], p = gebi('cmbProductProfile');
+  var v = o && o.getAttribute('productprofiles') ? o.getAttribute('productprofiles').split(',') : [], t = v.length ? o.getAttribute('trxproductprofiles').split(',') : [];
+  p.options.length = 0; for (var i = 0; i < v.length; i++) p.options.add(new Option(t[i], v[i]));
+  p.style.display = gebi('lblProductProfile').style.display = v.length ? 'inline' : 'none';
+}

@@ -1,6 +1,6 @@
-// ChangeMixOwner.js - the functions the page calls (see the C# that loads it); each posts the page,
-// opens the dialog page of its name or closes the dialog.
-function ChangeMixOwner() { $OpenPage('ChangeMixOwner', 'changemixowner.cli'); }
-function OnOwnPriceSelecetd() { $PageAction('OnOwnPriceSelecetd', arguments); }
-function ResetFields() { $PageAction('ResetFields', arguments); }
-function UpdatePricing() { $PageAction('UpdatePricing', arguments); }
+// ChangeMixOwner.js - the change mix owner dialog: OK returns "<user GUID>~<login>" of the chosen user to the
+// page that opened it (which sends updatemixowner.cli for its mix).
+function ChangeMixOwner() {
+  var u = gebi('Users'); if (u.selectedIndex < 0) return;
+  CloseDialog(u.value + '~' + u.options[u.selectedIndex].text);
+}

@@ -1,4 +1,19 @@
-// ExportOwnColor.js - the functions the page calls (see the C# that loads it); each posts the page,
-// opens the dialog page of its name or closes the dialog.
-function Browse() { $Browse(); }
+// ExportOwnColor.js - exports the chosen own colours (ExportType: a guid or "all", written by the page): Browse
+// names the export file, processowncolorexport.cli answers the colours (one zipped line each) or "=READY="
+// when it wrote the file itself; the lines it answers are saved under that name, and the counts are shown.
+function Browse() {
+  var ext = window.external, name = ext && ext.BrowseForSaveFile ? ext.BrowseForSaveFile('OwnColor', '') : prompt('Export file', 'Export.OwnColor');
+  if (!name) return;
+  gebi('txtFileName').value = name;
+  var m = gebi('ExportMeasurement');
+  var r = HTTP.postImmediate('processowncolorexport.cli', { guid: window.ExportType || '', filename: name, exportmeasurement_checked: m ? String(m.checked) : 'false' });
+  var n = r == '=READY=' || r == '' ? 0 : r.split('\n').length;
+  if (n > 0) {
+    if (ext && ext.WriteOwnColorFile) ext.WriteOwnColorFile(name, r);
+    else { var a = document.createElement('a'); a.href = URL.createObjectURL(new Blob([r], { type: 'text/plain' })); a.download = name.replace(/^.*[\\\/]/, ''); document.body.appendChild(a); a.click(); }
+  }
+  gebi('lblProcessed').innerHTML = r == '=READY=' ? '' : n; gebi('lblImported').innerHTML = r == '=READY=' ? '' : n; gebi('lblFailed').innerHTML = '0';
+  $ShowElement('LayerTwo', true);
+  if (window.ActionButton) ActionButton.SetButtonText(0, 'Close');
+}
 function Cancel() { CloseDialog(false); }

@@ -12,7 +12,8 @@ Grid.prototype.AddColoredRow = function (id, obj, isgray, data) { this.Rows.push
 Grid.prototype.AddRow = function (id, data) { this.AddColoredRow(id, null, false, data); };
 Grid.prototype.ClearRows = function () { this.Rows = []; this.SelectedIndex = -1; };
 Grid.prototype.Clear = function () { this.ClearRows(); this.RebuildRows(); };
-Grid.prototype.DeleteRow = function (i) { if (i == null) i = this.SelectedIndex; if (i >= 0) this.Rows.splice(i, 1); this.SelectedIndex = -1; this.RebuildRows(); };
+// i: the row's index, or its RowID (as DeleteUser.cli answers it); none: the selected row.
+Grid.prototype.DeleteRow = function (i) { if (i == null) i = this.SelectedIndex; if (typeof i == 'string') { var id = i; i = -1; for (var r = 0; r < this.Rows.length; r++) if (this.Rows[r].RowID == id) { i = r; break; } } if (i >= 0) this.Rows.splice(i, 1); this.SelectedIndex = -1; this.RebuildRows(); };
 Grid.prototype.SelectedValue = function () { return this.SelectedIndex >= 0 ? this.Rows[this.SelectedIndex] : null; };
 Grid.prototype.GetSelectedRowID = function () { var r = this.SelectedValue(); return r ? r.RowID : null; };
 Grid.prototype.Create = function (parent) {

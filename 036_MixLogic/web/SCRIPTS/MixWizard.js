@@ -26,14 +26,23 @@ function $SaveBilling() {
   return s.length == 0 || $UpdateMix('Billing', { Billing: s.join('\t') });
 }
 function MWProductSelected() { $UpdateMix('SetProductLine', { MixProductNumber: $Val('selProductLine') }); }
-function MWSelectMixingQueue_Change() { return true; }
+// A queue of a PMA.Vision scale (its name ends " (PMA.Vision)") offers "Save as Favorite on Scale".
+function MWSelectMixingQueue_Change() {
+  var s = gebi('selMixingQueue'), v = s && s.selectedIndex >= 0 && / \(PMA\.Vision\)$/.test(s.options[s.selectedIndex].text) ? 'visible' : 'hidden';
+  var l = gebi('lblPmaVisionFavorite'), c = gebi('cbxPmaVisionFavorite') || document.getElementsByName('cbxPmaVisionFavorite')[0];
+  if (l) l.style.visibility = v; if (c) c.style.visibility = v;
+}
 function selMixingQueue() { return $UpdateMix('SetQueue', { QueueGUID: $Val('selMixingQueue'), MixerMessage: $Val('MixerMessage') }); }
 // Adds the chosen toner to the mix (Action=AddTinting with NewToner, the toner's name).
 function MWTonerDDSelected() { $UpdateMix('AddTinting', { GUID: '', TintedGrams: 0, MixStatus: 'In Progress', NewToner: $Val('selToner'), NewTonerGuid: '' }); }
 function MWVerifyTint() { if ($PourCurrent('AddTinting')) $UpdateMix('FinishTint'); }
 function MWSetDefaultCanWeight() { if (window.$DefaultCanWeight != null) { $QUEUEITEM.CanWeight = $DefaultCanWeight; if ($WeightDisplay.SetWeight) $WeightDisplay.SetWeight($DefaultCanWeight); } }
 function MWNewContainer() { location.href = 'mixwizard.cli?EditItem=' + EncodeValue($QUEUEITEM.GUID) + '&link=NewContainer'; }
-function MWOpenCan() { if ($CurrentIngredient && $CurrentIngredient.GUID) $OpenPage('Open Can', 'opennewcan.cli?productid=' + EncodeValue($CurrentIngredient.ProductNr || '')); }
+// Opens a new can of the current ingredient (opennewcan.cli: brandname, productline, productid).
+function MWOpenCan() {
+  if ($CurrentIngredient && $CurrentIngredient.GUID) $OpenPage('Open New Can', 'opennewcan.cli?brandname=' + EncodeValue($QUEUEITEM.BrandName || '') + '&productcategory=&productline=' +
+    EncodeValue($QUEUEITEM.MixProduct || '') + '&productid=' + EncodeValue($CurrentIngredient.ProductId || $CurrentIngredient.ProductNr || ''));
+}
 // Weighing: each ingredient (colour components, then RTS components) is poured in turn; the amount
 // poured goes to dataupdatequeueitem.cli (no Action: GUID, ActualGrams, MixStatus) and the next one is shown.
 function $Ingredients() {

@@ -1,7 +1,41 @@
-// OwnColorUtils.js - the functions the page calls (see the C# that loads it); each posts the page,
-// opens the dialog page of its name or closes the dialog.
-function OnColorChipChange() { return true; }
-function OnSprayoutCardAvailability() { $PageAction('OnSprayoutCardAvailability', arguments); }
-function OwnColorWizardSave() { $PageAction('OwnColorWizardSave', arguments); }
-function TextAreaOnKeyDown() { $PageAction('TextAreaOnKeyDown', arguments); }
-function ValidateWorkOrderNumber() { $PageAction('ValidateWorkOrderNumber', arguments); }
+// OwnColorUtils.js - helpers of the own colour wizard's details step and of the work-order dialog:
+// colour chip, sprayout card, save/print of the own colour (saveowncolorwizardvalues.cli /
+// printtempowncolorwizardvalues.cli), the notes' length limit and the work-order number check.
+// The colour chip beside the colour group list shows the chosen group ('grey' is drawn as 'gray').
+function OnColorChipChange(sel) {
+  var c = gebi('colorChip'); if (!c || !sel) return;
+  c.style.backgroundColor = sel.value == 'grey' ? 'gray' : sel.value;
+  c.style.display = sel.value == '' ? 'none' : 'block';
+}
+// The sprayout ID or location can only be typed while a sprayout card is available.
+function OnSprayoutCardAvailability(sel) { var t = gebi('idOrLoc'); if (t && sel) t.readOnly = sel.value != '1'; }
+function $OCVal(id) { var e = gebi(id) || document.getElementsByName(id)[0]; return e ? e.value : ''; }
+// Saves the own colour of the wizard (its formula as "Toner:grams;...", when the wizard has a formula
+// step, and its details) and runs the answer (it closes the dialog); with print, the sprayout label of
+// those values goes to the label printer of the workstation instead.
+function OwnColorWizardSave(print) {
+  var o = { ProductNumber: window.$ColorantsGrid && $ColorantsGrid.ProductNr || window.$SelectedProductNr || '',
+    ColorDescription: $OCVal('ownColorDescription'), CustomerReference: $OCVal('customerReference'), Layer: $OCVal('layer'),
+    ColorGroup: $OCVal('colorGroup'), SprayoutCard: $OCVal('sprayoutCard'), SprayoutIdOrLocation: $OCVal('idOrLoc'), Notes: $OCVal('ownColorNotes') };
+  if (gebi('dvForColorComponents')) { o.Formula = $ColorantsGrid.FormulaString(true); o.UpdateVersion = 'true'; }
+  if (print !== true) { EvalResponse(HTTP.postImmediate('saveowncolorwizardvalues.cli', o)); return; }
+  var r = HTTP.postImmediate('printtempowncolorwizardvalues.cli', o), ext = window.external, p = r.split('&');
+  if (r != '' && ext && ext.PrintLabel) for (var i = 0; i < (parseInt(p[1], 10) || 1); i++) ext.PrintLabel(p[0], p.slice(2).join('&'), 'false');
+}
+// Notes text areas carry their limit in the maximumlength attribute: keys that would add a
+// character past it are refused.
+function TextAreaOnKeyDown(id) {
+  var t = gebi(id), e = window.event; if (!t || !e) return;
+  var max = parseInt(t.getAttribute('maximumlength'), 10), k = e.keyCode;
+  if (max > 0 && t.value.length >= max && !(k == 8 || k == 9 || k == 46 || (k >= 33 && k <= 40) || e.ctrlKey)) { e.returnValue = false; if (e.preventDefault) e.preventDefault(); }
+}
+// The work-order number of a new work order: not empty, at most maxLength characters, digits only
+// where the shop's work-order format is "Numeric Only".
+function ValidateWorkOrderNumber(value, numericOnly, maxLength) {
+  var v = (value || '').replace(/^\s+|\s+$/g, ''), r = { isOk: false, errTitle: 'Work Order Number', errMsg: '' };
+  if (v == '') r.errMsg = 'Please enter a work order number.';
+  else if (maxLength > 0 && v.length > maxLength) r.errMsg = 'The work order number can have at most ' + maxLength + ' characters.';
+  else if (numericOnly && !/^[0-9]+$/.test(v)) r.errMsg = 'The work order number can only contain the digits 0 through 9.';
+  else r.isOk = true;
+  return r;
+}

@@ -1,1 +1,10 @@
-// SelectDefaultScreen.js - page script of the SelectDefaultScreen page; its actions are wired by the page itself (nothing further is called by name).
+// SelectDefaultScreen.js - the default screen dialog: its body starts hidden and its OK / Cancel buttons are
+// wired here. OK stores the choice as the user's DefaultScreen preference (setuserpreference.cli).
+window.attachEvent('onload', function () {
+  document.body.style.display = 'block';
+  gebi('btnOK').onclick = function () {
+    window.$UserGuid = window.$UserGuid || HTTP.getImmediate('getuserguid.cli');
+    SaveUserPersistentData('DefaultScreen', gebi('cmbScreen').value); CloseDialog(true);
+  };
+  gebi('btnCancel').onclick = function () { CloseDialog(false); };
+});

@@ -1,4 +1,4 @@
-// VolumeEstimation.js - the functions the page calls (see the C# that loads it); each posts the page,
-// opens the dialog page of its name or closes the dialog.
-function CancelClicked() { return true; }
-function OKClicked() { return true; }
+// VolumeEstimation.js - the volume estimation dialog around the estimator control (the "volumeestimation"
+// object of the page): OK closes it returning true, Cancel returning false.
+function CancelClicked() { CloseDialog(false); }
+function OKClicked() { CloseDialog(true); }

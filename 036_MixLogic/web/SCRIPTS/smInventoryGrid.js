@@ -1,18 +1,43 @@
-// smInventoryGrid.js - the InventoryGrid actions of the stock screen: the dialogs open for the selected row of InventoryResults;
-// the grid-editing actions still post the page.
-// The selected row's stock item (row Object, else the row id as its item number) as the keys the stock dialogs read.
+// smInventoryGrid.js - the InventoryGrid of the stock screen: searchinventory.cli lists the stock items of
+// the brand, category and line in InventoryResults; the dialogs open for the selected row; the grid's
+// quantities are edited in place and saved with saveinventory.cli.
+// The selected row's stock item as the keys the stock dialogs read.
 function $StockKeys(div) {
   var d = gebi(div), r = d && d.GridControl ? d.GridControl.SelectedValue() : null;
   if (!r) { DoStandardAlert('Select an item first.'); return null; }
-  var o = r.Object || {};
-  return { brandname: o.Brand || o.BrandName || '', productline: o.ProductLine || '', productcategory: o.ProductCategory || '', family: o.Family || o.ProductLine || '',
-    mitemnumber: o.MarketingItemNumber || r.RowID, productid: o.ProductNr || o.MarketingItemNumber || r.RowID, description: o.Description || '', currentoq: o.OpenQuantity || o.OnOrderQuantity || 0 };
+  var o = r.Object || {}, c = gebi('bsProductCategory'), l = gebi('bsProductLine');
+  return { brandname: $Brand, productline: l ? l.value : '', productcategory: c ? c.value : '', family: o.ProductFamilyDescription || '',
+    mitemnumber: o.MarketingItemNumber || r.RowID, productid: o.ProductId || '', description: o.Description || '',
+    currentoq: div == 'PurchasingResults' ? o.OnOrderQuantity : o.OpenQuantity };
 }
-function $StockDialog(title, page, div, keys) { var k = $StockKeys(div); if (!k) return; var q = []; for (var i = 0; i < keys.length; i++) q.push(keys[i] + '=' + EncodeValue(k[keys[i]])); $OpenPage(title, page + '?' + q.join('&')); }
+function $StockDialog(title, page, div, keys) { var k = $StockKeys(div); if (!k) return; var q = []; for (var i = 0; i < keys.length; i++) q.push(keys[i] + '=' + EncodeValue(k[keys[i]])); DoShowDialog(title, 360, 200, page + '?' + q.join('&')); }
 var InventoryGrid = window.InventoryGrid || {};
+InventoryGrid.Criteria = function () { var c = gebi('bsProductCategory'), l = gebi('bsProductLine'); return { brandname: $Brand, productcategory: c ? c.value : '', productline: l ? l.value : '' }; };
+InventoryGrid.Search = function () {
+  window.Inventory = []; EvalResponse(HTTP.postObjectImmediate('searchinventory.cli', InventoryGrid.Criteria()));
+  $StockLoad('InventoryResults', Inventory, function (o) { return [o.MarketingItemNumber, $StockUnit(o), o.Description, o.QuantityOnHand, o.IsStockingUnit, o.OpenQuantity, o.DesiredQuantity, o.OnOrderQuantity, o.OwnPrice]; });
+};
 InventoryGrid.AdjustOpenQuantity = function () { $StockDialog('Adjust Open Quantity', 'adjustopenquantity.cli', 'InventoryResults', ['brandname', 'productcategory', 'productline', 'mitemnumber', 'description', 'currentoq', 'family']); };
-InventoryGrid.CancelEdits = function () { $PageAction('InventoryGrid.CancelEdits', arguments); };
-InventoryGrid.EditGrid = function () { $PageAction('InventoryGrid.EditGrid', arguments); };
-InventoryGrid.OpenAllCans = function () { $PageAction('InventoryGrid.OpenAllCans', arguments); };
 InventoryGrid.OpenNewCan = function () { $StockDialog('Open New Can', 'opennewcan.cli', 'InventoryResults', ['productid', 'brandname', 'productline', 'productcategory', 'family']); };
-InventoryGrid.SaveEdits = function () { $PageAction('InventoryGrid.SaveEdits', arguments); };
+// On hand, in use, open and desired quantities are edited in the grid; saved as
+// item number, on hand, desired, open, in use (saveinventory.cli).
+InventoryGrid.EditGrid = function () { $StockEdit('InventoryResults', [3, 4, 5, 6]); };
+InventoryGrid.CancelEdits = function () { InventoryGrid.Search(); };
+InventoryGrid.SaveEdits = function () {
+  var g = $StockGrid('InventoryResults'); if (!g || !g.Table || g.Table.getElementsByTagName('input').length == 0) return;
+  var c = InventoryGrid.Criteria(), rows = $StockEdits('InventoryResults', [3, 6, 5, 4]).split(',');
+  c.items = rows.join(',');
+  if (rows[0] != '') HTTP.postObjectImmediate('saveinventory.cli', c);
+  InventoryGrid.Search();
+};
+// Opens a new can of every product in the list that has none open (no item of it In Use): its first
+// item in use becomes the stocking unit (updatestockingunit.cli, as the Open New Can dialog does).
+InventoryGrid.OpenAllCans = function () {
+  var g = $StockGrid('InventoryResults'); if (!g) return;
+  var c = InventoryGrid.Criteria(), open = {}, todo = [], i;
+  for (i = 0; i < g.Rows.length; i++) { var o = g.Rows[i].Object; if (o && o.IsStockingUnit) open[o.ProductId] = true; }
+  for (i = 0; i < g.Rows.length; i++) { var p = g.Rows[i].Object; if (p && p.IsSelected && !open[p.ProductId]) { open[p.ProductId] = true; todo.push(p); } }
+  for (i = 0; i < todo.length; i++)
+    HTTP.postObjectImmediate('updatestockingunit.cli', { brandname: c.brandname, productcategory: c.productcategory, productline: c.productline, productid: todo[i].ProductId, stockingunit: todo[i].MarketingItemNumber, checkcurrentqty: 'false', howtoopencan: 'OpenNew' });
+  if (todo.length > 0) InventoryGrid.Search();
+};

@@ -1,3 +1,4 @@
-// smNavStock.js - the Stock object the page and its Ajax answers call; each action posts the page.
+// smNavStock.js - the Stock object of the stock screen: the work area and action panel of a screen.
 var Stock = window.Stock || {};
-Stock.SetScreenAwi = function () { $PageAction('Stock.SetScreenAwi', arguments); };
+// Shows the screen (ItemList, Inventory or Purchasing) with its actions.
+Stock.SetScreenAwi = function (screen) { if (window.$ShowStockScreen) $ShowStockScreen(screen); };

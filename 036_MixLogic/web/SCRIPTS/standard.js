@@ -14,7 +14,8 @@ if (!window.attachEvent) {
     if (!ext.Exit) ext.Exit = function () { location.href = 'logout.cli'; };
     if (!ext.SetStatus) ext.SetStatus = function (s) { window.status = s; };
     if (!ext.ExecuteScriptOnParentWindow) ext.ExecuteScriptOnParentWindow = function (s) { (parent || window).eval(s); };
-    if (!ext.ExecuteScriptOnTopLevelWindow) ext.ExecuteScriptOnTopLevelWindow = function (s) { top.eval(s); };
+    // (script) or (function name, argument): the pages call both ways.
+    if (!ext.ExecuteScriptOnTopLevelWindow) ext.ExecuteScriptOnTopLevelWindow = function (s, a) { if (arguments.length < 2) top.eval(s); else if (top[s]) top[s](a); };
     if (!ext.DateString) ext.DateString = function (d) { return new Date(d).toLocaleDateString(); };
   } catch (e) { }
 })();
@@ -107,11 +108,11 @@ function GetSessionVariable(name) { return HTTP.getImmediate('getsessionvar.cli?
 var $UserPersistentData = {};
 function GetUserPersistentData(name) {
   if (name in $UserPersistentData) return $UserPersistentData[name] == '' ? null : $UserPersistentData[name];
-  var v = HTTP.getImmediate('getuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || '') + '&prefname=' + EncodeValue(name));
+  var v = HTTP.getImmediate('getuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || (window.CurrentUser || {}).GUID || '') + '&prefname=' + EncodeValue(name));
   return v == '' ? null : v;
 }
 function SaveUserPersistentData(name, value) {
-  return HTTP.getImmediate('setuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || '') + '&prefname=' + EncodeValue(name) + '&prefvalue=' + EncodeValue(value));
+  return HTTP.getImmediate('setuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || (window.CurrentUser || {}).GUID || '') + '&prefname=' + EncodeValue(name) + '&prefvalue=' + EncodeValue(value));
 }
 function SaveUserState(userguid, state) { window.$UserGuid = userguid; SaveUserPersistentData('UserState', state); }
 function DoLogout(userguid) { location.href = 'logout.cli'; }

@@ -39,6 +39,7 @@ namespace MixLogic.UI
             doc.BodyStyle.fontsize_value("8pt");
             doc.BodyStyle.SetProperty("margin", "0px");
             doc.BodyStyle.textalign_center();
+            doc.AddScriptFromResource("standard.js");
             doc.AddScriptFromResource("ModalDialogs.js");
 
             // Scripts
@@ -101,7 +102,7 @@ namespace MixLogic.UI
             cancel.Style.paddingleft_len("4px");
             cancel.Style.width_len("50px");
             // Cancel closes the dialog window without sending anything back.
-            cancel.evtOnClick = "self.close();";
+            cancel.evtOnClick = "CloseDialog(false);";
 
             return doc;
         }

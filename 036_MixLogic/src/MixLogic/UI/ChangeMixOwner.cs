@@ -43,6 +43,7 @@ namespace MixLogic.UI
             htmlDoc.BodyStyle.fontsize_value("8pt");
             htmlDoc.BodyStyle.SetProperty("margin", "0px");
             htmlDoc.BodyStyle.textalign_center();
+            htmlDoc.AddScriptFromResource("standard.js");
             htmlDoc.AddScriptFromResource("ModalDialogs.js");
             htmlDoc.AddScriptFromResource("ChangeMixOwner.js");
             htmlDoc.AddScriptFromResource("ObjectExt.js");
@@ -98,7 +99,7 @@ namespace MixLogic.UI
             XHTML.Button btnCancel = new XHTML.Button(dvForButtons, "Cancel");
             btnCancel.Style.paddingleft_len("4px");
             btnCancel.Style.width_len("50px");
-            btnCancel.evtOnClick = "self.close()";
+            btnCancel.evtOnClick = "CloseDialog(false)";
 
             return htmlDoc;
         }
