@@ -7,6 +7,13 @@ GO
 -- scripts of DataAccessBase write Measurement, Reflection, ReflectionValue, Lab, Panel, Imitation, Formula,
 -- FormulaColorant and Layer; their rows are own colours (IsOwn defaults to 1, the Fenbelix bank is loaded with 0).
 -- Filters arrive as XML <f><v>value</v>...</f> (NULL: no filter). WeightPercentage is in percent.
+-- The colour bank's version, read by 033 WSLauncher before it starts the scale terminal (ecomix) or the browser (pc).
+CREATE TABLE [dbo].[DBVersion] (
+    [AMRegionCode] [nvarchar](10) NULL,
+    [VersionNr] [nvarchar](50) NULL,
+    [VersionPublished] [nvarchar](50) NULL
+)
+GO
 CREATE TABLE [dbo].[Product] (
     [ProductNr] [int] NOT NULL PRIMARY KEY,
     [Name] [nvarchar](100) NOT NULL,
