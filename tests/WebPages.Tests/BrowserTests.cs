@@ -35,6 +35,23 @@ namespace WebPages.Tests
             mix.OwnerGUID = shop.GUID;
             mix.LastMixedDate = System.DateTime.Now.ToShortDateString(); // see MixLogic.Tests' MixWorkflowTests
             manager.SaveQueueItems(mix);
+            // An own colour with a two-toner formula, for the colour search's variant selector.
+            ao.OwnColor own = ao.ObjectMap.ActiveMap.OwnColor;
+            own.OwnerGUID = shop.GUID;
+            own.OwnColorType = "Custom Color";
+            own.MixType = "Color";
+            own.Formula.ProductNr = "P1";
+            for (int i = 0; i < 2; i++)
+            {
+                var toner = PaintObject.ObjectMap.ActiveMap.FormulaColorant;
+                toner.Name = "T" + i;
+                toner.WeightPct = 50;
+                toner.SpecificGravity = "1.2";
+                own.Formula.Colorants.Add(toner);
+            }
+            var owns = ao.ObjectMap.ActiveMap.ListOwnColor;
+            owns.Add(own);
+            manager.SaveOwnColor(owns);
 
             string url = StartService();
             try
@@ -52,8 +69,14 @@ namespace WebPages.Tests
                     chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
                     chromium.Open(url + "colorsearch.cli");
                     Assert.Equal("0", chromium.Eval("gebi('srchButtonOEMColorCode').click(); gebi('ResultsCount').innerHTML")); // srchoemccsearch.cli: no colours in the stand-in
-                    chromium.Eval("window.$before = true; $PageAction('SaveDefaultSearch')");
+                    chromium.Eval("window.$before = true; $PostPage()");
                     chromium.WaitFor("location.pathname == '/colorsearch.cli' && !window.$before && gebi('srchButtonOEMColorCode')");
+                    // The variant selector on the own colour (srchvariants.cli) shows its toners; Start Mix saves the
+                    // chosen formula as a new mix (savetoqueue.cli) and opens the mixing wizard on it.
+                    chromium.Eval("$VariantsFrom('srchvariants.cli', { owncolorid: '" + own.GUID + "' })");
+                    Assert.Equal("2", chromium.Eval("gebi('dvForToners').getElementsByTagName('tr').length + ''"));
+                    chromium.Eval("StartMix()");
+                    chromium.WaitFor("location.pathname == '/mixwizard.cli' && location.search.indexOf('EditItem=') > 0");
 
                     chromium.Open(url + "mixwizard.cli?EditItem=" + mix.GUID);
                     Assert.Equal("Mix # " + (shop.Settings.LastMixNumber + 1), chromium.Eval("MWStartMix(); gebi('dvMixNumber').innerHTML"));
@@ -72,11 +95,12 @@ namespace WebPages.Tests
         }
 
         /// <summary>
-        /// The settings, own colour and work-order pages behind the login: Preferences' OK saves the shop's settings,
-        /// the own colour wizard saves an own colour, and the work-order search and details read a saved work order.
+        /// The settings, report, own colour and work-order pages behind the login: Preferences' and Devices' OK save
+        /// their settings, a report is built and shown, the own colour wizard saves an own colour, and the work-order
+        /// search and details read a saved work order.
         /// </summary>
         [Fact]
-        public void SettingsOwnColourAndWorkOrderPagesWorkInChromium()
+        public void SettingsReportOwnColourAndWorkOrderPagesWorkInChromium()
         {
             var shop = Shop.Account;
             var manager = ApplicationManagement.ManagerFactory.GetManager();
@@ -97,6 +121,15 @@ namespace WebPages.Tests
                     chromium.WaitFor("document.body.style.display == 'block' && gebi('dvBottom').style.display == 'block'");
                     chromium.Eval("gebi('tiShopName').value = 'Shop15'; OKQueueSetup()");
                     Assert.Equal("Shop15", ((ao.Account)manager.FillAccounts(string.Empty, shop.GUID, string.Empty, string.Empty)[0]).Settings.ShopName);
+
+                    chromium.Open(url + "workstationsettings.cli"); // Devices: OK sets the instrument manager (isconnectedcommand.cli)
+                    chromium.Eval("gebi('cmbUseInstrumentManager').value = 'Enabled'; OKWorkStationSettings()");
+                    Assert.True(MixLogicSettings.Settings.gs.UseInstrumentManager);
+
+                    // A report: OK posts the criteria to reportbuilder.cli and opens the viewer on the built report.
+                    chromium.Open(url + "reportcriteria.cli?currentreport=Painter%20Report");
+                    chromium.Eval("window.open = function (u) { window.$opened = u; }; RCOK()");
+                    Assert.StartsWith("reportviewer.cli?CurrentReport=", (string)chromium.Eval("window.$opened"));
 
                     chromium.Open(url + "owncolorwizard.cli?type=createowncolor");
                     chromium.Eval("$WzStepNav.Show(3); gebi('ownColorDescription').value = 'MY OWN'; OwnColorWizardSave()");

@@ -1617,11 +1617,7 @@ namespace MixLogic
                         break;
 
                     case "workstationsettings":
-#if WORKSTATIONSETTINGS_PAGE // the devices page this case creates is in no file; MixLogic.Measurement.WorkStationSettings is only its settings panel
                         pg = new WorkStationSettings();
-#else
-                        goto default; // answered like any unknown name
-#endif
                         break;
 
                     case "colordocsettings":

@@ -23,7 +23,7 @@ function $FillSelect(s, values, texts) {
   s.value = v;
 }
 function BrandChanged(name) {
-  $Brand = name || '';
+  $Brand = name || ''; SetSessionVariable('Brand', $Brand);
   var raw = window.productsnottranslated || [], trx = window.products || raw;
   $FillSelect(gebi('ProductType'), raw, trx); $FillSelect(gebi('bsProductCategory'), raw, trx);
   StockProductLines();

@@ -13,10 +13,10 @@ if (!window.attachEvent) {
     if (!ext.CloseDialog) ext.CloseDialog = function () { CloseDialog(); };
     if (!ext.Exit) ext.Exit = function () { location.href = 'logout.cli'; };
     if (!ext.SetStatus) ext.SetStatus = function (s) { window.status = s; };
-    if (!ext.ExecuteScriptOnParentWindow) ext.ExecuteScriptOnParentWindow = function (s) { (parent || window).eval(s); };
     // (script) or (function name, argument): the pages call both ways.
+    if (!ext.ExecuteScriptOnParentWindow) ext.ExecuteScriptOnParentWindow = function (s, a) { var w = parent || window; if (arguments.length < 2) w.eval(s); else if (w[s]) w[s](a); };
     if (!ext.ExecuteScriptOnTopLevelWindow) ext.ExecuteScriptOnTopLevelWindow = function (s, a) { if (arguments.length < 2) top.eval(s); else if (top[s]) top[s](a); };
-    if (!ext.DateString) ext.DateString = function (d) { return new Date(d).toLocaleDateString(); };
+    if (!ext.DateString) ext.DateString = function (m, d, y) { return new Date(y, m - 1, d).toLocaleDateString(); };
   } catch (e) { }
 })();
 
@@ -135,6 +135,7 @@ function DoShowDialog(title, width, height, url) {
 }
 function DoShowNormalWindow(title, url) { return window.open(url, '_blank'); }
 function OpenFloater(url) { if (url) window.open(url, '_blank'); }
+if (window.frameElement && parent.$dialog) window.close = function () { CloseDialog(); }; // the dialog pages' self.close()
 function CloseDialog(value) {
   if (value !== undefined) window.returnValue = value;
   if (window.frameElement && parent.$dialog) {
@@ -151,17 +152,54 @@ function Help() { window.open('help.cli?page=' + EncodeValue(window.MasterScreen
 function StartPage(name) { location.href = name + '.cli'; }
 function StartSearch(search) { if (window.DoStartSearch) DoStartSearch(search); else StartPage('colorsearch'); }
 function showWorkOrders() { StartPage('workorders'); }
-function showStockManagement() { StartPage('stock'); }
-function StartMixingQueues() { StartPage('mixingqueues'); }
-function StartPastMixes() { StartPage('mixes'); }
+function showStockManagement() { StartPage('stockmanagement'); }
+// the colour search's views (ColorSearch's appStart)
+function StartMixingQueues() { location.href = 'colorsearch.cli?appStart=smq'; }
+function StartPastMixes() { location.href = 'colorsearch.cli?appStart=spm'; }
 function BeginPastMixes() { StartPastMixes(); }
-function StartMeasurements() { StartPage('measurements'); }
-function OpenColors() { StartPage('color'); }
+function StartMeasurements() { location.href = 'colorsearch.cli?appStart=measurements'; }
+function OpenColors() { StartPage('colorsearch'); }
 function ReloadColors() { location.reload(); }
 function UpdateMenuBar() { EvalResponse(HTTP.getImmediate('setmenutoolbar.cli?screen=' + EncodeValue(window.MasterScreenName || ''))); }
 function ShowSettings() { DoShowDialog('Settings', 700, 580, 'Preferences.cli'); }
 function StartMix() { if (window.MixingQueue && MixingQueue.StartMix) MixingQueue.StartMix(); else StartPage('mixwizard'); }
 function StartQueueMixingWizard() { StartPage('mixwizard'); }
+
+// ---- Tools menu: the import / export dialogs
+function ImportMixit2OwnColors() { DoShowDialog('Import Legacy Own Colors', 420, 260, 'importmixit2owncolors.cli'); }
+function ImportOwnColors() { DoShowDialog('Import Own Colors', 420, 260, 'importowncolors.cli'); }
+function ImportMeasurement() { DoShowDialog('Import Measurement', 520, 420, 'importmeasurement.cli'); }
+function ExportMixes() { DoShowDialog('Export Mixes', 510, 340, 'exportmixes.cli'); }
+function ExportSetup() { DoShowDialog('Export Setup', 400, 140, 'exportsetup.cli'); }
+function ImportSetup() { DoShowDialog('Import Setup', 400, 240, 'importsetup.cli'); }
+
+// ---- View menu
+function SetDefaultScreen() { DoShowDialog('Set Default Screen', 320, 160, 'selectdefaultscreen.cli'); }
+function StartProductRatiosDefault() { location.href = 'colorsearch.cli?appStart=sprd'; }
+
+// ---- the brand selector of the toolbar (DoBrandChanged_<n>): the brand's colour product lines and their numbers.
+// BrandChanged keeps the brand in the session (setsessionvar.cli: the <session>_Brand the server pages read) and
+// fills the colour search's product line selector (ProductType: the number is the value) with the brand's lines,
+// its default line chosen (SetDefaultProductLine); a line with profiles shows them in selProductProfile.
+// The first brand is the preferred one: the page starts with it.
+function SetProductLines(l) { window.$ProductLines = l; }
+function SetProductNumbers(l) { window.$ProductNumbers = l; }
+function BrandChanged(name) {
+  window.$Brand = name; SetSessionVariable('Brand', name);
+  var s = gebi('ProductType'); if (!s) return;
+  s.options.length = 0;
+  for (var i = 0; i < $ProductLines.length; i++) s.options.add(new Option($ProductLines[i], $ProductNumbers[i]));
+  var d = GetUserPersistentData('DefaultProductLine_' + name); if (d) s.value = d;
+  s.onchange = ProductLineChanged; ProductLineChanged();
+}
+function ProductLineChanged() {
+  var p = gebi('selProductProfile'), n = gebi('ProductType').value, l = [];
+  for (var i = 0; window.ProductLookup && i < ProductLookup.length; i++) if (ProductLookup[i].ProductNr == n) l = ProductLookup[i].ProfileList;
+  p.options.length = 0; for (var k = 0; k < l.length; k++) p.options.add(new Option(l[k].Trx, l[k].English));
+  p.style.display = l.length > 0 ? '' : 'none';
+}
+var $MainBrandChanged = BrandChanged; // a page script with a BrandChanged of its own (the stock screen) starts its brand itself
+window.attachEvent('onload', function () { if (window.DoBrandChanged_0 && BrandChanged === $MainBrandChanged) DoBrandChanged_0(); });
 
 // ---- generic page actions used by the page scripts
 // Collects the values of the page's fields (name or id) into one object.
