@@ -71,6 +71,9 @@ namespace WebPages.Tests
                     Assert.Equal("0", chromium.Eval("gebi('srchButtonOEMColorCode').click(); gebi('ResultsCount').innerHTML")); // srchoemccsearch.cli: no colours in the stand-in
                     chromium.Eval("window.$before = true; $PostPage()");
                     chromium.WaitFor("location.pathname == '/colorsearch.cli' && !window.$before && gebi('srchButtonOEMColorCode')");
+                    // The mixing queues view lists the shop's queues (queuelist.cli).
+                    chromium.Eval("StartMixingQueues()");
+                    chromium.WaitFor("gebi('MixingQueueMaster').style.display == 'block' && window.Queues && Queues.length > 0");
                     // The variant selector on the own colour (srchvariants.cli) shows its toners; Start Mix saves the
                     // chosen formula as a new mix (savetoqueue.cli) and opens the mixing wizard on it.
                     chromium.Eval("$VariantsFrom('srchvariants.cli', { owncolorid: '" + own.GUID + "' })");

@@ -992,12 +992,11 @@ ORDER BY dbo.BaseRatio.BaseRatioNumber", EscapeSqlLiteral(accountguid));
         }
 
         /// <summary>
-        /// The optional string parameters default to null when omitted, and are passed through as
-        /// null criteria.
+        /// The optional string parameters default to null when omitted; null, like "", filters on nothing.
         /// </summary>
         public QueueItemList FillQueueItems(string AccountGUID, string QueueItemGUID, string QueueGUID, [System.Runtime.InteropServices.Optional] string MixType, [System.Runtime.InteropServices.Optional] string MixStatus)
         {
-            return FillQueueItems(AccountGUID, QueueItemGUID, QueueGUID, "", "", MixType, MixStatus, "", "", DateTime.MinValue.Ticks, DateTime.MaxValue.Ticks);
+            return FillQueueItems(AccountGUID, QueueItemGUID, QueueGUID, "", "", MixType ?? "", MixStatus ?? "", "", "", DateTime.MinValue.Ticks, DateTime.MaxValue.Ticks);
         }
 
         public QueueItemList FillQueueItems(string QueueGUID, string QueueItemGUID)

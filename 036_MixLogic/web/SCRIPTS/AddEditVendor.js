@@ -2,7 +2,6 @@
 // one) and runs its answer, CloseDialog() or a message.
 function SaveVendor() {
   var v = function (id) { return gebi(id).value.trim(); };
-  if (v('VendorName') == '') { gebi('VendorName').focus(); return; }
   EvalResponse(HTTP.postImmediate('savevendor.cli', { guid: $SessionGUID, name: v('VendorName'), address: v('Address'), city: v('City'),
     state: v('state'), postalcode: v('postalcode'), phone: v('phone'), contact: v('contact') }));
 }

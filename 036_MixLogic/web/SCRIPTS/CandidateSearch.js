@@ -1,13 +1,14 @@
 // CandidateSearch.js - the candidate formula search of a colour sample: Search posts the criteria to
 // searchcandidates.cli and runs its answer (it hands the search to the workstation's ami.exe).
 function Cancel() { CloseDialog(false); }
-function $Checked(name) { var l = document.getElementsByName(name); for (var i = 0; i < l.length; i++) if (l[i].checked) return l[i].value; return ''; }
+// The value of the checked radio button of the group.
+function $CheckedValue(name) { var l = document.getElementsByName(name); for (var i = 0; i < l.length; i++) if (l[i].checked) return l[i].value; return ''; }
 function Search() {
   var profile = gebi('cmbProductProfile');
   ShowPleaseWait();
   EvalResponse(HTTP.postObjectImmediate('searchcandidates.cli', { spectroworkitemguid: gebi('txtWorkItemGuid').value, carmake: gebi('txtMake').value, effecttype: gebi('cmbEffectType').value,
     formulacode: gebi('txtFormulaCode').value, productfamilymembernumber: gebi('cmbProductLine').value, productprofile: profile.style.display == 'none' ? '' : profile.value,
-    formulatype: $Checked('rbSearchType'), searchdatabase: $Checked('rbDatabase'), useamv: UseAMV, usecorrection: UseCorrection }));
+    formulatype: $CheckedValue('rbSearchType'), searchdatabase: $CheckedValue('rbDatabase'), useamv: UseAMV, usecorrection: UseCorrection }));
 }
 // A product line with several profiles (option attributes productprofiles / trxproductprofiles) shows them to choose from.
 function cmbProductLine_Changed() {

@@ -3,11 +3,8 @@
 // productcategories tab separated; the brand is the session's), refreshes the stock item list and closes;
 // Reset sets the fields back.
 function UpdatePricing() {
-  var c = ProductCategores_SlideSelector.GetSelected(), by = gebi('txtNewPriceCustom').value;
-  if (isNaN(parseFloat(by))) { DoStandardAlert('Enter a number.'); return; }
-  if (c.length == 0) { DoStandardAlert('Select a product category.'); return; }
   HTTP.postObjectImmediate('updateallpricing.cli', { bypercent: gebi('selPrice2').value == '%', reduce: gebi('selPrice1').value == 'Reduce',
-    increasereduceby: by, baseonlistprice: gebi('selPrice3').value == 'List Price', productcategories: c.join('\t') });
+    increasereduceby: gebi('txtNewPriceCustom').value, baseonlistprice: gebi('selPrice3').value == 'List Price', productcategories: ProductCategores_SlideSelector.GetSelected().join('\t') });
   window.external.ExecuteScriptOnTopLevelWindow('if (window.ItemListGrid) ItemListGrid.Load();');
   CloseDialog(true);
 }

@@ -1,10 +1,9 @@
 // ExportSetup.js - the export setup dialog: OK asks processsetupexport.cli for the shop's stock items and
 // favourite ratios and writes them, with their version and check sum, to the file chosen with Browse
-// (window.external.WriteFile of the host; in a plain browser the file is downloaded).
+// (window.external.WriteFile of the host).
 function Browse() {
-  var f = gebi('txtFileName'), ext = window.external || {};
-  var p = ext.BrowseForSaveFile ? ext.BrowseForSaveFile('Setup', '') : prompt('File', f.value || 'Export.mlp');
-  if (p) f.value = p;
+  var p = window.external.BrowseForSaveFile('Setup', '');
+  if (p) gebi('txtFileName').value = p;
 }
 function Cancel() { CloseDialog(false); }
 function OK() {
@@ -14,9 +13,7 @@ function OK() {
   if (StockItems.length) t += 'StockItem\r\n' + StockItems.join('\r\n') + '\r\n';
   if (FavoriteRatios.length) t += 'FavoriteRatio\r\n' + FavoriteRatios.join('\r\n') + '\r\n';
   t += 'CheckSum\r\n' + CheckSum + '\r\n';
-  var ext = window.external || {};
-  if (ext.WriteFile) ext.WriteFile(file, t);
-  else { var a = document.createElement('a'); a.href = URL.createObjectURL(new Blob([t])); a.download = file.replace(/^.*[\\\/]/, ''); document.body.appendChild(a); a.click(); }
+  window.external.WriteFile(file, t);
   gebi('lblProcessed').innerHTML = gebi('lblImported').innerHTML = StockItems.length + FavoriteRatios.length; gebi('lblFailed').innerHTML = 0;
   $ShowElement('LayerOne', false); $ShowElement('LayerTwo', true);
   ActionButton.DeactivateButton(0); ActionButton.SetButtonText(1, 'Close');

@@ -23,11 +23,12 @@ function ShowHideFormulas(cb) {
   g.style.width = w + 'px';
   if (!cb.checked && cb.value == $SelectedFormulaID) SelectFormula(null);
 }
-// Marks the column head clicked (dvSubgrid1<FormulaID>) as the selected formula; Finish is on while one is.
+// Marks the column head clicked (dvSubgrid1<FormulaID>) as the selected formula, in the colour of the grids'
+// selected row (Grid.js); Finish is on while one is.
 function SelectFormula(el) {
-  var old = gebi('dvSubgrid1' + $SelectedFormulaID); if (old) old.style.backgroundColor = '';
+  var old = gebi('dvSubgrid1' + $SelectedFormulaID); if (old) old.style.backgroundColor = old.$bg;
   $SelectedFormulaID = el ? el.id.replace(/^dvSubgrid1/, '') : '';
-  if (el) el.style.backgroundColor = '#ffe0a0';
+  if (el) { el.$bg = el.style.backgroundColor; el.style.backgroundColor = '#C9DDF4'; }
   if (window.HOCButton) { if ($SelectedFormulaID != '') HOCButton.ActivateButton(4); else HOCButton.DeactivateButton(4); }
 }
 // Finish gives the selected formula back to the page that opened the comparison.

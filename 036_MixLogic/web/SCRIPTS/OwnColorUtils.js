@@ -19,8 +19,8 @@ function OwnColorWizardSave(print) {
     ColorGroup: $OCVal('colorGroup'), SprayoutCard: $OCVal('sprayoutCard'), SprayoutIdOrLocation: $OCVal('idOrLoc'), Notes: $OCVal('ownColorNotes') };
   if (gebi('dvForColorComponents')) { o.Formula = $ColorantsGrid.FormulaString(true); o.UpdateVersion = 'true'; }
   if (print !== true) { EvalResponse(HTTP.postImmediate('saveowncolorwizardvalues.cli', o)); return; }
-  var r = HTTP.postImmediate('printtempowncolorwizardvalues.cli', o), ext = window.external, p = r.split('&');
-  if (r != '' && ext && ext.PrintLabel) for (var i = 0; i < (parseInt(p[1], 10) || 1); i++) ext.PrintLabel(p[0], p.slice(2).join('&'), 'false');
+  var r = HTTP.postImmediate('printtempowncolorwizardvalues.cli', o), p = r.split('&');
+  if (r != '') for (var i = 0; i < (parseInt(p[1], 10) || 1); i++) window.external.PrintLabel(p[0], p.slice(2).join('&'), 'false');
 }
 // Notes text areas carry their limit in the maximumlength attribute: keys that would add a
 // character past it are refused.
@@ -29,13 +29,13 @@ function TextAreaOnKeyDown(id) {
   var max = parseInt(t.getAttribute('maximumlength'), 10), k = e.keyCode;
   if (max > 0 && t.value.length >= max && !(k == 8 || k == 9 || k == 46 || (k >= 33 && k <= 40) || e.ctrlKey)) { e.returnValue = false; if (e.preventDefault) e.preventDefault(); }
 }
-// The work-order number of a new work order: not empty, at most maxLength characters, digits only
-// where the shop's work-order format is "Numeric Only".
-function ValidateWorkOrderNumber(value, numericOnly, maxLength) {
-  var v = (value || '').replace(/^\s+|\s+$/g, ''), r = { isOk: false, errTitle: 'Work Order Number', errMsg: '' };
-  if (v == '') r.errMsg = 'Please enter a work order number.';
-  else if (maxLength > 0 && v.length > maxLength) r.errMsg = 'The work order number can have at most ' + maxLength + ' characters.';
-  else if (numericOnly && !/^[0-9]+$/.test(v)) r.errMsg = 'The work order number can only contain the digits 0 through 9.';
+// The work-order number of a new work order, by the server's rules (ValidateBilling.IsValidWoNumber): exactly
+// length characters (4 to 25 when length is 0), digits only where the shop's format is "Numeric Only".
+function ValidateWorkOrderNumber(value, numericOnly, length) {
+  var v = (value || '').replace(/^\s+|\s+$/g, ''), r = { isOk: false, errTitle: 'Invalid number entered', errMsg: '' };
+  if (length == 0 && (v.length < 4 || v.length > 25)) r.errMsg = 'Work order number length must be between 4 and 25.';
+  else if (length != 0 && v.length != length) r.errMsg = 'Work order number length must be ' + length + '.';
+  else if (numericOnly && /[^0-9]/.test(v)) r.errMsg = 'Non numeric data is not permitted.';
   else r.isOk = true;
   return r;
 }

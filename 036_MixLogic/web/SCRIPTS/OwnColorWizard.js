@@ -1,6 +1,6 @@
 // OwnColorWizard.js - the own colour wizard (owncolorwizard.cli?type=...): its entry points ($WzEntryPoint,
 // written by the page), its steps (the panels the page rendered for that entry point, in order: product
-// line, colour components, formula rules adjustment, own colour details) and their Next checks.
+// line, colour components, formula rules adjustment, own colour details).
 var $WzEntryPointCreateCustomColor = 'createowncolor', $WzEntryPointCreateNewVariant = 'createnewvariant',
   $WzEntryPointSaveAsOwnVariant = 'saveasown', $WzEntryPointSaveMeasurement = 'measurement',
   $WzEntryPointSavePreviousFormula = 'savepreviousformula', $WzEntryPointEditColorDetails = 'editcolordetails';
@@ -12,15 +12,9 @@ function $OCWButtons() {
   if ($WzStepNav.Current > 0) b.ActivateButton(2); else b.DeactivateButton(2);
   if ($WzStepNav.Current < n - 1) { b.ActivateButton(3); b.DeactivateButton(4); } else { b.DeactivateButton(3); b.ActivateButton(4); }
 }
-// Next: a product line must be chosen; the formula must hold a toner, and goes through the formula
-// rules (checkowncolorformula.cli) before the adjustment step shows it.
+// Next: the formula goes through the formula rules (checkowncolorformula.cli) before the adjustment step shows it.
 $WzStepNav.OnNext = function () {
-  var id = $OCWStepId();
-  if (id == 'dvForProductsLine' && $ColorantsGrid.ProductNr == '') { DoStandardAlert('Please select a product line.', 'Own Color'); return false; }
-  if (id == 'dvForColorComponents') {
-    if ($ColorantsGrid.FormulaString(false) == '') { DoStandardAlert('Please add at least one toner with an amount.', 'Own Color'); return false; }
-    $ColorantsGrid.CheckFormula();
-  }
+  if ($OCWStepId() == 'dvForColorComponents') $ColorantsGrid.CheckFormula();
   return true;
 };
 window.attachEvent('onload', function () {

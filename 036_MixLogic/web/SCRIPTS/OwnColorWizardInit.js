@@ -1,6 +1,7 @@
 // OwnColorWizardInit.js - $ColorantsGrid, the colour components of the own colour wizard: the toners of the
 // chosen product line (getcolorants.cli answers $ColorantsGrid.Init(arColorants)) fill selColorant, the
-// formula's toners and grams (Ingredients, written by the page) are the rows in dvForGridBody.
+// formula's toners and grams (Ingredients, written by the page) are the rows in dvForGridBody; a toner with no
+// grams is left out of the formula (FormulaString).
 var $ColorantsGrid = window.$ColorantsGrid || {};
 $ColorantsGrid.Rows = []; $ColorantsGrid.Colorants = []; $ColorantsGrid.Adjusted = null; $ColorantsGrid.ProductNr = '';
 $ColorantsGrid.Start = function () {
@@ -32,7 +33,7 @@ $ColorantsGrid.OnSelectProduct = function (sel) {
 };
 $ColorantsGrid.Render = function () {
   var h = gebi('dvForColumnHeaders'), b = gebi('dvForGridBody'), me = $ColorantsGrid; if (!b) return;
-  if (h && h.childNodes.length == 0) GridHeader(h, ['Toner', 'Description', 'Grams', ''], [80, 200, 80, 20]);
+  if (h && h.childNodes.length == 0) GridHeader(h, ['Toner', 'Description', 'Grams'], [80, 200, 80]);
   b.innerHTML = ''; var t = document.createElement('table'); t.style.width = '100%'; b.appendChild(t);
   for (var i = 0; i < me.Rows.length; i++) {
     var r = t.insertRow(-1), row = me.Rows[i];
@@ -41,9 +42,6 @@ $ColorantsGrid.Render = function () {
     var g = document.createElement('input'); g.type = 'text'; g.size = 6; g.value = row.Grams; g.row = row;
     g.onchange = function () { this.row.Grams = parseFloat(this.value) || 0; this.value = this.row.Grams; me.Adjusted = null; me.ShowWeight(); };
     r.insertCell(-1).appendChild(g);
-    var x = document.createElement('button'); x.type = 'button'; x.innerHTML = 'X'; x.idx = i;
-    x.onclick = function () { me.Rows.splice(this.idx, 1); me.Adjusted = null; me.Render(); };
-    r.insertCell(-1).appendChild(x);
   }
   me.ShowWeight();
 };

@@ -3,13 +3,6 @@
 // preferences (dataupdatepreferences.cli) and closes the dialog.
 var DataChanged = false, QueueEnabled = true, QSActionPending = false, QueueMoves = '';
 
-// Opens a dialog page over this one and runs then(returnValue) once it is closed (dialogs show in a frame).
-function $Dialog(title, width, height, url, then) {
-  window.returnValue = undefined;
-  DoShowDialog(title, width, height, url);
-  var t = setInterval(function () { if (!window.$dialog) { clearInterval(t); if (then) then(window.returnValue); } }, 300);
-}
-
 // ---- mixing queues: the grid holds GUID, name, creation date, creator and item count; the changes
 // are sent on OK (new queues carry a temporary id, the server gives them a GUID).
 function QSSetbuttons() {
@@ -20,7 +13,7 @@ function QSSetbuttons() {
 }
 function ddEnableQueuesOnClick() { QueueEnabled = gebi('EnableQueues').value == 'Enabled'; DataChanged = true; QSSetbuttons(); }
 function AddQueue() {
-  $Dialog('Enter New Queue', 270, 130, 'editquename.cli?m=a', function (name) {
+  $DialogThen('Enter New Queue', 270, 130, 'editquename.cli?m=a', function (name) {
     if (!name) return;
     MixingQueues_Grid.AddRow('new' + new Date().getTime(), [name, new Date().toLocaleDateString(), window.UserName || '', '0']);
     MixingQueues_Grid.RebuildRows(); QSActionPending = true;
@@ -28,7 +21,7 @@ function AddQueue() {
 }
 function EditQueue() {
   var r = MixingQueues_Grid.SelectedValue(); if (!r) return;
-  $Dialog('Enter New Name', 270, 130, 'editquename.cli?m=e&n=' + EncodeValue(r.Data[0]), function (name) {
+  $DialogThen('Enter New Name', 270, 130, 'editquename.cli?m=e&n=' + EncodeValue(r.Data[0]), function (name) {
     if (!name) return;
     r.Data[0] = name; MixingQueues_Grid.RebuildRows(); QSActionPending = true;
   });
@@ -40,7 +33,7 @@ function DeleteQueue() {
   if (!(parseInt(r.Data[3], 10) > 0)) { remove(); return; }
   var names = [];
   for (var i = 0; i < g.Rows.length; i++) if (g.Rows[i] != r) names.push(g.Rows[i].Data[0]);
-  $Dialog('Deleting Queue - ' + r.Data[0], 270, 130, 'queuetomoveqitemsto.cli?mixQueues=' + EncodeValue(names.join(';')) + '&title=' + EncodeValue(r.Data[0]), function (name) {
+  $DialogThen('Deleting Queue - ' + r.Data[0], 270, 130, 'queuetomoveqitemsto.cli?mixQueues=' + EncodeValue(names.join(';')) + '&title=' + EncodeValue(r.Data[0]), function (name) {
     if (!name || name == 'close') return;
     for (var k = 0; k < g.Rows.length; k++) if (g.Rows[k] != r && g.Rows[k].Data[0] == name) break;
     var to = g.Rows[k];
@@ -94,8 +87,8 @@ function $LoadVendors() {
   Vendor_Grid.RebuildRows();
   if (gebi('PaintItemInventory').value == '1') VendorGridButton.ActivateAll();
 }
-function AddVendor() { $Dialog('Add Vendor', 420, 330, 'addeditvendor.cli?action=add', $LoadVendors); }
-function EditVendor() { var id = Vendor_Grid.GetSelectedRowID(); if (id) $Dialog('Edit Vendor', 420, 330, 'addeditvendor.cli?action=edit&guid=' + EncodeValue(id), $LoadVendors); }
+function AddVendor() { $DialogThen('Add Vendor', 420, 330, 'addeditvendor.cli?action=add', $LoadVendors); }
+function EditVendor() { var id = Vendor_Grid.GetSelectedRowID(); if (id) $DialogThen('Edit Vendor', 420, 330, 'addeditvendor.cli?action=edit&guid=' + EncodeValue(id), $LoadVendors); }
 function DefaultVendor() { var id = Vendor_Grid.GetSelectedRowID(); if (id) { HTTP.getImmediate('setdefaultvendor.cli?guid=' + EncodeValue(id)); $LoadVendors(); } }
 
 // ---- register use: spray booths; VOC tracking only with registration enabled
@@ -111,16 +104,15 @@ function $LoadSprayBooths() {
   for (var i = 0; i < $SprayBooths.length; i++) SprayBooths_Grid.AddRow($SprayBooths[i].GUID, [$SprayBooths[i].IsDefault ? '`images/checkm.PNG' : '', $SprayBooths[i].Name, $SprayBooths[i].PermitNumber]);
   SprayBooths_Grid.RebuildRows();
 }
-function AddSprayBooth() { $Dialog('Add Spray Booth', 420, 220, 'addeditspraybooth.cli?action=add', $LoadSprayBooths); }
-function EditSprayBooth() { var id = SprayBooths_Grid.GetSelectedRowID(); if (id) $Dialog('Edit Spray Booth', 420, 220, 'addeditspraybooth.cli?action=edit&guid=' + EncodeValue(id), $LoadSprayBooths); }
+function AddSprayBooth() { $DialogThen('Add Spray Booth', 420, 220, 'addeditspraybooth.cli?action=add', $LoadSprayBooths); }
+function EditSprayBooth() { var id = SprayBooths_Grid.GetSelectedRowID(); if (id) $DialogThen('Edit Spray Booth', 420, 220, 'addeditspraybooth.cli?action=edit&guid=' + EncodeValue(id), $LoadSprayBooths); }
 function DefaultSprayBooth() { var id = SprayBooths_Grid.GetSelectedRowID(); if (id) { HTTP.getImmediate('setdefaultspraybooth.cli?guid=' + EncodeValue(id)); $LoadSprayBooths(); } }
 
 // ---- reporting: the BSMS export path
 function OnPostingEnabledChanged() { var on = gebi('PostingEnabled').value == '1'; gebi('tiExportPath').disabled = !on; gebi('btnExportBrowse').disabled = !on; DataChanged = true; }
 function BrowseExportPath() {
-  var f = gebi('tiExportPath'), ext = window.external || {};
-  var p = ext.BrowseForPath ? ext.BrowseForPath(f.value) : prompt('Export Path', f.value);
-  if (p) { f.value = p; DataChanged = true; }
+  var p = window.external.BrowseForPath(gebi('tiExportPath').value);
+  if (p) { gebi('tiExportPath').value = p; DataChanged = true; }
 }
 
 // ---- work orders: the work providers grid ($WoProviders, made by InitWorkOrders of the page)
@@ -151,10 +143,10 @@ WorkOrderProviders.prototype.OnSetDefaultProviderClick = function () {
 WorkOrderProviders.prototype.OnEditProviderClick = function () {
   var r = WorkOrderProviders_Grid.SelectedValue(), me = this; if (!r) return;
   var v = function (i) { return EncodeValue(String(r.Data[i]).replace(/^>>/, '').split('`')[0]); };
-  $Dialog('Edit Work Provider', 460, 300, 'addeditworkorderprovider.cli?guid=' + EncodeValue(r.RowID) + '&provider=' + v(1) + '&contractNumber=' + v(2) +
+  $DialogThen('Edit Work Provider', 460, 300, 'addeditworkorderprovider.cli?guid=' + EncodeValue(r.RowID) + '&provider=' + v(1) + '&contractNumber=' + v(2) +
     '&endDate=' + v(3) + '&contact=' + v(4) + '&contactPhone=' + v(5), function () { me.Reload(); });
 };
-WorkOrderProviders.prototype.OnAddProviderClick = function () { var me = this; $Dialog('Add Work Provider', 460, 300, 'addeditworkorderprovider.cli?guid=', function () { me.Reload(); }); };
+WorkOrderProviders.prototype.OnAddProviderClick = function () { var me = this; $DialogThen('Add Work Provider', 460, 300, 'addeditworkorderprovider.cli?guid=', function () { me.Reload(); }); };
 WorkOrderProviders.prototype.OnWorkorderEnabledChanged = function (sel) {
   var on = sel.value == '1';
   gebi('WorkOrderRequired').disabled = !on; gebi('WorkOrderLength').disabled = !on; gebi('WorkOrderFormat').disabled = !on;

@@ -5,7 +5,7 @@ function ChangeMixOwner() { $OpenPage('ChangeMixOwner', 'changemixowner.cli'); }
 // The colour variant descriptor (cvdViewer) names a variant by its MixLogicCode: it becomes the variant grid's selection.
 function ChangeVariantSelection(colorcode) { var g = window.variants_Grid; if (g) for (var i = 0; i < g.Rows.length; i++) if (g.Rows[i].Object && g.Rows[i].Object.MixLogicCode == colorcode) g.Select(i); }
 function DeleteFavoriteRatio() { $PageAction('DeleteFavoriteRatio', arguments); }
-function HideCVDLegend() { if (window.$dialog) { document.body.removeChild(window.$dialog); window.$dialog = null; } }
+function HideCVDLegend() { if (window.$dialog && window.$dialog.$legend) { document.body.removeChild(window.$dialog); window.$dialog = null; } }
 function HideColorOnDisplay() { $ShowElement('CODResults', false); $ShowElement('CODRelatedResults', false); DoStartSearch(CurrentSearch || eOEMSearch); }
 function HideOrShowVolumeEstimation() { var b = gebi('btnVolumeEstimation'); if (b) b.style.display = gebi('mxMixAmountType').value == 'readytospray' ? '' : 'none'; }
 function HideVariantDescriptorView() { $ShowElement('VariantColorDescriptor', false); $ShowElement('dvForVariantGrid', true); }
@@ -27,7 +27,7 @@ function SetAsDefaultRatio() { $PageAction('SetAsDefaultRatio', arguments); }
 // View Cumulative / View Absolute: the label print (datamixlabelprintstring.cli ShowAbsolute) follows the choice.
 var $ShowAbsolute = true;
 function ShowAbsolute() { $ShowAbsolute = true; $ShowElement('btnViewAbsolute', false); $ShowElement('btnViewCumulative', true); RebuildFormula(); }
-function ShowCVDLegend() { $OpenPage('ShowCVDLegend', 'cvdlegend.cli'); }
+function ShowCVDLegend() { $OpenPage('ShowCVDLegend', 'cvdlegend.cli'); window.$dialog.$legend = true; }
 function ShowColorOnDisplay() { DoStartSearch({}); $ShowElement('CODRelatedResults', false); $ShowElement('CODResults', true); }
 function ShowColorOnDisplayRelated() { DoStartSearch({}); $ShowElement('CODResults', false); $ShowElement('CODRelatedResults', true); }
 function ShowCumulative() { $ShowAbsolute = false; $ShowElement('btnViewCumulative', false); $ShowElement('btnViewAbsolute', true); RebuildFormula(); }
@@ -96,11 +96,6 @@ function DoStartSearch(kind) { CurrentSearch = kind; for (var r = 0; r < ResultE
 var $SearchPanes = { OEM: ['dvSearchMasterOEMSearch', 'SearchActionTasks'], Fleet: ['dvSearchMasterFleetSearch', 'SearchActionTasks'], Standards: ['dvSearchMasterStandardsSearch', 'SearchActionTasks'],
   Custom: ['dvSearchMasterCustomSearch', 'OwnColorActionTasks'], PastMix: ['dvSearchMasterPastMixSearch', 'PastMixes'], Measurements: ['dvSearchMasterMeasurements', 'MeasurementsActionTasks'] };
 function $ShowSearchPanes(kind) { for (var k in $SearchPanes) { $ShowElement($SearchPanes[k][0], false); $ShowElement($SearchPanes[k][1], false); } var p = $SearchPanes[kind.Name]; if (p) { $ShowElement(p[0], true); $ShowElement(p[1], true); } }
-function SetSearchBoxVisibility(pane, names) {
-  if (!pane) return; var l = pane.getElementsByTagName('*');
-  for (var i = 0; i < l.length; i++) if (l[i].getAttribute('issearchbox') != null) l[i].style.display = names.length == 0 || names[0] == '' || names.indexOf(l[i].getAttribute('searchboxname')) >= 0 ? '' : 'none';
-}
-function ShowSelectCriteria() { var e = window.event ? (window.event.target || window.event.srcElement) : null; var pane = e ? gebi(e.getAttribute('userselectcriteria')) : null; var v = prompt('', GetUserPersistentData(pane ? pane.id : '') || ''); if (v != null && pane) { SaveUserPersistentData(pane.id, v); SetSearchBoxVisibility(pane, v.split(',')); } }
 function $SelectedResult() { var l = document.getElementsByTagName('div'); for (var i = 0; i < l.length; i++) if (l[i].GridControl && l[i].GridControl.SelectedValue()) return l[i].GridControl.SelectedValue(); return null; }
 function SelectionChanged() { return true; }
 function ChoiceMade() { StartMix(); }
@@ -151,8 +146,12 @@ function StartPastMixes(forSelected) {
 }
 function BeginPastMixes() { StartPastMixes(false); }
 function StartMeasurements() { $StartSearchView(eMeasurementsSearch); }
-// The mixing queue view lists the mixes of the queues (dataupdatequeues.cli: Results per queue with its Items).
-function StartMixingQueues() { $ShowView('MixingQueueMaster'); }
+// The mixing queue view lists the mixes of a queue (queuelist.cli: Queues, each with its QueueItems; the first shows).
+function StartMixingQueues() {
+  $ShowView('MixingQueueMaster'); window.Queues = []; EvalResponse(HTTP.getImmediate('queuelist.cli'));
+  var q = Queues[0] || { Name: '', QueueItems: [] }; gebi('QueueMixTitle').innerHTML = ''; gebi('QueueMixTitle').appendChild(document.createTextNode(q.Name));
+  $Rows(window.QueueMixGrid_Grid, q.QueueItems, function (i) { return [i.Message, i.MixDescription, i.Layer, i.MixProduct, i.Amount.Units, i.Amount.Measure.Singular, i.MixType, i.WorkOrder, i.srchColorCode, i.MixLogicCode, i.CreationDate, i.CreatedBy]; });
+}
 function StartProductRatiosDefault() { ShowRatioSelector(); }
 function StartManageColorRatiosDefault() { StartManageFavoriteColorRatios(); }
 function StartManageFavoriteColorRatios() { $ShowView('RatioFavorites'); DoColorSearch(gebi('srchButtonRSFavorites')); }
@@ -315,11 +314,6 @@ function $Compare(title, page) {
 }
 function StartCompareFormulas() { $Compare('Compare Formulas', 'formulacompare.cli'); }
 function mms_ShowOptimization() { $Compare('Show Optimization', 'compareoptimized.cli'); }
-// Opens a dialog page and runs then(its return value) once it is closed.
-function $DialogThen(title, width, height, url, then) {
-  window.returnValue = undefined; DoShowDialog(title, width, height, url);
-  var t = setInterval(function () { if (!window.$dialog) { clearInterval(t); then(window.returnValue); } }, 300);
-}
 
 // ---- the candidates of a colour sample (measurement actions of the variant selector)
 function mms_ViewColorDetails() { ShowVariantColorDetails(); }
@@ -356,9 +350,9 @@ function MixHistorySaveAsOwnColor() { DoShowDialog('Save Mix as Own Color', 800,
 function ocs_SelectColor() { ShowVariantScreen(); }
 function ocs_EditColorDetails() { DoShowDialog('Edit Color Details', 800, 600, 'owncolorwizard.cli?type=editcolordetails&guid=' + EncodeValue($SelectedGuid())); }
 function ocs_CreateCustomColor() { DoShowDialog('Create a Custom Color', 800, 600, 'owncolorwizard.cli?type=createowncolor'); }
-function ocs_DeleteOwnColor() { if (DoStandardConfirm('Delete Color?')) { EvalResponse(HTTP.getImmediate('deleteowncolor.cli?guid=' + EncodeValue($SelectedGuid()))); $Rerun(); } }
+function ocs_DeleteOwnColor() { EvalResponse(HTTP.getImmediate('deleteowncolor.cli?guid=' + EncodeValue($SelectedGuid()))); $Rerun(); }
 function $OwnColorGuids(all) { var l = []; if (all) { for (var i = 0; i < Results.length; i++) l.push(Results[i].GUID); } else l.push($SelectedGuid()); return l.join(','); }
-function ocs_DeleteAllColorResults() { if (DoStandardConfirm('Delete All Color Results?')) { EvalResponse(HTTP.getImmediate('deleteowncolor.cli?guid=' + EncodeValue($OwnColorGuids(true)))); ClearGrids(); } }
+function ocs_DeleteAllColorResults() { EvalResponse(HTTP.getImmediate('deleteowncolor.cli?guid=' + EncodeValue($OwnColorGuids(true)))); ClearGrids(); }
 function ocs_DeleteSelectedColorResults() { ocs_DeleteOwnColor(); }
 function ocs_ExportOwnColor() { DoShowDialog('Export Color', 700, 580, 'exportowncolors.cli?guid=' + EncodeValue($SelectedGuid())); }
 function ocs_ExportAllColorResults() { DoShowDialog('Export Colors', 700, 580, 'exportowncolors.cli?guid=' + EncodeValue($OwnColorGuids(true))); }
@@ -379,8 +373,8 @@ function SelectMainColor() { var o = $SelectedObject() || {}; EvalResponse(HTTP.
 function $Measurement(page, title) { DoShowDialog(title, 800, 600, page); }
 function mm_AddColorSample() { $Measurement('addeditmeasurement.cli?action=add', 'Add Color Sample'); }
 function mm_EditColorSample() { $Measurement('addeditmeasurement.cli?itemid=' + EncodeValue($SelectedGuid()), 'Edit Color Sample'); }
-function mm_DeleteColorSample() { if (DoStandardConfirm('Delete Color Sample?')) { HTTP.getImmediate('deletemeasurement.cli?guid=' + EncodeValue($SelectedGuid())); $Rerun(); } }
-function mm_DeleteAllColorSamples() { if (DoStandardConfirm('Delete All Color Sample Results?')) { for (var i = 0; i < Results.length; i++) HTTP.getImmediate('deletemeasurement.cli?guid=' + EncodeValue(Results[i].GUID)); $Rerun(); } }
+function mm_DeleteColorSample() { HTTP.getImmediate('deletemeasurement.cli?guid=' + EncodeValue($SelectedGuid())); $Rerun(); }
+function mm_DeleteAllColorSamples() { for (var i = 0; i < Results.length; i++) HTTP.getImmediate('deletemeasurement.cli?guid=' + EncodeValue(Results[i].GUID)); $Rerun(); }
 var $Sample = {};
 function $CandidateSearch(extra, o) { o = $Sample = o || $SelectedObject() || {}; $Measurement('candidatesearch.cli?guid=' + EncodeValue(o.GUID) + '&pfm=' + EncodeValue(o.ProductLine) + extra, 'Candidate Search'); }
 function mm_SearchCandidateFormulas() { $CandidateSearch(''); }
@@ -390,7 +384,8 @@ function mm_QueueSprayoutMeasurement() { HTTP.getImmediate('queuesprayout.cli?GU
 function mm_GenerateCorrectionFormula() { EvalResponse(HTTP.getImmediate('generatecorrection.cli?spectroworkitemguid=' + EncodeValue($SelectedGuid()))); }
 function mm_SaveToOwnColorBank() { var id = HTTP.getImmediate('prepsavemeasureasowncolor.cli?spectroguid=' + EncodeValue($SelectedGuid())); if (id) $Measurement('owncolorwizard.cli?dataid=' + EncodeValue(id), 'Save to Own Color Bank'); }
 function mm_PrintMixLabel() { var o = $SelectedObject(); if (o) $PrintMixLabel(o.QueueItemGUID); }
-function mm_ExportColorSample() { var o = $SelectedObject() || {}, f = prompt('File name', (o.PanelName || 'measurement') + '.xml'); if (f) EvalResponse(HTTP.getImmediate('savemeasurementtoxml.cli?spectroworkitemguid=' + EncodeValue(o.GUID) + '&filename=' + EncodeValue(f))); }
+// The file is named with the host's save dialog (BrowseForSaveFile 'measure': *.xml).
+function mm_ExportColorSample() { var o = $SelectedObject() || {}, f = window.external.BrowseForSaveFile('measure', o.PanelName || ''); if (f) EvalResponse(HTTP.getImmediate('savemeasurementtoxml.cli?spectroworkitemguid=' + EncodeValue(o.GUID) + '&filename=' + EncodeValue(f))); }
 
 // ---- Color On Display: the chip viewer controls codMain / codRelated (ActiveX; DisableCOD when absent).
 function $Cod(f) { if (!DisableCOD) try { f(window.codMain); if (window.codRelated) f(window.codRelated); } catch (e) { reportError(e, 'Color On Display'); } }
@@ -424,12 +419,17 @@ function $SelectedRatio() {
   var g = gebi('RatioSelector') && gebi('RatioSelector').style.display != 'none' ? window.gridrRatioSelectorRTSComponents_Grid : window.gridRTS_Grid;
   var r = g && g.SelectedValue(); return r ? r.Object : null;
 }
-// Save as Favorite / Edit Favorite Number: dataupdateratiofavorites.cli (update=true for a ratio that is a favourite already).
+// Save as Favorite / Edit Favorite Number: the number is chosen in getfavoritenumber.cli (nvc: "text;value" entries
+// joined by ~, si: the chosen one; favourite numbers have up to 3 digits, as the terminal pads them) and saved with
+// dataupdateratiofavorites.cli (update=true for a ratio that is a favourite already).
 function SaveFavoriteRatio() {
   var o = $SelectedRatio(), r = $RatioOf(o); if (!r) return;
-  var n = prompt('Favorite Number', o.Number || ''); if (n == null) return;
-  HTTP.getImmediate('dataupdateratiofavorites.cli?favoritenumber=' + EncodeValue(n) + '&productnr=' + EncodeValue(r.ProductNr) + '&ratioid=' + EncodeValue(r.RatioID) + '&update=' + (o.Number != null));
-  $ShowElement('dvRatioCurrentSelection_FavoriteNumber', true); gebi('dvRatioCurrentSelection_FavoriteNumber').innerHTML = n;
+  for (var l = [], i = 1; i < 1000; i++) l.push(i + ';' + i);
+  $DialogThen('Enter Favorite Number', 260, 120, 'getfavoritenumber.cli?nvc=' + l.join('~') + '&si=' + ((parseInt(o.Number, 10) || 1) - 1), function (n) {
+    if (!n || n == 'close') return;
+    HTTP.getImmediate('dataupdateratiofavorites.cli?favoritenumber=' + EncodeValue(n) + '&productnr=' + EncodeValue(r.ProductNr) + '&ratioid=' + EncodeValue(r.RatioID) + '&update=' + (o.Number != null));
+    $ShowElement('dvRatioCurrentSelection_FavoriteNumber', true); gebi('dvRatioCurrentSelection_FavoriteNumber').innerHTML = n;
+  });
 }
 function OpenRatioInSelector() { var r = $RatioOf($SelectedRatio()); ShowRatioSelector(); if (r) $RatioProductLine(r.BaseRatioNumber || r.ProductNr); }
 

@@ -2,9 +2,6 @@
 // wired here. OK stores the choice as the user's DefaultScreen preference (setuserpreference.cli).
 window.attachEvent('onload', function () {
   document.body.style.display = 'block';
-  gebi('btnOK').onclick = function () {
-    window.$UserGuid = window.$UserGuid || HTTP.getImmediate('getuserguid.cli');
-    SaveUserPersistentData('DefaultScreen', gebi('cmbScreen').value); CloseDialog(true);
-  };
+  gebi('btnOK').onclick = function () { SaveUserPersistentData('DefaultScreen', gebi('cmbScreen').value); CloseDialog(true); };
   gebi('btnCancel').onclick = function () { CloseDialog(false); };
 });

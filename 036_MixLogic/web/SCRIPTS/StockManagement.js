@@ -13,10 +13,8 @@ function ShowPurchasingScreen() { $ShowStockScreen('Purchasing'); PurchasingGrid
 // The search's Clear All (and the Search button before it searches): the inventory list is emptied.
 function ClearGrids() { var d = gebi('InventoryResults'); if (d && d.GridControl) d.GridControl.Clear(); }
 
-// ---- the brand of the toolbar (DoBrandChanged_<n> of MainPage) and its product categories.
+// ---- the brand of the toolbar (DoBrandChanged_<n> of MainPage; SetProductLines of standard.js) and its product categories.
 var $Brand = '';
-function SetProductLines(l) { window.$ProductLines = l; }
-function SetProductNumbers(l) { window.$ProductNumbers = l; }
 function $FillSelect(s, values, texts) {
   if (!s) return; var v = s.value; s.options.length = 0; s.options.add(new Option('', ''));
   for (var i = 0; values && i < values.length; i++) s.options.add(new Option(texts ? texts[i] : values[i], values[i]));

@@ -4,7 +4,6 @@
 var WorkOrders = window.WorkOrders || {};
 WorkOrders.Selected = function () {
   var g = gebi('WorkOrderResults'), r = g && g.GridControl ? g.GridControl.SelectedValue() : null;
-  if (!r) DoStandardAlert('Select a work order first.');
   return r ? (r.Object || { guid: r.RowID }) : null;
 };
 // Shows the details view of the selected work order.
@@ -47,13 +46,3 @@ window.attachEvent('onload', function () {
   if (sf.length == boxes.length && sf.join('') != '') { for (var k = 0; k < boxes.length; k++) boxes[k].value = sf[k]; WorkOrders.Search(GECriteria(WorkOrders.Pane())); }
   if (window.returnGuid) WoDetails.LoadDetails(returnGuid);
 });
-// The Advanced pane's "Select Criteria": the boxes the user chose to see (kept per pane as a user preference).
-function SetSearchBoxVisibility(pane, names) {
-  var l = pane ? pane.getElementsByTagName('*') : [];
-  for (var i = 0; i < l.length; i++) if (l[i].getAttribute('issearchbox') != null) l[i].style.display = names.length == 0 || names[0] == '' || names.indexOf(l[i].getAttribute('searchboxname')) >= 0 ? '' : 'none';
-}
-function ShowSelectCriteria() {
-  var e = window.event && (window.event.target || window.event.srcElement), pane = e ? gebi(e.getAttribute('userselectcriteria')) : null; if (!pane) return;
-  var v = prompt('Search boxes to show (comma separated)', GetUserPersistentData(pane.id) || '');
-  if (v != null) { SaveUserPersistentData(pane.id, v); SetSearchBoxVisibility(pane, v.split(',')); }
-}

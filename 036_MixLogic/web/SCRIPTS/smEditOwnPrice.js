@@ -5,7 +5,6 @@ function OnOwnPriceSelecetd() {
   var o;
   if (gebi('rbNewPriceStandard').checked) o = { ownprice: gebi('txtNewPrice').value };
   else o = { bypercent: gebi('selPrice2').value == '%', reduce: gebi('selPrice1').value == 'Reduce', increasereduceby: gebi('txtNewPriceCustom').value, baseonlistprice: gebi('selPrice3').value == 'List Price' };
-  if (isNaN(parseFloat(o.ownprice != null ? o.ownprice : o.increasereduceby))) { DoStandardAlert('Enter a number.'); return; }
   var v = $encode(o); SetDialogReturnValue(v); CloseDialog(v);
 }
 function ResetFields() {

@@ -30,8 +30,9 @@ InventoryGrid.SaveEdits = function () {
   if (rows[0] != '') HTTP.postObjectImmediate('saveinventory.cli', c);
   InventoryGrid.Search();
 };
-// Opens a new can of every product in the list that has none open (no item of it In Use): its first
-// item in use becomes the stocking unit (updatestockingunit.cli, as the Open New Can dialog does).
+// Opens a new can of every product in the list that has none open (no item of it In Use), of the size the
+// Open New Can dialog offers first (OpenNewCan.cs: its selected items in list order), as that dialog's OK
+// does (updatestockingunit.cli; the server opens only a selected item).
 InventoryGrid.OpenAllCans = function () {
   var g = $StockGrid('InventoryResults'); if (!g) return;
   var c = InventoryGrid.Criteria(), open = {}, todo = [], i;

@@ -22,7 +22,6 @@ PurchasingWizard.Show = function () {
 PurchasingWizard.AddStockItem = function () {
   var t = gebi('tiSIEntry'), n = t ? t.value.replace(/^\s+|\s+$/g, '') : ''; if (n == '') return;
   window.StockItems = []; EvalResponse(HTTP.getImmediate('checkmarketingitemnumber.cli?brandname=' + EncodeValue($Brand) + '&itemnumber=' + EncodeValue(n)));
-  if (StockItems.length == 0) { DoStandardAlert('No item in use has this item number.'); return; }
   PurchasingWizard.$Add(StockItems.slice(0, 1), function () { return 1; }); t.value = '';
 };
 PurchasingWizard.ClearAll = function () { var g = PurchasingWizard.$Grid(); if (g) { g.ClearRows(); g.RebuildRows(); } };
@@ -30,16 +29,16 @@ PurchasingWizard.Help = function () { Help(); };
 PurchasingWizard.CancelOrder = function () { CloseDialog(false); };
 PurchasingWizard.PlaceOrder = function () {
   var g = PurchasingWizard.$Grid(), po = gebi('PONumber').value.replace(/^\s+|\s+$/g, ''), items = [];
-  if ($PORequired == 'true' && po == '') { DoStandardAlert('Enter a purchase order number.'); return; }
+  if ($PORequired == 'true' && po == '') { gebi('PONumber').focus(); return; }
   for (var r = 0; g && r < g.Rows.length; r++) if (parseFloat(g.Rows[r].Data[5]) > 0) items.push(g.Rows[r].RowID + '\t' + g.Rows[r].Data[5]);
-  if (items.length == 0) { DoStandardAlert('There are no items to order.'); return; }
+  if (items.length == 0) return; // savepurchaseorder.cli reads at least one item<TAB>amount
   var v = gebi('dvHL1');
   EvalResponse(HTTP.postObjectImmediate('savepurchaseorder.cli', { items: items.join(','), brandname: $Brand, ponumber: po, vendorname: v ? v.textContent : '' }));
 };
-// The items below their desired quantity, each ordered up to it; a click on a row's first cell deletes it.
+// The items below their desired quantity, each ordered up to it (in whole units); a click on a row's first cell deletes it.
 window.attachEvent('onload', function () {
   var g = PurchasingWizard.$Grid(); if (!g) return;
   g.OnRowSelectedHandler = { Execute: function (i, j) { if (j == 0) g.DeleteRow(i); PurchasingWizard.Show(); } };
   window.StockItems = []; EvalResponse(HTTP.postObjectImmediate('searchpostockitems.cli', { brandname: $Brand }));
-  PurchasingWizard.$Add(StockItems, function (o) { return Math.max(1, Math.ceil(o.DesiredQuantity - o.OnOrderQuantity - (parseFloat(o.QuantityOnHand) || 0) - o.OpenQuantity / 100)); });
+  PurchasingWizard.$Add(StockItems, function (o) { return Math.ceil(o.DesiredQuantity - o.OnOrderQuantity - (parseFloat(o.QuantityOnHand) || 0) - o.OpenQuantity / 100); });
 });

@@ -104,15 +104,17 @@ function Navigate(url) { if (typeof url == 'string') location.href = url; else h
 
 function SetSessionVariable(name, value) { return HTTP.getImmediate('setsessionvar.cli?varname=' + EncodeValue(name) + '&varvalue=' + EncodeValue(value)); }
 function GetSessionVariable(name) { return HTTP.getImmediate('getsessionvar.cli?varname=' + EncodeValue(name)); }
-// User preferences the page wrote in already (grid widths and sort orders); others are asked for.
+// User preferences the page wrote in already (grid widths and sort orders); others are asked for. They are
+// the user's of the main page (MainPage's CurrentUser; its dialogs show in frames over it).
 var $UserPersistentData = {};
+function $UserGuidOf() { return window.$UserGuid || (top.CurrentUser || {}).GUID || ''; }
 function GetUserPersistentData(name) {
   if (name in $UserPersistentData) return $UserPersistentData[name] == '' ? null : $UserPersistentData[name];
-  var v = HTTP.getImmediate('getuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || (window.CurrentUser || {}).GUID || '') + '&prefname=' + EncodeValue(name));
+  var v = HTTP.getImmediate('getuserpreference.cli?userguid=' + EncodeValue($UserGuidOf()) + '&prefname=' + EncodeValue(name));
   return v == '' ? null : v;
 }
 function SaveUserPersistentData(name, value) {
-  return HTTP.getImmediate('setuserpreference.cli?userguid=' + EncodeValue(window.$UserGuid || (window.CurrentUser || {}).GUID || '') + '&prefname=' + EncodeValue(name) + '&prefvalue=' + EncodeValue(value));
+  return HTTP.getImmediate('setuserpreference.cli?userguid=' + EncodeValue($UserGuidOf()) + '&prefname=' + EncodeValue(name) + '&prefvalue=' + EncodeValue(value));
 }
 function SaveUserState(userguid, state) { window.$UserGuid = userguid; SaveUserPersistentData('UserState', state); }
 function DoLogout(userguid) { location.href = 'logout.cli'; }
@@ -120,19 +122,24 @@ function DoLogout(userguid) { location.href = 'logout.cli'; }
 // ---- dialogs
 function DoStandardAlert(msg, title) { alert(msg); }
 function DoStandardConfirm(msg, title) { return confirm(msg); }
-// Shows a .cli page over this one in a frame; CloseDialog in the page closes it again.
+// Shows a .cli page over this one in a frame; CloseDialog (or self.close()) in the page closes it again.
 function DoShowDialog(title, width, height, url) {
   var cover = document.createElement('div');
   cover.id = 'dlgCover' + (top.$dialogs ? top.$dialogs.length : 0);
   cover.style.cssText = 'position:fixed;left:0;top:0;right:0;bottom:0;background:rgba(0,0,0,0.3);z-index:1000';
   var frame = document.createElement('iframe');
   frame.src = url; frame.title = title;
+  // self.close() of the pages without standard.js (getfavoritenumber.cli, alertconfirm.cli) closes it too.
+  frame.onload = function () { var w = frame.contentWindow; if (!w.CloseDialog) w.close = function () { window.returnValue = w.returnValue; document.body.removeChild(cover); window.$dialog = null; }; };
   frame.style.cssText = 'position:absolute;background:white;border:1px solid black;left:50%;top:50%;width:' + width + 'px;height:' + height + 'px;margin-left:-' + (width / 2) + 'px;margin-top:-' + (height / 2) + 'px';
   cover.appendChild(frame);
   document.body.appendChild(cover);
   window.$dialog = cover;
   return window.returnValue;
 }
+// Runs then(the dialog's return value) once the dialog over this page is closed.
+function $AfterDialog(then) { var t = setInterval(function () { if (!window.$dialog) { clearInterval(t); then(window.returnValue); } }, 300); }
+function $DialogThen(title, width, height, url, then) { window.returnValue = undefined; DoShowDialog(title, width, height, url); $AfterDialog(then); }
 function DoShowNormalWindow(title, url) { return window.open(url, '_blank'); }
 function OpenFloater(url) { if (url) window.open(url, '_blank'); }
 if (window.frameElement && parent.$dialog) window.close = function () { CloseDialog(); }; // the dialog pages' self.close()
@@ -172,6 +179,35 @@ function ImportMeasurement() { DoShowDialog('Import Measurement', 520, 420, 'imp
 function ExportMixes() { DoShowDialog('Export Mixes', 510, 340, 'exportmixes.cli'); }
 function ExportSetup() { DoShowDialog('Export Setup', 400, 140, 'exportsetup.cli'); }
 function ImportSetup() { DoShowDialog('Import Setup', 400, 240, 'importsetup.cli'); }
+// The own colour import dialogs (ImportOwnColor.js, ImportMixit2OwnColor.js): Browse picks the file (of the
+// accepted type), $ImportLines sends it line by line to the page (command begin, each line as ImportLine, end)
+// and shows the counts: an answer "OK" counts as imported, "DUPLICATE" (processowncolorimport.cli) as a
+// duplicate (lblDuplicate), anything else as failed.
+function $ImportBrowse(accept) {
+  var f = gebi('$importFile');
+  if (!f) { f = document.createElement('input'); f.type = 'file'; f.id = '$importFile'; f.accept = accept; f.style.display = 'none'; document.body.appendChild(f); }
+  f.onchange = function () { gebi('txtFileName').value = f.files.length ? f.files[0].name : ''; };
+  f.click();
+}
+function $ImportLines(page) {
+  var f = gebi('$importFile'); if (!f || !f.files.length) { DoStandardAlert('Click the browse button to locate the import file.', 'Import'); return; }
+  var rd = new FileReader();
+  rd.onload = function () {
+    var lines = rd.result.split(/\r?\n/), n = { p: 0, i: 0, f: 0, d: 0 };
+    var trx = HTTP.postImmediate(page, { command: 'begin', trxid: '' });
+    for (var k = 0; k < lines.length; k++) {
+      if (lines[k] == '' || lines[k].charCodeAt(0) == 0x1A) continue;
+      var r = HTTP.postImmediate(page, { command: 'line', trxid: trx, ImportLine: lines[k] }); n.p++;
+      if (r == 'OK') n.i++; else if (r == 'DUPLICATE') n.d++; else n.f++;
+    }
+    HTTP.postImmediate(page, { command: 'end', trxid: trx });
+    gebi('lblProcessed').innerHTML = n.p; gebi('lblImported').innerHTML = n.i; gebi('lblFailed').innerHTML = n.f;
+    if (gebi('lblDuplicate')) gebi('lblDuplicate').innerHTML = n.d;
+    $ShowElement('LayerTwo', true);
+    if (window.ActionButton) { ActionButton.DeactivateButton(0); ActionButton.SetButtonText(1, 'Close'); }
+  };
+  rd.readAsText(f.files[0]);
+}
 
 // ---- View menu
 function SetDefaultScreen() { DoShowDialog('Set Default Screen', 320, 160, 'selectdefaultscreen.cli'); }
@@ -227,6 +263,21 @@ function $PageAction(name, args) {
   var a = { action: name }; if (args) for (var i = 0; i < args.length; i++) a['arg' + i] = args[i];
   $PostPage(a);
 }
+// The search panes' "Select Criteria" (the button's userselectcriteria names its pane): the pane's search boxes
+// (issearchbox) show with a check box each; pressed again, the checked ones (searchboxname) stay shown and are
+// kept as the user's preference of the pane, which the page reads back on load (an empty list shows all).
+function SetSearchBoxVisibility(pane, names) {
+  var l = pane ? pane.querySelectorAll('[issearchbox]') : [];
+  for (var i = 0; i < l.length; i++) l[i].style.display = names.length == 0 || names[0] == '' || names.indexOf(l[i].getAttribute('searchboxname')) >= 0 ? '' : 'none';
+}
+function ShowSelectCriteria() {
+  var e = window.event && (window.event.target || window.event.srcElement), pane = e ? gebi(e.getAttribute('userselectcriteria')) : null; if (!pane) return;
+  var l = pane.querySelectorAll('[issearchbox]'), v = [], on = pane.$selecting = !pane.$selecting;
+  for (var i = 0; i < l.length; i++) {
+    if (on) { var c = document.createElement('input'); c.type = 'checkbox'; c.checked = l[i].style.display != 'none'; l[i].insertBefore(c, l[i].firstChild); l[i].style.display = ''; }
+    else { if (l[i].firstChild.checked) v.push(l[i].getAttribute('searchboxname')); l[i].removeChild(l[i].firstChild); }
+  }
+  if (!on) { SaveUserPersistentData(pane.id, v.join(',')); SetSearchBoxVisibility(pane, v); }
+}
 function $OpenPage(title, page) { DoShowDialog(title, 700, 580, page); }
 function $ShowElement(id, show) { var e = gebi(id); if (e) e.style.display = show ? 'block' : 'none'; }
-function $Browse(field) { var v = prompt('Path', ''); if (v != null) { var f = gebi(field) || document.getElementsByTagName('input')[0]; if (f) f.value = v; } }

@@ -75,10 +75,9 @@ WoDetails.OnEditWorkOrderClick = function () { if (WoDetails.WorkOrder) DoShowDi
 // closeworkorder.cli checks the closure (answers an alert or a confirm that closes it).
 WoDetails.OnCloseWO = function () { if (WoDetails.WorkOrder) EvalResponse(HTTP.getImmediate('closeworkorder.cli?action=check&guid=' + EncodeValue(WoDetails.WorkOrder.guid))); };
 WoDetails.OnReportWO = function () { DoShowDialog('Report Launcher', 780, 590, 'reportlauncher.cli'); };
-// The selected row of the current tab's grid (its object), else an alert.
+// The selected row of the current tab's grid (its object), else null.
 WoDetails.Selected = function () {
   var g = WoDetails.Grid(WoDetails.TabIndex), r = g ? g.SelectedValue() : null;
-  if (!r) DoStandardAlert('Select a row of the grid first.');
   return r ? (r.Object || { guid: r.RowID }) : null;
 };
 WoDetails.RegisterOnScale = function () { var o = WoDetails.Selected(); if (o) DoShowDialog('Register on Scale', 700, 580, 'registeronscale.cli?mix=' + EncodeValue(o.guid)); };
