@@ -427,7 +427,9 @@ function SaveFavoriteRatio() {
   for (var l = [], i = 1; i < 1000; i++) l.push(i + ';' + i);
   $DialogThen('Enter Favorite Number', 260, 120, 'getfavoritenumber.cli?nvc=' + l.join('~') + '&si=' + ((parseInt(o.Number, 10) || 1) - 1), function (n) {
     if (!n || n == 'close') return;
-    HTTP.getImmediate('dataupdateratiofavorites.cli?favoritenumber=' + EncodeValue(n) + '&productnr=' + EncodeValue(r.ProductNr) + '&ratioid=' + EncodeValue(r.RatioID) + '&update=' + (o.Number != null));
+    var q = { favoritenumber: n, productnr: r.ProductNr, ratioid: r.RatioID, update: o.Number != null }; // and each ingredient's amount
+    for (var k = 0; r.Ingredients && k < r.Ingredients.length; k++) q[r.Ingredients[k].IngredientNr + '_Amount'] = r.Ingredients[k].RatioAmount;
+    HTTP.postObjectImmediate('dataupdateratiofavorites.cli', q);
     $ShowElement('dvRatioCurrentSelection_FavoriteNumber', true); gebi('dvRatioCurrentSelection_FavoriteNumber').innerHTML = n;
   });
 }
