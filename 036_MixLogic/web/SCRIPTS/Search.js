@@ -1,7 +1,11 @@
 // Search.js - the colour search page: searches, result grids and the result actions (mix wizard, details);
 // the functions still marked $PageAction only post the page back.
 function CancelMix() { CloseDialog(false); }
-function ChangeMixOwner() { $OpenPage('ChangeMixOwner', 'changemixowner.cli'); }
+// Change Mix Owner: the dialog answers "<user GUID>~<login>"; updatemixowner.cli gives the selected mix that owner.
+function ChangeMixOwner() {
+  var g = $SelectedGuid();
+  $DialogThen('Change Mix Owner', 400, 200, 'changemixowner.cli', function (v) { if (v) HTTP.getImmediate('updatemixowner.cli?newownerguid=' + EncodeValue(v.split('~')[0]) + '&queueitemguid=' + EncodeValue(g)); });
+}
 // The colour variant descriptor (cvdViewer) names a variant by its MixLogicCode: it becomes the variant grid's selection.
 function ChangeVariantSelection(colorcode) { var g = window.variants_Grid; if (g) for (var i = 0; i < g.Rows.length; i++) if (g.Rows[i].Object && g.Rows[i].Object.MixLogicCode == colorcode) g.Select(i); }
 function DeleteFavoriteRatio() { $PageAction('DeleteFavoriteRatio', arguments); }
@@ -386,6 +390,8 @@ function mm_SaveToOwnColorBank() { var id = HTTP.getImmediate('prepsavemeasureas
 function mm_PrintMixLabel() { var o = $SelectedObject(); if (o) $PrintMixLabel(o.QueueItemGUID); }
 // The file is named with the host's save dialog (BrowseForSaveFile 'measure': *.xml).
 function mm_ExportColorSample() { var o = $SelectedObject() || {}, f = window.external.BrowseForSaveFile('measure', o.PanelName || ''); if (f) EvalResponse(HTTP.getImmediate('savemeasurementtoxml.cli?spectroworkitemguid=' + EncodeValue(o.GUID) + '&filename=' + EncodeValue(f))); }
+// The host calls it with what ami.exe (E Save) wrote: nothing when the file is saved, else its error.
+function mm_MeasurementSaved(output) { if (output) DoStandardAlert(output); }
 
 // ---- Color On Display: the chip viewer controls codMain / codRelated (ActiveX; DisableCOD when absent).
 function $Cod(f) { if (!DisableCOD) try { f(window.codMain); if (window.codRelated) f(window.codRelated); } catch (e) { reportError(e, 'Color On Display'); } }
