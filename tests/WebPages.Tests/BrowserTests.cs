@@ -84,6 +84,9 @@ namespace WebPages.Tests
                     chromium.Open(url + "mixwizard.cli?EditItem=" + mix.GUID);
                     Assert.Equal("Mix # " + (shop.Settings.LastMixNumber + 1), chromium.Eval("MWStartMix(); gebi('dvMixNumber').innerHTML"));
                     Assert.Equal("In Progress", manager.FillQueueItems(string.Empty, mix.GUID)[0].MixStatus);
+                    // "Set as default" on the empty container step keeps the weighed can (dataupdatedefaultcanweight.cli).
+                    chromium.Eval("$ShowView($View.EmptyContainer); $WeightDisplay.SetWeight(50); MWSetDefaultCanWeight()");
+                    Assert.Equal(50d, ((ao.Account)manager.FillAccounts(string.Empty, shop.GUID, string.Empty, string.Empty)[0]).Settings.DefaultCanWeight);
                     chromium.Eval("$PostPage({ link: 'FromScratch' })");
                     chromium.WaitFor("location.pathname == '/mixwizard.cli' && window.$Link == 'FromScratch' && $QUEUEITEM.GUID == '" + mix.GUID + "'");
                     // Pausing the mix (dataupdatequeueitem.cli Action=Pause) leaves the wizard for the colour search.

@@ -36,7 +36,8 @@ function selMixingQueue() { return $UpdateMix('SetQueue', { QueueGUID: $Val('sel
 // Adds the chosen toner to the mix (Action=AddTinting with NewToner, the toner's name).
 function MWTonerDDSelected() { $UpdateMix('AddTinting', { GUID: '', TintedGrams: 0, MixStatus: 'In Progress', NewToner: $Val('selToner'), NewTonerGuid: '' }); }
 function MWVerifyTint() { if ($PourCurrent('AddTinting')) $UpdateMix('FinishTint'); }
-function MWSetDefaultCanWeight() { if (window.$DefaultCanWeight != null) { $QUEUEITEM.CanWeight = $DefaultCanWeight; if ($WeightDisplay.SetWeight) $WeightDisplay.SetWeight($DefaultCanWeight); } }
+// "Set as default" of the empty container step: the container's weight becomes the account's default can weight (dataupdatedefaultcanweight.cli, DCW).
+function MWSetDefaultCanWeight() { var g = $WeightDisplay.GetWeight ? $WeightDisplay.GetWeight() : 0; HTTP.postObjectImmediate('dataupdatedefaultcanweight.cli', { DCW: g }); $DefaultCanWeight = $QUEUEITEM.CanWeight = g; }
 function MWNewContainer() { location.href = 'mixwizard.cli?EditItem=' + EncodeValue($QUEUEITEM.GUID) + '&link=NewContainer'; }
 // Opens a new can of the current ingredient (opennewcan.cli: brandname, productline, productid).
 function MWOpenCan() {
@@ -109,7 +110,7 @@ function $Steps() {
 function $ShowView(v) {
   for (var k in $View) $ShowElement($View[k], $View[k] == v);
   CurrentView = v;
-  $ShowElement('MW1btns', v != $View.MixInProgress); $ShowElement('MW3btns', v == $View.MixInProgress); $ShowElement('MW2btns', v == $View.MixInProgress);
+  $ShowElement('dvDefaultCanWeight', v == $View.EmptyContainer); $ShowElement('MW1btns', v != $View.MixInProgress); $ShowElement('MW3btns', v == $View.MixInProgress); $ShowElement('MW2btns', v == $View.MixInProgress);
 }
 function IniatePage() { $ShowView(CurrentView); }
 function MWNavigate(d) {

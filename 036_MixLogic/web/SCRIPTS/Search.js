@@ -154,7 +154,20 @@ function StartMeasurements() { $StartSearchView(eMeasurementsSearch); }
 function StartMixingQueues() {
   $ShowView('MixingQueueMaster'); window.Queues = []; EvalResponse(HTTP.getImmediate('queuelist.cli'));
   var q = Queues[0] || { Name: '', QueueItems: [] }; gebi('QueueMixTitle').innerHTML = ''; gebi('QueueMixTitle').appendChild(document.createTextNode(q.Name));
+  if (window.QueueMixGrid_Grid) $QueueOrder(QueueMixGrid_Grid);
   $Rows(window.QueueMixGrid_Grid, q.QueueItems, function (i) { return [i.Message, i.MixDescription, i.Layer, i.MixProduct, i.Amount.Units, i.Amount.Measure.Singular, i.MixType, i.WorkOrder, i.srchColorCode, i.MixLogicCode, i.CreationDate, i.CreatedBy]; });
+}
+// A queued mix dragged onto another goes before it (DragDrop.js, which MainPage loads); mixqueueorder.cli keeps
+// the queue's order (order: the mixes' GUIDs in turn).
+function $QueueOrder(g) {
+  g.RebuildRows = function () {
+    Grid.prototype.RebuildRows.call(g);
+    for (var r = 1; g.Table && r < g.Table.rows.length; r++) { g.Table.rows[r].$row = g.Rows[r - 1]; MakeDraggable(g.Table.rows[r], function (d, t) {
+      g.Rows.splice(g.Rows.indexOf(d.$row), 1); g.Rows.splice(g.Rows.indexOf(t.$row), 0, d.$row); g.SelectedIndex = -1; g.RebuildRows();
+      for (var l = [], i = 0; i < g.Rows.length; i++) l.push(g.Rows[i].Object.GUID);
+      HTTP.postObjectImmediate('mixqueueorder.cli', { order: l.join(',') });
+    }); }
+  };
 }
 function StartProductRatiosDefault() { ShowRatioSelector(); }
 function StartManageColorRatiosDefault() { StartManageFavoriteColorRatios(); }
@@ -231,7 +244,11 @@ function UpdateVersionInfo() {
   UpdateLayerInfo();
 }
 function UpdateLayerInfo() { var s = gebi('VersionSelect'); $FormulaOptions('LayerSelect', s && s.selectedIndex >= 0 ? s.options[s.selectedIndex].Formulas : [], 'Layer', function (f) { return f.Layer; }); UpdateToners(); }
-function UpdateToners() { RebuildFormula(); }
+// Split A Mix: the Maximum Amount is what is left of the mix split from, in the chosen unit (getmaxamount.cli: queueitemid, unit).
+function UpdateToners() {
+  var l = gebi('lblMaximumAmount'); if (l) { l.$text = l.$text || l.innerText; l.innerText = MIXLOGIC.SplitFrom ? HTTP.getImmediate('getmaxamount.cli?queueitemid=' + EncodeValue(MIXLOGIC.SplitFrom) + '&unit=' + EncodeValue($Val('mxUnits'))) : l.$text; }
+  RebuildFormula();
+}
 function $CurrentFormula() { var s = gebi('LayerSelect'), o = s && s.selectedIndex >= 0 ? s.options[s.selectedIndex] : null; return o && o.Formulas ? o.Formulas[0] : null; }
 // The amount in liters (mxUnits' options carry gallons per unit).
 function $MixLiters() { var u = gebi('mxUnits'), o = u && u.selectedIndex >= 0 ? u.options[u.selectedIndex] : null; return (parseFloat($Val('mxAmount')) || 0) * (o ? parseFloat(o.getAttribute('gallonamount')) : 1) / 0.264172051; }
@@ -335,8 +352,10 @@ function RegisterManually() {
   HTTP.postObjectImmediate('registermanually.cli', { action: 'buildlist', mixlist: l.join(',') });
   DoShowDialog('Register Use Manually', 700, 580, 'registermanually.cli?newmix=' + EncodeValue($SelectedGuid()));
 }
+// Register All As Sprayed: the account's unregistered mixes (unregisteredmixes.cli: their GUIDs joined by commas).
 function RegisterAllAsSprayed() {
-  for (var i = 0; i < Results.length; i++) if (Results[i].GUID && !Results[i].MixRegistered) EvalResponse(HTTP.postObjectImmediate('saveregistration.cli', { guid: Results[i].GUID, method: 'cbAllSprayed' }));
+  var l = HTTP.getImmediate('unregisteredmixes.cli').split(',');
+  for (var i = 0; i < l.length; i++) if (l[i]) EvalResponse(HTTP.postObjectImmediate('saveregistration.cli', { guid: l[i], method: 'cbAllSprayed' }));
   $Rerun();
 }
 function $QueueMixGuid() { var r = window.QueueMixGrid_Grid && QueueMixGrid_Grid.SelectedValue(); return r ? (r.Object && r.Object.GUID) || r.RowID : ''; }

@@ -68,6 +68,7 @@ function $StockEdits(div, cols) {
 function RefreshGrid() { InventoryGrid.Search(); }
 function RefreshPurchasingGrid() { PurchasingGrid.Load(); }
 window.attachEvent('onload', function () {
+  Stock.CurrentScreen = Stock.Screens[$StockScreen]; EvalResponse(HTTP.getImmediate('stockauthorizations.cli'));
   $Brand = GetUserPersistentData('DefaultBrand') || '';
   if (window.DoBrandChanged_0) DoBrandChanged_0(); else BrandChanged($Brand);
   var b = gebi('srchButtonInventoryBasic'); if (b) b.onclick = function () { InventoryGrid.Search(); };

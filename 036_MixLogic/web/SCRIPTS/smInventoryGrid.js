@@ -30,15 +30,20 @@ InventoryGrid.SaveEdits = function () {
   if (rows[0] != '') HTTP.postObjectImmediate('saveinventory.cli', c);
   InventoryGrid.Search();
 };
-// Opens a new can of every product in the list that has none open (no item of it In Use), of the size the
-// Open New Can dialog offers first (OpenNewCan.cs: its selected items in list order), as that dialog's OK
-// does (updatestockingunit.cli; the server opens only a selected item).
+// Opens a new can of every product in the list that has none open (no item of it In Use), as the Open New
+// Can dialog's OK does (updatestockingunit.cli; the server opens only a selected item); a product with
+// several sizes selected asks which one first (selectopencan.cli: ProductName, SelectList size<TAB>name<TAB>item~...).
 InventoryGrid.OpenAllCans = function () {
   var g = $StockGrid('InventoryResults'); if (!g) return;
-  var c = InventoryGrid.Criteria(), open = {}, todo = [], i;
+  var c = InventoryGrid.Criteria(), open = {}, todo = {}, ids = [], i;
   for (i = 0; i < g.Rows.length; i++) { var o = g.Rows[i].Object; if (o && o.IsStockingUnit) open[o.ProductId] = true; }
-  for (i = 0; i < g.Rows.length; i++) { var p = g.Rows[i].Object; if (p && p.IsSelected && !open[p.ProductId]) { open[p.ProductId] = true; todo.push(p); } }
-  for (i = 0; i < todo.length; i++)
-    HTTP.postObjectImmediate('updatestockingunit.cli', { brandname: c.brandname, productcategory: c.productcategory, productline: c.productline, productid: todo[i].ProductId, stockingunit: todo[i].MarketingItemNumber, checkcurrentqty: 'false', howtoopencan: 'OpenNew' });
-  if (todo.length > 0) InventoryGrid.Search();
+  for (i = 0; i < g.Rows.length; i++) { var p = g.Rows[i].Object; if (p && p.IsSelected && !open[p.ProductId]) { if (!todo[p.ProductId]) { todo[p.ProductId] = []; ids.push(p.ProductId); } todo[p.ProductId].push(p); } }
+  var opencan = function (pid, item) { HTTP.postObjectImmediate('updatestockingunit.cli', { brandname: c.brandname, productcategory: c.productcategory, productline: c.productline, productid: pid, stockingunit: item, checkcurrentqty: 'false', howtoopencan: 'OpenNew' }); };
+  var next = function () {
+    var pid = ids.shift(), l = todo[pid]; if (!l) { InventoryGrid.Search(); return; }
+    if (l.length == 1) { opencan(pid, l[0].MarketingItemNumber); next(); return; }
+    for (var k = 0, s = []; k < l.length; k++) s.push($StockUnit(l[k]) + '\t' + l[k].Description + '\t' + l[k].MarketingItemNumber);
+    $DialogThen('Select Can to Open', 360, 220, 'selectopencan.cli?ProductName=' + EncodeValue(l[0].ProductFamilyDescription || l[0].Description) + '&SelectList=' + EncodeValue(s.join('~')), function (v) { if (v) opencan(pid, v); next(); });
+  };
+  if (ids.length > 0) next();
 };

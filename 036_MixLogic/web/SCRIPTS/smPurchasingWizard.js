@@ -30,6 +30,7 @@ PurchasingWizard.CancelOrder = function () { CloseDialog(false); };
 PurchasingWizard.PlaceOrder = function () {
   var g = PurchasingWizard.$Grid(), po = gebi('PONumber').value.replace(/^\s+|\s+$/g, ''), items = [];
   if ($PORequired == 'true' && po == '') { gebi('PONumber').focus(); return; }
+  if (po != '' && HTTP.getImmediate('checkponumber.cli?ponumber=' + EncodeValue(po)) == 'nok') { DoStandardAlert('The purchase order number entered ' + po + ' already exists in the system.', 'Duplicate PO number'); gebi('PONumber').focus(); return; }
   for (var r = 0; g && r < g.Rows.length; r++) if (parseFloat(g.Rows[r].Data[5]) > 0) items.push(g.Rows[r].RowID + '\t' + g.Rows[r].Data[5]);
   if (items.length == 0) return; // savepurchaseorder.cli reads at least one item<TAB>amount
   var v = gebi('dvHL1');

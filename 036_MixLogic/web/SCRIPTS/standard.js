@@ -146,9 +146,9 @@ if (window.frameElement && parent.$dialog) window.close = function () { CloseDia
 function CloseDialog(value) {
   if (value !== undefined) window.returnValue = value;
   if (window.frameElement && parent.$dialog) {
-    parent.returnValue = window.returnValue;
-    parent.document.body.removeChild(parent.$dialog);
-    parent.$dialog = null;
+    var p = parent; // a removed frame has no parent any more
+    p.returnValue = window.returnValue;
+    var d = p.$dialog; p.$dialog = null; p.document.body.removeChild(d);
   } else if (window.opener) window.close();
 }
 function ShowPleaseWait() { var w = gebi('$pleasewait'); if (!w) { w = document.createElement('div'); w.id = '$pleasewait'; w.style.cssText = 'position:fixed;left:45%;top:45%;background:#ffffe0;border:1px solid black;padding:8px;z-index:999'; w.appendChild(document.createTextNode('Please wait...')); document.body.appendChild(w); } w.style.display = 'block'; }
