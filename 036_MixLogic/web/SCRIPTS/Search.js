@@ -157,6 +157,16 @@ function StartMixingQueues() {
   if (window.QueueMixGrid_Grid) $QueueOrder(QueueMixGrid_Grid);
   $Rows(window.QueueMixGrid_Grid, q.QueueItems, function (i) { return [i.Message, i.MixDescription, i.Layer, i.MixProduct, i.Amount.Units, i.Amount.Measure.Singular, i.MixType, i.WorkOrder, i.srchColorCode, i.MixLogicCode, i.CreationDate, i.CreatedBy]; });
 }
+// The queue view's actions that ColorSearch leaves without a script: Edit Details (the mixing wizard's EditQueueMix),
+// Cancel Queued Mix (deletequeueitem.cli), Set as Default Queue (the DefaultQueue preference: the queue name MixWizard preselects), Refresh.
+window.attachEvent('onload', function () {
+  if (!window.awMixingQueueActions) return;
+  var set = function (n, a) { awMixingQueueActions.GetActionItem(n).Action = a; };
+  set('QueueMixEditDetails', "location.href = 'mixwizard.cli?EditItem=' + EncodeValue($QueueMixGuid()) + '&link=EditQueueMix'");
+  set('QueueMixCancelQueuedMix', "HTTP.getImmediate('deletequeueitem.cli?DeleteGUID=' + EncodeValue($QueueMixGuid())); StartMixingQueues()");
+  set('QueueMixSetAsDefaultQueue', "if (Queues[0]) SaveUserPersistentData('DefaultQueue', Queues[0].Name)");
+  set('QueueMixRefreshScreen', 'StartMixingQueues()');
+});
 // A queued mix dragged onto another goes before it (DragDrop.js, which MainPage loads); mixqueueorder.cli keeps
 // the queue's order (order: the mixes' GUIDs in turn).
 function $QueueOrder(g) {
