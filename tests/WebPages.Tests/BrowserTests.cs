@@ -74,6 +74,10 @@ namespace WebPages.Tests
                     // The mixing queues view lists the shop's queues (queuelist.cli).
                     chromium.Eval("StartMixingQueues()");
                     chromium.WaitFor("gebi('MixingQueueMaster').style.display == 'block' && window.Queues && Queues.length > 0");
+                    // Synchronize Worklist, with the workstation browser's calls played here: ami.exe reads the work list
+                    // (synccommand.cli's rcvCmd), syncworklist.cli answers the list that ami.exe sends back (txCmd).
+                    chromium.Eval("var x = window.external; x.StartProgramTwoArgs = function () { }; x.ExecuteProcess = x.AMReceiveWithProgress = x.AMTransferWithProgress = function (f, a, i, cb) { window.$ami = (window.$ami || '') + a + '|'; window[cb]('x'); }; mm_SynchronizeWorklist()");
+                    Assert.Matches("Xrcvworklist\\|.*Xtxworklist\\|", (string)chromium.Eval("window.$ami"));
                     // The variant selector on the own colour (srchvariants.cli) shows its toners; Start Mix saves the
                     // chosen formula as a new mix (savetoqueue.cli) and opens the mixing wizard on it.
                     chromium.Eval("$VariantsFrom('srchvariants.cli', { owncolorid: '" + own.GUID + "' })");

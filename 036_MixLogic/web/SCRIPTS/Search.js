@@ -47,7 +47,11 @@ function codMain_SelectionChanged() { return true; }
 function codRelated_ChoiceMade() { ChoiceMade(); }
 function codRelated_InspectedSelectionChanged() { return true; }
 function codRelated_SelectionChanged() { return true; }
-function mm_SynchronizeWorklist() { $PageAction('mm_SynchronizeWorklist', arguments); }
+// Synchronize Worklist: synccommand.cli gives the host's commands (rcvCmd, txCmd); ami.exe reads the instrument's work list,
+// syncworklist.cli saves it and answers the list to send back (o.Tx), and the measurements are shown again.
+function mm_SynchronizeWorklist() { EvalResponse(HTTP.getImmediate('synccommand.cli')); eval(rcvCmd); }
+function ReceiveMeasurementsComplete(rcv) { var o = { Tx: HTTP.postObjectImmediate('syncworklist.cli', { rcv: rcv }) }; eval(txCmd); }
+function TransmitMeasurementsComplete() { StartMeasurements(); }
 
 // ---- the search itself: each Search button (id srchButton<tab>) posts the boxes of its pane
 // (their luName is the field name) to the search page of its kind, runs the answer (it fills

@@ -175,7 +175,11 @@ function StartQueueMixingWizard() { StartPage('mixwizard'); }
 // ---- Tools menu: the import / export dialogs
 function ImportMixit2OwnColors() { DoShowDialog('Import Legacy Own Colors', 420, 260, 'importmixit2owncolors.cli'); }
 function ImportOwnColors() { DoShowDialog('Import Own Colors', 420, 260, 'importowncolors.cli'); }
-function ImportMeasurement() { DoShowDialog('Import Measurement', 520, 420, 'importmeasurement.cli'); }
+// Import Measurement: importmeasurementcommand.cli gives the host's command (rcvCmd) with which ami.exe reads a measurement
+// file; importmeasurement.cli saves what it read and answers ShowMeasurements() or why it could not.
+function ImportMeasurement() { EvalResponse(HTTP.getImmediate('importmeasurementcommand.cli')); eval(rcvCmd); }
+function ImportMeasurementsComplete(rcv) { EvalResponse(HTTP.postObjectImmediate('importmeasurement.cli', { rcv: rcv })); }
+function ShowMeasurements() { StartMeasurements(); }
 function ExportMixes() { DoShowDialog('Export Mixes', 510, 340, 'exportmixes.cli'); }
 function ExportSetup() { DoShowDialog('Export Setup', 400, 140, 'exportsetup.cli'); }
 function ImportSetup() { DoShowDialog('Import Setup', 400, 240, 'importsetup.cli'); }

@@ -41,9 +41,9 @@ namespace EvveVik.Measurement
                                                 "        \t\t\t    var txCmd = 'window.external.ExecuteProcess(\\'ami.exe\\', \\'I {0} C{1} Xtxworklist\\', o.Tx, \\'TransmitMeasurementsComplete\\')';" );
 
 			// Receive first starts the browser's sync view with the progress text, then runs the
-			// tool; both calls sit in one rcvCmd string.
-			string JDEFIANTCode = string.Concat( "var rcvCmd = 'window.external.StartProgramTwoArgs(\\'appbrowser.exe\\',\\'amsyncstart\\', \\'{2}\\'); ", "\r\n",
-                                                 "                        window.external.ExecuteProcess(\\'ami.exe\\', \\'I {0} C{1} Xrcvworklist\\', \\'\\', \\'ReceiveMeasurementsComplete\\')';", "\r\n",
+			// tool; both calls sit in one rcvCmd string (one line: a script string cannot hold a line break).
+			string JDEFIANTCode = string.Concat( "var rcvCmd = 'window.external.StartProgramTwoArgs(\\'appbrowser.exe\\',\\'amsyncstart\\', \\'{2}\\'); ",
+                                                 "window.external.ExecuteProcess(\\'ami.exe\\', \\'I {0} C{1} Xrcvworklist\\', \\'\\', \\'ReceiveMeasurementsComplete\\')';", "\r\n",
                                                  "        \t\t\t    var txCmd = 'window.external.ExecuteProcess(\\'ami.exe\\', \\'I {0} C{1} Xtxworklist\\', o.Tx, \\'TransmitMeasurementsComplete\\');';" );
 			
 			// if the AM3 or AMV Spectrophotometer Selected.
