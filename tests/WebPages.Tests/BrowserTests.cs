@@ -71,6 +71,8 @@ namespace WebPages.Tests
                     Assert.Equal("0", chromium.Eval("gebi('srchButtonOEMColorCode').click(); gebi('ResultsCount').innerHTML")); // srchoemccsearch.cli: no colours in the stand-in
                     chromium.Eval("window.$before = true; $PostPage()");
                     chromium.WaitFor("location.pathname == '/colorsearch.cli' && !window.$before && gebi('srchButtonOEMColorCode')");
+                    // The user's menu of the top menu opens.
+                    Assert.Equal("block", chromium.Eval("var b = [].filter.call(document.getElementsByTagName('div'), function (e) { return /OnTopMenuItemOnClick/.test(e.getAttribute('onclick')); })[0]; b.click(); b.parentNode.getElementsByTagName('div')[0].style.display"));
                     // The mixing queues view lists the shop's queues (queuelist.cli).
                     chromium.Eval("StartMixingQueues()");
                     chromium.WaitFor("gebi('MixingQueueMaster').style.display == 'block' && window.Queues && Queues.length > 0");

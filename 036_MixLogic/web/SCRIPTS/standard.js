@@ -241,6 +241,11 @@ function ProductLineChanged() {
 var $MainBrandChanged = BrandChanged; // a page script with a BrandChanged of its own (the stock screen) starts its brand itself
 window.attachEvent('onload', function () { if (window.DoBrandChanged_0 && BrandChanged === $MainBrandChanged) DoBrandChanged_0(); });
 
+// The user's button of the top menu (TopLevelMenu): lit while the mouse is over it, like its menu's items.
+function OnTopMenuItemOver(el) { el.style.backgroundColor = '#9CB6De'; }
+function OnTopMenuItemOut(el) { el.style.backgroundColor = ''; }
+function OnTopMenuItemOnClick(el) { OnTopMenuItemOut(el); }
+
 // ---- generic page actions used by the page scripts
 // Collects the values of the page's fields (name or id) into one object.
 function $PageFields(parent) {
