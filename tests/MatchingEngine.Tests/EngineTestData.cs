@@ -44,6 +44,8 @@ namespace MatchingEngine.Tests
 
         public Imitation CorrectionInput { get; set; }
 
+        public bool BrokenToner { get; set; }
+
         public static Formula Formula(params double[] concentrations)
         {
             var formula = new Formula();
@@ -158,6 +160,14 @@ namespace MatchingEngine.Tests
             subset.AddColorant(_product.GetColorantByName("R"));
             subset.AddColorant(_product.GetColorantByName("Y"));
             subset.AddColorant(_product.GetColorantByName("B"));
+            if (BrokenToner)
+            {
+                // A toner without K/S data: every optimisation of a candidate holding it fails.
+                var x = new Colorant("X", ColorantType.Solid) { ColorantNr = 6, Description = "Toner X", SequenceNumber = 6, HasKsSolid = true };
+                x.AddPhysicalModel(PhysicalModelType.Solid, 0, 1, 0, 1, 0);
+                _product.AddColorant(x);
+                subset.AddColorant(x);
+            }
             return subset;
         }
 

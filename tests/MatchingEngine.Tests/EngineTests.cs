@@ -34,6 +34,18 @@ namespace MatchingEngine.Tests
         }
 
         [Fact]
+        public void SolidGenerateDropsTheCandidatesWhoseOptimisationFails()
+        {
+            var loader = new InMemoryLoader { BrokenToner = true };
+            var target = InMemoryLoader.AsAm3(loader.Predict(InMemoryLoader.Formula(0.85, 0, 0.15, 0)));
+
+            var results = FormulationEngineFactory.CreateGenerateEngine(new GenerateDetails(target, 10, loader)).Execute();
+
+            Assert.NotEmpty(results);
+            Assert.DoesNotContain(results, r => r.Formulas[0].FormulaColorants.Any(c => c.ColorantName == "X"));
+        }
+
+        [Fact]
         public void SolidCorrectionMovesTheFormulaTowardsTheTarget()
         {
             var loader = new InMemoryLoader();

@@ -1,5 +1,6 @@
 using SELROTEC.Automatchic.Domain;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Exceptions;
+using SELROTEC.Automatchic.Colorimetrics.TccDomain.Exceptions;
 using SELROTEC.Automatchic.Colorimetrics.Facade.DataDefinition;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 using System;

@@ -2,6 +2,7 @@ using System;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 using SELROTEC.Automatchic.Domain;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Exceptions;
+using SELROTEC.Automatchic.Colorimetrics.TccDomain.Exceptions;
 
 namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Exceptions;
+using SELROTEC.Automatchic.Colorimetrics.TccDomain.Exceptions;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 using SELROTEC.Automatchic.Colorimetrics.Facade.DataDefinition;
 

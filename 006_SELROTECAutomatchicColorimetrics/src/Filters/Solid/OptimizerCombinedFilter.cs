@@ -1,4 +1,5 @@
 using SELROTEC.Automatchic.Colorimetrics.Engine.Exceptions;
+using SELROTEC.Automatchic.Colorimetrics.TccDomain.Exceptions;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
 using SELROTEC.Automatchic.Domain;
 
