@@ -95,8 +95,13 @@ namespace WebPages.Tests
                     Assert.Equal(50d, ((ao.Account)manager.FillAccounts(string.Empty, shop.GUID, string.Empty, string.Empty)[0]).Settings.DefaultCanWeight);
                     chromium.Eval("$PostPage({ link: 'FromScratch' })");
                     chromium.WaitFor("location.pathname == '/mixwizard.cli' && window.$Link == 'FromScratch' && $QUEUEITEM.GUID == '" + mix.GUID + "'");
-                    // Pausing the mix (dataupdatequeueitem.cli Action=Pause) leaves the wizard for the colour search.
-                    chromium.Eval("window.$before = true; MWPauseMix()");
+                    // The workstation's scale, with the workstation browser's calls recorded here: the cleared scale is
+                    // tared, its readings reach the weighing bar (WeightDisplaySetActual), and Pause closes it.
+                    chromium.Eval("var x = window.external; window.$scale = []; ['ScaleInit','AbsoluteTare','SetTargetWeight','StartWeighing','StopWeighing','ScaleClose'].forEach(function (n) { x[n] = function () { $scale.push(n + '(' + [].join.call(arguments, ',') + ')'); return true; }; }); $WeightDisplay.ComPort = 'COM3'; $WeightDisplay.Brand = 'Mettler'; $WeightDisplay.Model = 'PG'");
+                    Assert.Equal("123.4", chromium.Eval("$ShowView($View.ClearScale); MWNavigate(1); WeightDisplaySetActual('123.4'); String($WeightDisplay.GetWeight())"));
+                    Assert.Equal("ScaleInit(COM3,Mettler,PG)|AbsoluteTare()|StartWeighing()", chromium.Eval("$scale.join('|')"));
+                    // Pausing the mix (dataupdatequeueitem.cli Action=Pause) closes the scale and leaves the wizard for the colour search.
+                    Assert.Equal("StopWeighing()|ScaleClose()", chromium.Eval("window.$before = true; MWPauseMix(); $scale.slice(-2).join('|')"));
                     chromium.WaitFor("location.pathname == '/colorsearch.cli' && !window.$before");
                     Assert.Equal("Incomplete", manager.FillQueueItems(string.Empty, mix.GUID)[0].MixStatus);
 

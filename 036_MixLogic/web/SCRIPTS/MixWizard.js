@@ -57,7 +57,8 @@ function $ShowIngredient() {
   for (var i = 0; i < l.length; i++) if (l[i].MixStatus == '' || l[i].MixStatus == 'Not Yet Mixed' || l[i].MixStatus == 'In Progress') { $CurrentIngredient = l[i]; break; }
   var lb = gebi('lblCurrentcomponent');
   if (lb) lb.innerHTML = $CurrentIngredient ? ($CurrentIngredient.Name + ' ' + ($CurrentIngredient.Description || '')) : '';
-  if ($CurrentIngredient && $WeightDisplay.SetWeight) { $WeightDisplay.TargetGrams = $CurrentIngredient.TargetGrams; $WeightDisplay.SetWeight($CurrentIngredient.ActualGrams || 0); }
+  if ($CurrentIngredient && $WeightDisplay.SetWeight) { $WeightDisplay.TargetGrams = $CurrentIngredient.TargetGrams; $WeightDisplay.LowerGrams = $CurrentIngredient.LowerGrams; $WeightDisplay.UpperGrams = $CurrentIngredient.UpperGrams; $WeightDisplay.SetWeight($CurrentIngredient.ActualGrams || 0); }
+  if ($CurrentIngredient) $Weigh($CurrentIngredient.TargetGrams - ($CurrentIngredient.ActualGrams || 0), $CurrentIngredient.Name);
   $RefreshGrids();
   return $CurrentIngredient;
 }
@@ -94,7 +95,7 @@ function MWFinish() {
   if ($Link == 'SaveasMixed' && !$UpdateMix('SaveasMixed')) return;
   $MWDone();
 }
-function $MWDone() { if (window.frameElement) CloseDialog(true); else location.href = 'colorsearch.cli'; }
+function $MWDone() { $ScaleClose(); if (window.frameElement) CloseDialog(true); else location.href = 'colorsearch.cli'; }
 
 // ---- the wizard's views: one div per step, the button bars MW1btns (set up), MW2btns (mixing
 // a colour) and MW3btns (weighing); MWNavigate walks the steps, the finishing buttons post the page.
@@ -109,7 +110,7 @@ function $Steps() {
 }
 function $ShowView(v) {
   for (var k in $View) $ShowElement($View[k], $View[k] == v);
-  CurrentView = v;
+  CurrentView = v; if (v == $View.EmptyContainer) $Weigh(null);
   $ShowElement('dvDefaultCanWeight', v == $View.EmptyContainer); $ShowElement('MW1btns', v != $View.MixInProgress); $ShowElement('MW3btns', v == $View.MixInProgress); $ShowElement('MW2btns', v == $View.MixInProgress);
 }
 function IniatePage() { $ShowView(CurrentView); }
@@ -138,8 +139,20 @@ function MWStartMix() {
   $ShowView($View.MixInProgress); $ShowIngredient();
 }
 function MWPauseMix() { if ($PourCurrent('', 'In Progress') && $UpdateMix('Pause')) $MWDone(); }
-function MWCancel() { if (window.frameElement) CloseDialog(false); else location.href = 'colorsearch.cli'; }
+function MWCancel() { $ScaleClose(); if (window.frameElement) CloseDialog(false); else location.href = 'colorsearch.cli'; }
 function MWConfirmCancel() { if (DoStandardConfirm('Are you sure?') && $UpdateMix('Cancel')) $MWDone(); }
 function MWHelp() { Help(); }
 function MWOnWeightChange(g) { var l = gebi('lblCurrentcomponent'); return g; }
 if (!window.$WeightDisplay) window.$WeightDisplay = {};
+// The workstation's PC scale (the workstation browser's window.external, WorkStationInfo), when the weight display
+// has one on a port: opened once, zeroed once cleared (the empty container step), the rest of each ingredient preset
+// on it (SetTargetWeight, grams), read while weighing (the host calls WeightDisplaySetActual), closed when the wizard ends.
+var $ScaleOpen = null, $Weighing = false;
+function $Weigh(rest, name) {
+  var w = $WeightDisplay, x = window.external;
+  if ($ScaleOpen == null) $ScaleOpen = w.ScaleType == 'PC' && !/^(unconnected|none)?$/i.test(w.ComPort || '') && x.ScaleInit(w.ComPort, w.Brand, w.Model);
+  if (!$ScaleOpen) return;
+  if (rest == null) x.AbsoluteTare(); else x.SetTargetWeight(rest, name);
+  if (!$Weighing) x.StartWeighing(); $Weighing = true;
+}
+function $ScaleClose() { if ($Weighing) window.external.StopWeighing(); if ($ScaleOpen) window.external.ScaleClose(); $ScaleOpen = null; $Weighing = false; }

@@ -24,3 +24,6 @@ WeightDisplay.prototype.SetWeight = function (g) {
 };
 WeightDisplay.prototype.GetWeight = function () { return this.CurrentGrams; };
 WeightDisplay.prototype.IsInTolerance = function () { return this.CurrentGrams >= this.LowerGrams && this.CurrentGrams <= this.UpperGrams; };
+// The scale reading the workstation browser sends while weighing (WorkStationInfo.StartWeighing): the weight net of
+// the target preset on the scale (0 at the target), so the weight poured is the target plus it.
+function WeightDisplaySetActual(t) { var g = parseFloat(t); if (!isNaN(g)) $WeightDisplay.SetWeight($WeightDisplay.TargetGrams + g); }

@@ -118,6 +118,8 @@ function SaveUserPersistentData(name, value) {
 }
 function SaveUserState(userguid, state) { window.$UserGuid = userguid; SaveUserPersistentData('UserState', state); }
 function DoLogout(userguid) { location.href = 'logout.cli'; }
+// AppBrowser's "Clear Workstation GUID" menu: clearworkstation.cli drops the workstation's cookies and goes to the login.
+function ClearWorkstation() { location.href = 'clearworkstation.cli'; }
 
 // ---- dialogs
 function DoStandardAlert(msg, title) { alert(msg); }
