@@ -132,13 +132,15 @@ function DoShowDialog(title, width, height, url) {
   var frame = document.createElement('iframe');
   frame.src = url; frame.title = title;
   // self.close() of the pages without standard.js (getfavoritenumber.cli, alertconfirm.cli) closes it too.
-  frame.onload = function () { var w = frame.contentWindow; if (!w.CloseDialog) w.close = function () { window.returnValue = w.returnValue; document.body.removeChild(cover); window.$dialog = null; }; };
+  frame.onload = function () { var w = frame.contentWindow; if (!w.CloseDialog) w.close = function () { $CloseDialogOf(w); }; };
   frame.style.cssText = 'position:absolute;background:white;border:1px solid black;left:50%;top:50%;width:' + width + 'px;height:' + height + 'px;margin-left:-' + (width / 2) + 'px;margin-top:-' + (height / 2) + 'px';
   cover.appendChild(frame);
   document.body.appendChild(cover);
   window.$dialog = cover;
   return window.returnValue;
 }
+// Removes the dialog over this page, keeping the value its page w left in returnValue.
+function $CloseDialogOf(w) { window.returnValue = w.returnValue; var d = window.$dialog; window.$dialog = null; document.body.removeChild(d); }
 // Runs then(the dialog's return value) once the dialog over this page is closed.
 function $AfterDialog(then) { var t = setInterval(function () { if (!window.$dialog) { clearInterval(t); then(window.returnValue); } }, 300); }
 function $DialogThen(title, width, height, url, then) { window.returnValue = undefined; DoShowDialog(title, width, height, url); $AfterDialog(then); }
@@ -147,11 +149,8 @@ function OpenFloater(url) { if (url) window.open(url, '_blank'); }
 if (window.frameElement && parent.$dialog) window.close = function () { CloseDialog(); }; // the dialog pages' self.close()
 function CloseDialog(value) {
   if (value !== undefined) window.returnValue = value;
-  if (window.frameElement && parent.$dialog) {
-    var p = parent; // a removed frame has no parent any more
-    p.returnValue = window.returnValue;
-    var d = p.$dialog; p.$dialog = null; p.document.body.removeChild(d);
-  } else if (window.opener) window.close();
+  if (window.frameElement && parent.$dialog) parent.$CloseDialogOf(window);
+  else if (window.opener) window.close();
 }
 function ShowPleaseWait() { var w = gebi('$pleasewait'); if (!w) { w = document.createElement('div'); w.id = '$pleasewait'; w.style.cssText = 'position:fixed;left:45%;top:45%;background:#ffffe0;border:1px solid black;padding:8px;z-index:999'; w.appendChild(document.createTextNode('Please wait...')); document.body.appendChild(w); } w.style.display = 'block'; }
 function HidePleaseWait() { var w = gebi('$pleasewait'); if (w) w.style.display = 'none'; }

@@ -102,7 +102,7 @@ namespace MixLogic.UI
             cancel.Style.paddingleft_len("4px");
             cancel.Style.width_len("50px");
             // Cancel closes the dialog window without sending anything back.
-            cancel.evtOnClick = "CloseDialog(false);";
+            cancel.evtOnClick = "self.close();";
 
             return doc;
         }

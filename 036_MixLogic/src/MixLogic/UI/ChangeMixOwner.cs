@@ -99,7 +99,7 @@ namespace MixLogic.UI
             XHTML.Button btnCancel = new XHTML.Button(dvForButtons, "Cancel");
             btnCancel.Style.paddingleft_len("4px");
             btnCancel.Style.width_len("50px");
-            btnCancel.evtOnClick = "CloseDialog(false)";
+            btnCancel.evtOnClick = "self.close()";
 
             return htmlDoc;
         }

@@ -92,7 +92,7 @@ namespace MixLogic.UI
             cancel.attrID = "btnCancel";
             cancel.Style.paddingleft_len("4px");
             cancel.Style.width_len("50px");
-            cancel.evtOnClick = "CloseDialog(false)";
+            cancel.evtOnClick = "self.close()";
             
             return d;
         }

@@ -93,7 +93,7 @@ namespace MixLogic.UI
             ok.evtOnClick = "OnSetNewPassword();";
             ok.Style.width_len("50px");
             Button cancel = new Button(dvForButtons, "Cancel");
-            cancel.evtOnClick = "CloseDialog(false);";
+            cancel.evtOnClick = "self.close();";
             cancel.Style.width_len("50px");
             return d;
         }
