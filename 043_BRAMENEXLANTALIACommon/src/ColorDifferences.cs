@@ -228,19 +228,19 @@ namespace BRAMENEX.LANTALIA.Common
             double dL = finalI[0] - finalT[0];
             double dC = finalI[1] - finalT[1];
             double dH = finalI[2] - finalT[2];
+            if (Math.Abs(dH) > 180.0) {
+                dH -= 360.0 * Math.Sign(dH);
+            }
             // The hue angle difference in degrees becomes a metric hue difference,
             // 2*sqrt(C1*C2)*sin(dh/2), with the angle converted to radians. If either chroma is
             // zero, dH is zero.
             dH = 2.0 * Math.Sqrt(finalI[1] * finalT[1]) * Math.Sin(Math.PI / 180.0 * dH / 2.0);
-            if (Math.Abs(dH) > 180.0) {
-                dH = dH - 360.0;
-            }
 
             // Mean L, C and h of the two stretched colours. When the hues lie more than 180
             // degrees apart, the mean hue is taken around the other side of the circle.
             TCoordinate lch = (finalT + finalI) / 2.0;
             if (Math.Abs(finalI[2] - finalT[2]) > 180.0) {
-                lch[2] = (finalT[2] + finalI[2] - 360.0) / 2.0;
+                lch[2] = (finalT[2] + finalI[2] + (finalT[2] + finalI[2] < 360.0 ? 360.0 : -360.0)) / 2.0;
             }
 
             // The hue weighting T depends only on the mean hue in degrees. Each cosine argument is

@@ -705,7 +705,7 @@ namespace BRAMENEX.LANTALIA.Common.Interpolation
 		}
 
 		public CubicSpline(bool naturalSpline)
-			: this(naturalSpline, 0, naturalSpline, 0)
+			: this(!naturalSpline, 0, !naturalSpline, 0)
 		{ }
 
 		/// <summary>

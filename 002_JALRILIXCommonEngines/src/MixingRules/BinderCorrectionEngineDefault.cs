@@ -146,25 +146,19 @@ namespace JALRILIX.Common.Engines.MixingRules
                         toners = ApplyCorrectionRules(layer.SelectedToners, layer.TonersInStock);
                         break;
                     case 2:
-                        // Unreachable through Execute, which returns early for None; only reached
-                        // if Process is called another way.
-                        if (DefaultRuleProcessingType == DefaultRuleProcessingType.None)
+                        // With default rules on both layers, binder correction is applied on layer 2 too.
+                        if (DefaultRuleProcessingType == DefaultRuleProcessingType.BothLayers)
                         {
-                            // no default rules are defined,
-                            // binder correction should be applied.
                             toners = ApplyCorrectionRules(layer.SelectedToners, layer.TonersInStock);
                         }
                         else
                         {
-                            // if the default rules are defined, binder correction is not applied on layer 2.
+                            // Otherwise binder correction is not applied on layer 2.
                             if (DefaultRuleProcessingType == DefaultRuleProcessingType.Layer1 || DefaultRuleProcessingType == DefaultRuleProcessingType.LayerBased)
                             {
-                                // For BothLayers the toner list stays empty and the layer is output
-                                // with no toners.
                                 toners = new List<MixingToner>(layer.SelectedToners);
                             }
 
-                            // Normalizing an empty list sums to zero and changes nothing.
                             toners.Normalize();
                         }
 

@@ -295,9 +295,8 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
 
 			for ( int i = 0; i < geoSpecs.Length; i++ )
 			{
-				// Compares the ToString of a BnPParameters item with the ToString of a Geometry,
-				// and returns false when they are equal.
-				if ( this [ i ].ToString() == geoSpecs [ i ].ToString() )
+				// Geometries match by their ToString text, position by position.
+				if ( this [ i ].Geometry.ToString() != geoSpecs [ i ].ToString() )
 					return ( false );
 			}
 
