@@ -47,9 +47,26 @@ namespace Instruments.Tests
             var fields = lines[1].Split('\t');
             Assert.Equal(new[] { "  Door", "VW", "3", "0001", "AutomatchicVision", "1.6.0.0", "LA7W" },
                 new[] { fields[0], fields[1], fields[3], fields[4], fields[6], fields[7], fields[8] });
-            Assert.Matches("^#[0-9A-F]{6}$", lines[2]);
+            Assert.Equal(ColourOfTheStandInsReading(), lines[2]);
             Assert.StartsWith("V2_XML", lines[3]);
             Assert.Equal("OK", lines[4]);
+        }
+
+        /// <summary>
+        /// The colour of the stand-in's 45 degree reading of the measured record, read from the device (in percent) and
+        /// taken as the fraction it stands for.
+        /// </summary>
+        private static string ColourOfTheStandInsReading()
+        {
+            using (var device = new JalriTec.Drivers.AutomatchicVision.AutomatchicVision(false))
+            {
+                device.Connect(device.GetInstruments().First());
+                var percent = device.TransferWorklistFromDevice(true).First(r => r.Measured).Measurement.GetReflection45();
+                var reflection = new SELROTEC.Automatchic.Domain.Reflection { Geometry = SELROTEC.Automatchic.Domain.Geometries.Get(6) };
+                reflection.ReflectionValues.AddRange(percent.Select((r, i) => new SELROTEC.Automatchic.Domain.ReflectionValue(400 + 10 * i, (float)(r / 100))));
+                var colour = SELROTEC.Automatchic.Facade.Facade.CalculateRGB(reflection);
+                return "#" + colour.R.ToString("X2") + colour.G.ToString("X2") + colour.B.ToString("X2");
+            }
         }
 
         [Fact]

@@ -300,8 +300,8 @@ namespace SELROTEC.Instruments.Drivers.Byk
             fieldList.AddRange(measurement.GetReflection110());
 
             // The array {11, 6, 10} describes the geometries for the helper; it must stay in step
-            // with the order of the reflection arrays above.
-            SELROTEC.Automatchic.Domain.Measurement  m = InstrumentsHelper.CreateMeasurementInstance(fieldList.ToArray(), new[] { 11, 6, 10 }, COUNT, START, STEP, true);
+            // with the order of the reflection arrays above. The device gives percent, scaled here to 0-1.
+            SELROTEC.Automatchic.Domain.Measurement  m = InstrumentsHelper.CreateMeasurementInstance(fieldList.ConvertAll(r => r / 100).ToArray(), new[] { 11, 6, 10 }, COUNT, START, STEP, true);
             m.MeasureDate = measurement.TimeStamp;
             return m;
         }
