@@ -100,10 +100,11 @@ namespace BRAMENEX.LANTALIA.Optimizers.HidingThickness
 		}
 
 		/// <summary>
-		/// Start value of 5 for the single fitted parameter; the same array is handed to the core
-		/// as its parameter vector.
+		/// Start value of 0 for the single fitted parameter, where the contrast is largest and falls
+		/// steeply (a well-hiding formula's contrast is flat at 0 further out, where the fit cannot
+		/// move); the same array is handed to the core as its parameter vector.
 		/// </summary>
-		double[] thickness = new double[] { 5d };
+		double[] thickness = new double[] { 0d };
 
 		public HidingThicknessOptimizer()
 			: base(new ContrastCalculationModel())
