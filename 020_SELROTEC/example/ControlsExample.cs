@@ -2,7 +2,8 @@
 // (Color On Display) and ComCVDViewer as "cvdViewer" (Color Variant Descriptor) as ActiveX controls: each control
 // gets its own window, its <param> values, then the page script's calls in the page's order, made by name with
 // positional arguments as the script host does through IDispatch (names match case-insensitively). The control
-// events the page binds with <script for=... event=...> are written to the console.
+// events the page binds with <script for=... event=...> are written to the console. The page's volume estimation
+// pane ("volumeestimation", the volume-advice Viewer of 027) gets a window beside them, below the palette.
 // Usage: mono ControlsExample.exe [web root holding images/, default bin/web] [--close-after SECONDS]
 using System;
 using System.Collections.Generic;
@@ -14,6 +15,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SELROTEC.TCC.CVD.Control;
 using SELROTEC.TCC.Engines.Rendering.UI;
+using SELROTEC.TCC.VA.Viewer;
 
 public static class ControlsExample
 {
@@ -30,20 +32,24 @@ public static class ControlsExample
 
         Application.EnableVisualStyles();
         var area = Screen.PrimaryScreen.WorkingArea;
-        var codForm = Window("Color On Display - codMain", new Rectangle(area.Left, area.Top, area.Width / 2, area.Height));
+        var codForm = Window("Color On Display - codMain", new Rectangle(area.Left, area.Top, area.Width / 2, area.Height / 2));
         var cvdForm = Window("Color Variant Descriptor - cvdViewer", new Rectangle(area.Left + area.Width / 2, area.Top, area.Width - area.Width / 2, area.Height));
 
         var codMain = new ComPaintPalette { Dock = DockStyle.Fill };
         codForm.Controls.Add(codMain);
         var cvdViewer = new ComCVDViewer { Dock = DockStyle.Fill };
         cvdForm.Controls.Add(cvdViewer);
+        var vaForm = Window("Volume Estimation - volumeestimation", new Rectangle(area.Left, area.Top + area.Height / 2, area.Width / 2, area.Height - area.Height / 2));
+        var volumeEstimation = new Viewer { Dock = DockStyle.Fill };
+        vaForm.Controls.Add(volumeEstimation);
 
         codForm.Show();
-        cvdForm.Shown += (s, e) => { ColorOnDisplay(codMain); ColorVariantDescriptor(cvdViewer); };
+        vaForm.Show();
+        cvdForm.Shown += (s, e) => { ColorOnDisplay(codMain); ColorVariantDescriptor(cvdViewer); VolumeEstimation(volumeEstimation); };
         if (closeAfter > 0)
         {
             var timer = new Timer { Interval = closeAfter * 1000 };
-            timer.Tick += (s, e) => { timer.Stop(); codForm.Close(); cvdForm.Close(); };
+            timer.Tick += (s, e) => { timer.Stop(); codForm.Close(); vaForm.Close(); cvdForm.Close(); };
             timer.Start();
         }
         Application.Run(cvdForm);
@@ -129,6 +135,15 @@ public static class ControlsExample
         Call(cvdViewer, "AddVisualizedVariant", BykMac(Shift(RedMetallic, 0.92, 2)), 2.8, 1.8, 4.1, 1.0, "Effect", "R4411-V2", "", "", 0, "");
         Call(cvdViewer, "AddNonVisualizedVariant", "R4411-V3", "", "", 1);
         Call(cvdViewer, "Render");
+    }
+
+    /// <summary>ColorSearch's volume estimation pane: unit and product type as the VolumeEstimation page's tiUOM and
+    /// tiProductType, and &lt;script for='volumeestimation' event='OnVehicleStateChanged(amt)'&gt;.</summary>
+    static void VolumeEstimation(Viewer volumeEstimation)
+    {
+        Set(volumeEstimation, "UnitOfMeasure", "Liter");
+        Set(volumeEstimation, "ProductType", "Basecoat");
+        volumeEstimation.VehicleStateViewChanged += (s, e) => Console.WriteLine("UpdateVolumeEstimate: " + e.Estimate);
     }
 
     // Reflectance (fraction) at 400..700 nm in 10 nm steps, 31 values, at 45 degrees aspecular.
