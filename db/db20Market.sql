@@ -408,10 +408,14 @@ CREATE TABLE [dbo].[AMImitationLookup] (
 )
 GO
 
+-- read whole (029 MXPTranslation) by 037 LoadTranslation: columns 3, 4 and 5 are context, key and text
 CREATE TABLE [dbo].[Translations] (
     [Language] [nvarchar](50) NULL,
-    [Original] [nvarchar](255) NULL,
-    [Translation] [nvarchar](255) NULL
+    [LanguageId] [int] NULL,
+    [TranslationId] [int] NULL,
+    [TranslationContext] [nvarchar](255) NULL,
+    [TranslationKey] [nvarchar](255) NULL,
+    [TranslationValue] [nvarchar](1000) NULL
 )
 GO
 
