@@ -210,8 +210,8 @@ namespace MixLogicData
         }
 
         /// <summary>
-        /// MXPAllDocumentations: every documentation with its brand and update number, loaded once
-        /// per instance.
+        /// MXPAllDocumentations: every documentation with its brand, type ("G" for a variant, one
+        /// that is not the brand's standard) and update number, loaded once per instance.
         /// </summary>
         public List<DocumentationDetail> Documentations
         {
@@ -225,6 +225,7 @@ namespace MixLogicData
                     {
                         DocumentationDetail doc = ObjectMap.ActiveMap.DocumentationDetail;
                         doc.Brand.Name = reader.IsDBNull(1) ? string.Empty : reader[1].ToString();
+                        doc.DocumentationType = !reader.IsDBNull(2) && !Convert.ToBoolean(reader[2]) ? "G" : string.Empty;
                         doc.Name = reader.IsDBNull(3) ? string.Empty : reader[3].ToString();
                         doc.UpdateNumber = reader.IsDBNull(4) ? string.Empty : reader[4].ToString();
                         list.Add(doc);

@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MixLogic.Tests
@@ -31,6 +32,23 @@ namespace MixLogic.Tests
             string page = Shop.Request("userlogin.cli", new NameValueCollection());
 
             Assert.True(page.Contains("Benutzer w\u00e4hlen"), page);
+        }
+
+        [Fact]
+        public void ColorDocumentationSettingsListAVariantDocumentationAsAVariant()
+        {
+            var shop = Shop.Account;
+            Market("INSERT INTO Brand (BrandId, BrandNumber, StandardDescription) VALUES (922, @p0, @p1)", "922", "Docs Brand");
+            Market("INSERT INTO Usage (UsageId, Description) VALUES (9221, @p0)", "Docs Variant Book");
+            Market("INSERT INTO Usage_Brand (BrandId, IsStandard, UsageId) VALUES (922, 0, 9221)");
+            Market("INSERT INTO Usage_Documentation (UpdateNumber, UsageId) VALUES (3, 9221)");
+
+            string page = Shop.Request("colordocsettings.cli", new NameValueCollection());
+
+            // the page script sorts each documentation into the standards or the variants tab by IsVariant
+            var doc = Regex.Match(page, @"tmp\.Name = 'Docs\\u0020Variant\\u0020Book';.*?tmp\.IsVariant = (\w+);", RegexOptions.Singleline);
+            Assert.True(doc.Success, page);
+            Assert.Equal("true", doc.Groups[1].Value);
         }
     }
 }
