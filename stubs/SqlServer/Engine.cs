@@ -2,7 +2,7 @@
 // (kept as T-SQL text in each database's __procs table) on SQLite, one database file per SQL Server database.
 // Procedural T-SQL understood: DECLARE, SET @v, SELECT @v = ..., IF/ELSE, WHILE, BEGIN/END, RETURN, EXEC (with
 // OUTPUT), RAISERROR/THROW, PRINT, SET options, BEGIN TRAN/COMMIT/ROLLBACK, CREATE/DROP DATABASE, USE,
-// CREATE PROCEDURE/PROC, CREATE TABLE, BACKUP DATABASE (a copy of the database file), sys.databases, and plain
+// CREATE PROCEDURE/PROC, CREATE TABLE, BACKUP DATABASE (a copy of the database file), sys.databases/sysdatabases, and plain
 // SELECT/INSERT/UPDATE/DELETE (see Translator).
 using System;
 using System.Collections.Generic;
@@ -663,10 +663,11 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>sys.databases: master and one row per database file, refreshed for each query that names it.</summary>
+        /// <summary>sys.databases (and the older sysdatabases, which GetSchema("Databases") reads): master and one row per database file, refreshed for each query that names it.</summary>
         void SysDatabases()
         {
             Raw("CREATE TEMP TABLE IF NOT EXISTS sys_databases (name nvarchar(128) COLLATE TSQL, database_id int)");
+            Raw("CREATE TEMP VIEW IF NOT EXISTS sys_sysdatabases AS SELECT name, database_id AS dbid, NULL AS crdate FROM sys_databases");
             Raw("DELETE FROM temp.sys_databases");
             var names = new[] { "master" }.Concat(Directory.GetFiles(DataDir, "*.db").Select(Path.GetFileNameWithoutExtension).Where(n => !n.Equals("master", StringComparison.OrdinalIgnoreCase)).OrderBy(n => n, StringComparer.OrdinalIgnoreCase)).ToList();
             for (int i = 0; i < names.Count; i++)

@@ -2,7 +2,7 @@
 // Handled: [names], N'..', dbo./db.dbo./db..T names (other databases are ATTACHed), TOP n / TOP (n) [PERCENT],
 // string '+', nested JOIN ... JOIN ... ON ... ON, WITH (NOLOCK), GETDATE/ISNULL/LEN/CHARINDEX/LEFT/RIGHT/CONVERT/
 // CAST/STR/DATEPART/DATEADD/DATEDIFF/NEWID/ISNUMERIC..., SCOPE_IDENTITY()/@@IDENTITY/@@ROWCOUNT, #temp tables,
-// INFORMATION_SCHEMA.TABLES/COLUMNS, sys.databases, xml.value('xs:base64Binary(sql:variable("@v"))', ...) (base64 decoding),
+// INFORMATION_SCHEMA.TABLES/COLUMNS, sys.databases and sysdatabases, xml.value('xs:base64Binary(sql:variable("@v"))', ...) (base64 decoding),
 // CREATE TABLE types (IDENTITY, bit, case-insensitive text).
 using System;
 using System.Collections.Generic;
@@ -110,6 +110,7 @@ namespace SqlServerStandIn
                 case TK.Case: return "CASE " + CaseBody(t.Kids) + " END";
                 case TK.Word:
                     if (t.Text.StartsWith("#")) return "\"" + t.Text + "\"";
+                    if (t.Text.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)) { Sys.Add("databases"); return "temp.\"sys_sysdatabases\""; }
                     return t.Text;
                 case TK.Name: return EmitName(t);
                 default: return t.Text;

@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.Data.SqlClient;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -49,6 +50,19 @@ namespace MixLogic.Tests
             var doc = Regex.Match(page, @"tmp\.Name = 'Docs\\u0020Variant\\u0020Book';.*?tmp\.IsVariant = (\w+);", RegexOptions.Singleline);
             Assert.True(doc.Success, page);
             Assert.Equal("true", doc.Groups[1].Value);
+        }
+
+        [Fact]
+        public void PreferencesOfferTheMeasurementsPanelWhenTheServerHasTheAutomatchicDatabase()
+        {
+            var shop = Shop.Account;
+            SqlServerStandIn.Program.LoadScript(Path.Combine(Path.GetDirectoryName(typeof(Shop).Assembly.Location), "..", "db", "Automatchic.sql"));
+            MixLogicSettings.Settings.gs.AMConnectionString = MixLogicSettings.Settings.gs.MixLogicConfigConnectionString.Replace("db20Market", "Automatchic");
+
+            string page = Shop.Request("preferences.cli", new NameValueCollection());
+
+            // the database list (GetSchema "Databases") finds Automatchic: the spectrophotometer choice, not the note of no database
+            Assert.True(page.Contains("AM3-ColorChecker"), page);
         }
     }
 }
