@@ -64,5 +64,22 @@ namespace MixLogic.Tests
             // the database list (GetSchema "Databases") finds Automatchic: the spectrophotometer choice, not the note of no database
             Assert.True(page.Contains("AM3-ColorChecker"), page);
         }
+
+        [Fact]
+        public void ScaleWizardSavesANewMixingScaleOnTheWorkstation()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            caldafen.MixingScaleType type = (caldafen.MixingScaleType)manager.FillMixingScaleTypes()[0];
+
+            Shop.Request("pb_scalewizard.cli", new NameValueCollection {
+                { "lblUserGuid", "new" }, { "lblGuid", type.GUID }, { "LocationName", "Wizard Booth" }, { "ConnectionPort", "COM3" },
+                { "Capacity", "7500" }, { "Precision", "10" }, { "ScaleResponseTime", "50" }, { "StabilityofEnvironment", "Normal" } });
+
+            var session = (AppObject.SessionInformation)AppObject.Globals.GetStateObject(Shop.SessionId);
+            var workstation = (caldafen.Workstation)manager.FillWorkStations("", session.WorkStationGUID)[0];
+            manager.AddAllReferences(workstation);
+            Assert.Contains(workstation.MixingScales, s => ((caldafen.MixingScale)s).Location == "Wizard Booth" && ((caldafen.MixingScale)s).CommunicationsPort == "COM3");
+        }
     }
 }

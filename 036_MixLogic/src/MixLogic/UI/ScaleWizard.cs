@@ -84,9 +84,6 @@ namespace MixLogic.UI
 
             // A new scale gets its GUID only on save, so only a scale that has been saved has a
             // GUID for "pbscale" to match.
-            if (mixScale.GUID == "")
-                mixScale.GUID = System.Guid.NewGuid().ToString();
-
             mixScale.Location = this["LocationName"];
             mixScale.CommunicationsPort = this["ConnectionPort"];
             // These are the posted option values, kept in the stored units: grams, hundredths of a
