@@ -1577,7 +1577,7 @@ namespace JalteNo.Screens
             caldafen.WorkOrderList retval = caldafen.ObjectMap.ActiveMap.ListWorkOrder;
             string url = ("datasearchworkorders.cli?type=EcoMix" +
                                 "&CreatedSince=" + currentSession.CurrentWorkOrderSearch.CreatedSince +
-                                "&Number=" + currentSession.CurrentWorkOrderSearch.Number +
+                                "&workordernumber=" + currentSession.CurrentWorkOrderSearch.Number +
                                 "&Customer=" + currentSession.CurrentWorkOrderSearch.Customer +
                                 "&Make=" + currentSession.CurrentWorkOrderSearch.Make +
                                 "&Model=" + currentSession.CurrentWorkOrderSearch.Model +
