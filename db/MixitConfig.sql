@@ -2,7 +2,7 @@ CREATE DATABASE [MixitConfig]
 GO
 USE [MixitConfig]
 GO
--- Configuration (master) database: market list, customers and their licences, market updates, sync log.
+-- Configuration (master) database: market list, customers and their licences, sync log.
 -- The licence check (CustomerSecurity.SoftwareLicenseKey, read by 029 MXPVerifyAccount / MXPMarketDB) ships
 -- with no rows: no key passes it until the operator registers one.
 CREATE TABLE [dbo].[Region] (
@@ -46,16 +46,6 @@ GO
 CREATE TABLE [dbo].[MarketDB] (
     [RegionCode] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NOT NULL,
     [ConnectionString] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NOT NULL
-)
-GO
--- read as: column 1 (update number) and column 5 (description) of the newest approved update of a market
-CREATE TABLE [dbo].[MarketUpdates] (
-    [MarketUpdateId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [UpdateNumber] [nvarchar](50) NULL,
-    [Market] [nvarchar](50) NOT NULL,
-    [Approved] [nvarchar](10) NULL,
-    [ApprovedDate] [datetime] NULL,
-    [Description] [nvarchar](255) NULL
 )
 GO
 CREATE TABLE [dbo].[SyncLog] (

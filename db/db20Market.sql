@@ -632,3 +632,14 @@ CREATE TABLE [dbo].[DefaultSettings] (
     [Value] [nvarchar](255) NULL
 )
 GO
+-- Market updates, read by ColorData.SyncLogicUpdateNumber on the master connection: column 1 (update number)
+-- and column 5 (description) of the newest approved update of a market
+CREATE TABLE [dbo].[MarketUpdates] (
+    [MarketUpdateId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UpdateNumber] [nvarchar](50) NULL,
+    [Market] [nvarchar](50) NOT NULL,
+    [Approved] [nvarchar](10) NULL,
+    [ApprovedDate] [datetime] NULL,
+    [Description] [nvarchar](255) NULL
+)
+GO

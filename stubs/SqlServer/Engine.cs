@@ -56,7 +56,7 @@ namespace SqlServerStandIn
             {
                 if (_conn != null) return _conn;
                 Directory.CreateDirectory(DataDir);
-                _conn = new SqliteConnection("Data Source=" + DbPath(Database));
+                _conn = new SqliteConnection("Data Source=" + DbPath(Database) + ";Pooling=False"); // a pooled one would keep the last session's ATTACHes
                 _conn.Open();
                 Functions.Register(_conn, this);
                 Exec("CREATE TABLE IF NOT EXISTS __procs (name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, params TEXT, body TEXT)");

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
 using System.IO;
@@ -80,6 +81,40 @@ namespace MixLogic.Tests
             var workstation = (caldafen.Workstation)manager.FillWorkStations("", session.WorkStationGUID)[0];
             manager.AddAllReferences(workstation);
             Assert.Contains(workstation.MixingScales, s => ((caldafen.MixingScale)s).Location == "Wizard Booth" && ((caldafen.MixingScale)s).CommunicationsPort == "COM3");
+        }
+
+        [Fact]
+        public void GetUpdateNumberAnswersTheMarketsNewestApprovedUpdate()
+        {
+            var shop = Shop.Account;
+            Market("INSERT INTO MarketUpdates (UpdateNumber, Market, Approved, ApprovedDate, Description) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                "2201", MixLogicSettings.Settings.gs.MarketName, "Yes", new System.DateTime(2026, 1, 5), "January colours");
+
+            string reply = Shop.Request("getupdatenumber.cli", new NameValueCollection());
+
+            Assert.True(reply.StartsWith("2201\r\nJanuary colours\r\n"), reply);
+        }
+
+        [Fact]
+        public void SyncLogKeepsEveryUpdateNumberRequest()
+        {
+            var shop = Shop.Account;
+            Func<int> logged = () =>
+            {
+                using (var connection = new SqlConnection(MixLogicSettings.Settings.gs.MixLogicConfigConnectionString.Replace("db20Market", "MixitConfig")))
+                {
+                    connection.Open();
+                    return (int)new SqlCommand("SELECT COUNT(*) FROM SyncLog WHERE Source = 'GetUpdateNumber'", connection).ExecuteScalar();
+                }
+            };
+            int before = logged();
+
+            // the same pooled connection serves each request's log write after the first
+            Shop.Request("getupdatenumber.cli", new NameValueCollection());
+            Shop.Request("getupdatenumber.cli", new NameValueCollection());
+            Shop.Request("getupdatenumber.cli", new NameValueCollection());
+
+            Assert.Equal(before + 3, logged());
         }
     }
 }
