@@ -408,10 +408,14 @@ CREATE TABLE [dbo].[AMImitationLookup] (
 )
 GO
 
+-- read whole (029 MXPTranslation) by 037 LoadTranslation: columns 3, 4 and 5 are context, key and text
 CREATE TABLE [dbo].[Translations] (
     [Language] [nvarchar](50) NULL,
-    [Original] [nvarchar](255) NULL,
-    [Translation] [nvarchar](255) NULL
+    [LanguageId] [int] NULL,
+    [TranslationId] [int] NULL,
+    [TranslationContext] [nvarchar](255) NULL,
+    [TranslationKey] [nvarchar](255) NULL,
+    [TranslationValue] [nvarchar](1000) NULL
 )
 GO
 
@@ -626,5 +630,16 @@ GO
 CREATE TABLE [dbo].[DefaultSettings] (
     [Name] [nvarchar](100) NOT NULL,
     [Value] [nvarchar](255) NULL
+)
+GO
+-- Market updates, read by ColorData.SyncLogicUpdateNumber on the master connection: column 1 (update number)
+-- and column 5 (description) of the newest approved update of a market
+CREATE TABLE [dbo].[MarketUpdates] (
+    [MarketUpdateId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UpdateNumber] [nvarchar](50) NULL,
+    [Market] [nvarchar](50) NOT NULL,
+    [Approved] [nvarchar](10) NULL,
+    [ApprovedDate] [datetime] NULL,
+    [Description] [nvarchar](255) NULL
 )
 GO
