@@ -38,6 +38,9 @@ namespace MixLogicService
             _startup = new MixLogic.Startup();
             AppServer.CookiePath = _startup.CookiePath;
             AppServer.HandleProcessFile = ProcessFile;
+            // The network scales poll their scales on threads of their own, as long as the service runs.
+            new MixLogic.NetworkScale.IxteraNetwork();
+            new MixLogic.NetworkScale.FillonDaisyWheel();
             return AppServer.StartListening();
         }
 
@@ -67,10 +70,13 @@ namespace MixLogicService
 
         /// <summary>
         /// The listener only looks at ShutDownServer after a connection comes in, so one is made.
+        /// The network scale threads end on their ThreadAbortException.
         /// </summary>
         public static void Stop()
         {
             AppServer.ShutDownServer = true;
+            MixLogic.NetworkScale.IxteraNetwork.NetworkScaleThread.Abort();
+            MixLogic.NetworkScale.FillonDaisyWheel.NetworkScaleThread.Abort();
             new Thread(() =>
             {
                 try { using (var c = new TcpClient("127.0.0.1", Convert.ToInt32(AppServer.PortNumber))) { } }

@@ -26,11 +26,12 @@ namespace MixLogicData
         /// <summary>
         /// One ColorData per name, so the lists it caches are shared by its callers. The calling
         /// thread's market connection string is put back into ColorDB.Globals, because that value
-        /// is kept per thread and request threads start without it.
+        /// is kept per thread and request threads start without it; a context without one (the
+        /// network scale threads set ColorDB.Globals themselves) leaves it as it is.
         /// </summary>
         public static ColorData GetPaintData(string name)
         {
-            if (Context != null)
+            if (Context != null && Context.ConnectionString.Length > 0)
             {
                 Context.Revive();
             }

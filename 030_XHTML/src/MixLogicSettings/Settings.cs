@@ -48,8 +48,15 @@ namespace MixLogicSettings
 
         public static readonly Settings gs = new Settings();
 
+        /// <summary>
+        /// Mono's registry fails when threads open and close the same key at once ("marked for deletion", values
+        /// read as missing), so the threads of a process (web requests, network scales) use it one at a time.
+        /// </summary>
+        private static readonly object RegistryLock = new object();
+
         private string Get(string name, string defaultValue)
         {
+            lock (RegistryLock)
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(KeyName))
             {
                 object value = key == null ? null : key.GetValue(name);
@@ -59,6 +66,7 @@ namespace MixLogicSettings
 
         private void Set(string name, object value)
         {
+            lock (RegistryLock)
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(KeyName))
             {
                 key.SetValue(name, value is bool ? ((bool)value ? 1 : 0) : value);
