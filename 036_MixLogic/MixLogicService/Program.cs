@@ -70,7 +70,7 @@ namespace MixLogicService
 
         /// <summary>
         /// The listener only looks at ShutDownServer after a connection comes in, so one is made.
-        /// The network scale threads end on their ThreadAbortException.
+        /// The network scale threads are aborted; their loops end on the ThreadAbortException.
         /// </summary>
         public static void Stop()
         {
