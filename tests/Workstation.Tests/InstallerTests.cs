@@ -39,6 +39,26 @@ namespace Workstation.Tests
         }
 
         [Fact]
+        public void FullInstall_CopiesTheLicenseOfTheExactInstallerLanguage()
+        {
+            File.WriteAllText(Path.Combine(Target, "Translations.ini"), "en-US\tEnglish\tEnglish\tOK\tOK\r\n", System.Text.Encoding.Unicode);
+            Directory.CreateDirectory(Path.Combine(Target, "LicenseAgreements", "en-US"));
+            File.WriteAllText(Path.Combine(Target, "LicenseAgreements", "en-US", "LicenseAgreement.rtf"), "{\\rtf1 en-US licence}");
+            var culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(0, InstallExample.Main(new[] { Source, Target, "false" }));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+            }
+
+            Assert.Equal("{\\rtf1 en-US licence}", File.ReadAllText(Path.Combine(Target, "shared", "LicAgree.rtf")));
+        }
+
+        [Fact]
         public void WorkstationUninstallAll_DeletesWorkstationSettings()
         {
             using (var key = Registry.LocalMachine.CreateSubKey(@"Software\MixLogicConfig_Client"))

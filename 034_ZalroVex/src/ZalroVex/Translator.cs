@@ -69,6 +69,7 @@ namespace ZalroVex
 			                if (String.Compare(rfcTag, languageIdentifier, true) == 0)
 			                {
 			                    found = true;
+			                    RfcCode = rfcTag;
 			                    if (mixitProName != string.Empty)
 			                    {
 			                        MixitProLanguageName = mixitProName;
