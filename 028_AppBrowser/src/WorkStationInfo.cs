@@ -160,7 +160,7 @@ namespace AppBrowser
 
 		public string AbsoluteTare()
 		{
-			return ScaleForm.AbsoluteTare();
+			return ScaleForm == null ? string.Empty : ScaleForm.AbsoluteTare();
 		}
 
 		public string BrowseForLegacyFile()
@@ -692,7 +692,7 @@ namespace AppBrowser
 		public double ReadScale()
 		{
 			double d;
-            if (!Double.TryParse(ScaleForm.ReadWeight(), out d))
+            if (ScaleForm == null || !Double.TryParse(ScaleForm.ReadWeight(), out d))
 			{
 				return 0.0;
 			}
@@ -781,7 +781,7 @@ namespace AppBrowser
 
 		public string SetTargetWeight(string value, string ingredient)
 		{
-			return ScaleForm.SetTargetWeight(Double.Parse(value).ToString("F1"), ingredient);
+			return ScaleForm == null ? string.Empty : ScaleForm.SetTargetWeight(Double.Parse(value).ToString("F1"), ingredient);
 		}
 
 		public void ShowADialog(string name, int width, int height, string url)

@@ -78,7 +78,7 @@ namespace Scale
             if (disposing)
             {
                 // Release the managed resources you added in this derived class here.
-                if (ScaleThread != null)
+                if (ScaleThread != null && IsConnected())
                 {
                     OpenGate.WaitOne();
                     _nextCommand = "close";
