@@ -328,7 +328,7 @@ namespace AppBrowser
 				{
 					try
 					{
-						Process.Start(Program.ExeDir + @"\TerminalApplication.exe", WebAddress);
+						Process.Start(Path.Combine(Program.ExeDir, "TerminalApplication.exe"), WebAddress);
 						_ecoLoaded = true;
 					}
 					catch ( Exception ex )

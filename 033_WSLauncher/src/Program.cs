@@ -115,7 +115,7 @@ namespace WSLauncher
             Application.Run(new Form1());
             if (Form1.StartUpPC)
             {
-                Process.Start(ExeDir + "\\WSLauncher.exe", "pc");
+                Process.Start(Path.Combine(ExeDir, "WSLauncher.exe"), "pc");
             }
         }
 
