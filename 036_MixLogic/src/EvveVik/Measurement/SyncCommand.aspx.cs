@@ -44,7 +44,7 @@ namespace EvveVik.Measurement
 			// tool; both calls sit in one rcvCmd string (one line: a script string cannot hold a line break).
 			string JDEFIANTCode = string.Concat( "var rcvCmd = 'window.external.StartProgramTwoArgs(\\'appbrowser.exe\\',\\'amsyncstart\\', \\'{2}\\'); ",
                                                  "window.external.ExecuteProcess(\\'ami.exe\\', \\'I {0} C{1} Xrcvworklist\\', \\'\\', \\'ReceiveMeasurementsComplete\\')';", "\r\n",
-                                                 "        \t\t\t    var txCmd = 'window.external.ExecuteProcess(\\'ami.exe\\', \\'I {0} C{1} Xtxworklist\\', o.Tx, \\'TransmitMeasurementsComplete\\');';" );
+                                                 "        \t\t\t    var txCmd = 'window.external.ExecuteProcess(\\'ami.exe\\', \\'I {0} C{1} Xtxworklist\\', o.Tx, \\'TransmitMeasurementsComplete\\'); window.external.RaiseEvent(\\'CloseAMSyncWindow\\');';" );
 			
 			// if the AM3 or AMV Spectrophotometer Selected.
             if (String.Compare(Account.TypeOfSpectro.Name, "AM3", true) == 0 || String.Compare(Account.TypeOfSpectro.Name, "AMV", true) == 0)
