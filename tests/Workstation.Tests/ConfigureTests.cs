@@ -26,7 +26,7 @@ namespace Workstation.Tests
             Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
             Assembly.LoadFrom(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(ConfigureTests).Assembly.Location), "mono-webkit.dll"));
 
-            var thread = new Thread(() =>
+            Assert.True(UiThread.Run(() =>
             {
                 var form = (Form)Activator.CreateInstance(Type.GetType("WSLauncher.Form1, WSLauncher"), true);
                 form.Shown += (s, e) => { form.Controls["txtColorManagerServerName"].Text = site; ((Button)form.Controls["btnNext"]).PerformClick(); };
@@ -35,12 +35,7 @@ namespace Workstation.Tests
                 ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f != form) { f.Close(); break; } };
                 ok.Start();
                 Application.Run(form);
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)));
+            }, TimeSpan.FromSeconds(60)));
             Assert.True(gs.PrimaryHostRemote);
             Assert.Equal(site, gs.PrimaryHostSite);
             Assert.Equal(site, gs.ServerComputerName);

@@ -9,8 +9,7 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>033: after the configuration wizard's OK, WSLauncher starts itself again with "pc".</summary>
-    [Collection("Service")]
+    /// <summary>033: after the configuration wizard's OK, WSLauncher starts itself again with "pc" (the PC workstation).</summary>
     public class LauncherTests
     {
         /// <summary>Child processes of this one whose command line names the program.</summary>
@@ -27,38 +26,17 @@ namespace Workstation.Tests
         [Fact]
         public void Configure_StartsTheLauncherAgainForThePc()
         {
-            var gs = MixLogicSettings.Settings.gs;
-            gs.AccountNumber = "TESTSHOP";
-            gs.AccountPassword = "pw";
-            string site = gs.PrimaryHostSite;
-            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
-            Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(typeof(LauncherTests).Assembly.Location), "mono-webkit.dll"));
-            var runConfigure = Type.GetType("WSLauncher.Program, WSLauncher").GetMethod("RunConfigure");
-
-            var thread = new Thread(() =>
+            var launcher = Type.GetType("WSLauncher.Program, WSLauncher");
+            // The wizard's OK (ConfigureTests) leaves StartUpPC set and closes the wizard; here it is closed at once.
+            launcher.Assembly.GetType("WSLauncher.Form1").GetField("StartUpPC", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+            Assert.True(UiThread.Run(() =>
             {
-                // The wizard: the server typed in and Next; then its closing message box OKed.
-                var started = false;
                 var ui = new System.Windows.Forms.Timer { Interval = 200 };
-                ui.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.GetType().Name != "Form1") { f.Close(); break; }
-                        if (started || !f.Visible) continue;
-                        started = true;
-                        f.Controls["txtColorManagerServerName"].Text = site;
-                        ((Button)f.Controls["btnNext"]).PerformClick();
-                    }
-                };
+                ui.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible).ToArray()) f.Close(); };
                 ui.Start();
-                runConfigure.Invoke(null, null);
+                launcher.GetMethod("RunConfigure").Invoke(null, null);
                 ui.Dispose();
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)));
+            }, TimeSpan.FromSeconds(60)));
 
             // The launcher started again runs: it has loaded its libraries beside it (XHTML first).
             bool running = false;

@@ -28,10 +28,8 @@ namespace Workstation.Tests
         {
             Environment.SetEnvironmentVariable("PMA_SCALE_PORT", FreePort().ToString()); // no scale answers
             bool? connected = null;
-            var thread = new Thread(() => connected = new WorkStationInfo().ScaleInit("COM1", "Ixtera", "PMA7500")) { IsBackground = true };
-            thread.Start();
 
-            Assert.True(thread.Join(TimeSpan.FromSeconds(30)), "ScaleInit did not return");
+            Assert.True(UiThread.Run(() => connected = new WorkStationInfo().ScaleInit("COM1", "Ixtera", "PMA7500"), TimeSpan.FromSeconds(30)), "ScaleInit did not return");
             Assert.False(connected);
         }
 
@@ -55,7 +53,9 @@ namespace Workstation.Tests
             {
                 scale.Start();
                 var wsi = new WorkStationInfo();
-                Assert.True(wsi.ScaleInit("COM3", "Ixtera", "PMA7500"));
+                bool connected = false;
+                UiThread.Run(() => connected = wsi.ScaleInit("COM3", "Ixtera", "PMA7500"), TimeSpan.FromSeconds(30));
+                Assert.True(connected);
                 try
                 {
                     Assert.Equal(scale.Serial, wsi.ScaleSerialNumber());
