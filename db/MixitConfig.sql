@@ -60,31 +60,3 @@ CREATE TABLE [dbo].[SyncLog] (
     [ExceptionMessage] [nvarchar](1024) NULL
 )
 GO
--- Automatchic (AM) database versions per region, read by GetLatestAMVersionNumberForRegion
-CREATE TABLE [dbo].[AMVersion] (
-    [AMVersionId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [RegionCode] [nvarchar](50) NOT NULL,
-    [VersionNumber] [nvarchar](50) NOT NULL,
-    [ScriptInAMConfig] [bit] NOT NULL DEFAULT (0),
-    [ReleaseDate] [datetime] NULL,
-    [FileName] [nvarchar](255) NULL
-)
-GO
-CREATE TABLE [dbo].[AMVersionScript] (
-    [AMVersionId] [int] NOT NULL,
-    [BlockNumber] [int] NOT NULL,
-    [Script] [nvarchar](max) NULL
-)
-GO
-CREATE PROCEDURE [dbo].[GetLatestAMVersionNumberForRegion]
-    @RegionCode nvarchar(50),
-    @ScriptInAMConfig bit = 0
-AS
-BEGIN
-    SET NOCOUNT ON
-    SELECT TOP 1 VersionNumber
-    FROM AMVersion
-    WHERE RegionCode = @RegionCode AND ScriptInAMConfig = @ScriptInAMConfig
-    ORDER BY ReleaseDate DESC, AMVersionId DESC
-END
-GO

@@ -96,6 +96,18 @@ namespace MixLogic.Tests
         }
 
         [Fact]
+        public void GetUpdateNumberAnswersTheRegionsLatestAMVersion()
+        {
+            var shop = Shop.Account;
+            Market("INSERT INTO AMVersion (RegionCode, VersionNumber, ScriptInAMConfig, ReleaseDate) VALUES (@p0, @p1, @p2, @p3)",
+                "EU", "2025.4", true, new System.DateTime(2025, 10, 1));
+
+            string reply = Shop.Request("getupdatenumber.cli", new NameValueCollection { { "AMRegionCode", "EU" } });
+
+            Assert.Equal("2025.4", reply.Replace("\r\n", "\n").Split('\n')[2]);
+        }
+
+        [Fact]
         public void SyncLogKeepsEveryUpdateNumberRequest()
         {
             var shop = Shop.Account;

@@ -1,5 +1,5 @@
 -- Small sample data set for tries and tests: one colour (SMP-001) with one two-toner basecoat formula in the
--- market colour database, used on one car model (guided exploration), one AM version per region in the configuration database.
+-- market colour database, used on one car model (guided exploration), the AM versions of a region, the regions in the configuration database.
 USE [db20Market]
 GO
 INSERT INTO [lkuLookupType] ([LookupTypeId], [Description]) VALUES (1, N'LayerType')
@@ -33,11 +33,11 @@ INSERT INTO [Formula] ([FormulaId], [ProductFamilyMemberId], [VersionDate], [Alt
 INSERT INTO [Color_Formula] ([ColorFormulaId], [ColorId], [FormulaId], [LayerNumber], [lkuLayerTypeId], [Profiler]) VALUES (1, 1, 1, 1, 1, N'')
 INSERT INTO [ColorFormula_Ingredient] ([ColorFormulaId], [IngredientId], [Sequence], [WeightPercentage]) VALUES (1, 1, 1, 60.0)
 INSERT INTO [ColorFormula_Ingredient] ([ColorFormulaId], [IngredientId], [Sequence], [WeightPercentage]) VALUES (1, 2, 2, 40.0)
+INSERT INTO [AMVersion] ([RegionCode], [VersionNumber], [ScriptInAMConfig], [ReleaseDate]) VALUES (N'US', N'2020.1', 1, '2020-01-10')
+INSERT INTO [AMVersion] ([RegionCode], [VersionNumber], [ScriptInAMConfig], [ReleaseDate]) VALUES (N'US', N'2020.2', 1, '2020-06-10')
+INSERT INTO [AMVersion] ([RegionCode], [VersionNumber], [ScriptInAMConfig], [ReleaseDate]) VALUES (N'US', N'2020.3', 0, '2020-09-10')
 GO
 USE [MixitConfig]
 GO
 INSERT INTO [Region] ([RegionId], [RegionCode], [StandardDescription]) VALUES (1, N'US', N'United States')
-INSERT INTO [AMVersion] ([RegionCode], [VersionNumber], [ScriptInAMConfig], [ReleaseDate]) VALUES (N'US', N'2020.1', 1, '2020-01-10')
-INSERT INTO [AMVersion] ([RegionCode], [VersionNumber], [ScriptInAMConfig], [ReleaseDate]) VALUES (N'US', N'2020.2', 1, '2020-06-10')
-INSERT INTO [AMVersion] ([RegionCode], [VersionNumber], [ScriptInAMConfig], [ReleaseDate]) VALUES (N'US', N'2020.3', 0, '2020-09-10')
 GO

@@ -85,7 +85,7 @@ namespace SqlServer.Tests
         [Fact]
         public void Stored_procedure_returns_the_latest_AM_version_as_037_reads_it()
         {
-            using (var connection = new SqlConnection(_db.ConnectionString("MixitConfig")))
+            using (var connection = new SqlConnection(_db.ConnectionString("db20Market")))
             {
                 connection.Open();
                 using (var command = new SqlCommand("[GetLatestAMVersionNumberForRegion]", connection))
@@ -104,7 +104,7 @@ namespace SqlServer.Tests
         [Fact]
         public void Output_parameter_and_return_value_come_back()
         {
-            using (var connection = new SqlConnection(_db.ConnectionString("MixitConfig")))
+            using (var connection = new SqlConnection(_db.ConnectionString("db20Market")))
             {
                 connection.Open();
                 using (var command = new SqlCommand("CREATE PROCEDURE dbo.spCountVersions @RegionCode nvarchar(50), @Count int OUTPUT AS\r\nBEGIN\r\n SELECT @Count = COUNT(*) FROM AMVersion WHERE RegionCode = @RegionCode\r\n RETURN 5\r\nEND", connection))
