@@ -61,8 +61,8 @@ CREATE TABLE [dbo].[ColorSource] (
     [ColorSourceId] [int] NOT NULL PRIMARY KEY,
     [ColorId] [int] NULL,
     [UsageId] [int] NULL,
-    [YearFirstUsed] [int] NULL,
-    [YearLastUsed] [int] NULL
+    [YearFirstUsed] [datetime] NULL,
+    [YearLastUsed] [datetime] NULL
 )
 GO
 
@@ -316,10 +316,32 @@ CREATE TABLE [dbo].[Region] (
     [Description] [nvarchar](255) NULL
 )
 GO
+-- In the application server the configuration connection is this database: the account login reads the licence's
+-- customer and features here after its check (ColorData.GetAccountInformation). No rows ship: no key passes the check.
+CREATE TABLE [dbo].[Customer] (
+    [CustomerId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CustomerName] [nvarchar](255) NULL,
+    [LanguageName] [nvarchar](50) NULL,
+    [Custom] [nvarchar](255) NULL
+)
+GO
+CREATE TABLE [dbo].[CustomerFeature] (
+    [CustomerSecurityId] [int] NOT NULL,
+    [Feature] [nvarchar](50) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[CustomerSecurity] (
+    [CustomerSecurityId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CustomerId] [int] NOT NULL,
+    [MarketId] [int] NOT NULL,
+    [SoftwareLicenseKey] [nvarchar](100) NOT NULL,
+    [IsActive] [bit] NOT NULL DEFAULT (1)
+)
+GO
 
 CREATE TABLE [dbo].[BaseRatio] (
     [BaseRatioId] [int] NOT NULL PRIMARY KEY,
-    [BaseRatioNumber] [nvarchar](50) NULL,
+    [BaseRatioNumber] [int] NULL,
     [StandardDescription] [nvarchar](255) NULL
 )
 GO
@@ -339,7 +361,7 @@ GO
 CREATE TABLE [dbo].[BaseRatioCombination] (
     [BaseRatioCombinationId] [int] NOT NULL PRIMARY KEY,
     [BaseRatioId] [int] NULL,
-    [CombinationNumber] [nvarchar](50) NULL,
+    [CombinationNumber] [int] NULL,
     [MessageId] [int] NULL
 )
 GO

@@ -61,7 +61,8 @@ namespace MixLogicSettings
         {
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(KeyName))
             {
-                key.SetValue(name, value is bool ? ((bool)value ? 1 : 0) : value);
+                if (value == null) key.DeleteValue(name, false); // null: the setting is unset again
+                else key.SetValue(name, value is bool ? ((bool)value ? 1 : 0) : value);
             }
         }
 
@@ -87,7 +88,8 @@ namespace MixLogicSettings
         // Account and market
         public string MarketName { get { return Get("MarketName", ""); } set { Set("MarketName", value); } }
         public string BrandKey { get { return Get("BrandKey", ""); } set { Set("BrandKey", value); } }
-        public string AccountNumber { get { return Get("AccountNumber", ""); } set { Set("AccountNumber", value); } }
+        // Unset, it reads as the registry's missing value (null), which no licence key matches.
+        public string AccountNumber { get { return Get("AccountNumber", null); } set { Set("AccountNumber", value); } }
         public string AccountPassword { get { return Get("AccountPassword", ""); } set { Set("AccountPassword", value); } }
         public string WorkStationId { get { return Get("WorkStationId", ""); } set { Set("WorkStationId", value); } }
         public string LanguageKey { get { return Get("LanguageKey", ""); } set { Set("LanguageKey", value); } }

@@ -55,12 +55,13 @@ namespace caldafen
 				f.AdjustStockLevel(i.GUID, grams, 0, stockItems);
 		}
 
-		/// <summary>Ends pouring with the given status (Complete unless told otherwise).</summary>
+		/// <summary>Ends pouring with the given status (Complete unless told otherwise); the mix leaves its queue for the mix history.</summary>
 		public void FinishMix(QueueItem source, string status = "Complete")
 		{
 			QueueItem q = source ?? this;
 			q.MixStatus = status;
 			q.MixingStage = string.Empty;
+			q.QueueGUID = "History";
 		}
 
 		public void PauseMix()

@@ -96,7 +96,7 @@ namespace AccountLogin.App
             }
 
             // this can only occur on a forced login screen.... there are two of them actually
-            if (MixLogicSettings.Settings.gs.AccountNumber != "")
+            if (!string.IsNullOrEmpty(MixLogicSettings.Settings.gs.AccountNumber))
             {
                 // securitycheck
                 if (AccountOk(MixLogicSettings.Settings.gs.AccountNumber, MixLogicSettings.Settings.gs.AccountPassword))

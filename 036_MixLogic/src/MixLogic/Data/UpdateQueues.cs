@@ -162,14 +162,14 @@ namespace MixLogic.Data
                                 if (queue.Name == lineItems[2])
                                     queueGuid = queue.GUID;
 
-                        // Now go thru the queueItemList, and create new items with the new
-                        // queue GUID as owner and append them to queueItemList.
+                        // Now go thru the queueItemList, and create new items in the new
+                        // queue, owned by the account, and append them to queueItemList.
                         foreach (ao.QueueItem old in queueItemList.ToArray())
                         {
                             ao.QueueItem newItem = ao.ObjectMap.ActiveMap.QueueItem;
                             newItem.CloneFromObject(old);
                             newItem.QueueGUID = queueGuid;
-                            newItem.OwnerGUID = queueGuid;
+                            newItem.OwnerGUID = account.GUID;
                             newItem.GUID = "";
 
                             queueItemList.Add(newItem);
