@@ -1,5 +1,5 @@
 -- Made-up market data for the colour search and ratio selector tests (ids from 2001, make's colour code I20X1, MixLogic code I20-001): a make and
--- model using one colour from 2019 to 2021 with a two-toner formula, and one ratio (number 7, combination 1) of a product.
+-- model using one colour (its ColorSource row, 2019 to 2021, is inserted by the test) with a two-toner formula, and one ratio (number 7, combination 1) of a product.
 USE [db20Market]
 GO
 INSERT INTO [lkuLookup] ([LookupId], [LookupTypeId], [StandardDescription]) VALUES (2001, 2001, N'Basecoat')
@@ -32,7 +32,6 @@ INSERT INTO [ColorFamily_Color] ([ColorFamilyId], [ColorId]) VALUES (2001, 2001)
 INSERT INTO [UsagePosition] ([UsagePositionId], [Description]) VALUES (2001, N'Main')
 INSERT INTO [Usage] ([UsageId], [Description], [MasterUsageId], [lkuUsageClassId]) VALUES (2001, N'I20 Make', NULL, 2002)
 INSERT INTO [Usage] ([UsageId], [Description], [MasterUsageId], [lkuUsageClassId]) VALUES (2002, N'I20 Model', 2001, 2003)
-INSERT INTO [ColorSource] ([ColorSourceId], [ColorId], [UsageId], [YearFirstUsed], [YearLastUsed]) VALUES (2001, 2001, 2002, '2019-01-01', '2021-12-31')
 INSERT INTO [ColorSourcePosition] ([ColorId], [ColorSourceId], [UsagePositionId]) VALUES (2001, 2001, 2001)
 INSERT INTO [Formula] ([FormulaId], [ProductFamilyMemberId], [VersionDate], [AlternateNumber], [TotalRespray], [FormulaExists]) VALUES (2001, 2001, '2020-03-15', 0, 0, 1)
 INSERT INTO [Color_Formula] ([ColorFormulaId], [ColorId], [FormulaId], [LayerNumber], [lkuLayerTypeId], [Profiler]) VALUES (2001, 2001, 2001, 1, 2001, N'')

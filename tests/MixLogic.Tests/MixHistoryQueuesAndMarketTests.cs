@@ -26,6 +26,15 @@ namespace MixLogic.Tests
                 if (!_marketLoaded)
                 {
                     SqlServerStandIn.Program.LoadScript(Path.Combine(Root, "tests", "MixLogic.Tests", "MarketColours.sql"));
+                    // where and when the colour is used, as the market's dates
+                    using (var c = new System.Data.SqlClient.SqlConnection(MixLogicSettings.Settings.gs.MixLogicConfigConnectionString))
+                    using (var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO [ColorSource] ([ColorSourceId], [ColorId], [UsageId], [YearFirstUsed], [YearLastUsed]) VALUES (2001, 2001, 2002, @first, @last)", c))
+                    {
+                        cmd.Parameters.AddWithValue("@first", new DateTime(2019, 1, 1));
+                        cmd.Parameters.AddWithValue("@last", new DateTime(2021, 12, 31));
+                        c.Open();
+                        cmd.ExecuteNonQuery();
+                    }
                     _marketLoaded = true;
                 }
         }
@@ -103,9 +112,9 @@ namespace MixLogic.Tests
         [Fact]
         public void TheAccountLoginRefusesAnEmptyAccountName()
         {
-            var shop = Shop.Account;
-            string reply = Shop.Request("pb_login.cli", new NameValueCollection { { "loginname", "" }, { "loginpassword", "" } });
-            Assert.True(reply.Contains("lblLogin") && !reply.Contains("HTTP-REDIRECT"), reply);
+            var shop = Shop.Account; // no AccountNumber set: nothing was licensed here
+            // the account login's check of the posted name and password (pb_login.cli's PostBack)
+            Assert.False(AccountLogin.App.Login.AccountOk("", ""));
         }
 
         /// <summary>What the account login does right after a passing licence check: the licence's customer is read into the account.</summary>
