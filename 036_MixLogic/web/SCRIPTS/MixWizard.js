@@ -93,6 +93,8 @@ function MWFinish() {
   if (($Link == 'QueueMix' || $Link == 'EditQueueMix') && !selMixingQueue()) return;
   if (!$SaveBilling()) return;
   if ($Link == 'SaveasMixed' && !$UpdateMix('SaveasMixed')) return;
+  // the weight poured into the new container is split off the mix it came from (datasplitmix.cli: Mix, SplitFrom, SplitGrams)
+  if ($Link == 'SplitMix') HTTP.postObjectImmediate('datasplitmix.cli', { Mix: $QUEUEITEM.GUID, SplitFrom: $SplitFrom, SplitGrams: $WeightDisplay.GetWeight ? $WeightDisplay.GetWeight() : 0, type: 'JavaScript' });
   $MWDone();
 }
 function $MWDone() { $ScaleClose(); if (window.frameElement) CloseDialog(true); else location.href = 'colorsearch.cli'; }
@@ -103,9 +105,10 @@ var $View = { Password: 'dvUserPassword', ClearScale: 'dvClearScale', EmptyConta
   SplitMix: 'dvSplitMix', TintColor: 'dvTintColor', BusinessRules: 'dvBusinessRules', MixInProgress: 'dvMixInProgress', SaveAsMixed: 'dvSaveAsMixed',
   TonerStock: 'dvTonerStock', SpecifyQueue: 'dvSpecifyQueue', ProductLine: 'dvProductLine', SpecifyBilling: 'dvSpecifyBilling' };
 var CurrentView = $View.ClearScale, FirstView = $View.ClearScale, $PasswordNeeded = false, $WorkFlow = '', $PWord = '', $Link = '', $SplitDescription = '';
+// Split A Mix (MixWizard.cs: billing~password~clear~empty~split) pours the new mix's part after the empty container.
 function $Steps() {
-  var order = [$View.Password, $View.SpecifyQueue, $View.ProductLine, $View.SpecifyBilling, $View.ClearScale, $View.EmptyContainer, $View.MixInProgress, $View.SaveAsMixed], r = [];
-  for (var i = 0; i < order.length; i++) if (gebi(order[i]) && (order[i] != $View.Password || $PasswordNeeded)) r.push(order[i]);
+  var order = [$View.Password, $View.SpecifyQueue, $View.ProductLine, $View.SpecifyBilling, $View.ClearScale, $View.EmptyContainer, $View.SplitMix, $View.MixInProgress, $View.SaveAsMixed], r = [];
+  for (var i = 0; i < order.length; i++) if (gebi(order[i]) && (order[i] != $View.Password || $PasswordNeeded) && (order[i] != $View.SplitMix || $Link == 'SplitMix')) r.push(order[i]);
   return r;
 }
 function $ShowView(v) {

@@ -91,13 +91,24 @@ function ShowResults(kind, results) {
   grid.ClearRows();
   for (var k = 0; k < results.length; k++) {
     var o = results[k], row = [];
-    if (kind.Cells) { grid.AddColoredRow(k, o, false, kind.Cells(o)); continue; }
+    if (kind.Cells) { grid.AddColoredRow(o.StateGuid || k, o, false, kind.Cells(o)); continue; }
     for (var p in o) if (p != 'StateGuid' && typeof o[p] != 'function' && typeof o[p] != 'object' && row.length < grid.Headers.length) row.push(o[p]);
     grid.AddColoredRow(o.StateGuid, o, false, row);
   }
   grid.RebuildRows();
   var c = gebi('ResultsCount'); if (c) c.innerHTML = results.length;
 }
+// The colour searches' grids (ColorSearch.cs BuildOemResults, BuildFleetResults, BuildStandardsResults): the cells in
+// the grid's column order, the make's columns (make and model, fleet company and group, standard collection) in owner.
+function $UsageCells(o, owner, more) {
+  var c = [o.RGBColor, '', o.HasOwnVariant ? 'Yes' : '', o.PastMixCount || '', o.ColorDescription, o.trxOTOP].concat(owner, [o.ColorCode, o.YearFirstUsed ? o.YearFirstUsed + '-' + o.YearLastUsed : '',
+    o.ColorMap, o.ColorMapFanDeck, o.ColorSpace, o.ColorScalaSelector, o.trxColorGroup, o.MixLogicCode], more || []);
+  for (var i = 0; i < c.length; i++) if (c[i] == null) c[i] = '';
+  return c;
+}
+eOEMSearch.Cells = function (o) { return $UsageCells(o, [o.Make, o.Model], [o.trxPartName, o.ManufacturerType]); };
+eFleetSearch.Cells = function (o) { return $UsageCells(o, [o.Make, o.Model]); };
+eStandardsSearch.Cells = function (o) { return $UsageCells(o, [o.Make]); };
 function ClearGrids(all) { Results = []; var l = document.getElementsByTagName('div'); for (var i = 0; i < l.length; i++) if (l[i].GridControl && l[i].id.indexOf('Queue') < 0) l[i].GridControl.Clear(); }
 function DoStartSearch(kind) { CurrentSearch = kind; for (var r = 0; r < ResultElements.length; r++) for (var e = 0; e < ResultElements[r].length; e++) if (ResultElements[r][e]) ResultElements[r][e].style.display = ResultElements[r] == kind.Results ? 'block' : 'none'; }
 // Each search kind shows its criteria pane (dvSearchMaster<SearchType id>) and its action window on the left.
@@ -154,10 +165,17 @@ function StartPastMixes(forSelected) {
 }
 function BeginPastMixes() { StartPastMixes(false); }
 function StartMeasurements() { $StartSearchView(eMeasurementsSearch); }
-// The mixing queue view lists the mixes of a queue (queuelist.cli: Queues, each with its QueueItems; the first shows).
-function StartMixingQueues() {
+// The mixing queue view lists the mixes of a queue (queuelist.cli: Queues, each with its QueueItems); the view's
+// Search window (awMixingQueueSearch) names each queue and shows the one chosen (the first at the start).
+var $QueueIndex = 0;
+function StartMixingQueues(index) {
   $ShowView('MixingQueueMaster'); window.Queues = []; EvalResponse(HTTP.getImmediate('queuelist.cli'));
-  var q = Queues[0] || { Name: '', QueueItems: [] }; gebi('QueueMixTitle').innerHTML = ''; gebi('QueueMixTitle').appendChild(document.createTextNode(q.Name));
+  $QueueIndex = Queues[index] ? index : 0;
+  if (window.awMixingQueueSearch && awMixingQueueSearch.Element) {
+    awMixingQueueSearch.ActionItems = []; for (var i = 0; i < Queues.length; i++) awMixingQueueSearch.ActionItems.push(new ActionWindowItem('QueueMixSearch' + i, Queues[i].Name, '', 'StartMixingQueues(' + i + ')'));
+    var old = awMixingQueueSearch.Element; old.parentNode.replaceChild(awMixingQueueSearch.Create(), old);
+  }
+  var q = Queues[$QueueIndex] || { Name: '', QueueItems: [] }; gebi('QueueMixTitle').innerHTML = ''; gebi('QueueMixTitle').appendChild(document.createTextNode(q.Name));
   if (window.QueueMixGrid_Grid) $QueueOrder(QueueMixGrid_Grid);
   $Rows(window.QueueMixGrid_Grid, q.QueueItems, function (i) { return [i.Message, i.MixDescription, i.Layer, i.MixProduct, i.Amount.Units, i.Amount.Measure.Singular, i.MixType, i.WorkOrder, i.srchColorCode, i.MixLogicCode, i.CreationDate, i.CreatedBy]; });
 }
@@ -167,9 +185,9 @@ window.attachEvent('onload', function () {
   if (!window.awMixingQueueActions) return;
   var set = function (n, a) { awMixingQueueActions.GetActionItem(n).Action = a; };
   set('QueueMixEditDetails', "location.href = 'mixwizard.cli?EditItem=' + EncodeValue($QueueMixGuid()) + '&link=EditQueueMix'");
-  set('QueueMixCancelQueuedMix', "HTTP.getImmediate('deletequeueitem.cli?DeleteGUID=' + EncodeValue($QueueMixGuid())); StartMixingQueues()");
-  set('QueueMixSetAsDefaultQueue', "if (Queues[0]) SaveUserPersistentData('DefaultQueue', Queues[0].Name)");
-  set('QueueMixRefreshScreen', 'StartMixingQueues()');
+  set('QueueMixCancelQueuedMix', "HTTP.getImmediate('deletequeueitem.cli?DeleteGUID=' + EncodeValue($QueueMixGuid())); StartMixingQueues($QueueIndex)");
+  set('QueueMixSetAsDefaultQueue', "if (Queues[$QueueIndex]) SaveUserPersistentData('DefaultQueue', Queues[$QueueIndex].Name)");
+  set('QueueMixRefreshScreen', 'StartMixingQueues($QueueIndex)');
 });
 // A queued mix dragged onto another goes before it (DragDrop.js, which MainPage loads); mixqueueorder.cli keeps
 // the queue's order (order: the mixes' GUIDs in turn).
