@@ -111,6 +111,27 @@ namespace WebPages.Tests
             finally { MixLogicService.Program.Stop(); }
         }
 
+        /// <summary>Tint Color Mix: the verified tint is checked against the product's rules (checkbusinessrules.cli) and the rules step shows.</summary>
+        [Fact]
+        public void AVerifiedTintGoesToTheBusinessRulesStep()
+        {
+            var shop = Shop.Account;
+            ao.QueueItem tint = Mix("History", "Complete", "TINTMIX", 100);
+
+            string url = StartService();
+            try
+            {
+                using (var chromium = new Chromium())
+                {
+                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
+                    chromium.Open(url + "mixwizard.cli?EditItem=" + tint.GUID + "&link=TintMix");
+                    Assert.Equal("dvBusinessRules1", chromium.Eval("$CurrentIngredient = null; MWVerifyTint(); CurrentView"));
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+        }
+
         /// <summary>Split A Mix: after the empty container the wizard asks for the split; Finish makes the poured part a mix of its own (datasplitmix.cli).</summary>
         [Fact]
         public void SplitAMixPoursTheNewMixOffThePastMix()

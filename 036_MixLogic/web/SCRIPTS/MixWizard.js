@@ -35,7 +35,14 @@ function MWSelectMixingQueue_Change() {
 function selMixingQueue() { return $UpdateMix('SetQueue', { QueueGUID: $Val('selMixingQueue'), MixerMessage: $Val('MixerMessage') }); }
 // Adds the chosen toner to the mix (Action=AddTinting with NewToner, the toner's name).
 function MWTonerDDSelected() { $UpdateMix('AddTinting', { GUID: '', TintedGrams: 0, MixStatus: 'In Progress', NewToner: $Val('selToner'), NewTonerGuid: '' }); }
-function MWVerifyTint() { if ($PourCurrent('AddTinting')) $UpdateMix('FinishTint'); }
+// The tint workflows' rules steps (MixWizard.cs ~tint~rules~rules1~mix): the verified tint goes to checkbusinessrules.cli, which
+// fits the formula to its product's rules; an adjusted formula shows its advice (dvBusinessRules), else dvBusinessRules1.
+function MWVerifyTint() { if ($PourCurrent('AddTinting') && $UpdateMix('FinishTint')) $CheckBusinessRules(); }
+function $CheckBusinessRules() {
+  window.Results = null; EvalResponse(HTTP.postObjectImmediate('checkbusinessrules.cli', { Mix: $QUEUEITEM.GUID, type: 'JavaScript' }));
+  if (window.Results && Results.GUID == $QUEUEITEM.GUID) $QUEUEITEM = Results;
+  $ShowView(window.RulesPassed == 'false' ? $View.BusinessRules : $View.BusinessRules1);
+}
 // "Set as default" of the empty container step: the container's weight becomes the account's default can weight (dataupdatedefaultcanweight.cli, DCW).
 function MWSetDefaultCanWeight() { var g = $WeightDisplay.GetWeight ? $WeightDisplay.GetWeight() : 0; HTTP.postObjectImmediate('dataupdatedefaultcanweight.cli', { DCW: g }); $DefaultCanWeight = $QUEUEITEM.CanWeight = g; }
 function MWNewContainer() { location.href = 'mixwizard.cli?EditItem=' + EncodeValue($QUEUEITEM.GUID) + '&link=NewContainer'; }
@@ -102,7 +109,7 @@ function $MWDone() { $ScaleClose(); if (window.frameElement) CloseDialog(true); 
 // ---- the wizard's views: one div per step, the button bars MW1btns (set up), MW2btns (mixing
 // a colour) and MW3btns (weighing); MWNavigate walks the steps, the finishing buttons post the page.
 var $View = { Password: 'dvUserPassword', ClearScale: 'dvClearScale', EmptyContainer: 'dvEmptyContainer', OriginalContainer: 'dvOriginalContainer',
-  SplitMix: 'dvSplitMix', TintColor: 'dvTintColor', BusinessRules: 'dvBusinessRules', MixInProgress: 'dvMixInProgress', SaveAsMixed: 'dvSaveAsMixed',
+  SplitMix: 'dvSplitMix', TintColor: 'dvTintColor', BusinessRules: 'dvBusinessRules', BusinessRules1: 'dvBusinessRules1', MixInProgress: 'dvMixInProgress', SaveAsMixed: 'dvSaveAsMixed',
   TonerStock: 'dvTonerStock', SpecifyQueue: 'dvSpecifyQueue', ProductLine: 'dvProductLine', SpecifyBilling: 'dvSpecifyBilling' };
 var CurrentView = $View.ClearScale, FirstView = $View.ClearScale, $PasswordNeeded = false, $WorkFlow = '', $PWord = '', $Link = '', $SplitDescription = '';
 // Split A Mix (MixWizard.cs: billing~password~clear~empty~split) pours the new mix's part after the empty container.
