@@ -117,6 +117,74 @@ namespace MixLogic.Tests
             Assert.False(AccountLogin.App.Login.AccountOk("", ""));
         }
 
+        /// <summary>An own colour exported with its measurements (banked in AMOwnColorBank) imports back and reaches AMI's D SaveOwn.</summary>
+        [Fact]
+        public void AnOwnColourExportedWithItsMeasurementsImportsBack()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            foreach (string db in new[] { "Automatchic.sql", "AMOwnColorBank.sql" })
+                SqlServerStandIn.Program.LoadScript(Path.Combine(Root, "db", db));
+            string config = MixLogicSettings.Settings.gs.MixLogicConfigConnectionString;
+            MixLogicSettings.Settings.gs.AMConnectionString = config.Replace("db20Market", "Automatchic");
+            try
+            {
+                ao.OwnColor own = ao.ObjectMap.ActiveMap.OwnColor;
+                own.OwnerGUID = shop.GUID;
+                own.OwnColorType = "Custom Color";
+                own.OwnColorDescription = "I20OWN";
+                own.MixType = "Color";
+                own.Formula.ProductNr = "101";
+                var owns = ao.ObjectMap.ActiveMap.ListOwnColor;
+                owns.Add(own);
+                manager.SaveOwnColor(owns);
+                using (var c = new System.Data.SqlClient.SqlConnection(config.Replace("db20Market", "AMOwnColorBank")))
+                using (var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO [Measurement] ([ModelTypeID], [MeasureDate], [Firmwareversion], [DeviceType], [LastCalibrated], [InstrumentSerialNr]) VALUES (1, '2024-01-02', 'FW', 'BYK_AM6', '2024-01-01', 'SN');" +
+                    "INSERT INTO [Panel] ([Coarseness], [MeasurementID]) VALUES (8, 1); INSERT INTO [Formula] DEFAULT VALUES;" +
+                    "INSERT INTO [FormulaColorant] ([FormulaID], [ProductNr], [ColorantNr], [WeightPercentage], [UserLowerBound], [UserUpperBound]) VALUES (1, 101, 5, 60, 0, 0);" +
+                    "INSERT INTO [Imitation] ([AkzoCodeOriginal], [ProductNr], [PanelID], [MethodCode], [ImitationType], [QbaseKey], [ShopID], [OwnColorID]) VALUES (@code, 101, 1, @method, 1, @qbase, @shop, @own);" +
+                    "INSERT INTO [Layer] ([ImitationID], [LayerNr], [FormulaID]) VALUES (1, 1, 1)", c))
+                {
+                    foreach (var p in new[] { new[] { "@code", "I20OWN" }, new[] { "@method", "M" }, new[] { "@qbase", "Q" }, new[] { "@shop", shop.GUID }, new[] { "@own", own.GUID } })
+                        cmd.Parameters.AddWithValue(p[0], p[1]);
+                    c.Open();
+                    cmd.ExecuteNonQuery();
+                    // an AM3 measurement: three angles, 400-700 nm
+                    foreach (int geometry in new[] { 11, 6, 10 })
+                    {
+                        var r = new System.Data.SqlClient.SqlCommand("INSERT INTO [Reflection] ([MeasurementID], [GeometryID]) VALUES (1, @g); SELECT @@IDENTITY", c);
+                        r.Parameters.AddWithValue("@g", geometry);
+                        object id = r.ExecuteScalar();
+                        for (int nm = 400; nm <= 700; nm += 10)
+                        {
+                            var v = new System.Data.SqlClient.SqlCommand("INSERT INTO [ReflectionValue] ([ReflectionID], [Wavelength], [Reflection]) VALUES (@r, @nm, 0.5)", c);
+                            v.Parameters.AddWithValue("@r", id);
+                            v.Parameters.AddWithValue("@nm", nm);
+                            v.ExecuteNonQuery();
+                        }
+                    }
+                }
+
+                // Own colour search, Export with measurements; the own colour is gone, then Import of the exported line.
+                Shop.Request("srchowncolor.cli", new NameValueCollection { { "colordescription", "I20OWN" } });
+                string line = Shop.Request("processowncolorexport.cli", new NameValueCollection { { "guid", own.GUID }, { "exportmeasurement_checked", "true" } });
+                own.Deleted = true;
+                manager.SaveOwnColor(owns);
+                string trx = Shop.Request("processowncolorimport.cli", new NameValueCollection { { "command", "begin" } });
+                string status = Shop.Request("processowncolorimport.cli", new NameValueCollection { { "command", "import" }, { "trxid", trx }, { "ImportLine", line } });
+                Assert.True(status != "BadData" && status != "DUPLICATE", status + "\n" + line);
+                // D SaveOwn banked the imported colour (a new own colour) beside the exported one
+                using (var c = new System.Data.SqlClient.SqlConnection(config.Replace("db20Market", "AMOwnColorBank")))
+                using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM [Imitation] WHERE [OwnColorID] <> @own", c))
+                {
+                    cmd.Parameters.AddWithValue("@own", own.GUID);
+                    c.Open();
+                    Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+                }
+            }
+            finally { MixLogicSettings.Settings.gs.AMConnectionString = null; }
+        }
+
         /// <summary>What the account login does right after a passing licence check: the licence's customer is read into the account.</summary>
         [Fact]
         public void AfterTheLicenceCheckTheLoginReadsTheAccountInformation()

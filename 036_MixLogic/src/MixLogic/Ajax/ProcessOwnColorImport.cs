@@ -122,6 +122,11 @@ namespace MixLogic.Ajax
 
 							newOwnColor.CreatedBy = dpm.FillUsers(string.Empty,this.PageState.SessionInformation.UserGUID)[0].Login;
 
+							// the bank's values (the export's D GetOwn lines) are taken first: the save keeps only saved objects' GUIDs in the references
+							BaseObject.Lists.StringList bank = new BaseObject.Lists.StringList();
+							foreach (UniversalObject.ReferenceObject r in newOwnColor.OwnerReferenceObjects)
+								if (r.FieldName == "AMOwnColorBank") bank.AddRange(r.ObjectGuids);
+
 							// do not attempt to fix up brand or anything, just save
 							dpm.SaveOwnColor(newOwnColor);
 
@@ -134,7 +139,7 @@ namespace MixLogic.Ajax
 								{
 									if (r.FieldName == "AMOwnColorBank")
 									{
-										BaseObject.Lists.StringList propertyoc = r.ObjectGuids;
+										BaseObject.Lists.StringList propertyoc = bank;
 										List<string> parameters = new List<string>();
 										parameters.Add(propertyoc[0]);	// bank
 										parameters.Add(propertyoc[9]);	// desccode
