@@ -1477,6 +1477,13 @@ SELECT MAX(i.QueueItem_Id) AS SearchRatioLastMixDate_Id, i.OwnerGUID, r.RatioID,
 FROM QueueItem i INNER JOIN Formula f ON i.Formula_Id = f.Formula_Id INNER JOIN Ratio r ON f.Ratio_Id = r.Ratio_Id
 GROUP BY i.OwnerGUID, r.RatioID, i.MixType, i.QueueGUID
 GO
+CREATE VIEW [dbo].[SearchWorkOrder] AS
+SELECT WorkOrder_Id AS SearchWorkOrder_Id, AccountGUID, WorkProviderGUID, Number, Status, VehicleMake, VehicleModel, VehicleYear,
+       LicensePlate, DueDate, Price, CreateDate, CloseDate, RGBColor, Customer, VehicleIdentificationNumber, VehicleColorCode, RepairType,
+       NumberOfPanels, Notes, Brand_Id, UsageResult_MainColor_Id, GUID, OwnerGUID, Deleted, DateCreated, DateChanged, DateDeleted,
+       RecordType, WorkOrder_Id, Context
+FROM WorkOrder
+GO
 CREATE VIEW [dbo].[SearchWorkOrderMixStatus] AS
 SELECT i.QueueItem_Id AS SearchWorkOrderMixStatus_Id, w.GUID AS WorkOrderGUID, i.Deleted, i.GUID, i.MixRegistered, i.MixValue,
        CAST(i.MixNumber AS nvarchar(50)) AS Number, CAST(NULL AS float) AS Percentage, i.QueueGUID
