@@ -26,7 +26,7 @@ function reportError(e, title) {
   try { if (window.console) console.log((title || 'Error') + ': ' + e.message + ' ' + e.fileName + ':' + e.lineNumber); } catch (x) { }
 }
 
-// ---- resizing: elements marked fullheight / heightless / fillrightscreen follow the window.
+// ---- resizing: elements marked fullheight / heightless / fillrightscreen / widthadjust follow the window.
 var ResizeElements = [];
 var WidthAdjustElements = [];
 function AddResizeElement(el) {
@@ -46,6 +46,8 @@ function DoResize() {
       el.style.height = Math.max(0, h - top - parseInt(el.getAttribute('heightless'), 10)) + 'px';
     if (el.getAttribute('fillrightscreen') != null)
       el.style.width = Math.max(0, w - GetLocationOfElement(el).x - 2) + 'px';
+    else if (el.getAttribute('widthadjust') != null)
+      el.style.width = Math.max(0, w - parseInt(el.getAttribute('widthadjust'), 10)) + 'px';
   }
   for (var j = 0; j < WidthAdjustElements.length; j++)
     if (WidthAdjustElements[j]) WidthAdjustElements[j].style.width = Math.max(0, w - GetLocationOfElement(WidthAdjustElements[j]).x - 2) + 'px';

@@ -46,8 +46,8 @@ namespace MixLogic.UI
         protected System.Text.StringBuilder sbClearInput = new System.Text.StringBuilder();
 
         /// <summary>
-        /// The body and the master div both start hidden, so the page stays invisible until the
-        /// client scripts show it.
+        /// The body starts hidden until the client scripts show it; the master div is shown, as on
+        /// the other main screens.
         /// </summary>
         public override XHTML.IDocument Render()
         {
@@ -80,7 +80,7 @@ namespace MixLogic.UI
 
             XHTML.Div dvMaster = new XHTML.Div(null) { attrID = "MasterDiv" };
             dvMaster.Style.height_len("400px");
-            dvMaster.Style.display_none();
+            dvMaster.Style.display_block();
             doc.AddElement(dvMaster);
             dvMaster.Style.backgroundColor_rgb("White");
             dvMaster.Style.height_pct(100);
