@@ -9,6 +9,7 @@ function Grid(name) {
 Grid.prototype.SetColumnHeaders = function (h) { this.Headers = h; for (var i = 0; i < h.length; i++) { this.ColumnFixed[i] = false; this.DisableHide[i] = false; } };
 Grid.prototype.SetColumnWidths = function (w) { this.Widths = w; };
 Grid.prototype.AddColoredRow = function (id, obj, isgray, data) { this.Rows.push({ RowID: id, Object: obj, IsGray: isgray, Data: data }); };
+Object.defineProperty(Grid.prototype, 'DataRows', { get: function () { return this.Rows; } }); // the rows, as the pages' scripts read them
 Grid.prototype.AddRow = function (id, data) { this.AddColoredRow(id, null, false, data); };
 Grid.prototype.ClearRows = function () { this.Rows = []; this.SelectedIndex = -1; };
 Grid.prototype.Clear = function () { this.ClearRows(); this.RebuildRows(); };
@@ -22,6 +23,7 @@ Grid.prototype.Create = function (parent) {
   this.RebuildRows();
 };
 Grid.prototype.$cell = function (td, text) {
+  if (text && text.IsHTMLElement) { td.appendChild(text); return; } // a select or other element the page made (IsHTMLElement)
   var parts = String(text).split('`');
   for (var i = 0; i < parts.length; i++) {
     if (/\.(png|gif|jpg)$/i.test(parts[i])) { var img = document.createElement('img'); img.src = parts[i]; td.appendChild(img); }

@@ -67,7 +67,7 @@ namespace MixLogic.Data.Mixing
 			_mix.MixStatus = "Queued";
 			_mix.MixingStage = "Color";
 			_mix.Message = this["mixermessage"];
-			_mix.WorkOrder = this["workorderguid"];
+			_mix.WorkOrder = this["workorderguid"] == "" ? "" : m.FillWorkOrder(this["workorderguid"])[0].Number;
 
 			double units;
 			if (double.TryParse(this["mixamount"], out units))

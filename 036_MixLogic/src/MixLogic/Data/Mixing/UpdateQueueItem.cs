@@ -335,6 +335,7 @@ namespace MixLogic.Data.Mixing
 								billTemp.WorkOrderNumber = workOrderNMB;
 								billTemp.Percentage = percentage;
 								billTemp.MixGUID = _queueItem.GUID;
+								billTemp.OwnerGUID = this.Account.GUID;
 								billingsList.Add(billTemp);
 							}
 						}

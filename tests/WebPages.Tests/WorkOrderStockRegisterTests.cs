@@ -1,0 +1,186 @@
+using System.Collections.Specialized;
+using System.IO;
+using MixLogic.Tests;
+using WebServer;
+using Xunit;
+using ao = caldafen;
+
+namespace WebPages.Tests
+{
+    /// <summary>The work-order, stock and registration screens behind the login, in headless Chromium.</summary>
+    public class WorkOrderStockRegisterTests
+    {
+        private static string StartService()
+        {
+            AppServer.PortNumber = Shop.FreePort().ToString();
+            AppServer.WorkingDir = Path.Combine(Path.GetDirectoryName(typeof(WorkOrderStockRegisterTests).Assembly.Location), "web");
+            MixLogicService.Program.Start();
+            return "http://127.0.0.1:" + AppServer.PortNumber + "/";
+        }
+
+        private static Chromium Browser(string url)
+        {
+            var chromium = new Chromium();
+            chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
+            return chromium;
+        }
+
+        /// <summary>A mix of the shop's first queue, as the colour search leaves it.</summary>
+        private static ao.QueueItem Mix(string type, string status)
+        {
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            ao.QueueItem mix = ao.ObjectMap.ActiveMap.QueueItem;
+            mix.MixType = type;
+            mix.MixStatus = status;
+            mix.QueueGUID = manager.FillQueues(Shop.Account.GUID)[0].GUID;
+            mix.OwnerGUID = Shop.Account.GUID;
+            mix.LastMixedDate = System.DateTime.Now.ToShortDateString();
+            manager.SaveQueueItems(mix);
+            return mix;
+        }
+
+        /// <summary>The work-order screen (workorders.cli) shows its work area.</summary>
+        [Fact]
+        public void WorkOrderScreenIsShown()
+        {
+            string url = StartService();
+            try
+            {
+                using (var chromium = Browser(url))
+                {
+                    chromium.Open(url + "workorders.cli", "getComputedStyle(document.body).display != 'none'");
+                    Assert.True((bool)chromium.Eval("gebi('WorkArea').offsetWidth > 0"));
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+        }
+
+        /// <summary>The stock screen's work area (widthadjust 170) is sized to the window, its columns on screen.</summary>
+        [Fact]
+        public void StockScreenWorkAreaFitsTheWindow()
+        {
+            string url = StartService();
+            try
+            {
+                using (var chromium = Browser(url))
+                {
+                    chromium.Open(url + "stockmanagement.cli", "getComputedStyle(document.body).display != 'none'");
+                    Assert.Equal(true, chromium.Eval("gebi('WorkArea').offsetWidth == window.innerWidth - 170"));
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+        }
+
+        /// <summary>
+        /// A mix started from a work order (savetoqueue.cli with its workorderguid) shows the work order's number in the
+        /// mixing wizard's header, and the wizard's billing to that number (dataupdatequeueitem.cli Action=Billing) makes
+        /// it one of the work order's scheduled mixes.
+        /// </summary>
+        [Fact]
+        public void MixStartedFromAWorkOrderIsBilledToIt()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var wo = ao.ObjectMap.ActiveMap.WorkOrder;
+            wo.Number = "WO-2101";
+            wo.Status = "Open";
+            var orders = ao.ObjectMap.ActiveMap.ListWorkOrder;
+            orders.Add(wo);
+            manager.SaveWorkOrder(shop.GUID, orders);
+            ao.OwnColor own = ao.ObjectMap.ActiveMap.OwnColor;
+            own.OwnerGUID = shop.GUID;
+            own.OwnColorType = "Custom Color";
+            own.MixType = "Color";
+            var owns = ao.ObjectMap.ActiveMap.ListOwnColor;
+            owns.Add(own);
+            manager.SaveOwnColor(owns);
+            ao.QueueItem mix = Mix("Color", "Queued");
+            Shop.Request("savetoqueue.cli", new NameValueCollection { { "queueitemguid", mix.GUID }, { "usageguid", own.GUID }, { "workorderguid", wo.GUID },
+                { "queueguid", mix.QueueGUID }, { "mixamounttype", "Color Only" }, { "brandname", "" }, { "mixamount", "" } });
+
+            string url = StartService();
+            try
+            {
+                using (var chromium = Browser(url))
+                {
+                    chromium.Open(url + "mixwizard.cli?EditItem=" + mix.GUID);
+                    Assert.Equal("Work Order: WO-2101", chromium.Eval("gebi('dvWorkOrder').textContent"));
+                    Assert.Equal(true, chromium.Eval("$Billings = [{ WorkOrderNumber: 'WO-2101', Percentage: 100 }]; $SaveBilling()"));
+                    Assert.Equal(mix.GUID, Assert.Single(manager.FillScheduledMixesByWorkOrder(shop.GUID, wo.GUID, "")).GUID);
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+        }
+
+        /// <summary>
+        /// Register Use Manually with VOC tracking: the billing row shows its spray booth and vehicle size selects, and
+        /// Register (saveregistration.cli) registers the mix with the booth chosen.
+        /// </summary>
+        [Fact]
+        public void RegisterManuallyKeepsTheSprayBoothChosen()
+        {
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var account = (ao.Account)manager.FillAccounts(string.Empty, Shop.Account.GUID, string.Empty, string.Empty)[0];
+            account.Settings.VOCtrackingEnabled = true;
+            manager.SaveAccounts(account);
+            var booths = ao.ObjectMap.ActiveMap.ListSprayBooth;
+            foreach (string name in new[] { "Booth A", "Booth B" })
+            {
+                var booth = ao.ObjectMap.ActiveMap.SprayBooth;
+                booth.AccountGUID = Shop.Account.GUID;
+                booth.Name = name;
+                booths.Add(booth);
+            }
+            manager.SaveSprayBooths(booths);
+            ao.QueueItem mix = Mix("Color RTS", "Complete");
+            Shop.Request("registermanually.cli", new NameValueCollection { { "action", "buildlist" }, { "mixlist", mix.GUID } });
+
+            string url = StartService();
+            try
+            {
+                using (var chromium = Browser(url))
+                {
+                    chromium.Open(url + "registermanually.cli?newmix=" + mix.GUID);
+                    Assert.EndsWith("Booth A|Booth B", (string)chromium.Eval("[].map.call(gebi('booth_new').options, function (o) { return o.text; }).join('|')"));
+                    chromium.Eval("gebi('booth_new').value = '" + booths[1].GUID + "'; cbAllWaste.checked = true; SaveRegistration()");
+                    Assert.True(manager.FillQueueItems("", mix.GUID)[0].MixRegistered);
+                    Assert.Equal(booths[1].GUID, manager.FillBillings("", mix.GUID, "")[0].SprayBoothGUID);
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally
+            {
+                MixLogicService.Program.Stop();
+                account.Settings.VOCtrackingEnabled = false;
+                manager.SaveAccounts(account);
+            }
+        }
+
+        /// <summary>
+        /// Register on Scale with the workstation's PC scale (the workstation browser's calls recorded here): once the
+        /// scale is cleared it is opened, zeroed and read, and its readings reach the weight display.
+        /// </summary>
+        [Fact]
+        public void RegisterOnScaleReadsTheScale()
+        {
+            ao.QueueItem mix = Mix("Color RTS", "Complete");
+            string url = StartService();
+            try
+            {
+                using (var chromium = Browser(url))
+                {
+                    chromium.Open(url + "registeronscale.cli?mix=" + mix.GUID);
+                    chromium.Eval("var x = window.external; window.$scale = []; ['ScaleInit','AbsoluteTare','StartWeighing','StopWeighing','ScaleClose'].forEach(function (n) { x[n] = function () { $scale.push(n + '(' + [].join.call(arguments, ',') + ')'); return true; }; }); " +
+                        "$WeightDisplay.ScaleType = 'PC'; $WeightDisplay.ComPort = 'COM3'; $WeightDisplay.Brand = 'Mettler'; $WeightDisplay.Model = 'PG'");
+                    Assert.Equal("ScaleInit(COM3,Mettler,PG)|AbsoluteTare()|StartWeighing()", chromium.Eval("Next(); $scale.join('|')"));
+                    Assert.Equal("250.5", chromium.Eval("WeightDisplaySetActual('250.5'); String($WeightDisplay.GetWeight())"));
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+        }
+    }
+}
