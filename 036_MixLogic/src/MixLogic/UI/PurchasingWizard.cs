@@ -38,8 +38,9 @@ namespace MixLogic.UI
       base.Load();
 
       IUserData data = ApplicationManagement.ManagerFactory.GetManager();
-      // Takes the first vendor returned as the default; Load throws if the account has no vendors.
-      DefaultVendor = data.FillVendors(Account.GUID, "", "")[0];
+      // Takes the vendor set as default, else the first; Load throws if the account has no vendors.
+      caldafen.VendorList vendors = data.FillVendors(Account.GUID, "", "");
+      DefaultVendor = vendors.Find(v => v.IsDefault) ?? vendors[0];
     }
 
     public new XHTML.IDocument Render()
