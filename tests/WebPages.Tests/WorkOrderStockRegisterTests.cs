@@ -182,5 +182,44 @@ namespace WebPages.Tests
             }
             finally { MixLogicService.Program.Stop(); }
         }
+            /// <summary>
+        /// The colour search of a work order (colorsearch.cli with its woguid) offers Select Main Color on an own colour
+        /// found, which makes it the work order's main colour (setworkordermaincolor.cli).
+        /// </summary>
+        [Fact]
+        public void WorkOrderColourSearchSelectsTheMainColour()
+        {
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var wo = ao.ObjectMap.ActiveMap.WorkOrder;
+            wo.Number = "WO-2102";
+            wo.Status = "Open";
+            var orders = ao.ObjectMap.ActiveMap.ListWorkOrder;
+            orders.Add(wo);
+            manager.SaveWorkOrder(Shop.Account.GUID, orders);
+            ao.OwnColor own = ao.ObjectMap.ActiveMap.OwnColor;
+            own.OwnerGUID = Shop.Account.GUID;
+            own.OwnColorType = "Custom Color";
+            own.OwnColorDescription = "MAIN 2102";
+            own.MixType = "Color";
+            var owns = ao.ObjectMap.ActiveMap.ListOwnColor;
+            owns.Add(own);
+            manager.SaveOwnColor(owns);
+
+            string url = StartService();
+            try
+            {
+                using (var chromium = Browser(url))
+                {
+                    chromium.Open(url + "colorsearch.cli?woguid=" + wo.GUID + "&m=&sf=&nh=");
+                    chromium.Eval("DoColorSearch(gebi('srchButtonMyColorLibrary'))"); // srchowncolor.cli
+                    chromium.Eval("[].filter.call(document.getElementsByTagName('div'), function (d) { return d.GridControl && d.GridControl.Rows.length && d.GridControl.Rows[0].Object == Results[0]; })[0].GridControl.Select(0, 1)");
+                    Assert.Equal("block", chromium.Eval("window.$before = true; var e = awOwnColorActions.GetActionItem('awiOCSelectMainColor').Element; var d = e.style.display; e.click(); d"));
+                    chromium.WaitFor("location.pathname == '/workorders.cli' && !window.$before");
+                    Assert.Equal("MAIN 2102", manager.FillWorkOrder(wo.GUID)[0].MainColor.ColorDescription);
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+        }
     }
 }

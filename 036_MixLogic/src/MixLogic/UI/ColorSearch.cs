@@ -1360,7 +1360,7 @@ namespace MixLogic.UI
             item.IsVisible = true;
             aw.Items.Add(item);
             item = new ActionWindow.ActionWindowItem("awiOCSelectMainColor", "Select Main Color", string.Empty, "SelectMainColor();");
-            item.IsVisible = false;
+            item.IsVisible = _isWorkOrders; // the colour search of a work order (WorkOrderColorSearch)
             aw.Items.Add(item);
             item = new ActionWindow.ActionWindowItem("awiOCCreateColorSampleHeading", "Measurement Actions", string.Empty, string.Empty);
             item.IsHeading = true;
