@@ -212,7 +212,7 @@ namespace WebPages.Tests
                 {
                     chromium.Open(url + "colorsearch.cli?woguid=" + wo.GUID + "&m=&sf=&nh=");
                     chromium.Eval("DoColorSearch(gebi('srchButtonMyColorLibrary'))"); // srchowncolor.cli
-                    chromium.Eval("[].filter.call(document.getElementsByTagName('div'), function (d) { return d.GridControl && d.GridControl.Rows.length && d.GridControl.Rows[0].Object == Results[0]; })[0].GridControl.Select(0, 1)");
+                    chromium.Eval("var g = gebi('CustomResults').GridControl; g.Select(g.Rows.map(function (r) { return r.Object.GUID; }).indexOf('" + own.GUID + "'), 1)");
                     Assert.Equal("block", chromium.Eval("window.$before = true; var e = awOwnColorActions.GetActionItem('awiOCSelectMainColor').Element; var d = e.style.display; e.click(); d"));
                     chromium.WaitFor("location.pathname == '/workorders.cli' && !window.$before");
                     Assert.Equal("MAIN 2102", manager.FillWorkOrder(wo.GUID)[0].MainColor.ColorDescription);
