@@ -112,7 +112,12 @@ namespace WebPages.Tests
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
                 }
             }
-            finally { MixLogicService.Program.Stop(); }
+            finally
+            {
+                MixLogicService.Program.Stop();
+                wo.Deleted = true; // the shop's work-order list stays as the other tests expect it
+                manager.SaveWorkOrder(shop.GUID, orders);
+            }
         }
 
         /// <summary>
@@ -219,7 +224,12 @@ namespace WebPages.Tests
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
                 }
             }
-            finally { MixLogicService.Program.Stop(); }
+            finally
+            {
+                MixLogicService.Program.Stop();
+                wo.Deleted = true; // the shop's work-order list stays as the other tests expect it
+                manager.SaveWorkOrder(Shop.Account.GUID, orders);
+            }
         }
     }
 }
