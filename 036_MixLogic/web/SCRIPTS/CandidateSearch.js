@@ -17,3 +17,10 @@ function cmbProductLine_Changed() {
   p.options.length = 0; for (var i = 0; i < v.length; i++) p.options.add(new Option(t[i], v[i]));
   p.style.display = gebi('lblProductProfile').style.display = v.length ? 'inline' : 'none';
 }
+// The workstation's ami.exe hands its search output here (the call searchcandidates.cli answered); processcandidates.cli
+// keeps the candidates and shows them on the main page (CandidatesFound), and this dialog closes. With no candidates
+// it says so and the dialog stays for other criteria.
+function ProcessCandidates(output) {
+  EvalResponse(HTTP.postObjectImmediate('processcandidates.cli', { searchresults: output, useamv: UseAMV, CloseOnResults: true }));
+  HidePleaseWait();
+}

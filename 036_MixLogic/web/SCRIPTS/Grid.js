@@ -7,7 +7,7 @@ function Grid(name) {
   this.SelectedIndex = -1; this.OnRowSelectedHandler = null; this.Parent = null; this.Table = null;
 }
 Grid.prototype.SetColumnHeaders = function (h) { this.Headers = h; for (var i = 0; i < h.length; i++) { this.ColumnFixed[i] = false; this.DisableHide[i] = false; } };
-Grid.prototype.SetColumnWidths = function (w) { this.Widths = w; };
+Grid.prototype.SetColumnWidths = function (w) { this.Widths = this.ColumnWidths = w; }; // ColumnWidths: as setmenutoolbar.cli sets them
 Grid.prototype.AddColoredRow = function (id, obj, isgray, data) { this.Rows.push({ RowID: id, Object: obj, IsGray: isgray, Data: data }); };
 Grid.prototype.AddRow = function (id, data) { this.AddColoredRow(id, null, false, data); };
 Grid.prototype.ClearRows = function () { this.Rows = []; this.SelectedIndex = -1; };

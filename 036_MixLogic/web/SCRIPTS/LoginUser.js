@@ -1,6 +1,10 @@
-// LoginUser.js - the user selection page: a click on a user name logs in (pb_userlogin.cli with
-// userlogin/userpassword); a user that needs a password gets the password box, Enter posts it.
+// LoginUser.js - the user selection page: a click on a user name logs in; a user that needs a password gets the
+// password box, Enter sends it. The user login is checked by validateuser.cli (context login: the password of a user
+// that needs one), which makes the session's user; a refusal is shown, else the page posts on (pb_userlogin.cli with
+// userlogin/userpassword) to the main menu.
 function $LoginPost(name, password) {
+  var r = AjaxPost('validateuser.cli', { UserName: name, UserPassword: password, context: 'login' });
+  if (r != 'valid') { alert(r); return; }
   var f = document.createElement('form'); f.method = 'post'; f.action = 'pb_userlogin.cli';
   var a = document.createElement('input'); a.type = 'hidden'; a.name = 'userlogin'; a.value = name; f.appendChild(a);
   var b = document.createElement('input'); b.type = 'hidden'; b.name = 'userpassword'; b.value = password; f.appendChild(b);

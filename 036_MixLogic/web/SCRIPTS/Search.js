@@ -419,6 +419,8 @@ function mm_SmartSearchCandidateFormulas() { $CandidateSearch('&amv=true'); }
 function mm_SmartCorrectionCandidateFormulas() { $CandidateSearch('&amv=true&type=correction'); }
 function mm_QueueSprayoutMeasurement() { HTTP.getImmediate('queuesprayout.cli?GUID=' + EncodeValue($SelectedGuid())); $Rerun(); }
 function mm_GenerateCorrectionFormula() { EvalResponse(HTTP.getImmediate('generatecorrection.cli?spectroworkitemguid=' + EncodeValue($SelectedGuid()))); }
+// ami.exe's correction formulas (the call generatecorrection.cli answered) go to processcandidates.cli, which shows them (CandidatesFound).
+function ProcessCorrection(output) { EvalResponse(HTTP.postObjectImmediate('processcandidates.cli', { searchresults: output, useamv: false })); }
 function mm_SaveToOwnColorBank() { var id = HTTP.getImmediate('prepsavemeasureasowncolor.cli?spectroguid=' + EncodeValue($SelectedGuid())); if (id) $Measurement('owncolorwizard.cli?dataid=' + EncodeValue(id), 'Save to Own Color Bank'); }
 function mm_PrintMixLabel() { var o = $SelectedObject(); if (o) $PrintMixLabel(o.QueueItemGUID); }
 // The file is named with the host's save dialog (BrowseForSaveFile 'measure': *.xml).

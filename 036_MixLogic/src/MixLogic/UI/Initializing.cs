@@ -69,7 +69,7 @@ namespace MixLogic.UI
     {
       XHTMLDocument doc = new XHTMLDocument("Initializing Settings");
 
-      // The body starts with display none; FirstRun.js is relied on to show it.
+      // The body starts with display none; the document's last script shows it. FirstRun.js asks again.
       doc.AddInternalStyle("body {margin: 0px; display: none;Font-Family: Tahoma, Verdana, Arial; Font-Size: 8pt; background-color: " + MixLogicConfiguration.BackgroundColor + ";}");
 
       doc.AddScriptFromResource("FirstRun.js");
