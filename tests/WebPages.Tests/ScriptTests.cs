@@ -55,7 +55,7 @@ namespace WebPages.Tests
 
             var pages = new[]
             {
-                "main.cli", "colorsearch.cli", "workorders.cli", "stockmanagement.cli", "purchasingwizard.cli", "reportlauncher.cli",
+                "userlogin.cli", "main.cli", "colorsearch.cli", "workorders.cli", "stockmanagement.cli", "purchasingwizard.cli", "reportlauncher.cli",
                 "reportcriteria.cli?currentreport=Painter%20Report", "preferences.cli", "users.cli", "usersettings.cli", "workstationsettings.cli",
                 "colordocsettings.cli", "selectdefaultscreen.cli", "owncolorwizard.cli?type=createowncolor", "importowncolors.cli",
                 "exportowncolors.cli", "exportmixes.cli", "importsetup.cli", "exportsetup.cli", "importmixit2owncolors.cli", "faq.cli",
@@ -103,7 +103,7 @@ namespace WebPages.Tests
 
         /// <summary>
         /// The first run's waiting page (initializing.cli, which firstrun.cli goes on to) shows the step that the first
-        /// run has reached in this session, asks again, and goes on to the user login once the account is initialized.
+        /// run has reached in this session and asks again until the account is initialized, then goes on to the user login.
         /// </summary>
         [Fact]
         public void FirstRunWaitingPageShowsTheStepReachedAndGoesOnToTheUserLogin()
@@ -169,6 +169,48 @@ namespace WebPages.Tests
                 manager.SaveAccounts(account);
                 MixLogicService.Program.Stop();
             }
+        }
+
+        /// <summary>
+        /// The scale wizard (scalewizard.cli) on a scale of the workstation shows its type and location; a new
+        /// location through Next, Next and Finish is posted to pb_ScaleWizard.cli, which saves it and closes the dialog.
+        /// </summary>
+        [Fact]
+        public void ScaleWizardEditsAScaleOfTheWorkstation()
+        {
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var session = (AppObject.SessionInformation)AppObject.Globals.GetStateObject(Shop.SessionId);
+            var ws = (ao.Workstation)manager.FillWorkStations("", session.WorkStationGUID)[0];
+            manager.AddAllReferences(ws);
+            ao.MixingScale scale = ao.ObjectMap.ActiveMap.MixingScale;
+            foreach (ao.MixingScaleType type in manager.FillMixingScaleTypes())
+                if (type.Brand == "Mettler") scale.ScaleType.Clone(type);
+            scale.Location = "Booth 1";
+            scale.CommunicationsPort = "Unconnected";
+            ws.MixingScales.Add(scale);
+            manager.SaveWorkStations(ws);
+            ws = (ao.Workstation)manager.FillWorkStations("", session.WorkStationGUID)[0];
+            manager.AddAllReferences(ws);
+            string guid = ws.MixingScales[ws.MixingScales.Count - 1].GUID;
+            string url = StartService();
+            try
+            {
+                using (var chromium = new Chromium())
+                {
+                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
+                    chromium.Open(url + "scalewizard.cli?pbscale=" + guid);
+                    Assert.Equal("PC Booth 1", chromium.Eval("gebi('ScaleType').value + ' ' + gebi('LocationName').value"));
+                    chromium.Eval("gebi('LocationName').value = 'Booth 2'; ActionButton.Buttons[3].click(); ActionButton.Buttons[3].click(); ActionButton.Buttons[4].click()");
+                    chromium.WaitFor("location.pathname.toLowerCase() == '/closedialog.cli'");
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+            ws = (ao.Workstation)manager.FillWorkStations("", session.WorkStationGUID)[0];
+            manager.AddAllReferences(ws);
+            ao.MixingScale saved = null;
+            foreach (ao.MixingScale ms in ws.MixingScales) if (ms.GUID == guid) saved = ms;
+            Assert.Equal("Booth 2 Mettler Panda Unconnected", saved.Location + " " + saved.ScaleType.Brand + " " + saved.ScaleType.Model + " " + saved.CommunicationsPort);
         }
 
         /// <summary>
