@@ -214,6 +214,51 @@ namespace WebPages.Tests
         }
 
         /// <summary>
+        /// Register Use Manually, opened on the colour search's past mixes or a work order's mixes, calls back on the mix
+        /// it shows (ChangeGridSelected): its Next Mix selects the next mix in the results under it.
+        /// </summary>
+        [Fact]
+        public void RegisterUseManuallySelectsTheMixItShowsOnThePageUnderIt()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var guids = new List<string>();
+            for (int i = 0; i < 2; i++)
+            {
+                ao.QueueItem mix = ao.ObjectMap.ActiveMap.QueueItem;
+                mix.MixType = "Color";
+                mix.MixStatus = "Complete";
+                mix.QueueGUID = "History";
+                mix.OwnerGUID = shop.GUID;
+                mix.LastMixedDate = System.DateTime.Now.ToShortDateString();
+                manager.SaveQueueItems(mix);
+                guids.Add(mix.GUID);
+            }
+            string url = StartService();
+            try
+            {
+                using (var chromium = new Chromium())
+                {
+                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
+                    chromium.Open(url + "colorsearch.cli");
+                    // The two mixes as the past mix search (srchpastmixes.cli) lists them, the first selected.
+                    chromium.Eval("BeginPastMixes(); Results = [{ GUID: '" + guids[0] + "', MixNumber: '1' }, { GUID: '" + guids[1] + "', MixNumber: '2' }]; ShowResults(ePastMixSearch, Results); " +
+                        "var g = [].filter.call(document.getElementsByTagName('div'), function (d) { return d.GridControl && d.GridControl.Rows.length == 2; })[0].GridControl; g.SelectedIndex = 0; g.RebuildRows(); RegisterManually()");
+                    chromium.WaitFor("window.frames.length && frames[0].location.pathname.toLowerCase() == '/registermanually.cli' && frames[0].document.readyState == 'complete' && frames[0].PageButton");
+                    chromium.Eval("frames[0].PageButton.Buttons[1].click()");
+                    chromium.WaitFor("frames[0].$CurrentMix == '" + guids[1] + "' && frames[0].document.readyState == 'complete'");
+                    Assert.Equal(guids[1], chromium.Eval("$SelectedGuid()"));
+                    // The same call from the dialog over a work order's mixes (its Mixes tab).
+                    chromium.Open(url + "workorders.cli");
+                    Assert.Equal(guids[1], chromium.Eval("WoDetails.TabIndex = 2; WoDetails.Fill(2, [{ guid: '" + guids[0] + "' }, { guid: '" + guids[1] + "' }]); " +
+                        "window.external.ExecuteScriptOnTopLevelWindow('ChangeGridSelected', '" + guids[1] + "'); WoDetails.Selected().guid"));
+                    Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
+                }
+            }
+            finally { MixLogicService.Program.Stop(); }
+        }
+
+        /// <summary>
         /// What the workstation's ami.exe hands back from a candidate search (the candidate search dialog's
         /// ProcessCandidates) and from a generated correction (the colour search's ProcessCorrection) reaches
         /// processcandidates.cli: here no candidate, which it says.

@@ -363,9 +363,13 @@ function mms_ViewCumulative() { ShowCumulative(); }
 function RegisterOnScale() { DoShowDialog('Register on Scale', 700, 580, 'registeronscale.cli?mix=' + EncodeValue($SelectedGuid())); }
 function RegisterManually() {
   var l = []; for (var i = 0; i < Results.length; i++) if (Results[i].GUID) l.push(Results[i].GUID);
-  HTTP.postObjectImmediate('registermanually.cli', { action: 'buildlist', mixlist: l.join(',') });
+  HTTP.postObjectImmediate('registermanually.cli', { action: 'buildlist', mixlist: l.join('~') });
   DoShowDialog('Register Use Manually', 700, 580, 'registermanually.cli?newmix=' + EncodeValue($SelectedGuid()));
 }
+// The register use dialog calls back on the mix it shows (registermanually.cli: ChangeGridSelected; saved by
+// saveregistration.cli: ChangeRegistration): that mix is selected in the results, which a registration reads again.
+function ChangeGridSelected(mixguid) { var l = document.getElementsByTagName('div'); for (var i = 0; i < l.length; i++) { var g = l[i].GridControl; if (g) for (var k = 0; k < g.Rows.length; k++) if ((g.Rows[k].Object || {}).GUID == mixguid) { g.SelectedIndex = k; g.RebuildRows(); } } }
+function ChangeRegistration(mixguid) { $Rerun(); ChangeGridSelected(mixguid); }
 // Register All As Sprayed: the account's unregistered mixes (unregisteredmixes.cli: their GUIDs joined by commas).
 function RegisterAllAsSprayed() {
   var l = HTTP.getImmediate('unregisteredmixes.cli').split(',');
