@@ -10,12 +10,21 @@ namespace WebPages.Tests
     /// <summary>The pages' scripts in headless Chromium, behind the login as in BrowserTests.</summary>
     public class ScriptTests
     {
+        private static System.Threading.Thread _listener;
+
         private static string StartService()
         {
             AppServer.PortNumber = Shop.FreePort().ToString();
             AppServer.WorkingDir = Path.Combine(Path.GetDirectoryName(typeof(ScriptTests).Assembly.Location), "web");
-            MixLogicService.Program.Start();
+            _listener = MixLogicService.Program.Start();
             return "http://127.0.0.1:" + AppServer.PortNumber + "/";
+        }
+
+        /// <summary>Stops the service and waits for its listener, so that the next start cannot keep it running.</summary>
+        private static void StopService()
+        {
+            MixLogicService.Program.Stop();
+            _listener.Join(10000);
         }
 
         /// <summary>
@@ -97,7 +106,7 @@ namespace WebPages.Tests
                     }
                 }
             }
-            finally { MixLogicService.Program.Stop(); }
+            finally { StopService(); }
             Assert.True(failures.Count == 0, string.Join("\n", failures));
         }
 
@@ -133,7 +142,7 @@ namespace WebPages.Tests
                 account.NeedsInitialization = false;
                 manager.SaveAccounts(account);
                 AppObject.Globals.RemoveStateObject(Shop.SessionId + "_InitMessage");
-                MixLogicService.Program.Stop();
+                StopService();
             }
         }
 
@@ -167,7 +176,7 @@ namespace WebPages.Tests
             {
                 account.TypeOfSpectro.Name = spectro;
                 manager.SaveAccounts(account);
-                MixLogicService.Program.Stop();
+                StopService();
             }
         }
 
@@ -205,7 +214,7 @@ namespace WebPages.Tests
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
                 }
             }
-            finally { MixLogicService.Program.Stop(); }
+            finally { StopService(); }
             ws = (ao.Workstation)manager.FillWorkStations("", session.WorkStationGUID)[0];
             manager.AddAllReferences(ws);
             ao.MixingScale saved = null;
@@ -255,7 +264,7 @@ namespace WebPages.Tests
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
                 }
             }
-            finally { MixLogicService.Program.Stop(); }
+            finally { StopService(); }
         }
 
         /// <summary>
@@ -282,7 +291,7 @@ namespace WebPages.Tests
                     }
                 }
             }
-            finally { MixLogicService.Program.Stop(); }
+            finally { StopService(); }
         }
 
         /// <summary>
@@ -326,7 +335,7 @@ namespace WebPages.Tests
             }
             finally
             {
-                MixLogicService.Program.Stop();
+                StopService();
                 // the shop manager again, as the other tests expect
                 Shop.Request("pb_userlogin.cli", new System.Collections.Specialized.NameValueCollection { { "userlogin", MixLogic.MixLogicConfiguration.ShopManagerName }, { "userpassword", "" } });
             }
