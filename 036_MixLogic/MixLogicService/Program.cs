@@ -16,6 +16,7 @@ namespace MixLogicService
     public static class Program
     {
         private static MixLogic.Startup _startup;
+        private static Thread _listener;
 
         public static int Main(string[] args)
         {
@@ -26,10 +27,12 @@ namespace MixLogicService
 
         /// <summary>
         /// Working folder and port come from the program's settings (MixLogicService.exe.config); a
-        /// relative working folder is taken beside the program.
+        /// relative working folder is taken beside the program. A listener of an earlier start is let end
+        /// first, since this start clears the ShutDownServer that its Stop set.
         /// </summary>
         public static Thread Start()
         {
+            if (_listener != null) _listener.Join(10000);
             string dir = ConfigurationManager.AppSettings["WorkingDir"] ?? AppServer.WorkingDir;
             AppServer.WorkingDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dir)).TrimEnd(Path.DirectorySeparatorChar);
             AppServer.PortNumber = ConfigurationManager.AppSettings["PortNumber"] ?? AppServer.PortNumber;
@@ -41,7 +44,7 @@ namespace MixLogicService
             // The network scales poll their scales on threads of their own, as long as the service runs.
             new MixLogic.NetworkScale.IxteraNetwork();
             new MixLogic.NetworkScale.FillonDaisyWheel();
-            return AppServer.StartListening();
+            return _listener = AppServer.StartListening();
         }
 
         /// <summary>
@@ -77,9 +80,10 @@ namespace MixLogicService
             AppServer.ShutDownServer = true;
             MixLogic.NetworkScale.IxteraNetwork.NetworkScaleThread.Abort();
             MixLogic.NetworkScale.FillonDaisyWheel.NetworkScaleThread.Abort();
+            int port = Convert.ToInt32(AppServer.PortNumber); // this listener's port, before a new start changes it
             new Thread(() =>
             {
-                try { using (var c = new TcpClient("127.0.0.1", Convert.ToInt32(AppServer.PortNumber))) { } }
+                try { using (var c = new TcpClient("127.0.0.1", port)) { } }
                 catch (SocketException) { }
             }) { IsBackground = true }.Start();
         }
