@@ -317,7 +317,8 @@ CREATE TABLE [dbo].[Region] (
 )
 GO
 -- In the application server the configuration connection is this database: the account login reads the licence's
--- customer and features here after its check (ColorData.GetAccountInformation). No rows ship: no key passes the check.
+-- customer and features here after its check (ColorData.GetAccountInformation), and its check (029 MXPVerifyAccount) and
+-- market (MXPMarketDB) read them too. No rows ship: no key passes the check until the operator registers one.
 CREATE TABLE [dbo].[Customer] (
     [CustomerId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [CustomerName] [nvarchar](255) NULL,
@@ -325,6 +326,7 @@ CREATE TABLE [dbo].[Customer] (
     [Custom] [nvarchar](255) NULL
 )
 GO
+-- Purchased features of a licence (StockMgt | Automatchic | ReadyToSpray | RegisterUse), read by ColorData.GetAccountInformation.
 CREATE TABLE [dbo].[CustomerFeature] (
     [CustomerSecurityId] [int] NOT NULL,
     [Feature] [nvarchar](50) NOT NULL
@@ -336,6 +338,16 @@ CREATE TABLE [dbo].[CustomerSecurity] (
     [MarketId] [int] NOT NULL,
     [SoftwareLicenseKey] [nvarchar](100) NOT NULL,
     [IsActive] [bit] NOT NULL DEFAULT (1)
+)
+GO
+CREATE TABLE [dbo].[Customer_Brand] (
+    [CustomerSecurityId] [int] NOT NULL,
+    [BrandId] [int] NOT NULL
+)
+GO
+CREATE TABLE [dbo].[MarketDB] (
+    [RegionCode] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NOT NULL,
+    [ConnectionString] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NOT NULL
 )
 GO
 
