@@ -333,6 +333,7 @@ namespace MixLogicData
                 RTSIngredient ingredient = ObjectMap.ActiveMap.RTSIngredient;
                 ingredient.ProductNr = Column(reader, "ProductNumber");
                 ingredient.IngredientNr = ingredient.ProductNr;
+                ingredient.ProductId = ingredient.ProductNr;
                 ingredient.IngredientName = Column(reader, "ProductDescription");
                 ingredient.IngredientDescription = ingredient.IngredientName;
                 ingredient.SpecificGravity = Column(reader, "Density");
