@@ -154,15 +154,3 @@ function MWConfirmCancel() { if (DoStandardConfirm('Are you sure?') && $UpdateMi
 function MWHelp() { Help(); }
 function MWOnWeightChange(g) { var l = gebi('lblCurrentcomponent'); return g; }
 if (!window.$WeightDisplay) window.$WeightDisplay = {};
-// The workstation's PC scale (the workstation browser's window.external, WorkStationInfo), when the weight display
-// has one on a port: opened once, zeroed once cleared (the empty container step), the rest of each ingredient preset
-// on it (SetTargetWeight, grams), read while weighing (the host calls WeightDisplaySetActual), closed when the wizard ends.
-var $ScaleOpen = null, $Weighing = false;
-function $Weigh(rest, name) {
-  var w = $WeightDisplay, x = window.external;
-  if ($ScaleOpen == null) $ScaleOpen = w.ScaleType == 'PC' && !/^(unconnected|none)?$/i.test(w.ComPort || '') && x.ScaleInit(w.ComPort, w.Brand, w.Model);
-  if (!$ScaleOpen) return;
-  if (rest == null) x.AbsoluteTare(); else x.SetTargetWeight(rest, name);
-  if (!$Weighing) x.StartWeighing(); $Weighing = true;
-}
-function $ScaleClose() { if ($Weighing) window.external.StopWeighing(); if ($ScaleOpen) window.external.ScaleClose(); $ScaleOpen = null; $Weighing = false; }

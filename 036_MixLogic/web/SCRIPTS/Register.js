@@ -7,19 +7,10 @@ function $ShowStep(s) {
   $Step = s;
   $ShowElement('dvClearScale', s == 0); $ShowElement('dvRegisterMix', s == 1); $ShowElement('dvWeightbox', s == 1);
   PageButton[s == 0 ? 'DeactivateButton' : 'ActivateButton'](0); PageButton[s == 1 ? 'DeactivateButton' : 'ActivateButton'](1);
-  if (s == 1) $ScaleStart();
+  if (s == 1 && $ScaleOpen == null) $Weigh();
 }
-// The workstation's PC scale (the workstation browser's window.external, as the mixing wizard uses it), when the weight
-// display has one on a port: opened, zeroed and weighing once the scale is cleared, its readings reaching the weight
-// display (WeightDisplaySetActual), closed when the page goes.
-var $ScaleOpen = false;
-function $ScaleStart() {
-  var w = window.$WeightDisplay || {}, x = window.external;
-  if ($ScaleOpen || w.ScaleType != 'PC' || /^(unconnected|none)?$/i.test(w.ComPort || '')) return;
-  $ScaleOpen = x.ScaleInit(w.ComPort, w.Brand, w.Model);
-  if ($ScaleOpen) { x.AbsoluteTare(); x.StartWeighing(); }
-}
-window.attachEvent('onunload', function () { if ($ScaleOpen) { window.external.StopWeighing(); window.external.ScaleClose(); } });
+// The workstation's PC scale (WeightDisplay.js): opened, zeroed and weighing once the scale is cleared, closed when the page goes.
+window.attachEvent('onunload', function () { $ScaleClose(); });
 function Back() { if ($Step > 0) $ShowStep($Step - 1); }
 function Next() { if ($Step < 1) $ShowStep($Step + 1); }
 function $Booth(b) {

@@ -27,3 +27,16 @@ WeightDisplay.prototype.IsInTolerance = function () { return this.CurrentGrams >
 // The scale reading the workstation browser sends while weighing (WorkStationInfo.StartWeighing): the weight net of
 // the target preset on the scale (0 at the target), so the weight poured is the target plus it.
 function WeightDisplaySetActual(t) { var g = parseFloat(t); if (!isNaN(g)) $WeightDisplay.SetWeight($WeightDisplay.TargetGrams + g); }
+// The workstation's PC scale (the workstation browser's window.external, WorkStationInfo), when the weight display
+// has one on a port: opened once, zeroed once cleared (the empty container step), the rest of each ingredient preset
+// on it (SetTargetWeight, grams), read while weighing (the host calls WeightDisplaySetActual), closed when the page ends
+// (the mixing wizard; Register on Scale, whose scale is cleared before it is opened).
+var $ScaleOpen = null, $Weighing = false;
+function $Weigh(rest, name) {
+  var w = $WeightDisplay, x = window.external;
+  if ($ScaleOpen == null) $ScaleOpen = w.ScaleType == 'PC' && !/^(unconnected|none)?$/i.test(w.ComPort || '') && x.ScaleInit(w.ComPort, w.Brand, w.Model);
+  if (!$ScaleOpen) return;
+  if (rest == null) x.AbsoluteTare(); else x.SetTargetWeight(rest, name);
+  if (!$Weighing) x.StartWeighing(); $Weighing = true;
+}
+function $ScaleClose() { if ($Weighing) window.external.StopWeighing(); if ($ScaleOpen) window.external.ScaleClose(); $ScaleOpen = null; $Weighing = false; }
