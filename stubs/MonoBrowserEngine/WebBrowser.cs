@@ -1,7 +1,8 @@
 // Stand-in for the page engine of Mono's WinForms WebBrowser control (the "mono-webkit" engine that Mono.WebBrowser
 // loads when MONO_BROWSER_ENGINE=webkit). It draws nothing and runs no script: it loads the page the control navigates
-// to over HTTP and hands its text back as the document (WebBrowser.DocumentText), raising LoadFinished
-// (WebBrowser.DocumentCompleted) on the control's thread. Everything else of the engine is not stood in.
+// to over HTTP, keeping the cookies that the server sets for the life of the control, and hands its text back as the
+// document (WebBrowser.DocumentText), raising LoadFinished (WebBrowser.DocumentCompleted) on the control's thread.
+// Everything else of the engine is not stood in.
 using System;
 using System.Net;
 using Mono.WebBrowser;
@@ -12,6 +13,7 @@ namespace Mono.WebKit
     public class WebBrowser : IWebBrowser, INavigation
     {
         private readonly Page page = new Page();
+        private readonly CookieContainer cookies = new CookieContainer();
 
         public bool Initialized => true;
         public IDocument Document => page;
@@ -27,16 +29,26 @@ namespace Mono.WebKit
         public void Stop() { }
         public void Reload(ReloadOption option) { } // the control refreshes on showing; nothing is drawn
 
-        public void Go(string url)
+        public void Go(string url) => Load(new Uri(url), url);
+
+        // Loads the page and each page it redirects to with the cookies kept so far, keeping those that it sets. The
+        // redirects are followed here: Mono's CookieContainer keeps a cookie without a path for the page's own path, a
+        // browser for the page's folder, where the redirected page (e.g. userlogin.cli after pb_login.cli) finds it.
+        private void Load(Uri address, string url)
         {
-            var client = new WebClient();
+            var client = new PageClient();
+            client.Headers[HttpRequestHeader.Cookie] = cookies.GetCookieHeader(address);
             client.DownloadStringCompleted += (s, e) =>
             {
+                string location = e.Error == null ? client.ResponseHeaders[HttpResponseHeader.Location] : null;
+                if (e.Error == null && client.ResponseHeaders[HttpResponseHeader.SetCookie] != null)
+                    cookies.SetCookies(new Uri(address, "./"), client.ResponseHeaders[HttpResponseHeader.SetCookie]);
+                client.Dispose();
+                if (location != null) { Load(new Uri(address, location), url); return; }
                 page.OuterHTML = e.Error == null ? e.Result : e.Error.Message;
                 LoadFinished?.Invoke(this, new LoadFinishedEventArgs(url));
-                client.Dispose();
             };
-            client.DownloadStringAsync(new Uri(url));
+            client.DownloadStringAsync(address);
         }
 
         public IWindow Window => throw new NotSupportedException();
@@ -75,6 +87,17 @@ namespace Mono.WebKit
         public void Go(int index) => throw new NotSupportedException();
         public void Go(int index, bool relative) => throw new NotSupportedException();
         public void Go(string url, LoadFlags flags) => throw new NotSupportedException();
+    }
+
+    // A WebClient that hands back a redirect instead of following it.
+    internal class PageClient : WebClient
+    {
+        protected override WebRequest GetWebRequest(Uri address)
+        {
+            var request = (HttpWebRequest)base.GetWebRequest(address);
+            request.AllowAutoRedirect = false;
+            return request;
+        }
     }
 
     // The loaded page: its text is the document element's outer HTML.
