@@ -24,8 +24,10 @@ namespace MixLogic.Reports
         private void BuildWorkOrder(string selectedProviders, string categories, bool showDetails, string brand, long fromDateTicks, long toDateTicks, string dateDisplay, bool hideCancelledMixes)
         {
             Logger.LogNet.Debug("BuildWorkOrder");
-            UserData.UserDataStore usr = new UserData.UserDataStore();
-            ao.MixingScaleList mixingScaleList = usr.xLoadMixingScaleList(null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+            ao.MixingScaleList mixingScaleList = ao.ObjectMap.ActiveMap.ListMixingScale;
+            foreach (WorkstationController workstationController in _mgr.FillWorkStationControllers(PageState.SessionInformation.AccountGUID, ""))
+                foreach (ao.Workstation workstation in _mgr.FillWorkStations(workstationController.GUID, ""))
+                    mixingScaleList.AddRange(workstation.MixingScales);
 
             _whichColumnHeader = 8;
 
