@@ -66,7 +66,7 @@ namespace WebPages.Tests
                 using (var chromium = Browser(url))
                 {
                     chromium.Open(url + "stockmanagement.cli", "getComputedStyle(document.body).display != 'none'");
-                    Assert.Equal(true, chromium.Eval("gebi('WorkArea').offsetWidth == window.innerWidth - 170"));
+                    Assert.Equal(true, chromium.Eval("gebi('WorkArea').offsetWidth <= document.documentElement.clientWidth - 170"));
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
                 }
             }

@@ -36,7 +36,7 @@ function AddResizeElement(el) {
 }
 function DoResize() {
   var h = window.innerHeight || document.documentElement.clientHeight;
-  var w = window.innerWidth || document.documentElement.clientWidth;
+  var w = document.documentElement.clientWidth;
   for (var i = 0; i < ResizeElements.length; i++) {
     var el = ResizeElements[i];
     var top = GetLocationOfElement(el).y;
@@ -53,6 +53,7 @@ function DoResize() {
     if (WidthAdjustElements[j]) WidthAdjustElements[j].style.width = Math.max(0, w - GetLocationOfElement(WidthAdjustElements[j]).x - 2) + 'px';
 }
 window.attachEvent('onresize', DoResize);
+window.attachEvent('onload', DoResize); // again once the page is shown, with its scrollbar
 
 function GetLocationOfElement(el) {
   var x = 0, y = 0;
