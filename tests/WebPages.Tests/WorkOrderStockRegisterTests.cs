@@ -56,7 +56,11 @@ namespace WebPages.Tests
             finally { MixLogicService.Program.Stop(); }
         }
 
-        /// <summary>The stock screen's work area (widthadjust 170) is sized to the window, its columns on screen.</summary>
+        /// <summary>
+        /// The stock screen's work area (widthadjust 170) is sized to the window, its columns on screen: in a 1280x900
+        /// window the page is taller than the window, its scrollbar takes part of the width, and the item grid's first
+        /// cell is still drawn within the window.
+        /// </summary>
         [Fact]
         public void StockScreenWorkAreaFitsTheWindow()
         {
@@ -65,8 +69,12 @@ namespace WebPages.Tests
             {
                 using (var chromium = Browser(url))
                 {
+                    chromium.Call("Emulation.setDeviceMetricsOverride", new { width = 1280, height = 900, deviceScaleFactor = 1, mobile = false });
                     chromium.Open(url + "stockmanagement.cli", "getComputedStyle(document.body).display != 'none'");
                     Assert.Equal(true, chromium.Eval("gebi('WorkArea').offsetWidth <= document.documentElement.clientWidth - 170"));
+                    // the cell's place when it is not within the window
+                    Assert.Equal("", chromium.Eval("var r = gebi('dvItemGrid').getElementsByTagName('th')[0].getBoundingClientRect(); " +
+                        "r.top >= 0 && r.bottom <= innerHeight && r.left >= 0 && r.right <= document.documentElement.clientWidth ? '' : r.top + ',' + r.left"));
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
                 }
             }
