@@ -336,6 +336,7 @@ namespace MixLogicData
                 ingredient.ProductId = ingredient.ProductNr;
                 ingredient.IngredientName = Column(reader, "ProductDescription");
                 ingredient.IngredientDescription = ingredient.IngredientName;
+                ingredient.Name = ingredient.IngredientName; // as a stock item names its product; the favourites list named ones only
                 ingredient.SpecificGravity = Column(reader, "Density");
                 ingredient.AdditiveType = Column(reader, "ProductCategoryDescription");
                 ingredient.RTSIngredient = true;
@@ -361,6 +362,18 @@ namespace MixLogicData
                 ratio.Ingredients.Add(ingredient);
             }
             reader.Close();
+            // The base ratio's additives are the products of its additive roles (MXPColorAdditives).
+            foreach (RatioCombinations combination in combinations)
+            {
+                List<string> additives = new List<string>();
+                IDataReader additive = ExecuteStoredProcedure("MXPColorAdditives", new SafeSqlParameter("BaseRatioNumber", combination.RatioListID));
+                while (additive.Read())
+                    additives.Add(Column(additive, "ProductNumber"));
+                additive.Close();
+                foreach (Ratio ratio in combination.Ratios)
+                    foreach (RTSIngredient ingredient in ratio.Ingredients)
+                        ingredient.IsAdditive = additives.Contains(ingredient.ProductNr);
+            }
             return combinations;
         }
 

@@ -484,13 +484,14 @@ function $SelectedRatio() {
 }
 // Save as Favorite / Edit Favorite Number: the number is chosen in getfavoritenumber.cli (nvc: "text;value" entries
 // joined by ~, si: the chosen one; favourite numbers have up to 3 digits, as the terminal pads them) and saved with
-// dataupdateratiofavorites.cli (update=true for a ratio that is a favourite already).
+// dataupdateratiofavorites.cli (update=true for a ratio that is a favourite already; productnr: the base ratio number of the
+// selector's product line, whose ratios hold the new favourite).
 function SaveFavoriteRatio() {
   var o = $SelectedRatio(), r = $RatioOf(o); if (!r) return;
   for (var l = [], i = 1; i < 1000; i++) l.push(i + ';' + i);
   $DialogThen('Enter Favorite Number', 260, 120, 'getfavoritenumber.cli?nvc=' + l.join('~') + '&si=' + ((parseInt(o.Number, 10) || 1) - 1), function (n) {
     if (!n || n == 'close') return;
-    var q = { favoritenumber: n, productnr: r.ProductNr, ratioid: r.RatioID, update: o.Number != null }; // and each ingredient's amount
+    var q = { favoritenumber: n, productnr: RatioSelector.BaseRatioNumber, ratioid: r.RatioID, update: o.Number != null }; // and each ingredient's amount
     for (var k = 0; r.Ingredients && k < r.Ingredients.length; k++) q[r.Ingredients[k].IngredientNr + '_Amount'] = r.Ingredients[k].RatioAmount;
     HTTP.postObjectImmediate('dataupdateratiofavorites.cli', q);
     $ShowElement('dvRatioCurrentSelection_FavoriteNumber', true); gebi('dvRatioCurrentSelection_FavoriteNumber').innerHTML = n;
@@ -507,7 +508,7 @@ function ShowRatioSelector() {
   $ShowView('RatioSelector'); ClearSelectedAdditives();
   Results = []; EvalResponse(HTTP.getImmediate('dataratioselectorproductline.cli?brand=' + EncodeValue(GetUserPersistentData('DefaultBrand') || '') + '&ShowAllRatios=false'));
   $Rows(window.gridRatioSelectorProduct_Grid, Results || [], function (o) { return [o.ComboProductDescription || o.Name || '', o.Message || '']; });
-  $OnSelect(window.gridRatioSelectorProduct_Grid, function (o) { gebi('dvRatioCurrentSelection_Product').innerHTML = o.ComboProductDescription || o.Name || ''; $RatioProductLine(o.BaseRatioNumber); });
+  $OnSelect(window.gridRatioSelectorProduct_Grid, function (o) { gebi('dvRatioCurrentSelection_Product').innerHTML = o.ComboProductDescription || o.Name || ''; $RatioProductLine(o.ProductNumber); });
 }
 function $RatioProductLine(baseRatioNumber) {
   RatioSelector.BaseRatioNumber = baseRatioNumber; RatioSelector.Chosen = [];
