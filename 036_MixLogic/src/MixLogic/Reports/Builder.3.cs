@@ -21,13 +21,20 @@ namespace MixLogic.Reports
     {
         #region Methods
 
+        /// <summary>The account's mixing scales, those of each of its workstations, read through the store in use.</summary>
+        private ao.MixingScaleList AccountMixingScales()
+        {
+            ao.MixingScaleList mixingScales = ao.ObjectMap.ActiveMap.ListMixingScale;
+            foreach (WorkstationController workstationController in _mgr.FillWorkStationControllers(PageState.SessionInformation.AccountGUID, ""))
+                foreach (ao.Workstation workstation in _mgr.FillWorkStations(workstationController.GUID, ""))
+                    mixingScales.AddRange(workstation.MixingScales);
+            return mixingScales;
+        }
+
         private void BuildWorkOrder(string selectedProviders, string categories, bool showDetails, string brand, long fromDateTicks, long toDateTicks, string dateDisplay, bool hideCancelledMixes)
         {
             Logger.LogNet.Debug("BuildWorkOrder");
-            ao.MixingScaleList mixingScaleList = ao.ObjectMap.ActiveMap.ListMixingScale;
-            foreach (WorkstationController workstationController in _mgr.FillWorkStationControllers(PageState.SessionInformation.AccountGUID, ""))
-                foreach (ao.Workstation workstation in _mgr.FillWorkStations(workstationController.GUID, ""))
-                    mixingScaleList.AddRange(workstation.MixingScales);
+            ao.MixingScaleList mixingScaleList = AccountMixingScales();
 
             _whichColumnHeader = 8;
 

@@ -19,12 +19,9 @@ namespace MixLogic.Reports
         private void BuildSingleWorkOrderReport(string workOrderGuid, bool hideCancelledMixes)
         {
             Logger.LogNet.Debug("BuildSingleWorkOrderReport");
-            // The account's mixing scales are loaded once, through the store in use, so the per-mix
+            // The account's mixing scales are loaded once, so the per-mix
             // location substitutions below do not query the store again.
-            caldafen.MixingScaleList mixingScales = ao.ObjectMap.ActiveMap.ListMixingScale;
-            foreach (WorkstationController workstationController in _mgr.FillWorkStationControllers(PageState.SessionInformation.AccountGUID, ""))
-                foreach (ao.Workstation workstation in _mgr.FillWorkStations(workstationController.GUID, ""))
-                    mixingScales.AddRange(workstation.MixingScales);
+            caldafen.MixingScaleList mixingScales = AccountMixingScales();
 
             // A fresh document and first page are created for every call, so state from a previous
             // report is not carried over.
