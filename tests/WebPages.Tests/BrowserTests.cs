@@ -10,12 +10,20 @@ namespace WebPages.Tests
     public class BrowserTests
     {
         /// <summary>MixLogicService on a free port of 127.0.0.1, serving the web folder beside the tests; answers its address.</summary>
-        private static string StartService()
+        internal static string StartService()
         {
             AppServer.PortNumber = Shop.FreePort().ToString();
             AppServer.WorkingDir = Path.Combine(Path.GetDirectoryName(typeof(BrowserTests).Assembly.Location), "web");
             MixLogicService.Program.Start();
             return "http://127.0.0.1:" + AppServer.PortNumber + "/";
+        }
+
+        /// <summary>Headless Chromium behind the login, as the account login leaves the browser (the session cookie).</summary>
+        internal static Chromium Browser(string url)
+        {
+            var chromium = new Chromium();
+            chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
+            return chromium;
         }
 
         /// <summary>
@@ -131,9 +139,8 @@ namespace WebPages.Tests
             string url = StartService();
             try
             {
-                using (var chromium = new Chromium())
+                using (var chromium = Browser(url))
                 {
-                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
                     chromium.Open(url + "preferences.cli");
                     chromium.WaitFor("document.body.style.display == 'block' && gebi('dvBottom').style.display == 'block'");
                     chromium.Eval("gebi('tiShopName').value = 'Shop15'; OKQueueSetup()");

@@ -1,6 +1,5 @@
 using System.IO;
 using MixLogic.Tests;
-using WebServer;
 using Xunit;
 
 namespace WebPages.Tests
@@ -29,15 +28,11 @@ namespace WebPages.Tests
                 manager.SaveStockItems(shop.GUID, stock);
             }
 
-            AppServer.PortNumber = Shop.FreePort().ToString();
-            AppServer.WorkingDir = Path.Combine(bin, "web");
-            MixLogicService.Program.Start();
-            string url = "http://127.0.0.1:" + AppServer.PortNumber + "/";
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = new Chromium())
+                using (var chromium = BrowserTests.Browser(url))
                 {
-                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
                     chromium.Open(url + "colorsearch.cli", "window.gridRatioSelectorProduct_Grid");
                     chromium.Eval("SaveUserPersistentData('DefaultBrand', 'Vexa Refinish'); ShowRatioSelector()");
                     Assert.Equal("Vexa WB Reducer", chromium.Eval("gridRatioSelectorProduct_Grid.Rows[0].Data[0]"));

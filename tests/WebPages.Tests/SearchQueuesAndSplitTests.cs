@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using MixLogic.Tests;
-using WebServer;
 using Xunit;
 using ao = caldafen;
 
@@ -13,14 +12,6 @@ namespace WebPages.Tests
     public class SearchQueuesAndSplitTests
     {
         private static string Root { get { return Path.Combine(Path.GetDirectoryName(typeof(SearchQueuesAndSplitTests).Assembly.Location), ".."); } }
-
-        private static string StartService()
-        {
-            AppServer.PortNumber = Shop.FreePort().ToString();
-            AppServer.WorkingDir = Path.Combine(Path.GetDirectoryName(typeof(SearchQueuesAndSplitTests).Assembly.Location), "web");
-            MixLogicService.Program.Start();
-            return "http://127.0.0.1:" + AppServer.PortNumber + "/";
-        }
 
         private static void Market(string sql, params object[] values)
         {
@@ -63,12 +54,11 @@ namespace WebPages.Tests
             var shop = Shop.Account;
             SqlServerStandIn.Program.LoadScript(Path.Combine(Root, "tests", "MixLogic.Tests", "MarketColours.sql"));
             Market("INSERT INTO [ColorSource] ([ColorSourceId], [ColorId], [UsageId], [YearFirstUsed], [YearLastUsed]) VALUES (2001, 2001, 2002, @p0, @p1)", new DateTime(2019, 1, 1), new DateTime(2021, 12, 31));
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = new Chromium())
+                using (var chromium = BrowserTests.Browser(url))
                 {
-                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
                     chromium.Open(url + "colorsearch.cli");
                     Assert.Equal("1", chromium.Eval("var b = gebi('srchButtonOEMColorCode'), l = b.parentNode.getElementsByTagName('*'); for (var i = 0; i < l.length; i++) if ((l[i].getAttribute('luName') || '').toLowerCase() == 'colorcode') l[i].value = 'I20X1'; b.click(); gebi('ResultsCount').innerHTML"));
                     Assert.Equal("I20 Make|I20 Model|I20X1|2019-2021|I20-001", chromium.Eval("var g = gebi('OEMResults').GridControl, r = g.Rows[0].Data; ['Make', 'Model', 'Color Code', 'Years', g.Headers[15]].map(function (h) { return r[g.Headers.indexOf(h)]; }).join('|')"));
@@ -95,12 +85,11 @@ namespace WebPages.Tests
             second = manager.FillQueues(shop.GUID).Cast<ao.Queue>().First(q => q.Name == "I20Second");
             ao.QueueItem mix = Mix(second.GUID, "Queued", "SECONDQUEUEMIX", 0);
 
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = new Chromium())
+                using (var chromium = BrowserTests.Browser(url))
                 {
-                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
                     chromium.Open(url + "colorsearch.cli");
                     chromium.Eval("StartMixingQueues()");
                     Assert.Equal("I20Second|" + mix.GUID, chromium.Eval("var a = [].filter.call(awMixingQueueSearch.Element.getElementsByTagName('a'), function (e) { return e.textContent == 'I20Second'; })[0]; a.click(); " +
@@ -118,12 +107,11 @@ namespace WebPages.Tests
             var shop = Shop.Account;
             ao.QueueItem tint = Mix("History", "Complete", "TINTMIX", 100);
 
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = new Chromium())
+                using (var chromium = BrowserTests.Browser(url))
                 {
-                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
                     chromium.Open(url + "mixwizard.cli?EditItem=" + tint.GUID + "&link=TintMix");
                     Assert.Equal("dvBusinessRules1", chromium.Eval("$CurrentIngredient = null; MWVerifyTint(); CurrentView"));
                     Assert.True(chromium.Errors.Count == 0, string.Join("\n", chromium.Errors));
@@ -142,12 +130,11 @@ namespace WebPages.Tests
             ao.QueueItem split = Mix(manager.FillQueues(shop.GUID)[0].GUID, "Queued", "SPLITNEW", 0);
             int lastMixNumber = ((ao.Account)manager.FillAccounts("", shop.GUID, "", "")[0]).Settings.LastMixNumber;
 
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = new Chromium())
+                using (var chromium = BrowserTests.Browser(url))
                 {
-                    chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
                     chromium.Open(url + "mixwizard.cli?EditItem=" + split.GUID + "&link=SplitMix&SplitFrom=" + past.GUID);
                     Assert.Equal("dvSplitMix", chromium.Eval("$ShowView($View.EmptyContainer); MWNavigate(1); CurrentView"));
                     chromium.Eval("window.$before = true; $WeightDisplay.SetWeight(50); MWFinish()");

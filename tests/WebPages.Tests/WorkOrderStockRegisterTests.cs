@@ -1,7 +1,5 @@
 using System.Collections.Specialized;
-using System.IO;
 using MixLogic.Tests;
-using WebServer;
 using Xunit;
 using ao = caldafen;
 
@@ -10,21 +8,6 @@ namespace WebPages.Tests
     /// <summary>The work-order, stock and registration screens behind the login, in headless Chromium.</summary>
     public class WorkOrderStockRegisterTests
     {
-        private static string StartService()
-        {
-            AppServer.PortNumber = Shop.FreePort().ToString();
-            AppServer.WorkingDir = Path.Combine(Path.GetDirectoryName(typeof(WorkOrderStockRegisterTests).Assembly.Location), "web");
-            MixLogicService.Program.Start();
-            return "http://127.0.0.1:" + AppServer.PortNumber + "/";
-        }
-
-        private static Chromium Browser(string url)
-        {
-            var chromium = new Chromium();
-            chromium.Call("Network.setCookie", new { name = "MIXIT_sessionid", value = Shop.SessionId, url });
-            return chromium;
-        }
-
         /// <summary>A mix of the shop's first queue, as the colour search leaves it.</summary>
         private static ao.QueueItem Mix(string type, string status)
         {
@@ -43,10 +26,10 @@ namespace WebPages.Tests
         [Fact]
         public void WorkOrderScreenIsShown()
         {
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = Browser(url))
+                using (var chromium = BrowserTests.Browser(url))
                 {
                     chromium.Open(url + "workorders.cli", "getComputedStyle(document.body).display != 'none'");
                     Assert.True((bool)chromium.Eval("gebi('WorkArea').offsetWidth > 0"));
@@ -64,10 +47,10 @@ namespace WebPages.Tests
         [Fact]
         public void StockScreenWorkAreaFitsTheWindow()
         {
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = Browser(url))
+                using (var chromium = BrowserTests.Browser(url))
                 {
                     chromium.Call("Emulation.setDeviceMetricsOverride", new { width = 1280, height = 900, deviceScaleFactor = 1, mobile = false });
                     chromium.Open(url + "stockmanagement.cli", "getComputedStyle(document.body).display != 'none'");
@@ -108,10 +91,10 @@ namespace WebPages.Tests
             Shop.Request("savetoqueue.cli", new NameValueCollection { { "queueitemguid", mix.GUID }, { "usageguid", own.GUID }, { "workorderguid", wo.GUID },
                 { "queueguid", mix.QueueGUID }, { "mixamounttype", "Color Only" }, { "brandname", "" }, { "mixamount", "" } });
 
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = Browser(url))
+                using (var chromium = BrowserTests.Browser(url))
                 {
                     chromium.Open(url + "mixwizard.cli?EditItem=" + mix.GUID);
                     Assert.Equal("Work Order: WO-2101", chromium.Eval("gebi('dvWorkOrder').textContent"));
@@ -151,10 +134,10 @@ namespace WebPages.Tests
             ao.QueueItem mix = Mix("Color RTS", "Complete");
             Shop.Request("registermanually.cli", new NameValueCollection { { "action", "buildlist" }, { "mixlist", mix.GUID } });
 
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = Browser(url))
+                using (var chromium = BrowserTests.Browser(url))
                 {
                     chromium.Open(url + "registermanually.cli?newmix=" + mix.GUID);
                     Assert.EndsWith("Booth A|Booth B", (string)chromium.Eval("[].map.call(gebi('booth_new').options, function (o) { return o.text; }).join('|')"));
@@ -180,10 +163,10 @@ namespace WebPages.Tests
         public void RegisterOnScaleReadsTheScale()
         {
             ao.QueueItem mix = Mix("Color RTS", "Complete");
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = Browser(url))
+                using (var chromium = BrowserTests.Browser(url))
                 {
                     chromium.Open(url + "registeronscale.cli?mix=" + mix.GUID);
                     chromium.Eval("var x = window.external; window.$scale = []; ['ScaleInit','AbsoluteTare','StartWeighing','StopWeighing','ScaleClose'].forEach(function (n) { x[n] = function () { $scale.push(n + '(' + [].join.call(arguments, ',') + ')'); return true; }; }); " +
@@ -218,10 +201,10 @@ namespace WebPages.Tests
             owns.Add(own);
             manager.SaveOwnColor(owns);
 
-            string url = StartService();
+            string url = BrowserTests.StartService();
             try
             {
-                using (var chromium = Browser(url))
+                using (var chromium = BrowserTests.Browser(url))
                 {
                     chromium.Open(url + "colorsearch.cli?woguid=" + wo.GUID + "&m=&sf=&nh=");
                     chromium.Eval("DoColorSearch(gebi('srchButtonMyColorLibrary'))"); // srchowncolor.cli
