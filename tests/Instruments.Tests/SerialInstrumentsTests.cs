@@ -42,18 +42,23 @@ namespace Instruments.Tests
         }
 
         [Fact]
-        public void Am3TakesTheWorkListAndCarListAndMeasures()
+        public void Am3TakesTheWorkListAndCarListMeasuresAndGivesItBack()
         {
-            // Reading the AM3's records back passes 043's AM3-to-BYK-mac correction, which has no table here.
             Assert.Equal(new[] { "Connected" }, Run("AM3", "Xisconnected"));
-            Assert.Equal(new[] { "Connected", "OK" }, Run("AM3", "Xtxworklist", "  Door\tVW\t3\tLA7W", "Hood\tBMW\t\t300"));
+            Assert.Equal(new[] { "Connected", "OK" }, Run("AM3", "Xtxworklist", "  Bonnet\tOpel\t3\tLA7W", "> Tailgate\tSkoda\t\t300"));
             Assert.Equal(new[] { "Connected", "OK" }, Run("AM3", "Xtxcarlist", "VW", "", "Audi"));
-            Assert.Equal("  Door", _devices.Byk.Am3.MeasureOnInstrument());
+            Assert.Equal("  Bonnet", _devices.Byk.Am3.MeasureOnInstrument());
+            Assert.Equal("> Tailgate", _devices.Byk.Am3.MeasureOnInstrument());
 
-            Assert.Equal(new[] { "  Door", "Hood" }, _devices.Byk.Am3.WorkList.Select(r => r.Name));
             Assert.Equal(new[] { "VW", "Audi" }, _devices.Byk.Am3.CarMakes);
             using (var instrument = InstrumentFactory.CreateInstrument(InstrumentFactory.GetInstruments(DeviceType.AM3)[0]))
-                Assert.Equal(1, instrument.GetWorkListItemsCount());
+                Assert.Equal(2, instrument.GetWorkListItemsCount());
+            var lines = Run("AM3", "Xrcvworklist");
+            Assert.Equal(8, lines.Length);
+            Assert.StartsWith("Bonnet\tOpel\t", lines[1]);
+            Assert.StartsWith("> Tailgate\tSkoda\t", lines[4]);
+            Assert.Equal("OK", lines[7]);
+            Assert.Equal(3, MeasuredAngles(DeviceType.AM3));
         }
 
         [Fact]
