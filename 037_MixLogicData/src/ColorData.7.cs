@@ -315,7 +315,7 @@ namespace MixLogicData
                     ratio.RatioID = baserationumber + "-" + combinationnumber;
                     ratio.CombinationNumber = combinationnumber;
                     ratio.IsColorRatio = combination.IsColorRatio;
-                    ratio.ProductNr = productfamilynumber;
+                    ratio.ProductNr = combination.IsColorRatio ? productfamilynumber : baserationumber; // a product ratio's line is its base ratio (MXPProducts' ProductNumber)
                     ratio.ProductName = combination.ProductName;
                     ratio.Message = Column(reader, "MessageText");
                     double productratio;
@@ -362,17 +362,22 @@ namespace MixLogicData
                 ratio.Ingredients.Add(ingredient);
             }
             reader.Close();
-            // The base ratio's additives are the products of its additive roles (MXPColorAdditives).
+            // The base ratio's additives are the products of its additive roles (MXPColorAdditives),
+            // each with its role in AdditiveGroup.
             foreach (RatioCombinations combination in combinations)
             {
-                List<string> additives = new List<string>();
+                Dictionary<string, string> additives = new Dictionary<string, string>();
                 IDataReader additive = ExecuteStoredProcedure("MXPColorAdditives", new SafeSqlParameter("BaseRatioNumber", combination.RatioListID));
                 while (additive.Read())
-                    additives.Add(Column(additive, "ProductNumber"));
+                    additives[Column(additive, "ProductNumber")] = Column(additive, "AdditveRole");
                 additive.Close();
                 foreach (Ratio ratio in combination.Ratios)
                     foreach (RTSIngredient ingredient in ratio.Ingredients)
-                        ingredient.IsAdditive = additives.Contains(ingredient.ProductNr);
+                    {
+                        ingredient.IsAdditive = additives.ContainsKey(ingredient.ProductNr);
+                        if (ingredient.IsAdditive)
+                            ingredient.AdditiveGroup = additives[ingredient.ProductNr];
+                    }
             }
             return combinations;
         }

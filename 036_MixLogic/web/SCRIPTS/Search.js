@@ -515,7 +515,7 @@ function $RatioProductLine(baseRatioNumber) {
   Results = []; EvalResponse(HTTP.getImmediate('dataratioselectoradditves.cli?BaseRatioNumber=' + EncodeValue(baseRatioNumber) + '&ShowAllRatios=false'));
   var seen = {}, l = []; RatioSelector.Additives = Results || [];
   for (var i = 0; i < RatioSelector.Additives.length; i++) { var a = RatioSelector.Additives[i]; if (!seen[a.ProductNr]) { seen[a.ProductNr] = true; l.push(a); } }
-  $Rows(window.gridRatioSelectorAdditive_Grid, l, function (a) { return [a.Name || '', a.IngredientName || '']; });
+  $Rows(window.gridRatioSelectorAdditive_Grid, l, function (a) { return [a.Name || '', a.AdditiveGroup || '']; });
   $OnSelect(window.gridRatioSelectorAdditive_Grid, function (a) {
     var m = []; for (var i = 0; i < RatioSelector.Additives.length; i++) if (RatioSelector.Additives[i].ProductNr == a.ProductNr) m.push(RatioSelector.Additives[i]);
     $Rows(window.gridRatioSelectorAmount_Grid, m, function (x) { return [x.IsRange ? x.LowRangeAmount + ' - ' + x.HighRangeAmount : x.RatioAmount, x.Message || '']; });
