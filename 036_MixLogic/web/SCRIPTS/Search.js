@@ -497,7 +497,7 @@ function SaveFavoriteRatio() {
     $ShowElement('dvRatioCurrentSelection_FavoriteNumber', true); gebi('dvRatioCurrentSelection_FavoriteNumber').innerHTML = n;
   });
 }
-function OpenRatioInSelector() { var r = $RatioOf($SelectedRatio()); ShowRatioSelector(); if (r) $RatioProductLine(r.BaseRatioNumber || r.ProductNr); }
+function OpenRatioInSelector() { var r = $RatioOf($SelectedRatio()); ShowRatioSelector(); if (r) $RatioProductLine(r.ProductNr); }
 
 // ---- ratio selector: product line (dataratioselectorproductline.cli) -> additives (dataratioselectoradditves.cli)
 // -> RTS components of the chosen additives (datartscomponents.cli) -> RTS ratio.
