@@ -298,7 +298,7 @@ namespace AMI
                 using (var measureStream = new MemoryStream())
                 {
                     xmlSerializer.Serialize(measureStream, measurement);
-                    return MeasurementXmlV2 + Convert.ToBase64String(measureStream.GetBuffer());
+                    return MeasurementXmlV2 + Convert.ToBase64String(measureStream.ToArray());
                 }
             }
             catch (Exception ex)
@@ -380,7 +380,7 @@ namespace AMI
             using (var memoryStream = new MemoryStream())
             {
                 xmlSerializer.Serialize(memoryStream, imitation);
-                return imitationXml + Convert.ToBase64String(memoryStream.GetBuffer());
+                return imitationXml + Convert.ToBase64String(memoryStream.ToArray());
                 }
             }
             catch (Exception ex)
@@ -1536,12 +1536,15 @@ namespace AMI
                             bool foundDiff = true;
                             foreach (var rebalanceFormulaColorant in f.Formulas[0].Colorants)
                             {
+                                var matched = false;
                                 foreach (var oriFormulaColorant in f.OriginalFormulas[0].Colorants)
                                 {
                                     if (oriFormulaColorant.ColorantName != rebalanceFormulaColorant.ColorantName) continue;
+                                    matched = true;
                                     foundDiff = Math.Abs(oriFormulaColorant.Concentration - rebalanceFormulaColorant.Concentration) < 0.0001;
                                     break;
                                 }
+                                if (!matched) foundDiff = Math.Abs(rebalanceFormulaColorant.Concentration) < 0.0001;
                                 if (!foundDiff) break;
                             }
 
