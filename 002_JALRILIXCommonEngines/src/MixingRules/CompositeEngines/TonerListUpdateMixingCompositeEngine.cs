@@ -33,9 +33,9 @@ namespace JALRILIX.Common.Engines.MixingRules.CompositeEngines
             _defaultEngine = new TonerListUpdateEngineDefault();
             if (derivedProduct.Family?.Number == 1306)
             {
-                // Unlike the non-1306 branch and the binder-correction engine, the family lookup
-                // here passes no product argument.
-                _customEngine = ((IExtendedServiceProvider)derivedProduct.Family).GetService<MixingEngineBase<MixingTonerListInput, MixingTonerListOutput>>();
+                // Like the non-1306 branch and the binder-correction engine, the family lookup
+                // here passes the product argument.
+                _customEngine = ((IExtendedServiceProvider)derivedProduct.Family).GetService<MixingEngineBase<MixingTonerListInput, MixingTonerListOutput>>(derivedProduct);
             }
             else
             {
