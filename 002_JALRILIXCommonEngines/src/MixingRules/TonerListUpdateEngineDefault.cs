@@ -51,9 +51,9 @@ namespace JALRILIX.Common.Engines.MixingRules
             var tonerList = input.TonersInStock.Distinct(StringComparer.InvariantCultureIgnoreCase).ToList();
             if (input.SelectedToners != null && input.SelectedToners.Any())
             {
-                // Selected toners are removed by exact, case-sensitive match, unlike the distinct
+                // Selected toners are removed ignoring case, like the distinct
                 // step above.
-                tonerList = tonerList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t))).ToList();
+                tonerList = tonerList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t, StringComparison.InvariantCultureIgnoreCase))).ToList();
             }
 
             return new MixingTonerListOutput { TonerList = tonerList };

@@ -76,8 +76,8 @@ namespace JALRILIX.Products.Customizations.MixingRules
 
             if (input.SelectedToners != null && input.SelectedToners.Any()) // remove selected toners
             {
-                // The selected names are compared case-sensitively, unlike the other removals.
-                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t))).ToList();
+                // The selected names are compared ignoring case, like the other removals.
+                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t, StringComparison.InvariantCultureIgnoreCase))).ToList();
             }
 
             return new MixingTonerListOutput { TonerList = updatedList };

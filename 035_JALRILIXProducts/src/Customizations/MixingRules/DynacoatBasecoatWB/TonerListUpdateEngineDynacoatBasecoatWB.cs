@@ -32,8 +32,7 @@ namespace JALRILIX.Products.Customizations.MixingRules.DynacoatBasecoatWB
 
             if (input.SelectedToners != null && input.SelectedToners.Any())
             {
-                // The comparison is case-sensitive, while the de-duplication above ignores case.
-                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t))).ToList();
+                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t, StringComparison.InvariantCultureIgnoreCase))).ToList();
             }
 
             return new MixingTonerListOutput { TonerList = updatedList };

@@ -34,7 +34,7 @@ namespace JALRILIX.Products.Customizations.MixingRules.Hidrosonne_EVO
 
             if (input.SelectedToners != null && input.SelectedToners.Any())
             {
-                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t))).ToList();
+                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t, StringComparison.InvariantCultureIgnoreCase))).ToList();
             }
 
 

@@ -35,9 +35,7 @@ namespace JALRILIX.Products.Customizations.MixingRules.Tallabex_WB
 
             if (input.SelectedToners != null && input.SelectedToners.Any())
             {
-                // The selected-name match here is case-sensitive, unlike the de-duplication above,
-                // so a selected name differing only in case stays offered.
-                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t))).ToList();
+                updatedList = updatedList.Where(t => !input.SelectedToners.Any(s => s.Name.Equals(t, StringComparison.InvariantCultureIgnoreCase))).ToList();
             }
 
             return new MixingTonerListOutput { TonerList = updatedList };
