@@ -96,7 +96,15 @@ namespace JALRILIX.Common.Agents
 
         private System.Reflection.Assembly zenbezaAppDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
-            //args.Name is the filename that needs to be resolved.
+            //args.Name is the display name of the assembly that needs to be resolved.
+            foreach (Assembly loaded in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (string.Equals(loaded.FullName, args.Name, StringComparison.OrdinalIgnoreCase))
+                {
+                    System.Diagnostics.Trace.WriteLine(string.Format("Resolved: {0}", args.Name));
+                    return loaded;
+                }
+            }
             if (System.IO.File.Exists(args.Name))
             {
                 System.Diagnostics.Trace.WriteLine(string.Format("Resolved: {0}", args.Name));
