@@ -36,25 +36,27 @@ namespace JALRILIX.Common.Entities
         }
 
         /// <summary>
-        /// The cast throws InvalidCastException for an object of another type, and a null obj leads
-        /// to NullReferenceException.
+        /// Returns false for a null obj or an object of another type.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return Equals(this, (IngredientConversionFactor)obj);
+            var other = obj as IngredientConversionFactor;
+            return other != null && Equals(this, other);
+        }
+
+        public override int GetHashCode()
+        {
+            return GetHashCode(this);
         }
 
         /// <summary>
-        /// The hash also mixes in Factor, which Equals ignores. Objects that are equal but have
-        /// different factors can then hash differently, so hash-based collections may hold both or
-        /// fail to find one. XOR also gives the same hash for A=&gt;B and B=&gt;A when the factors
-        /// match.
+        /// The hash uses only the source/target pair, matching Equals. XOR gives the same hash for
+        /// A=&gt;B and B=&gt;A.
         /// </summary>
         public int GetHashCode(IngredientConversionFactor obj)
         {
             return obj.SourceIngredient.GetHashCode()
-                ^ obj.TargetIngredient.GetHashCode()
-                ^ obj.Factor.GetHashCode();
+                ^ obj.TargetIngredient.GetHashCode();
         }
 
         public override string ToString()
