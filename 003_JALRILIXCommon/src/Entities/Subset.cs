@@ -366,8 +366,7 @@ namespace JALRILIX.Common.Entities
         }
 
         /// <summary>
-        /// Counts ingredients per colour group over the whole product, not only over this subset's
-        /// ingredients; null keys are skipped.
+        /// Counts this subset's ingredients per colour group; null keys are skipped.
         /// </summary>
         public IDictionary<ColorGroup, int> GetColorGroups()
         {
@@ -375,7 +374,7 @@ namespace JALRILIX.Common.Entities
             Dictionary<ColorGroup, int> groupsCounter = new Dictionary<ColorGroup, int>();
             foreach (var pair in this.Product.ingredients)
             {
-                if (pair.Key != null)
+                if (pair.Key != null && this.ingredients.Contains(pair.Key))
                 {
                     int groupCount;
                     if (groupsCounter.TryGetValue(pair.Value.Group, out groupCount))
