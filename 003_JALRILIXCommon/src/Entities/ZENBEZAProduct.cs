@@ -173,7 +173,7 @@ namespace JALRILIX.Common.Entities
                 var subset = this.Convert(sourceSubset);
 
                 if (subset != null)
-                    subsets.Add(Subset.CreateSubsetName(ShortName, subsetName), subset);
+                    subsets.Add(subsetName, subset);
 
                 Trace.TraceInformation("Converted subset being returned.");
                 return subset;
