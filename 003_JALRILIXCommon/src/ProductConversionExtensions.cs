@@ -170,10 +170,10 @@ namespace JALRILIX.Common
                     foreach (var keyOfLimit in originalModel.LimitsRequired[limitSet].Keys)
                     {
                         // check if the limit applies to the product -> it has conversion factor
-                        if (targetZENBEZAProduct.ConversionFactors.WhereSingleOrPreferred().Any(cf => cf.SourceIngredient == keyOfLimit))
+                        foreach (var limitFactor in targetZENBEZAProduct.ConversionFactors.WhereSingleOrPreferred().Where(f => f.SourceIngredient == keyOfLimit))
                         {
                             // copy the corresponding limit from the original model with mapping the toner name
-                            limitToAdd.Add(targetZENBEZAProduct.ConversionFactors.WhereSingleOrPreferred().Single(cf => cf.SourceIngredient == keyOfLimit).TargetIngredient, originalModel.LimitsRequired[limitSet][keyOfLimit]);
+                            limitToAdd.Add(limitFactor.TargetIngredient, originalModel.LimitsRequired[limitSet][keyOfLimit]);
                         }
                     }
 
@@ -193,10 +193,10 @@ namespace JALRILIX.Common
                     foreach (var keyOfLimit in originalModel.LimitsPreferred[limitSet].Keys)
                     {
                         // check if the limit applies to the product -> it has conversion factor
-                        if (targetZENBEZAProduct.ConversionFactors.WhereSingleOrPreferred().Any(cf => cf.SourceIngredient == keyOfLimit))
+                        foreach (var limitFactor in targetZENBEZAProduct.ConversionFactors.WhereSingleOrPreferred().Where(f => f.SourceIngredient == keyOfLimit))
                         {
                             // copy the corresponding limit from the original model with mapping the toner name
-                            limitToAdd.Add(targetZENBEZAProduct.ConversionFactors.WhereSingleOrPreferred().Single(cf => cf.SourceIngredient == keyOfLimit).TargetIngredient, originalModel.LimitsPreferred[limitSet][keyOfLimit]);
+                            limitToAdd.Add(limitFactor.TargetIngredient, originalModel.LimitsPreferred[limitSet][keyOfLimit]);
                         }
                     }
 
@@ -224,6 +224,11 @@ namespace JALRILIX.Common
             }
 
             var convertedIngredients = targetProduct.Convert(new Ingredients(originalSubset.Product, originalSubset.GetIngredients().ToArray()));
+            // no ingredient can be converted -> the subset cannot be used in the target product
+            if (convertedIngredients == null)
+            {
+                return null;
+            }
 
             // special case for inkjet - keep the subset only if it has a colorant or hue bin
             if (originalSubset.PhysicalModel == PhysicalModel.Inkjet)
