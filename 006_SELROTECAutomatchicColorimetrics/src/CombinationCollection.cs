@@ -221,10 +221,10 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine {
                     if (_reset) {
                         return null;
                     }
-                    Object[] allocation = (Object[])Array.CreateInstance(_items[0].GetType(), _combinationLength);
+                    Array allocation = Array.CreateInstance(_items[0].GetType(), _combinationLength);
                     Int32 j = 0;
                     foreach (Int32 i in _combination) {
-                        allocation[j++] = _items[i];
+                        allocation.SetValue(_items[i], j++);
                     }
                     return allocation;
                 }
@@ -319,8 +319,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine {
 
             public Object Current {
                 get {
-                    Object[] combination = (Object[])Array.CreateInstance(_combinationType, 1);
-                    combination[0] = _enumerator.Current;
+                    Array combination = Array.CreateInstance(_combinationType, 1);
+                    combination.SetValue(_enumerator.Current, 0);
                     return combination;
                 }
             }
