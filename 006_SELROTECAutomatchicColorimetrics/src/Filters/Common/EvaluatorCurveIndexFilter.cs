@@ -11,12 +11,12 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
 
         /// <summary>
         /// Multi-layer or non-optimised candidates are scored on the measured panel of their
-        /// imitation. Optimised ones are scored on their theoretical measurement.
+        /// imitation when they have one. Others are scored on their theoretical measurement.
         /// </summary>
         public override CandidateResult[] ExecuteFilter(Candidate candidate)
         {
             // mway formulas can have multiple formulacontainers
-            if (candidate.IsMultiLayer || !candidate.IsOptimized)
+            if ((candidate.IsMultiLayer || !candidate.IsOptimized) && candidate.OriginalImitation != null)
             {
                 candidate.CurveIndex = MethodContext.Reflection.CalculateCurveIndex(MethodContext.TargetMeasurement,
                                                                                     candidate.OriginalImitation.Panel.
