@@ -46,11 +46,11 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Effect
                         {
                             ratio800 = MethodContext.Product.GetColorantByName(metallic.ColorantName).BinderRatio;
                             // Example: with BinderRatio 0.25 and a bound concentration of 0.5, the
-                            // pigment becomes 0.4. Note that 1.25 × 0.4 adds 0.5 to the sum, which
-                            // is the whole premix, not only its binder share.
+                            // pigment becomes 0.4. Only the binder share, 0.25 × 0.4 = 0.1, is
+                            // added to the sum.
                             ratio800 = 1.0 + ratio800;
                             metallic.Concentration = metallic.Concentration / ratio800;
-                            ratioConctentration800 = ratioConctentration800 + ratio800 * metallic.Concentration;
+                            ratioConctentration800 = ratioConctentration800 + (ratio800 - 1.0) * metallic.Concentration;
                         }
 
                         else if (new List<string> { "120CH", "120M", "121M", "122M", "123M", "124M", "125M", "300NE" }.Contains(metallic.ColorantName, StringComparer.OrdinalIgnoreCase))
@@ -58,7 +58,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Effect
                             ratioBow = MethodContext.Product.GetColorantByName(metallic.ColorantName).BinderRatio;
                             ratioBow = 1.0 + ratioBow;
                             metallic.Concentration = metallic.Concentration / ratioBow;
-                            ratioConctentrationBow = ratioConctentrationBow + ratioBow * metallic.Concentration;
+                            ratioConctentrationBow = ratioConctentrationBow + (ratioBow - 1.0) * metallic.Concentration;
                         }
 
                         else if (new List<string> { "308NA", "308NB", "308ND" }.Contains(metallic.ColorantName, StringComparer.OrdinalIgnoreCase))
@@ -66,7 +66,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Effect
                             ratio308 = MethodContext.Product.GetColorantByName(metallic.ColorantName).BinderRatio;
                             ratio308 = 1.0 + ratio308;
                             metallic.Concentration = metallic.Concentration / ratio308;
-                            ratioConctentration308 = ratioConctentration308 + ratio308 * metallic.Concentration;
+                            ratioConctentration308 = ratioConctentration308 + (ratio308 - 1.0) * metallic.Concentration;
                         }
 
                         else if (new List<string> { "338NA", "338NB", "338ND" }.Contains(metallic.ColorantName, StringComparer.OrdinalIgnoreCase))
@@ -74,7 +74,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Effect
                             ratio248 = MethodContext.Product.GetColorantByName(metallic.ColorantName).BinderRatio;
                             ratio248 = 1.0 + ratio248;
                             metallic.Concentration = metallic.Concentration / ratio248;
-                            ratioConctentration248 = ratioConctentration248 + ratio248 * metallic.Concentration;
+                            ratioConctentration248 = ratioConctentration248 + (ratio248 - 1.0) * metallic.Concentration;
                         }
 
                         // The K/S rescale runs for every metallic, including names in no family
