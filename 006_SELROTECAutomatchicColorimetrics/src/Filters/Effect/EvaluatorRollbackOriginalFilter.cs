@@ -77,12 +77,12 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Effect
                 {
                     return new CandidateResult[0];
                 }
-                // This checks the differences of the discarded candidate, not the recomputed ones.
-                // The raised level is set on the object that is about to be replaced.
-                if (candidate.DiffD65 >= _maxDeltaD65 || candidate.DiffA >= _maxDeltaA || candidate.DiffF11 >= _maxDeltaF11)
+                // This checks the recomputed differences of the restored candidate.
+                // The raised level is set on the object that is returned.
+                if (current.DiffD65 >= _maxDeltaD65 || current.DiffA >= _maxDeltaA || current.DiffF11 >= _maxDeltaF11)
                 {
                     // The level is only ever raised to 4, never lowered.
-                    if (candidate.FilterLevel < 4) candidate.FilterLevel = 4;
+                    if (current.FilterLevel < 4) current.FilterLevel = 4;
                 }
                 candidate = current;
                 // Marks the restored recipe as not optimized.
