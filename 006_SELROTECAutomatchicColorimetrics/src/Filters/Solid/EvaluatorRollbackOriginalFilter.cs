@@ -79,13 +79,13 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Solid
                 {
                     return new CandidateResult[] { };
                 }
-                // The level is raised on the optimised candidate, which is then replaced, so it
-                // does not reach the returned original.
-                if (candidate.DiffD65 > _maxDeltaD65 || candidate.DiffA > _maxDeltaA || candidate.DiffF11 > _maxDeltaF11)
+                // The level is raised on the original when its differences exceed the limits, so it
+                // reaches the returned candidate.
+                if (original.DiffD65 > _maxDeltaD65 || original.DiffA > _maxDeltaA || original.DiffF11 > _maxDeltaF11)
                 {
-                    if (candidate.FilterLevel < 4)
+                    if (original.FilterLevel < 4)
                     {
-                        candidate.FilterLevel = 4;
+                        original.FilterLevel = 4;
                     }
                 }
                 candidate = original;
