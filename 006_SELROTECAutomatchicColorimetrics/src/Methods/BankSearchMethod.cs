@@ -81,6 +81,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods
             {
                 while (candidate != null && loop)
                 {
+                    int candidatesCountBefore = Candidates.Count;
                     if (candidate.Optimize)
                     {
                         FilterHost.Optimizer.ExecuteFilters(candidate);
@@ -146,7 +147,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Methods
                     else
                     {
                         //check if new value is better than last position
-                        if (!addedToCorrector && best[lastposition] > Candidates[Candidates.Count - 1].ColorScore)
+                        if (!addedToCorrector && Candidates.Count > candidatesCountBefore && best[lastposition] > Candidates[Candidates.Count - 1].ColorScore)
                         {
                             double[] bestNow = new double[numberOfcandidatesExpected];
 
