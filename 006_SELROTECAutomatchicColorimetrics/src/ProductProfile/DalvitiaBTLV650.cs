@@ -229,7 +229,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.ProductProfile
 
             protected override void AddCorrectorPreparationFilter()
             {
-                FilterHost.Optimizer.Filters.Add(
+                FilterHost.Corrector.Filters.Add(
                     new BTLV650EffectCorrectorFinishBinderHandler(this));
             }
         }
@@ -246,7 +246,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.ProductProfile
 
             protected override void AddCorrectorPreparationFilter()
             {
-                FilterHost.Optimizer.Filters.Add(
+                FilterHost.Corrector.Filters.Add(
                     new BTLV650EffectCorrectorFinishBinderHandler(this));
             }
         }
@@ -263,7 +263,7 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.ProductProfile
 
             protected override void AddCorrectorPreparationFilter()
             {
-                FilterHost.Optimizer.Filters.Add(
+                FilterHost.Corrector.Filters.Add(
                     new BTLV650EffectCorrectorFinishBinderHandler(this));
             }
         }
