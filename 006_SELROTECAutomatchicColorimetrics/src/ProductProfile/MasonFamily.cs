@@ -139,9 +139,11 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.ProductProfile
 
             internal override double CalculatePreservedSpace(Candidate candidate, OptimizationPreparationData data)
             {
-                // Throws a NullReferenceException when the subset has no additives, because
+                // Reserves no space when the subset has no additives, because
                 // _largestAdditive is then null. A gloss corrector sum above the largest additive
                 // is rejected outright.
+                if (_largestAdditive == null)
+                    return 0;
                 if (_largestAdditive.AdditivePercentage < data.FormulaAnalysis.GlossCorrectorSum)
                     throw new ApplicationException("The concentration of the gloss corrector is larger than the concentration of the largest additive, which is not allowed.");
 
