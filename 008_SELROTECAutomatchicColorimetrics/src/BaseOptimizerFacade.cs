@@ -62,11 +62,13 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain
             }
 
             // With one active colorant the result is fixed at full concentration without
-            // optimising. It is written to the formula's first colorant, which is not necessarily
-            // the active one when a zero-bound colorant comes first.
+            // optimising. It is written to the active colorant tracked for write-back.
             if (tccFormula.Count == 1)
             {
-                formula.FormulaColorants[0].Concentration = 1;
+                foreach (var activeColorant in assosDict.Values)
+                {
+                    activeColorant.Concentration = 1;
+                }
                 return true;
             }
             try
