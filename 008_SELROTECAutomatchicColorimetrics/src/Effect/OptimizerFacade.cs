@@ -54,12 +54,15 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Effect
                 }
             }
 
-            // A single remaining colorant is set to 1; this writes the first list entry even when
-            // that entry was the one excluded.
+            // A single remaining colorant is set to 1; excluded colorants keep their zero
+            // concentration.
             if (normalizedFormula.Count == 1)
             {
                 // By definition, a normalized formula must contain only on colorant with concentration = 1
-                formula.FormulaColorants[0].Concentration = 1.0;
+                foreach (Domain.FormulaColorant remainingColorant in normalizedColorants.Values)
+                {
+                    remainingColorant.Concentration = 1.0;
+                }
                 return true;
             }
 
