@@ -86,13 +86,15 @@ namespace SELROTEC.Automatchic.Colorimetrics.TccDomain.Solid
                 }
             }
 
-            // With a single optimizable colorant there is nothing to fit; this sets the first
-            // colorant of the original list, which is not necessarily the one that was kept when
-            // an earlier colorant had a zero upper bound.
+            // With a single optimizable colorant there is nothing to fit; the colorant that was
+            // kept in the normalized formula is set to full concentration.
             if (normalizedFormula.Count == 1)
             {
                 // By definition, a normalized formula must contain only on colorant with concentration = 1
-                formula.FormulaColorants[0].Concentration = 1.0;
+                foreach (Domain.FormulaColorant keptColorant in normalizedColorants.Values)
+                {
+                    keptColorant.Concentration = 1.0;
+                }
                 return true;
             }
 
