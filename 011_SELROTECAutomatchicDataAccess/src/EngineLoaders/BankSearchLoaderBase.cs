@@ -52,7 +52,7 @@ namespace SELROTEC.Automatchic.DataAccess.EngineLoaders
 
         /// <summary>
         /// Same rule as in the other loaders: an unmatched specification keeps the previous
-        /// context, and the EasyDose lookup needs some context to be set already.
+        /// context, and the EasyDose lookup is skipped while no context is set.
         /// </summary>
         public void SetMultiProfileSpecification(string specification)
         {
@@ -63,7 +63,7 @@ namespace SELROTEC.Automatchic.DataAccess.EngineLoaders
             }
 
             IConversionContext easyDoseContext;
-            if (ConversionContextHandler.TryGetEasyDoseContext(this.ConversionContext.DerivedProductNumber, out easyDoseContext))
+            if (this.ConversionContext != null && ConversionContextHandler.TryGetEasyDoseContext(this.ConversionContext.DerivedProductNumber, out easyDoseContext))
             {
                 this.EasyDoseConversionContext = easyDoseContext;
             }

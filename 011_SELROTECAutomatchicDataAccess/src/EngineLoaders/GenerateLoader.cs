@@ -43,14 +43,14 @@ namespace SELROTEC.Automatchic.DataAccess.EngineLoaders
         {
             IConversionContext context;
             // When no context matches, the previous ConversionContext stays; in the constructor it
-            // is still unset, so the EasyDose lookup below would fail on it.
+            // is still unset, so the EasyDose lookup below is skipped.
             if (ConversionContextHandler.TryGetContext(_targetProductNr, specification, out context))
             {
                 this.ConversionContext = context;
             }
 
             IConversionContext easyDoseContext;
-            if (ConversionContextHandler.TryGetEasyDoseContext(this.ConversionContext.DerivedProductNumber, out easyDoseContext))
+            if (this.ConversionContext != null && ConversionContextHandler.TryGetEasyDoseContext(this.ConversionContext.DerivedProductNumber, out easyDoseContext))
             {
                 this.EasyDoseConversionContext = easyDoseContext;
             }
