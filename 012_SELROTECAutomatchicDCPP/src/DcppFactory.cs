@@ -65,6 +65,8 @@ namespace SELROTEC.Automatchic.DCPP
                     if (IsInitialized)
                         return;
 
+                    _familyProducts.Clear();
+                    _derivedProduct.Clear();
                     _agent = CreateAgent(dcppDllPath);
                     var familyProducts = _agent.GetProductFamilyNames();
                     foreach (var family in familyProducts)
