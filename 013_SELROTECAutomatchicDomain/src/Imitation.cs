@@ -46,6 +46,11 @@ namespace SELROTEC.Automatchic.Domain
             newImitation.ProductNumber = imitation.ProductNumber;
             newImitation.Description = imitation.Description;
             newImitation.ProductSpecification = imitation.ProductSpecification;
+            newImitation.IsOwnColor = imitation.IsOwnColor;
+            newImitation.OwnColorID = imitation.OwnColorID;
+            newImitation.IsMultiLayer = imitation.IsMultiLayer;
+            newImitation.MethodCode = imitation.MethodCode;
+            newImitation.FilterLevel = imitation.FilterLevel;
             // This gives an empty dictionary even when the source's dictionary is null.
             newImitation.FenbelixCodes = new Dictionary<string, string>();
 
