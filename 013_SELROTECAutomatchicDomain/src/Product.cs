@@ -171,8 +171,8 @@ namespace SELROTEC.Automatchic.Domain
 
             foreach (var colorant in _colorantList)
             {
-                // Throws on a duplicate name or a null name. This can happen because the list can
-                // hold colorants that were skipped in the name index.
+                // The list can hold several colorants with an empty name; only the first is kept.
+                if (dic.ContainsKey(colorant.ColorantName)) { continue; }
                 dic.Add(colorant.ColorantName, colorant.ColorantNr);
             }
 
@@ -189,8 +189,9 @@ namespace SELROTEC.Automatchic.Domain
 
             foreach (var colorant in _colorantList)
             {
-                // Throws if two colorants share a number. AddColorant allows that; only the first
-                // is indexed by number.
+                // Two colorants can share a number. AddColorant allows that; only the first
+                // is indexed by number, and only the first is kept here.
+                if (dic.ContainsKey(colorant.ColorantNr)) { continue; }
                 dic.Add(colorant.ColorantNr, colorant.ColorantName);
             }
 
