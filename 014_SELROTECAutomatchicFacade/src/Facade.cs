@@ -1391,15 +1391,14 @@ namespace SELROTEC.Automatchic.Facade
                 var ySeq = GetSequenceNr(y.ColorantNr);
                 // With Ascending, equal sequence numbers order by concentration from low to high.
                 // With Descending, temp and temp1 are swapped, so ties order from high to low.
-                // Different sequence numbers are always compared ascending, whatever the order
-                // setting.
+                // Different sequence numbers follow the order setting in the same way.
                 FacadeFormulaColorant temp = _order == SortingOrder.Ascending ? x : y;
                 FacadeFormulaColorant temp1 = _order == SortingOrder.Ascending ? y : x;
                 if (xSeq == ySeq)
                 {
                     return temp.Concentration.CompareTo(temp1.Concentration);
                 }
-                return xSeq.CompareTo(ySeq);
+                return _order == SortingOrder.Ascending ? xSeq.CompareTo(ySeq) : ySeq.CompareTo(xSeq);
             }
         }
 		
