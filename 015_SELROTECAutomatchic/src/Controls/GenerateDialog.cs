@@ -336,6 +336,8 @@ namespace SELROTEC.Automatchic.Controls
 		public void Dispose()
 		{
 			_ctrlAdvicedCandidate.Dispose();
+			_backgroundWorker.Dispose();
+			base.Dispose();
 		}
 
 		private void btnShowMore_Click(object sender, System.EventArgs e)
