@@ -331,7 +331,9 @@ namespace SELROTEC.Automatchic.Controls {
 
 					string btnLabel = _ctrlSearchResults.SelectedItemsCount > 1
 					               	? string.Format("{0} {1}", Resources.Compare, _ctrlSearchResults.SelectedItemsCount)
-					               	: string.Format("{0} {1}", Resources.Accept, _selected.FenbelixCodeOriginal);
+					               	: _selected == null
+					               		? Resources.NoSelection
+					               		: string.Format("{0} {1}", Resources.Accept, _selected.FenbelixCodeOriginal);
 					btnAccept.Text = EllipsButtonText(btnLabel, btnAccept);
 					_inspectPossible = _ctrlSearchResults.SelectedItemsCount > 1;
 					btnShowMore.Visible = true;
@@ -521,10 +523,13 @@ namespace SELROTEC.Automatchic.Controls {
 			}
 
 			// False means no inspection was open, so the view returns to the single first
-			// candidate.
+			// candidate when there is one.
 			if(!_ctrlSearchResults.RevertInspection()) {
-				_selected = _controller.GetFirst();
-				RenderScreens(ViewState.ShowFirst);
+				var first = _controller.GetFirst();
+				if(first != null) {
+					_selected = first;
+					RenderScreens(ViewState.ShowFirst);
+				}
 			}
 		}
 
@@ -560,6 +565,7 @@ namespace SELROTEC.Automatchic.Controls {
 		public void Dispose() {
 			_ctrlAdvicedCandidate.Dispose();
 			_ctrlSearchResults.Dispose();
+			base.Dispose();
 		}
 
 		private void btnGenerate_Click(object sender, EventArgs e) {
