@@ -476,9 +476,12 @@ namespace SELROTEC.Automatchic.SmartCorrection
         public new void Dispose()
         {
             // Because the class lists IDisposable again, calls made through IDisposable, such as a
-            // using block, reach this method rather than Form.Dispose. It releases only the
-            // correction control, which is created in code and is not held in components.
+            // using block, reach this method rather than Form.Dispose. It releases the correction
+            // control and the worker, which are created in code and are not held in components,
+            // and then the form itself.
             _ctrlCorrection.Dispose();
+            _backgroundWorker.Dispose();
+            base.Dispose();
         }
 
         /// <summary>
