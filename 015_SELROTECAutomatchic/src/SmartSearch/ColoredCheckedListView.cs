@@ -59,6 +59,7 @@ namespace SELROTEC.Automatchic.SmartSearch
             // Passes on a copy of the event args with the same bounds, index and state.
             DrawListViewItemEventArgs eItem = new DrawListViewItemEventArgs(e.Graphics, e.Item, new Rectangle(e.Bounds.Location, e.Bounds.Size), e.Item.Index, e.State);
             base.OnDrawItem(eItem);
+            e.DrawDefault = eItem.DrawDefault;
         }
     
     }
