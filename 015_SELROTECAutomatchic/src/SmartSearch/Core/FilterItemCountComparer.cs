@@ -17,8 +17,8 @@ namespace SELROTEC.Automatchic.SmartSearch.Core
 		public int Compare(IFilterItem x, IFilterItem y)
 		{
 			return (_dir == SortDir.Asc)
-			? y.Count().CompareTo(x.Count())
-			: x.Count().CompareTo(y.Count());
+			? x.Count().CompareTo(y.Count())
+			: y.Count().CompareTo(x.Count());
 		}
 	}
 }
