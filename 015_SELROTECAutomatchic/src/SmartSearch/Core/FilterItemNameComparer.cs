@@ -18,8 +18,8 @@ namespace SELROTEC.Automatchic.SmartSearch.Core
 		public int Compare(IFilterItem x, IFilterItem y)
 		{
 			return (_dir == SortDir.Asc)
-			? String.CompareOrdinal(y.Name, x.Name)
-			: String.CompareOrdinal(x.Name, y.Name);
+			? String.CompareOrdinal(x.Name, y.Name)
+			: String.CompareOrdinal(y.Name, x.Name);
 		}
 	}
 }
