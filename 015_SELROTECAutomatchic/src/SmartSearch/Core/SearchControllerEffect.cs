@@ -143,9 +143,9 @@ namespace SELROTEC.Automatchic.SmartSearch.Core
                                 toSearchOn.Add(result.PrimerCode);
                                 toSearchOn.Add(result.Coarseness.ToString(CultureInfo.InvariantCulture));
                                 toSearchOn.Add(result.CreationDate.ToString(CultureInfo.InvariantCulture));
-                                // Plain assignment, not OR: with several free-text items only the
-                                // last one decides.
-                                freeSearchFilterResult = string.Join(" ", toSearchOn.ToArray()).ToLowerInvariant().Contains(item.Name.ToLowerInvariant());
+                                // ORed like the other groups: any matching free-text item is
+                                // enough.
+                                freeSearchFilterResult |= string.Join(" ", toSearchOn.ToArray()).ToLowerInvariant().Contains(item.Name.ToLowerInvariant());
                                 break;
                             case GroupType.Database:
                                 bankFilterActive = true;
