@@ -111,8 +111,8 @@ namespace SELROTEC.Automatchic.SmartSearch.Core
                                 toSearchOn.Add(result.FormulaType);
                                 toSearchOn.Add(result.PrimerCode);
                                 toSearchOn.Add(result.CreationDate.ToString(CultureInfo.InvariantCulture));
-                                // Assigned, not ORed, so only the last free-text item counts.
-                                freeSearchFilterResult = string.Join(" ", toSearchOn.ToArray()).ToLowerInvariant().Contains(item.Name.ToLowerInvariant());
+                                // ORed, so a match on any free-text item counts.
+                                freeSearchFilterResult |= string.Join(" ", toSearchOn.ToArray()).ToLowerInvariant().Contains(item.Name.ToLowerInvariant());
                                 break;
                             case GroupType.Database:
                                 bankFilterActive = true;
