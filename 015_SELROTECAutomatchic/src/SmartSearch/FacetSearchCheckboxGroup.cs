@@ -126,9 +126,9 @@ namespace SELROTEC.Automatchic.SmartSearch
 			}
 			else if (FilterItemUnChecked != null)
 			{
-				// Name match here is case-sensitive, unlike the lookups above; RemoveAt throws if
+				// Name match here is case-insensitive, like the lookups above; RemoveAt throws if
 				// FindIndex returns -1.
-				_filterItems.RemoveAt(_filterItems.FindIndex(c => c.Name.Equals(item.Name)));
+				_filterItems.RemoveAt(_filterItems.FindIndex(c => c.Name.Equals(item.Name, StringComparison.OrdinalIgnoreCase)));
 				FilterItemUnChecked(this, new FilterItemEventArgs(item));
 			}
 		}
