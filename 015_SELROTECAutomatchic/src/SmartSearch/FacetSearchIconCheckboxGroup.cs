@@ -97,9 +97,9 @@ namespace SELROTEC.Automatchic.SmartSearch
             {
                 if (FilterItemUnChecked != null)
                 {
-                    // The name match here is case-sensitive, unlike Update. If no item matches,
+                    // The name match here is case-insensitive, like Update. If no item matches,
                     // FindIndex gives -1 and RemoveAt throws.
-                    _filterItems.RemoveAt(_filterItems.FindIndex((c) => c.Name.Equals(item.Name)));
+                    _filterItems.RemoveAt(_filterItems.FindIndex((c) => c.Name.Equals(item.Name, StringComparison.OrdinalIgnoreCase)));
                     FilterItemUnChecked(this, new FilterItemEventArgs(item));
                 }
             }
