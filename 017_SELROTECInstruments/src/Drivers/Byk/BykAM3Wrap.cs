@@ -185,8 +185,8 @@ namespace SELROTEC.Instruments.Drivers.Byk
             const int maxLength = 700000;
             int retVal = ListUSBDevices(buffer, maxLength, ref bytesWritten);
             // The reply is cut to the bytes written. If the listing never wrote anything,
-            // bytesWritten stays -1 and Substring throws.
-            devices = buffer.ToString().Substring(0, bytesWritten);
+            // bytesWritten stays -1 and devices is empty.
+            devices = buffer.ToString().Substring(0, Math.Max(0, bytesWritten));
 
             return retVal;
         }

@@ -231,10 +231,9 @@ namespace SELROTEC.Instruments.Drivers.Byk
             var pdwBytesWritten = -1;
             int maxOutLength = BykAM6Wrap.SIC_MAXRES;
 
-            // If every attempt fails, pdwBytesWritten can remain -1, and Substring(0, -1) would
-            // then throw.
+            // If every attempt fails, pdwBytesWritten can remain -1, and devices is then empty.
             int success = BykAM6Wrap.ListUSBDevices(deviceInfo, maxOutLength, ref pdwBytesWritten);
-            devices = deviceInfo.ToString().Substring(0, pdwBytesWritten);
+            devices = deviceInfo.ToString().Substring(0, Math.Max(0, pdwBytesWritten));
             return success;
         }
 
