@@ -579,9 +579,11 @@ namespace SELROTEC.Instruments.Drivers.Byk
             statusInfo.SerialOfWhiteTile = ExecuteCommand(BykAM3Wrap.Command.CMDGETWHITETILESERIALNUMBER);
             // The result of this call is discarded.
             ExecuteCommand(BykAM3Wrap.Command.CMDGETSELLABLEID);
-            statusInfo.UnitTemprature = Convert.ToDouble(ExecuteCommand(BykAM3Wrap.Command.CMDGETTEMP));
+            statusInfo.UnitTemprature = Convert.ToDouble(ExecuteCommand(BykAM3Wrap.Command.CMDGETTEMP),
+                CultureInfo.InvariantCulture);
             statusInfo.TempratureOfLastCyanCheck =
-                Convert.ToDouble(ExecuteCommand(BykAM3Wrap.Command.CMDGETLASTCYANCHECKTEMPERATURE));
+                Convert.ToDouble(ExecuteCommand(BykAM3Wrap.Command.CMDGETLASTCYANCHECKTEMPERATURE),
+                CultureInfo.InvariantCulture);
             //the spectrum of the last cyan check
             double[] spec = FilterReflectances(ExecuteCommand(BykAM3Wrap.Command.CMDGETLASTCYANCHECKSPECTRUM).Split('\t'), 0);
             int[] geometries = new int[] { 11, 6, STEP };

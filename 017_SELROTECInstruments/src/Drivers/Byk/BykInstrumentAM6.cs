@@ -562,7 +562,7 @@ namespace SELROTEC.Instruments.Drivers.Byk
 
             // The temperature is measured first so that GETUNITTEMPRATURE returns a fresh value.
             ExecuteCommand(Command.CMDMEASUREUNITTEMPRATURE);
-            instrStatus.UnitTemprature = Convert.ToDouble(ExecuteCommand(Command.GETUNITTEMPRATURE));
+            instrStatus.UnitTemprature = Convert.ToDouble(ExecuteCommand(Command.GETUNITTEMPRATURE), CultureInfo.InvariantCulture);
 
             //If you use a Cyancheck cartouche, you get the temprature of the white tile sensor.
             instrStatus.TempratureOfLastCyanCheck = 0;
