@@ -150,15 +150,16 @@ namespace SELROTEC.Instruments.Drivers.Byk
 
             if (error == 0)
             {
-                // Devices are separated by CRLF and fields by tabs; each line needs at least five
-                // fields, otherwise indexing currentInstr[4] throws IndexOutOfRangeException.
+                // Devices are separated by CRLF and fields by tabs; empty lines are skipped, and
+                // each other line needs at least five fields, otherwise indexing currentInstr[4]
+                // throws IndexOutOfRangeException.
                 string[] instrumentsArr = new string[] { "\r\n" };
                 string[] instrArr = new string[] { "\t" };
                 //instruments: IDD_COUNT\t IDD_TYPE\t IDD_DESC\t IDD_SER_NO\t IDD_MAC_NO\t 
                 if (string.IsNullOrEmpty(instruments)==false)
                 {
                 foreach (string instr in instruments.Split(instrumentsArr,
-                    StringSplitOptions.None))
+                    StringSplitOptions.RemoveEmptyEntries))
                 {
                     BykAM3ConnectionSettings settings = new BykAM3ConnectionSettings();
                     

@@ -173,9 +173,9 @@ namespace SELROTEC.Instruments.Drivers.Byk
 
                 {
                     // Lines are split on CRLF, and each line must have at least 5 tab-separated
-                    // fields. A shorter line, including a trailing empty one, makes split[4]
+                    // fields. Empty lines are skipped; a shorter non-empty line makes split[4]
                     // throw.
-                    string[] deviceSettings = deviceList.Split(delimiter, StringSplitOptions.None);
+                    string[] deviceSettings = deviceList.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 
                     foreach (string strDeviceSettings in deviceSettings)
 
