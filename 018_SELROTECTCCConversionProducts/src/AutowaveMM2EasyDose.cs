@@ -273,7 +273,7 @@ namespace SELROTEC.TCC.Conversion.Products
 
                 foreach (var pair in PrimerConversionData.Where(pair => pair.Key.Equals(primercode, StringComparison.OrdinalIgnoreCase)))
                 {
-                    return pair.Key;
+                    return pair.Value;
                 }
 
                 return string.Empty;
@@ -291,7 +291,7 @@ namespace SELROTEC.TCC.Conversion.Products
                     return primercode;
                 }
 
-                foreach (var pair in PrimerConversionData.Where(pair => pair.Key.Equals(primercode, StringComparison.OrdinalIgnoreCase)))
+                foreach (var pair in PrimerConversionData.Where(pair => pair.Value.Equals(primercode, StringComparison.OrdinalIgnoreCase)))
                 {
                     return pair.Key;
                 }
