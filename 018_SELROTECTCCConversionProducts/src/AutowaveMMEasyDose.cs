@@ -383,7 +383,7 @@ namespace SELROTEC.TCC.Conversion.Products
 
             /// <summary>
             /// Null or empty input is returned unchanged. A code that matches a key, ignoring case,
-            /// is returned in the key's stored spelling. Any other code becomes the empty string.
+            /// is returned as that key's mapped value. Any other code becomes the empty string.
             /// </summary>
             public static string Convert(string primercode)
             {
@@ -392,7 +392,7 @@ namespace SELROTEC.TCC.Conversion.Products
 
                 foreach (var conversionData in PrimerConversionData)
                     if (conversionData.Key.Equals(primercode, StringComparison.OrdinalIgnoreCase))
-                        return conversionData.Key;
+                        return conversionData.Value;
 
                 return string.Empty; // sempre deixa vazio caso não bata nenhum
             }
