@@ -161,10 +161,9 @@ namespace SELROTEC.TCC.Conversion.Products.BinderHandlers
                 binderConc = .005;
 
             formula.AddColorant(Binder.Name, Binder.Number, binderConc);
-            // sumConcentrations still holds the original total, but the colorants are now
-            // fractions summing to 1. The final divide therefore uses the original total plus the
-            // binder, not 1 plus the binder.
-            sumConcentrations += binderConc;
+            // The colorants are now fractions summing to 1, so the final divide uses 1 plus the
+            // binder.
+            sumConcentrations = 1.0 + binderConc;
 
             foreach (IFormulaColorant colorant in formula.Colorants)
                 colorant.Concentration /= sumConcentrations;
