@@ -283,7 +283,7 @@ namespace SELROTEC.TCC.Conversion.Products
             Normalize(formula, binderPct);
 
             formula.AddColorant(SgConverter.Name, SgConverter.Number, sgPct);
-            if (isEffectFlat || isSolidFlat)
+            if (effect ? isEffectFlat : isSolidFlat)
             {
                 formula.AddColorant(HgConverter.Name, HgConverter.Number, 0.1);
             }
