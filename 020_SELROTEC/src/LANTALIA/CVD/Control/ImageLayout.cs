@@ -76,6 +76,7 @@ namespace SELROTEC.TCC.CVD.Control
 		public void RemoveSection(int index)
 		{
 			// Throws ArgumentOutOfRangeException for a bad index before anything is disposed.
+			base.Invalidate(sections[index].Area);
 			sections[index].Dispose();
 			sections.RemoveAt(index);
 		}
@@ -84,7 +85,10 @@ namespace SELROTEC.TCC.CVD.Control
 		{
 			// Only disposes a section that this control actually holds.
 			if (sections.Remove(section))
+			{
+				base.Invalidate(section.Area);
 				section.Dispose();
+			}
 		}
 
 		public ImageLayoutSection InsertSection(int index, Rectangle area, bool autoDispose = false, Image image = null, IEnumerable<Mosaic> mosaics = null)
@@ -215,6 +219,8 @@ namespace SELROTEC.TCC.CVD.Control
 			{
 				// The setter copies the items into the internal list, so later changes to the
 				// passed collection have no effect. It does not repaint.
+				if (value == mosaics)
+					return;
 				mosaics.Clear();
 				if (value != null)
 					mosaics.AddRange(value);
