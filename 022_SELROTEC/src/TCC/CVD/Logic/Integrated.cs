@@ -281,8 +281,8 @@ namespace SELROTEC.TCC.CVD.Logic
 
             if (Math.Abs(diffDiff) > 1.5)
             {
-                // This branch returns the Glint75 difference, not the coarseness difference.
-                return diff75;
+                // This branch returns the coarseness difference.
+                return diffDiff;
             }
 
             return 0;
