@@ -1196,7 +1196,7 @@ namespace SELROTEC.TCC.Engines.Rendering
 						r.Height = midH;
 						// Both samples are reduced to their face and flop entries for the
 						// transition band.
-						RenderColorDifferenceProjectionTo(bitmap, r, new Dictionary<double, ReflectionValueList>(){{face, directionalStandard[face]},{flop, directionalStandard[flop]}}, diffuseStandard, new Dictionary<double, ReflectionValueList>(){{face, directionalImitation[face]}, {flop, directionalImitation[flop]}}, diffuseImitation, diffuseness, exaggerationFactor, style);
+						RenderColorDifferenceProjectionTo(bitmap, r, new Dictionary<double, ReflectionValueList>(){{face, directionalStandard[face]},{flop, directionalStandard[flop]}}, diffuseStandard, new Dictionary<double, ReflectionValueList>(){{face, directionalImitation[face]}, {flop, directionalImitation[flop]}}, diffuseImitation, diffuseness, exaggerationFactor, DisplayStyle.NaturalTransition);
 					}
 					r.Y = r.Bottom;
 					r.Height = area.Bottom - r.Y;
