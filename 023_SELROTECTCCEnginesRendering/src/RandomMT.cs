@@ -38,8 +38,8 @@ namespace SELROTEC.TCC.Engines.Rendering {
 				// which the recurrence relies on.
 				buffer[i] = (UInt32)((1812433253 * (buffer[i - 1] ^ (buffer[i - 1] >> 30)) + i));
 			}
-			// reset the pointer
-			index = 0;
+			// mark the buffer as used up so the first read generates it
+			index = N;
 		}
 
 		/// <summary>
