@@ -108,7 +108,7 @@ namespace SELROTEC.TCC.Engines.Rendering.Texture
             /* Generated texture will be SIZEMULTIPLIER times larger than display size */
             int n = Math.Max(targetWidth, targetHeight) * SIZEMULTIPLIER;
 
-            int dim = 2 * (n + gaussianKernel.Length);
+            int dim = 3 * (n + gaussianKernel.Length);
             double pixel_range = (double)dim * grain;
 
             /* Randomly scatter decaying amounts along the buffer */
@@ -142,8 +142,8 @@ namespace SELROTEC.TCC.Engines.Rendering.Texture
 
             /* Distribute the pixels using a Gaussian kernel */
             double[] finalBuffer = new double[n];
-            // Reads pixels[i .. i + kernel length - 1]; because dim is twice n plus the kernel
-            // length, these indices stay in range.
+            // Reads pixels[i .. i + kernel length - 1]; because dim is three times n plus the kernel
+            // length, these indices stay within the decimated region.
             for (int i = 0; i < finalBuffer.Length; ++i)
             {
                 double sum = 0.0;
@@ -168,9 +168,9 @@ namespace SELROTEC.TCC.Engines.Rendering.Texture
             {
                 double value = finalBuffer[k];
                 finalBuffer[k] = value * overallAmount;
-                // Running mean of the values before fall-off scaling, so the stored Mean is on a
-                // different scale from the scaled buffer whenever the factor is not 1.
-                mean += (value - mean) / (double)(++k);
+                // Running mean of the values after fall-off scaling, so the stored Mean is on the
+                // same scale as the scaled buffer.
+                mean += (finalBuffer[k] - mean) / (double)(++k);
             }
 
             return new StencilBuffer(glints, finalBuffer, mean, gaussianKernel);
