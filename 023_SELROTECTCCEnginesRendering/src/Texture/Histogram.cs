@@ -93,7 +93,7 @@ namespace SELROTEC.TCC.Engines.Rendering.Texture {
 			Double oldCount = 0;
 			Double maxValue = Double.MinValue;
 			foreach (var occurence in this.occurences) {
-				var value = (Int32)occurence;
+				var value = occurence;
 				oldCount += value;
 				if (maxValue < value) {
 					maxValue = value;
