@@ -1335,6 +1335,13 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
+				// Turning caching off disposes the cached bitmaps before the items are cleared.
+				Caching = false;
+				items.Clear();
+				if (InfoLinesFormat != null) {
+					InfoLinesFormat.Dispose();
+					InfoLinesFormat = null;
+				}
 				if (groupHeaderTextFont != null) {
 					groupHeaderTextFont.Dispose();
 					groupHeaderTextFont = null;
@@ -1342,10 +1349,6 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 				if (DefaultInfoLineFormat != null) {
 					DefaultInfoLineFormat.Dispose();
 					DefaultInfoLineFormat = null;
-				}
-				if (InfoLinesFormat != null) {
-					InfoLinesFormat.Dispose();
-					InfoLinesFormat = null;
 				}
 				if (IconBarFormat != null) {
 					IconBarFormat.Dispose();
@@ -1359,9 +1362,6 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 					tooltipTimer.Dispose();
 					tooltipTimer = null;
 				}
-				// Turning caching off disposes the cached bitmaps before the items are cleared.
-				Caching = false;
-				items.Clear();
 			}
 			base.Dispose(disposing);
 		}
@@ -2695,7 +2695,7 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 		private List<IconSpec> ParseIconSpecifications(string specs, Graphics graphics, Font font, out int totalWidth) {
 			totalWidth = 0;
 			// Every image-list icon takes the image width plus the horizontal icon padding.
-			int iconWidth = iconList.ImageSize.Width + IconPadding.Horizontal;
+			int iconWidth = iconList == null ? 0 : iconList.ImageSize.Width + IconPadding.Horizontal;
 			List<IconSpec> list = new List<IconSpec>();
 			int gIn = iconRegex.GroupNumberFromName("icon");
 			int gNr = iconRegex.GroupNumberFromName("nr");
@@ -2712,7 +2712,7 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 					if (match.Groups[gIn].Success) {
 						if (match.Groups[gNr].Success) {
 							int iconNr = int.Parse(match.Groups[gNr].Value, System.Globalization.CultureInfo.InvariantCulture);
-							if ((iconNr >= 0) && (iconNr < IconList.Images.Count)) {
+							if ((iconList != null) && (iconNr >= 0) && (iconNr < iconList.Images.Count)) {
 								list.Add(new IconSpec(iconNr, iconWidth, match.Groups[gTT].Value));
 								totalWidth += iconWidth;
 								continue; // next match
@@ -2997,7 +2997,7 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 					if ((ModifierKeys & Keys.Shift) == Keys.Shift) {
 						// The range runs from the last user selection to the clicked item. With no
 						// previous selection it starts at the first display item.
-						int first = lastUserSelection == null ? 0 : displayItems.IndexOf(lastUserSelection);
+						int first = lastUserSelection == null ? 0 : Math.Max(0, displayItems.IndexOf(lastUserSelection));
 						int last = displayItems.IndexOf(item);
 						bool inverse = first > last;
 						int max = inverse ? first : last;
