@@ -405,6 +405,8 @@ namespace AppBrowser
 					throw new Exception(String.Format("Failed to execute '{0}' '{1}'", filename, arguments));
 				}
 
+				p.BeginErrorReadLine();
+
 				var s = textForStdin.Split('\n');
 				foreach (var s1 in s)
 				{
@@ -671,14 +673,14 @@ namespace AppBrowser
 			}
 
 			string l = tr.ReadLine();
-			if (String.IsNullOrEmpty(l))
+			if (l == null)
 			{
 				tr.Close();
 				HtStreamReaders.Remove(guid);
 				return null;
 			}
 
-			if (l[0] == (char)0x1A)
+			if (l.Length > 0 && l[0] == (char)0x1A)
 			{
 				l = null;
 				tr.Close();
@@ -702,6 +704,12 @@ namespace AppBrowser
 
 		public void SavePersistentData(string name, string value)
 		{
+			if (HtPersistentData.Count == 0)
+			{
+				// Restore from file.
+				RestorePersistentData();
+			}
+
 			if (HtPersistentData.ContainsKey(name.ToLower()))
 			{
 				HtPersistentData[name.ToLower()] = value;
@@ -1199,7 +1207,7 @@ namespace AppBrowser
                 DoIt();
             }
 
-            protected bool ShowAsModal
+            protected virtual bool ShowAsModal
             {
                 get { return !_sizeToContent; }
             }
@@ -1298,7 +1306,7 @@ namespace AppBrowser
     {
 			}
 
-			protected new bool ShowAsModal
+			protected override bool ShowAsModal
 			{
 				get { return false; }
 			}
@@ -1335,6 +1343,8 @@ namespace AppBrowser
 						RedirectStandardError = true, RedirectStandardInput = true, RedirectStandardOutput = true,
 						CreateNoWindow = true, UseShellExecute = false
 					});
+
+					p.BeginErrorReadLine();
 
 					var s = _textForStdin.Split('\n');
 					foreach (string s1 in s)
@@ -1532,7 +1542,7 @@ namespace AppBrowser
 								x = 0;
 								if (e.PageSettings.Landscape)
 								{
-									h = e.PageSettings.PaperSize.Height;
+									w = e.PageSettings.PaperSize.Height;
 								}
 								else
 								{
