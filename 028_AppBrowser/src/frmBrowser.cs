@@ -533,7 +533,7 @@ namespace AppBrowser
 
 			  /* Save cookies */
 			  HtUserWindows.Add(curuserid, wb);
-			  if ((wb.Document != null) && (wb.Document.Cookie == null))
+			  if ((wb.Document == null) || (wb.Document.Cookie == null))
 			    HtUserCookies.Add(curuserid, (string)"");
 			  else
 			    if (wb.Document != null)
@@ -651,9 +651,11 @@ namespace AppBrowser
 		{
 			Logger.LogNet.Info("frmBrowser.OnClosing");
 
-			// Killing the remoting channels
-			EventManage.Shutdown();
 			base.OnClosing(e);
+
+			// Killing the remoting channels
+			if ((this == TopWindow) && !e.Cancel)
+				EventManage.Shutdown();
 
 			// Only the top window closes and disposes the shared scale form. Other windows only
 			// stop weighing.
