@@ -31,6 +31,9 @@ namespace ColorDB {
                     }
                 }
             }
+            if (colorIdValues.Count == 0) {
+                return;
+            }
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat(@"SELECT DISTINCT 
                     Color_Formula.ColorId, 
