@@ -145,9 +145,9 @@ namespace ColorDB
                         // "FO%", IndexOf returns 2, the value becomes "FO", and the filter is
                         // OwnerColorCode >= 'FO' and left(OwnerColorCode, 2) = 'FO'. A leading
                         // '%', as in "%" or "%FO", gives index 0 and is left as an ordinary LIKE
-                        // filter. Every '%' is removed, not only the trailing one. The value then
-                        // must not be null, or IndexOf throws.
-                        if (colorCode.IndexOf("%") > 0)
+                        // filter. Every '%' is removed, not only the trailing one. A null value
+                        // leaves prefix mode off.
+                        if (colorCode != null && colorCode.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             colorCode = colorCode.Replace("%", "");
@@ -161,7 +161,7 @@ namespace ColorDB
                         break;
                     case "mixlogiccode":
                         selectFieldString = "dbo.Color.ColorCode AS MixLogicCode";
-                        if (mixLogicCode.IndexOf("%") > 0)
+                        if (mixLogicCode != null && mixLogicCode.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             mixLogicCode = mixLogicCode.Replace("%", "");
@@ -173,7 +173,7 @@ namespace ColorDB
                         break;
                     case "make":
                         selectFieldString = "UsageMake.Description AS Make";
-                        if (make.IndexOf("%") > 0)
+                        if (make != null && make.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             make = make.Replace("%", "");
@@ -185,7 +185,7 @@ namespace ColorDB
                         break;
                     case "model":
                         selectFieldString = "UsageModel.Description AS Model";
-                        if (model.IndexOf("%") > 0)
+                        if (model != null && model.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             model = model.Replace("%", "");
@@ -203,7 +203,7 @@ namespace ColorDB
                         break;
                     case "colorgroup":
                         selectFieldString = "dbo.ColorFamily.StandardDescription AS ColorGroup";
-                        if (colorGroup.IndexOf("%") > 0)
+                        if (colorGroup != null && colorGroup.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             colorGroup = colorGroup.Replace("%", "");
@@ -215,7 +215,7 @@ namespace ColorDB
                         break;
                     case "vehicletype":
                         selectFieldString = "UsageClass.StandardDescription AS VehicleType";
-                        if (vehicleType.IndexOf("%") > 0)
+                        if (vehicleType != null && vehicleType.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             vehicleType = vehicleType.Replace("%", "");
@@ -227,7 +227,7 @@ namespace ColorDB
                         break;
                     case "partname":
                         selectFieldString = "dbo.UsagePosition.Description AS PartName";
-                        if (partName.IndexOf("%") > 0)
+                        if (partName != null && partName.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             partName = partName.Replace("%", "");
@@ -241,7 +241,7 @@ namespace ColorDB
                     // geStdCollectionSearch pass their otop argument in that position.
                     case "otop":
                         selectFieldString = "dbo.OriginalColorType.StandardDescription AS OTOP";
-                        if (colorType.IndexOf("%") > 0)
+                        if (colorType != null && colorType.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             colorType = colorType.Replace("%", "");
@@ -253,7 +253,7 @@ namespace ColorDB
                         break;
                     case "codesystem":
                         selectFieldString = "dbo.CodeSystem.StandardDescription AS CodeSystem";
-                        if (codeSystem.IndexOf("%") > 0)
+                        if (codeSystem != null && codeSystem.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             codeSystem = codeSystem.Replace("%", "");
@@ -267,7 +267,7 @@ namespace ColorDB
                         // Rows with other documentation types show an empty ColorMap. In prefix
                         // mode the clause is also limited to ColorMap documentation rows.
                         selectFieldString = " (CASE WHEN Color_Documentation.Documentation = 'ColorMap' THEN Color_Documentation.Page ELSE '' END) AS ColorMap";
-                        if (colorMap.IndexOf("%") > 0)
+                        if (colorMap != null && colorMap.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             colorMap = colorMap.Replace("%", "");
@@ -279,7 +279,7 @@ namespace ColorDB
                         break;
                     case "colordescription":
                         selectFieldString = "ColorDescription.StandardDescription as ColorDescription";
-                        if (colorDescription.IndexOf("%") > 0)
+                        if (colorDescription != null && colorDescription.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             colorDescription = colorDescription.Replace("%", "");
@@ -291,7 +291,7 @@ namespace ColorDB
                         break;
                     case "manufacturertype":
                         selectFieldString = "ManufacturerType.StandardDescription as ManufacturerType";
-                        if (manufacturerType.IndexOf("%") > 0)
+                        if (manufacturerType != null && manufacturerType.IndexOf("%") > 0)
                         {
                             hasSearchParameter = true;
                             manufacturerType = manufacturerType.Replace("%", "");
