@@ -9,13 +9,14 @@ namespace ColorDB {
     class Helper {
         // this is a bad idea.  Don't use it
         static Hashtable _htCache = new Hashtable();
+        static readonly object _cacheLock = new object();
 
         /// <summary>
         /// When the cache reaches 50 entries it is replaced outright, not trimmed. Cached readers
         /// are shared, so two threads replaying the same query move the same row position.
         /// </summary>
         public static void CacheableQuery(string query) {
-            lock (_htCache) {
+            lock (_cacheLock) {
                 if (_htCache.Count >= 50)
                     _htCache = new Hashtable();
                 if (_htCache.ContainsKey(query)) {
@@ -26,20 +27,20 @@ namespace ColorDB {
             }
 
             // The query runs outside the lock, so two threads missing on the same query can both
-            // reach Add, and the second Add throws on the duplicate key.
+            // reach the store, and the later one replaces the earlier entry.
             using (SqlConnection sqlConn = new SqlConnection(Globals.ConnectionString)) {
                 sqlConn.Open();
                 using (SqlCommand sqlcomm = new SqlCommand()) {
                     sqlcomm.Connection = sqlConn;
                     sqlcomm.CommandText = query;
                     IDataReader idr = sqlcomm.ExecuteReader();
-                    lock (_htCache) {
+                    lock (_cacheLock) {
                         // RecordsAffected is -1 for a plain SELECT, so such results are always
                         // cached.
                         if (idr.RecordsAffected < 1000) {
                             // Send returns the pipe's reader, which also holds any earlier result
                             // sets in this pipe, and all of them are cached under this query.
-                            _htCache.Add(query, SqlContext.Pipe.Send(idr));
+                            _htCache[query] = SqlContext.Pipe.Send(idr);
                         } else
                             SqlContext.Pipe.Send(idr);
                     }
@@ -61,11 +62,11 @@ namespace ColorDB {
         }
 
         /// <summary>
-        /// Same as CacheableQuery, but without the lock and with a limit of 100; it caches only
+        /// Same as CacheableQuery, but with a limit of 100; it caches only
         /// when UseCache is set.
         /// </summary>
         public static void SimpleQuery(string query) {
-            if (Globals.UseCache) {
+            if (Globals.UseCache) lock (_cacheLock) {
                 if (_htCache.Count >= 50)
                     _htCache = new Hashtable();
                 if (_htCache.ContainsKey(query)) {
@@ -81,9 +82,9 @@ namespace ColorDB {
                     sqlcomm.Connection = sqlConn;
                     sqlcomm.CommandText = query;
                     IDataReader idr = sqlcomm.ExecuteReader();
-                    if (Globals.UseCache) {
+                    if (Globals.UseCache) lock (_cacheLock) {
                         if (idr.RecordsAffected < 100) {
-                            _htCache.Add(query, SqlContext.Pipe.Send(idr));
+                            _htCache[query] = SqlContext.Pipe.Send(idr);
                         } else
                             SqlContext.Pipe.Send(idr);
                     } else
