@@ -18,6 +18,7 @@ namespace ColorDB {
 
         public sealed class SqlPipe : IDisposable {
             IDataReader _idr;
+            bool _cachedReader;
             /// <summary>
             /// Hands back the buffered reader without closing it; with nothing buffered, an empty
             /// reader is returned, and Read on it reports no rows.
@@ -48,8 +49,9 @@ namespace ColorDB {
             }
 
             public void SendResultsStart(SqlDataRecord sdr) {
-                if (this._idr == null) {
-                    this._idr = new MyDataReader();
+                if (this._idr == null || this._cachedReader) {
+                    this._idr = new MyDataReader((MyDataReader)this._idr);
+                    this._cachedReader = false;
                 }
                 MyDataReader x = ((MyDataReader)this._idr);
                 x.StartResultSet(sdr);
@@ -61,16 +63,18 @@ namespace ColorDB {
             /// </summary>
             internal void Send(MyDataReader mdr) {
                 this._idr = mdr;
+                this._cachedReader = true;
                 mdr.Reset();
             }
 
             /// <summary>
-            /// Appends the query's rows as a further result set on the same reader, so several
-            /// sends in one pipe become successive result sets.
+            /// Appends the query's rows as a further result set on the reader this pipe built, so
+            /// several sends in one pipe become successive result sets; a cached reader is copied, not extended.
             /// </summary>
             internal MyDataReader Send(IDataReader sdr) {
-                if (this._idr == null) {
-                    this._idr = new MyDataReader();
+                if (this._idr == null || this._cachedReader) {
+                    this._idr = new MyDataReader((MyDataReader)this._idr);
+                    this._cachedReader = false;
                 }
                 MyDataReader x = ((MyDataReader)this._idr);
                 x.CreateResultSet(sdr);
@@ -85,6 +89,14 @@ namespace ColorDB {
                 readonly List<System.Data.DataTable> _resultSets = new List<System.Data.DataTable>();
                 int _currentResultSet = 0;
                 int _currentRow = -1;
+
+                /// <summary>
+                /// Starts with the result sets of <paramref name="first"/>, if any, and leaves that reader unchanged.
+                /// </summary>
+                public MyDataReader(MyDataReader first = null) {
+                    if (first != null)
+                        this._resultSets.AddRange(first._resultSets);
+                }
 
                 public int Depth {
                     get { return 0; }
