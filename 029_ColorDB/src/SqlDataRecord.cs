@@ -37,7 +37,10 @@ namespace ColorDB {
         }
 
         public bool GetBoolean(int i) {
-            return Convert.ToBoolean(this[i]);
+            object value = this[i];
+            if (value is System.Data.SqlTypes.SqlBoolean)
+                return ((System.Data.SqlTypes.SqlBoolean)value).Value;
+            return Convert.ToBoolean(value);
         }
 
         public byte GetByte(int i) {
