@@ -215,7 +215,7 @@ namespace ColorDB
         dbo.lkuLookup AS UsageClass ON UsageModel.lkuUsageClassId = UsageClass.LookupId INNER JOIN
         dbo.lkuLookup AS SearchType ON UsageMake.lkuUsageClassId = SearchType.LookupId INNER JOIN
         dbo.Color_CodeSystemOwner INNER JOIN
-        dbo.Color ON dbo.Color_CodeSystemOwner.ColorId = dbo.Color.ColorId " + (ColorCode == null ? "AND dbo.Color_CodeSystemOwner.OwnerColorCode <> dbo.Color.ColorCode INNER JOIN " : " ") +
+        dbo.Color ON dbo.Color_CodeSystemOwner.ColorId = dbo.Color.ColorId " + (ColorCode == null ? "AND dbo.Color_CodeSystemOwner.OwnerColorCode <> dbo.Color.ColorCode INNER JOIN " : " INNER JOIN ") +
 @"dbo.ColorFamily_Color ON dbo.ColorFamily_Color.ColorId = dbo.Color.ColorId INNER JOIN
         dbo.lkuLookup as ManufacturerType ON Color.lkuOwnerTypeId = ManufacturerType.LookupId INNER JOIN
         dbo.ColorFamily ON dbo.ColorFamily.ColorFamilyId = dbo.ColorFamily_Color.ColorFamilyId INNER JOIN
@@ -300,7 +300,7 @@ namespace ColorDB
                                     // One output row is built per related-colour and main-colour
                                     // pair. Later rows for the same pair are merged into it
                                     // instead of being sent again.
-                                    string key = relatedid + maincolorid;
+                                    string key = relatedid + "," + maincolorid;
 
                                     // Every related colour id seen is remembered, in first-seen
                                     // order, for the availability, variant and description queries
