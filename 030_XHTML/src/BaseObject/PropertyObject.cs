@@ -4,6 +4,7 @@ using System.DirectoryServices;
 using System.Text;
 using System.IO;
 using System.IO.Compression;
+using System.Globalization;
 using System.Collections;
 using System.Security.Cryptography;
 using System.Web;
@@ -510,16 +511,15 @@ namespace BaseObject
         }
 
         /// <summary>
-        /// Writes to the path from the last ReadFromFile or WriteToFile. Because WriteToFile
-        /// reports failure through its result, which is ignored here, this still returns true when
-        /// the write failed.
+        /// Writes to the path from the last ReadFromFile or WriteToFile. WriteToFile reports
+        /// failure through its result, which is returned here, so this returns false when the
+        /// write failed.
         /// </summary>
         public bool SaveChanges()
         {
             try
             {
-                WriteToFile(FileName);
-                return true;
+                return WriteToFile(FileName);
             }
             catch
             {
@@ -920,7 +920,7 @@ namespace BaseObject
                         // A sub-record is declared as a var named after the field, so two records
                         // in one script with the same field name reuse the same variable.
                         sb.Append("var " + GetName(i) + " = new Object();\r\n");
-                        sb.Append(((PropertyObject)ob).JavaScriptInit(GetName(i), tmpnoflds.ToArray()));
+                        sb.Append(((PropertyObject)ob).JavaScriptInit(GetName(i), idx + 1, tmpnoflds.ToArray()));
                         sb.Append(objName + "." + GetName(i) + " = " + GetName(i) + ";\r\n");
                         continue;
                     }
@@ -936,7 +936,7 @@ namespace BaseObject
                     }
                     else if (ob is double)
                     {
-                        sb.Append(objName + "." + GetName(i) + " = " + this[i] + ";\r\n");
+                        sb.Append(objName + "." + GetName(i) + " = " + ((double)ob).ToString(CultureInfo.InvariantCulture) + ";\r\n");
                     }
                     else
                     {
