@@ -566,7 +566,7 @@ namespace DataStore
 
         public void DeleteRecord(string recordguid)
         {
-            Connection.ExecuteCommand(String.Format("update tblApplicationData set IsDeleted = 'true' where RecordGuid = '{0}'", Quote(recordguid)));
+            Connection.ExecuteCommand(String.Format("update " + TableName + " set IsDeleted = 'true' where RecordGuid = '{0}'", Quote(recordguid)));
         }
 
         public void Close()
@@ -918,7 +918,10 @@ namespace DataStore
             else if (CompareOperation.ToLower() == "between")
             {
                 string[] vals = Criteria.Split('|');
-                return " (Convert(bigint, [" + fieldname + "]) " + string.Format(" between {0} and {1} )", vals[0], vals[1]);
+                long lo, hi;
+                if (vals.Length < 2 || !long.TryParse(vals[0], out lo) || !long.TryParse(vals[1], out hi))
+                    throw new ArgumentException("Between criteria must be two numbers separated by '|'.");
+                return " (Convert(bigint, [" + fieldname + "]) " + string.Format(" between {0} and {1} )", lo, hi);
             }
             else if (n >= DateTime.MinValue.Ticks && n <= DateTime.MaxValue.Ticks && isNum && (CompareOperation == ">=" || CompareOperation == "<="))
             {
