@@ -461,6 +461,34 @@ namespace Logger
                 var msg = string.Format("{0:HH:mm:ss,fff}|{1}|{2}|{3}", DateTime.Now, ProcessId, assembly, message);
                 Messages.Enqueue(msg);
             }
+
+            // Start a worker again if the shared one has ended or been stopped.
+            var worker = _logMonitorThread;
+            if (worker == null || !worker.IsAlive) StartLogMonitor();
+        }
+
+        /// <summary>
+        /// Starts the logging thread unless one is already running.
+        /// </summary>
+        private static void StartLogMonitor()
+        {
+            lock (LoggerLock)
+            {
+                if (_logMonitorThread != null && _logMonitorThread.IsAlive) return;
+                _mainThread = Thread.CurrentThread;
+                _logMonitorThread = new Thread(LogMonitorThread)
+                {
+                    Name = "LoggingThread"
+                };
+                ValtaDex.SetDefaultCulture.Apply(_logMonitorThread);
+                try
+                {
+                    _logMonitorThread.Start();
+                }
+                catch (Exception)
+                {
+                }
+            }
         }
         #endregion
 
