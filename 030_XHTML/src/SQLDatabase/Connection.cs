@@ -29,19 +29,20 @@ namespace SQLDatabase
         }
 
         /// <summary>
-        /// Results are cached by exact query text while CacheQuery is on, so the same array is
+        /// Results are cached by connection string and exact query text while CacheQuery is on, so the same array is
         /// handed to every caller of that query until the cache is cleared.
         /// </summary>
         public IDataRow[] _ExecuteQuery(SqlConnection conn, string qry)
         {
+            var key = Tuple.Create(_connectionString, qry);
             if (CacheQuery)
             {
                 lock (Ht)
                 {
                     // A cache hit returns without touching the connection, so the caller's open
                     // connection goes unused.
-                    if (Ht.ContainsKey(qry))
-                        return Ht[qry] as IDataRow[];
+                    if (Ht.ContainsKey(key))
+                        return Ht[key] as IDataRow[];
                 }
             }
 
@@ -79,13 +80,13 @@ namespace SQLDatabase
             {
                 lock (Ht)
                 {
-                    if (!Ht.ContainsKey(qry))
+                    if (!Ht.ContainsKey(key))
                     {
-                        Ht.Add(qry, drs.ToArray());
+                        Ht.Add(key, drs.ToArray());
                     }
                     else
                     {
-                        Ht[qry] = drs.ToArray();
+                        Ht[key] = drs.ToArray();
                     }
                 }
             }
@@ -104,10 +105,11 @@ namespace SQLDatabase
 
         public bool ExecuteCommand(string command)
         {
-            // Any command whose text contains "insert" or "update" anywhere, in any case, clears
-            // the whole query cache; deletes and other statements leave cached results in place.
+            // Any command whose text contains "insert", "update" or "delete" anywhere, in any case, clears
+            // the whole query cache; other statements leave cached results in place.
             if (command.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) >= 0
-                || command.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) >= 0)
+                || command.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) >= 0
+                || command.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
                 lock (Ht)
                 {
@@ -146,7 +148,8 @@ namespace SQLDatabase
         public bool ExecuteCommand(string command, string[] parameters, object[] values)
         {
             if (command.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) >= 0
-                || command.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) >= 0)
+                || command.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) >= 0
+                || command.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
                 lock (Ht)
                 {
