@@ -48,7 +48,9 @@ namespace UniversalManagement
         protected int GetRecordCount(string tablename, string recordtype, string ownerguid, string recordguid, params SearchCriteria[] criteria)
         {
             DataStore.Manager dm = new DataStore.Manager(AppObject.Globals.StandardDataStoreConnection, tablename);
-            return dm.GetRecordCount(ownerguid, recordguid, recordtype, criteria);
+            int count = dm.GetRecordCount(ownerguid, recordguid, recordtype, criteria);
+            dm.Close();
+            return count;
         }
 
         /// <summary>
@@ -872,7 +874,10 @@ namespace UniversalManagement
                     else
                     {
                         SysObject so2 = so[ro.FieldName] as SysObject;
-                        ro.ObjectGuids.Add(so2.GUID);
+                        if (so2 != null)
+                        {
+                            ro.ObjectGuids.Add(so2.GUID);
+                        }
                     }
                 }
 
