@@ -244,8 +244,8 @@ namespace UniversalObject
                     {
                         // Ticks are compared as a difference, so an earlier t1 gives a negative
                         // result, the same as for numbers.
-                        if (dt2.Ticks - dt1.Ticks > 0) return 1 * mult;
-                        if (dt2.Ticks - dt1.Ticks < 0) return -1 * mult;
+                        if (dt1.Ticks - dt2.Ticks > 0) return 1 * mult;
+                        if (dt1.Ticks - dt2.Ticks < 0) return -1 * mult;
                     }
                     else
                     {
@@ -624,8 +624,8 @@ namespace UniversalObject
                     }
                     else if (DateTime.TryParse(t1, out dt1) && DateTime.TryParse(t2, out dt2))
                     {
-                        if (dt2.Ticks - dt1.Ticks > 0) return 1 * mult;
-                        if (dt2.Ticks - dt1.Ticks < 0) return -1 * mult;
+                        if (dt1.Ticks - dt2.Ticks > 0) return 1 * mult;
+                        if (dt1.Ticks - dt2.Ticks < 0) return -1 * mult;
                     }
                     else
                     {
