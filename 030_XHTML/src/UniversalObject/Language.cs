@@ -406,8 +406,8 @@ namespace UniversalObject
                     }
                     else if (DateTime.TryParse(t1, out dt1) && DateTime.TryParse(t2, out dt2))
                     {
-                        if (dt2.Ticks - dt1.Ticks > 0) return 1 * mult;
-                        if (dt2.Ticks - dt1.Ticks < 0) return -1 * mult;
+                        if (dt2.Ticks - dt1.Ticks > 0) return -1 * mult;
+                        if (dt2.Ticks - dt1.Ticks < 0) return 1 * mult;
                     }
                     else
                     {
