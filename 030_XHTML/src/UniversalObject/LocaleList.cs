@@ -217,10 +217,10 @@ namespace UniversalObject
 					}
 					else if( DateTime.TryParse(one, out d1) && DateTime.TryParse(two, out d2) )
 					{
-                        // Ticks are subtracted as d2 minus d1, so the sign is inverted relative to
-                        // the numeric branch: a later x gives -1 before dir is applied.
-                        if ( d2.Ticks-d1.Ticks > 0 ) return 1 * dir;
-                        if ( d2.Ticks-d1.Ticks < 0 ) return -1 * dir;
+                        // Ticks are subtracted as d2 minus d1, so the signs are swapped to match
+                        // the numeric branch: a later x gives 1 before dir is applied.
+                        if ( d2.Ticks-d1.Ticks > 0 ) return -1 * dir;
+                        if ( d2.Ticks-d1.Ticks < 0 ) return 1 * dir;
 
 					}else
 					{
