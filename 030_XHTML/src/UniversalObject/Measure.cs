@@ -286,8 +286,11 @@ namespace UniversalObject
 				}
 			}
 			// With no match it retries with Liter for Volume or Gram otherwise; if that name is
-			// also missing from the list, this recursion does not end.
-			return GetMeasure( string.Compare( type, "Volume", true) == 0 ? "Liter" : "Gram", type );
+			// also missing from the list, null is returned.
+			string fallback = string.Compare( type, "Volume", true) == 0 ? "Liter" : "Gram";
+			if( string.Compare( name, fallback, true) == 0 )
+				return null;
+			return GetMeasure( fallback, type );
 		}
 	}
 }
