@@ -159,9 +159,9 @@ namespace PaintObject
 					else if( DateTime.TryParse( sx, out dtmX ) == true && DateTime.TryParse( sy, out dtmY ) == true )
 					{
 						// Later y means y is greater, so x sorts first.
-						if( dtmY.Ticks - dtmX.Ticks > 0 )
+						if( dtmX.Ticks - dtmY.Ticks > 0 )
 							return direction;
-						if( dtmY.Ticks - dtmX.Ticks < 0 )
+						if( dtmX.Ticks - dtmY.Ticks < 0 )
 							return -1 * direction;
 					}
 					else

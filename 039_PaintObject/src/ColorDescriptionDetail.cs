@@ -430,13 +430,13 @@ namespace PaintObject
 				    else if (DateTime.TryParse(sX,out lft) &&
 						     DateTime.TryParse(sY,out rght))
 				    {
-					    // A later right-hand date means the left sorts first, so the result is 1 *
+					    // A later right-hand date means the left sorts first, so the result is -1 *
 					    // reverse, negated for '-' fields.
-					    if(rght.Ticks - lft.Ticks > 0)
+					    if(lft.Ticks - rght.Ticks > 0)
 					    {
 						    return 1 * reverse;
 					    }
-					    if(rght.Ticks - lft.Ticks < 0)
+					    if(lft.Ticks - rght.Ticks < 0)
 					    {
 						    return -1 * reverse;
 					    }

@@ -521,11 +521,11 @@ namespace PaintObject
 				    {
 					    // A later right-hand date puts the left first, with the result flipped for
 					    // '-' keys.
-					    if(rght.Ticks - lft.Ticks > 0)
+					    if(lft.Ticks - rght.Ticks > 0)
 					    {
 						    return 1 * reverse;
 					    }
-					    if(rght.Ticks - lft.Ticks < 0)
+					    if(lft.Ticks - rght.Ticks < 0)
 					    {
 						    return -1 * reverse;
 					    }

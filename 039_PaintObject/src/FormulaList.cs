@@ -264,9 +264,9 @@ namespace PaintObject
                     }
                     else if (DateTime.TryParse(xs, out xdt) && DateTime.TryParse(ys, out ydt))
                     {
-                        if ((ydt.Ticks - xdt.Ticks) > 0.0)
+                        if ((xdt.Ticks - ydt.Ticks) > 0.0)
                             return 1 * multiplier;
-                        else if ((ydt.Ticks - xdt.Ticks) < 0.0)
+                        else if ((xdt.Ticks - ydt.Ticks) < 0.0)
                             return -1 * multiplier;
                         // else 0
                     }

@@ -218,11 +218,11 @@ namespace PaintObject {
 						else if (result > 0)
 							return 1 * direction;
 					} else if (DateTime.TryParse(left, out dtLeft) && DateTime.TryParse(right, out dtRight)) {
-						// Ticks are compared as right minus left, which still gives ascending
+						// Ticks are compared as left minus right, which gives ascending
 						// order for the left item.
-						if (dtRight.Ticks - dtLeft.Ticks > 0)
+						if (dtLeft.Ticks - dtRight.Ticks > 0)
 							return 1 * direction;
-						else if (dtRight.Ticks - dtLeft.Ticks < 0)
+						else if (dtLeft.Ticks - dtRight.Ticks < 0)
 							return -1 * direction;
 					} else {
 						int result = string.Compare(left, right, true);

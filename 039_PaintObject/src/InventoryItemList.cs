@@ -158,9 +158,9 @@ namespace PaintObject {
 						else if (result > 0)
 							return 1 * direction;
 					} else if (DateTime.TryParse(left, out dtLeft) && DateTime.TryParse(right, out dtRight)) {
-						if (dtRight.Ticks - dtLeft.Ticks > 0)
+						if (dtLeft.Ticks - dtRight.Ticks > 0)
 							return 1 * direction;
-						else if (dtRight.Ticks - dtLeft.Ticks < 0)
+						else if (dtLeft.Ticks - dtRight.Ticks < 0)
 							return -1 * direction;
 					} else {
 						int result = string.Compare(left, right, true);

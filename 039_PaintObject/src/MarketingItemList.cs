@@ -221,9 +221,9 @@ namespace PaintObject
 					} else if (DateTime.TryParse(x1, out dtest1) && DateTime.TryParse(y1, out dtest2)) {
 						// Both dates are compared by their tick counts; equal dates fall through
 						// to the next field.
-						if (dtest2.Ticks - dtest1.Ticks > 0) 
+						if (dtest1.Ticks - dtest2.Ticks > 0) 
 							return AscVal;
-						if (dtest2.Ticks - dtest1.Ticks < 0) 
+						if (dtest1.Ticks - dtest2.Ticks < 0) 
 							return -1 * AscVal;
 					} else {
 						int ret = String.Compare(x1,y1, true);

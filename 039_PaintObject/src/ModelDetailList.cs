@@ -214,9 +214,9 @@ namespace PaintObject
 						if (temp > 0.0) 
 							return AscVal;
 					} else if (DateTime.TryParse(x1, out dtest1) && DateTime.TryParse(y1, out dtest2)) {
-						if (dtest2.Ticks - dtest1.Ticks > 0) 
+						if (dtest1.Ticks - dtest2.Ticks > 0) 
 							return AscVal;
-						if (dtest2.Ticks - dtest1.Ticks < 0) 
+						if (dtest1.Ticks - dtest2.Ticks < 0) 
 							return -1 * AscVal;
 					} else {
 						// Ignores case, so "ford" and "Ford" are equal and the next field decides.

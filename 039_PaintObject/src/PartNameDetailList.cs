@@ -211,9 +211,9 @@ namespace PaintObject
 					} else if (DateTime.TryParse(x1, out dtest1) && DateTime.TryParse(y1, out dtest2)) {
 						// When both values parse as dates, the earlier date comes first in
 						// ascending order.
-						if (dtest2.Ticks - dtest1.Ticks > 0) 
+						if (dtest1.Ticks - dtest2.Ticks > 0) 
 							return AscVal;
-						if (dtest2.Ticks - dtest1.Ticks < 0) 
+						if (dtest1.Ticks - dtest2.Ticks < 0) 
 							return -1 * AscVal;
 					} else {
 						// Last resort: text compared without regard to case.

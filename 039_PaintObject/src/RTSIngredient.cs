@@ -574,11 +574,11 @@ namespace PaintObject
             DateTime xDT, yDT;
             if (DateTime.TryParse(xv, out xDT) == true && DateTime.TryParse(yv, out yDT) == true)
             {
-              // A positive tick difference means x is earlier, and the result is 1. So in
-              // ascending order a later date sorts first.
-              if (yDT.Ticks - xDT.Ticks > 0) 
+              // A positive tick difference means x is later, and the result is 1. So in
+              // ascending order an earlier date sorts first.
+              if (xDT.Ticks - yDT.Ticks > 0) 
                 return 1 * ii;
-              if (yDT.Ticks - xDT.Ticks < 0)
+              if (xDT.Ticks - yDT.Ticks < 0)
                 return -1 * ii;
             }
             else

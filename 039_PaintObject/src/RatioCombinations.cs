@@ -435,12 +435,12 @@ namespace PaintObject
             DateTime xDT, yDT;
             if (DateTime.TryParse(xv, out xDT) == true && DateTime.TryParse(yv, out yDT) == true)
             {
-              // The date order comes from the difference in ticks. For example, if x is earlier
+              // The date order comes from the difference in ticks. For example, if x is later
               // than y the difference is positive and the result is 1, so ascending order here
-              // puts later dates first.
-              if (yDT.Ticks - xDT.Ticks > 0) 
+              // puts earlier dates first.
+              if (xDT.Ticks - yDT.Ticks > 0) 
                 return 1 * ii;
-              if (yDT.Ticks - xDT.Ticks < 0)
+              if (xDT.Ticks - yDT.Ticks < 0)
                 return -1 * ii;
             }
             else

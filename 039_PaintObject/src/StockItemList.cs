@@ -165,8 +165,8 @@ namespace PaintObject
                         // Otherwise they fall back to case-insensitive text.
                         if (DateTime.TryParse(xx, out dt1) && DateTime.TryParse(yy, out dt2)) 
                         {
-                            if (dt2.Ticks - dt1.Ticks > 0) return 1 * direction;
-                            else if (dt2.Ticks - dt1.Ticks < 0) return -1 * direction;
+                            if (dt1.Ticks - dt2.Ticks > 0) return 1 * direction;
+                            else if (dt1.Ticks - dt2.Ticks < 0) return -1 * direction;
                         }
                         else
                         {

@@ -242,9 +242,9 @@ namespace PaintObject
 						if(DateTime.TryParse(tx,out dt1) && DateTime.TryParse(ty,out dt2)){
 							// Dates are compared by ticks, and the later date returns 1 so it
 							// sorts after the earlier one.
-							if(dt2.Ticks-dt1.Ticks>0)
+							if(dt1.Ticks-dt2.Ticks>0)
 								return 1*sort;
-							else if(dt2.Ticks-dt1.Ticks<0)
+							else if(dt1.Ticks-dt2.Ticks<0)
 								return -1*sort;
 						}else{
 							// Neither numbers nor dates: case-insensitive string compare, so "abc"

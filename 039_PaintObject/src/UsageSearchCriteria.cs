@@ -391,9 +391,9 @@ namespace PaintObject
 						// Both sides must parse as dates; otherwise the case-insensitive string
 						// compare is used.
 						if(DateTime.TryParse(tx,out dt1) && DateTime.TryParse(ty,out dt2)){
-							if(dt2.Ticks-dt1.Ticks>0)
+							if(dt1.Ticks-dt2.Ticks>0)
 								return 1*sort;
-							else if(dt2.Ticks-dt1.Ticks<0)
+							else if(dt1.Ticks-dt2.Ticks<0)
 								return -1*sort;
 						}else{
 							int st=string.Compare(tx,ty,true);

@@ -210,10 +210,10 @@ namespace UniversalObject
 					}
 					else if( DateTime.TryParse(one, out d1) && DateTime.TryParse(two, out d2) )
 					{
-                        // Ticks are taken as d2 minus d1, so a later x gives -1, the reverse sign
-                        // of the numeric branch.
-                        if ( d2.Ticks-d1.Ticks > 0 ) return 1 * dir;
-                        if ( d2.Ticks-d1.Ticks < 0 ) return -1 * dir;
+                        // Ticks are taken as d1 minus d2, so a later x gives 1, the same sign
+                        // as the numeric branch.
+                        if ( d1.Ticks-d2.Ticks > 0 ) return 1 * dir;
+                        if ( d1.Ticks-d2.Ticks < 0 ) return -1 * dir;
 
 					}else
 					{

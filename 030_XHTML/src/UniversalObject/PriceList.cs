@@ -224,9 +224,9 @@ namespace UniversalObject
                     {
                         // Dates are tried only when neither value is a number; a later date in y
                         // makes x come first.
-                        if (d2.Ticks - d1.Ticks > 0)
+                        if (d1.Ticks - d2.Ticks > 0)
                             return direction;
-                        if (d2.Ticks - d1.Ticks < 0)
+                        if (d1.Ticks - d2.Ticks < 0)
                             return -1 * direction;
 
                     }

@@ -211,9 +211,9 @@ namespace UniversalObject
                     }
                     else if (System.DateTime.TryParse(cs1, out System.DateTime d1) && System.DateTime.TryParse(cs2, out System.DateTime d2))
                     {
-                        if (d2.Ticks - d1.Ticks > 0)
+                        if (d1.Ticks - d2.Ticks > 0)
                             return direction;
-                        if (d2.Ticks - d1.Ticks < 0)
+                        if (d1.Ticks - d2.Ticks < 0)
                             return -1 * direction;
 
                     }

@@ -416,10 +416,10 @@ namespace UniversalObject
                         if (DateTime.TryParse(s1, out dt1) && DateTime.TryParse(s2, out dt2))
                         {
                             // Ticks are compared when both values parse as dates. A later date in
-                            // y returns +1, so earlier dates come first when ascending.
-                            if (dt2.Ticks - dt1.Ticks > 0)
+                            // y returns -1, so earlier dates come first when ascending.
+                            if (dt1.Ticks - dt2.Ticks > 0)
                                 return +1 * amt;
-                            else if (dt2.Ticks - dt1.Ticks < 0)
+                            else if (dt1.Ticks - dt2.Ticks < 0)
                                 return -1 * amt;
                         }
                         else

@@ -309,9 +309,9 @@ namespace UniversalObject
                         DateTime dt2;
                         if (DateTime.TryParse(s1, out dt1) && DateTime.TryParse(s2, out dt2))
                         {
-                            if (dt2.Ticks - dt1.Ticks > 0)
+                            if (dt1.Ticks - dt2.Ticks > 0)
                                 return +1 * amt;
-                            else if (dt2.Ticks - dt1.Ticks < 0)
+                            else if (dt1.Ticks - dt2.Ticks < 0)
                                 return -1 * amt;
                         }
                         else

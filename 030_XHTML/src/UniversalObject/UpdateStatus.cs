@@ -314,8 +314,8 @@ namespace UniversalObject
 					}
 					else if(DateTime.TryParse(a, out adate) && DateTime.TryParse(b, out bdate))
 					{
-						if((bdate.Ticks-adate.Ticks) > 0){return mama;}
-						else if((bdate.Ticks-adate.Ticks) < 0){return -1 * mama;}
+						if((adate.Ticks-bdate.Ticks) > 0){return mama;}
+						else if((adate.Ticks-bdate.Ticks) < 0){return -1 * mama;}
 
 					}
 					else

@@ -169,11 +169,11 @@ namespace UniversalObject
                     }
                     else if (DateTime.TryParse(xc, out xd) && DateTime.TryParse(yc, out yd))
                     {
-                        // Dates run the other way from numbers: if y is later than x, the result
-                        // is 1, so with no '-' prefix later dates sort first. Equal ticks fall
+                        // Dates run the same way as numbers: if y is later than x, the result
+                        // is -1, so with no '-' prefix earlier dates sort first. Equal ticks fall
                         // through to the next field.
-                        if (yd.Ticks - xd.Ticks > 0) return 1 * direction;
-                        if (yd.Ticks - xd.Ticks < 0) return -1 * direction;
+                        if (xd.Ticks - yd.Ticks > 0) return 1 * direction;
+                        if (xd.Ticks - yd.Ticks < 0) return -1 * direction;
                     }
                     else
                     {

@@ -142,9 +142,9 @@ namespace caldafen
                     DateTime ydt;
                     if (DateTime.TryParse(xString, out xdt) && DateTime.TryParse(yString, out ydt))
                     {
-                        // The difference is taken as y minus x, so the sign tests below are
-                        // mirrored: a later x gives a negative diff and returns 1.
-                        long diff = ydt.Ticks - xdt.Ticks;
+                        // The difference is taken as x minus y, as for numbers: a later x gives
+                        // a positive diff and returns 1.
+                        long diff = xdt.Ticks - ydt.Ticks;
                         if (diff > 0)
                             return 1 * reverseMod;
                         if (diff < 0)

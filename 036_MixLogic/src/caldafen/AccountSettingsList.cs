@@ -200,11 +200,11 @@ namespace caldafen
 					}
 					else if (DateTime.TryParse(sx, out dx) == true && DateTime.TryParse(sy, out dy) == true)
 					{
-						if ((dy.Ticks - dx.Ticks) > 0)
+						if ((dx.Ticks - dy.Ticks) > 0)
 						{
 							return (1 * multiplier);
 						}
-						else if ((dy.Ticks - dx.Ticks) < 0)
+						else if ((dx.Ticks - dy.Ticks) < 0)
 						{
 							return (-1 * multiplier);
 						}

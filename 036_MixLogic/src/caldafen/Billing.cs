@@ -388,12 +388,12 @@ namespace caldafen
 					}
 					else if (DateTime.TryParse(sx, out dx) == true && DateTime.TryParse(sy, out dy) == true)
 					{
-						// A later date on y gives 1, so earlier dates sort first when ascending.
-						if ((dy.Ticks - dx.Ticks) > 0)
+						// A later date on x gives 1, so earlier dates sort first when ascending.
+						if ((dx.Ticks - dy.Ticks) > 0)
 						{
 							return (1 * multiplier);
 						}
-						else if ((dy.Ticks - dx.Ticks) < 0)
+						else if ((dx.Ticks - dy.Ticks) < 0)
 						{
 							return (-1 * multiplier);
 						}

@@ -230,10 +230,10 @@ namespace caldafen
                     }
                     else if (DateTime.TryParse(xstr, out xdate) && DateTime.TryParse(ystr, out ydate))
                     {
-                        // Positive means y is later, so x sorts first, giving ascending dates.
-                        if ((ydate.Ticks - xdate.Ticks) > 0L)
+                        // Positive means x is later, so y sorts first, giving ascending dates.
+                        if ((xdate.Ticks - ydate.Ticks) > 0L)
                             return 1 * sortmult;
-                        else if ((ydate.Ticks - xdate.Ticks) < 0L)
+                        else if ((xdate.Ticks - ydate.Ticks) < 0L)
                             return -1 * sortmult;
                     }
                     else

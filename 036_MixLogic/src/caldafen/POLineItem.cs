@@ -366,9 +366,9 @@ namespace caldafen
                     }
                     else if (DateTime.TryParse(xs, out xd) && DateTime.TryParse(ys, out yd))
                     {
-                        // Dates sort newest first unless the key has '-'.
-                        if (yd.Ticks - xd.Ticks > 0) return 1 * Operator;
-                        if (yd.Ticks - xd.Ticks < 0) return -1 * Operator;
+                        // Dates sort oldest first unless the key has '-'.
+                        if (xd.Ticks - yd.Ticks > 0) return 1 * Operator;
+                        if (xd.Ticks - yd.Ticks < 0) return -1 * Operator;
                     }
                     else
                     {

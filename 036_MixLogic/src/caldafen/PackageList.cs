@@ -221,11 +221,11 @@ namespace caldafen
                     }
                     else if (DateTime.TryParse(xs, out xd) && DateTime.TryParse(ys, out yd))
                     {
-                        // A later date in y returns 1, so dates come out newest first when there
+                        // A later date in x returns 1, so dates come out oldest first when there
                         // is no '-'. For example, 2 Jan is compared against 1 Jan: x is the later
-                        // date, so the result is -1 and x goes first.
-                        if (yd.Ticks - xd.Ticks > 0) return 1 * Operator;
-                        if (yd.Ticks - xd.Ticks < 0) return -1 * Operator;
+                        // date, so the result is 1 and y goes first.
+                        if (xd.Ticks - yd.Ticks > 0) return 1 * Operator;
+                        if (xd.Ticks - yd.Ticks < 0) return -1 * Operator;
                     }
                     else
                     {

@@ -427,10 +427,10 @@ namespace caldafen
                     }
                     else if (DateTime.TryParse(xs, out xd) && DateTime.TryParse(ys, out yd))
                     {
-                        // A later date in y returns 1, so orders come out newest first unless the
+                        // A later date in x returns 1, so orders come out oldest first unless the
                         // key has '-'.
-                        if (yd.Ticks - xd.Ticks > 0) return 1 * Operator;
-                        if (yd.Ticks - xd.Ticks < 0) return -1 * Operator;
+                        if (xd.Ticks - yd.Ticks > 0) return 1 * Operator;
+                        if (xd.Ticks - yd.Ticks < 0) return -1 * Operator;
                     }
                     else
                     {

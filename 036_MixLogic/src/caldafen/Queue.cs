@@ -401,9 +401,9 @@ namespace caldafen
                     }
                     else if (DateTime.TryParse(xs, out xd) && DateTime.TryParse(ys, out yd))
                     {
-                        // Newest creation date first unless the key has '-'.
-                        if (yd.Ticks - xd.Ticks > 0) return 1 * Operator;
-                        if (yd.Ticks - xd.Ticks < 0) return -1 * Operator;
+                        // Oldest creation date first unless the key has '-'.
+                        if (xd.Ticks - yd.Ticks > 0) return 1 * Operator;
+                        if (xd.Ticks - yd.Ticks < 0) return -1 * Operator;
                     }
                     else
                     {

@@ -160,10 +160,10 @@ namespace caldafen
 			        }
 			        else if (DateTime.TryParse(x1, out xdate) && DateTime.TryParse(y1, out ydate))
 				    {
-				      // Dates compare by ticks; ydate later than xdate returns 1, so the earlier
+				      // Dates compare by ticks; xdate later than ydate returns 1, so the earlier
 				      // date sorts first.
-				      if(ydate.Ticks - xdate.Ticks > 0) { return (1 * d); }
-				      else if(ydate.Ticks - xdate.Ticks < 0) { return -1 * d; }
+				      if(xdate.Ticks - ydate.Ticks > 0) { return (1 * d); }
+				      else if(xdate.Ticks - ydate.Ticks < 0) { return -1 * d; }
 				    }
 				    else
 				    {

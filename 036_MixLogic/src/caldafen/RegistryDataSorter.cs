@@ -151,8 +151,8 @@ namespace caldafen
 			        else if (DateTime.TryParse(x1, out xdate) && DateTime.TryParse(y1, out ydate))
 				    {
 				      // The earlier date sorts first unless the key is reversed.
-				      if(ydate.Ticks - xdate.Ticks > 0) { return (1 * d); }
-				      else if(ydate.Ticks - xdate.Ticks < 0) { return -1 * d; }
+				      if(xdate.Ticks - ydate.Ticks > 0) { return (1 * d); }
+				      else if(xdate.Ticks - ydate.Ticks < 0) { return -1 * d; }
 				    }
 				    else
 				    {

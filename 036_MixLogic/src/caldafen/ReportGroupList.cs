@@ -206,9 +206,9 @@ namespace caldafen {
             if (r < 0) return -1 * direction;
             if (r > 0) return 1 * direction; 
           } else if (DateTime.TryParse(vp1, out dt) && DateTime.TryParse(vp2, out dt2)) {
-            // The ticks are subtracted as dt2 - dt, so an earlier x gives a positive result.
-            if (dt2.Ticks - dt.Ticks > 0) return 1 * direction;
-            if (dt2.Ticks - dt.Ticks < 0) return -1 * direction;
+            // The ticks are subtracted as dt - dt2, so an earlier x gives a negative result.
+            if (dt.Ticks - dt2.Ticks > 0) return 1 * direction;
+            if (dt.Ticks - dt2.Ticks < 0) return -1 * direction;
           } else { // String
             // The last fallback ignores case, unlike DefaultCompare.
             int compare = string.Compare(vp1, vp2, true);

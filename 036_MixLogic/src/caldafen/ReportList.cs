@@ -149,8 +149,8 @@ namespace caldafen
 				    {
 				      // Earlier dates come first unless reversed; CreateDate strings that parse as
 				      // dates sort this way.
-				      if(ydate.Ticks - xdate.Ticks > 0) { return (1 * d); }
-				      else if(ydate.Ticks - xdate.Ticks < 0) { return -1 * d; }
+				      if(xdate.Ticks - ydate.Ticks > 0) { return (1 * d); }
+				      else if(xdate.Ticks - ydate.Ticks < 0) { return -1 * d; }
 				    }
 				    else
 				    {

@@ -215,8 +215,8 @@ namespace caldafen {
 							if (diff < 0) return -1 * p;
 							if (diff > 0) return 1 * p;
 						} else if (DateTime.TryParse(a, out dta) && DateTime.TryParse(b, out dtb)){
-							if ((dtb.Ticks - dta.Ticks) > 0) return 1 * p;
-							if ((dtb.Ticks - dta.Ticks) < 0) return -1 * p;
+							if ((dta.Ticks - dtb.Ticks) > 0) return 1 * p;
+							if ((dta.Ticks - dtb.Ticks) < 0) return -1 * p;
 						} else 
 						{
 							// Everything else compares as case-insensitive text, so "abc" and

@@ -199,8 +199,8 @@ namespace caldafen {
 							if (diff < 0) return -1 * p;
 							if (diff > 0) return 1 * p;
 						} else if (DateTime.TryParse(a, out dta) && DateTime.TryParse(b, out dtb)){
-							if ((dtb.Ticks - dta.Ticks) > 0) return 1 * p;
-							if ((dtb.Ticks - dta.Ticks) < 0) return -1 * p;
+							if ((dta.Ticks - dtb.Ticks) > 0) return 1 * p;
+							if ((dta.Ticks - dtb.Ticks) < 0) return -1 * p;
 						} else 
 						{
 							// Case-insensitive text is the last resort; a tie moves on to the next

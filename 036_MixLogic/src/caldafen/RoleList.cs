@@ -199,9 +199,9 @@ namespace caldafen {
             if (r < 0) return -1 * direction;
             if (r > 0) return 1 * direction; 
           } else if (DateTime.TryParse(vp1, out dt) && DateTime.TryParse(vp2, out dt2)) {
-            // The subtraction is dt2 - dt, so an earlier x gives a positive result.
-            if (dt2.Ticks - dt.Ticks > 0) return 1 * direction;
-            if (dt2.Ticks - dt.Ticks < 0) return -1 * direction;
+            // The subtraction is dt - dt2, so an earlier x gives a negative result.
+            if (dt.Ticks - dt2.Ticks > 0) return 1 * direction;
+            if (dt.Ticks - dt2.Ticks < 0) return -1 * direction;
           } else { // String
             // Ignores case.
             int compare = string.Compare(vp1, vp2, true);

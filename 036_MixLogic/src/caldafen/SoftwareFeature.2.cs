@@ -233,8 +233,8 @@ namespace caldafen
 					else if (DateTime.TryParse(name1, out dx) && DateTime.TryParse(name2, out dy))
 					{
 						// A later dy means x is earlier, so x sorts first in ascending order.
-						if (dy.Ticks - dx.Ticks > 0) return sortMul;
-						if (dy.Ticks - dx.Ticks < 0) return -1 * sortMul;
+						if (dx.Ticks - dy.Ticks > 0) return sortMul;
+						if (dx.Ticks - dy.Ticks < 0) return -1 * sortMul;
 					}
 					else
 					{
@@ -573,8 +573,8 @@ namespace caldafen
 					}
 					else if (DateTime.TryParse(name1, out dx) && DateTime.TryParse(name2, out dy))
 					{
-						if (dy.Ticks - dx.Ticks > 0) return sortMul;
-						if (dy.Ticks - dx.Ticks < 0) return -1 * sortMul;
+						if (dx.Ticks - dy.Ticks > 0) return sortMul;
+						if (dx.Ticks - dy.Ticks < 0) return -1 * sortMul;
 					}
 					else
 					{

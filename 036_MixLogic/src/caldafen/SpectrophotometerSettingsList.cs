@@ -191,10 +191,10 @@ namespace caldafen
 					{
 						if (DateTime.TryParse(xString, out dt0) && DateTime.TryParse(yString, out dt1))
 						{
-							// Returns +1 when y is later than x, so with no '-' the later date
+							// Returns +1 when x is later than y, so with no '-' the later date
 							// sorts after the earlier one.
-							if (dt1.Ticks - dt0.Ticks > 0) { return DescendMult; }
-							if (dt1.Ticks - dt0.Ticks < 0) { return (-1)*DescendMult; }
+							if (dt0.Ticks - dt1.Ticks > 0) { return DescendMult; }
+							if (dt0.Ticks - dt1.Ticks < 0) { return (-1)*DescendMult; }
 						}
 						else
 						{

@@ -215,9 +215,9 @@ namespace caldafen
 						// comparison falls to text.
 						if (DateTime.TryParse(xStr, out xDate) && DateTime.TryParse(yStr, out yDate))
 						{
-							if ((yDate.Ticks - xDate.Ticks) > 0)
+							if ((xDate.Ticks - yDate.Ticks) > 0)
 								return 1 * sortOrder;
-							else if ((yDate.Ticks - xDate.Ticks) < 0)
+							else if ((xDate.Ticks - yDate.Ticks) < 0)
 								return -1 * sortOrder;
 						}
 						else

@@ -190,10 +190,10 @@ public class SyncConnectionStringsList : List<SyncConnectionStrings> , IProperty
                 DateTime dx, dy;
                 if (DateTime.TryParse(vX, out dx) && DateTime.TryParse(vY, out dy))
                 {
-                    // Dates compare by ticks; a later vY returns 1, so earlier dates sort first.
-                    if (dy.Ticks - dx.Ticks > 0)
+                    // Dates compare by ticks; a later vX returns 1, so earlier dates sort first.
+                    if (dx.Ticks - dy.Ticks > 0)
                         return 1 * Inverter;
-                    else if (dy.Ticks - dx.Ticks < 0)
+                    else if (dx.Ticks - dy.Ticks < 0)
                         return -1 * Inverter;
                     continue ;
                 }

@@ -184,10 +184,10 @@ public class SyncInstallerSettingsList : List<SyncInstallerSettings> , IProperty
                 DateTime dx, dy;
                 if (DateTime.TryParse(vX, out dx) && DateTime.TryParse(vY, out dy))
                 {
-                    // Earlier dates sort first; a later vY returns 1.
-                    if (dy.Ticks - dx.Ticks > 0)
+                    // Earlier dates sort first; a later vX returns 1.
+                    if (dx.Ticks - dy.Ticks > 0)
                         return 1 * Inverter;
-                    else if (dy.Ticks - dx.Ticks < 0)
+                    else if (dx.Ticks - dy.Ticks < 0)
                         return -1 * Inverter;
                     continue ;
                 }

@@ -260,9 +260,9 @@ namespace caldafen {
 						System.DateTime dtey;
 						if (System.DateTime.TryParse(sx, out dtex) && System.DateTime.TryParse(sy, out dtey)) {
 							// both are dates
-							if ((dtey.Ticks - dtex.Ticks) > 0)
+							if ((dtex.Ticks - dtey.Ticks) > 0)
 								return 1 * Dir;
-							else if ((dtey.Ticks - dtex.Ticks) < 0)
+							else if ((dtex.Ticks - dtey.Ticks) < 0)
 								return -1 * Dir;
 						} else {
 							int cmp = string.Compare(sx, sy, true);

@@ -187,10 +187,10 @@ public class SynchronizationInformationList : List<SynchronizationInformation> ,
                 DateTime dx, dy;
                 if (DateTime.TryParse(vX, out dx) && DateTime.TryParse(vY, out dy))
                 {
-                    // A later vY returns 1, so earlier dates sort first.
-                    if (dy.Ticks - dx.Ticks > 0)
+                    // A later vX returns 1, so earlier dates sort first.
+                    if (dx.Ticks - dy.Ticks > 0)
                         return 1 * Inverter;
-                    else if (dy.Ticks - dx.Ticks < 0)
+                    else if (dx.Ticks - dy.Ticks < 0)
                         return -1 * Inverter;
                     continue ;
                 }

@@ -352,8 +352,8 @@ namespace caldafen
                     {
                         // Equal ticks give neither branch, so the loop falls through to the next
                         // field.
-                        if (dt2.Ticks - dt1.Ticks > 0) return 1 * dir;
-                        if (dt2.Ticks - dt1.Ticks < 0) return -1 * dir;
+                        if (dt1.Ticks - dt2.Ticks > 0) return 1 * dir;
+                        if (dt1.Ticks - dt2.Ticks < 0) return -1 * dir;
                         continue;
                     }
                     int comp = string.Compare(s1, s2, true);

@@ -572,10 +572,10 @@ namespace caldafen
                     DateTime dt2 = new DateTime();
                     if (DateTime.TryParse(s1, out dt1) && DateTime.TryParse(s2, out dt2))
                     {
-                        // For example, if dt2 is later than dt1, the difference is positive and x
+                        // For example, if dt2 is later than dt1, the difference is negative and x
                         // sorts before y in ascending order.
-                        if (dt2.Ticks - dt1.Ticks > 0) return 1 * dir;
-                        if (dt2.Ticks - dt1.Ticks < 0) return -1 * dir;
+                        if (dt1.Ticks - dt2.Ticks > 0) return 1 * dir;
+                        if (dt1.Ticks - dt2.Ticks < 0) return -1 * dir;
                         continue;
                     }
                     int comp = string.Compare(s1, s2, true);

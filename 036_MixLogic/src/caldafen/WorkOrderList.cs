@@ -121,9 +121,9 @@ namespace caldafen
                     {
                         // When both values are dates, the earlier one sorts first in ascending
                         // order, which suits DueDate and CreateDate held as text.
-                        if (dt2.Ticks - dt1.Ticks > 0)
+                        if (dt1.Ticks - dt2.Ticks > 0)
                             return direction;
-                        else if (dt2.Ticks - dt1.Ticks < 0)
+                        else if (dt1.Ticks - dt2.Ticks < 0)
                             return -1 * direction;
                     }
                     else

@@ -221,10 +221,10 @@ namespace caldafen
 						// sorts after an earlier one.
 						DateTime t, u;
 						if (DateTime.TryParse(xs, out t) && DateTime.TryParse(ys, out u)) {
-							if (u.Ticks - t.Ticks > 0) {
+							if (t.Ticks - u.Ticks > 0) {
 								return 1 * retvalFlip;
 							}
-							if (u.Ticks - t.Ticks < 0) {
+							if (t.Ticks - u.Ticks < 0) {
 								return -1 * retvalFlip;
 							}
 						}
