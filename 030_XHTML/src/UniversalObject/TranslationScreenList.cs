@@ -228,7 +228,7 @@ namespace UniversalObject
 						// the next key.
 						if (DateTime.TryParse(xdata, out dcmp1) && DateTime.TryParse(ydata, out dcmp2))
 						{
-							long dcmp = (dcmp2.Ticks - dcmp1.Ticks);
+							long dcmp = (dcmp1.Ticks - dcmp2.Ticks);
 							if (dcmp > 0) return 1 * multicompare;
 							if (dcmp < 0) return -1 * multicompare;
 						}
