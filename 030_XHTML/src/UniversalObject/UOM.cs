@@ -142,7 +142,10 @@ namespace UniversalObject
 				string[] r = str.Split('=');
 				if(r.Length == 2)
 				{
-					t[r[0]] = r[1];
+					if(r[0].ToLower() == "measure")
+						t.Measure = Measure.GetMeasure(r[1], "");
+					else
+						t[r[0]] = r[1];
 				}
 			}
 			return t;
@@ -252,7 +255,7 @@ namespace UniversalObject
 		}
 		public static UOM CreateAUOM(Measure measure)
 		{
-			return CreateAUOM(1, measure.Singular, "volume");
+			return CreateAUOM(1, measure.Singular, measure.TypeOfMeasure);
 		}
 		public static UOM CreateAUOM(double unit, string measure)
 		{
@@ -454,8 +457,8 @@ namespace UniversalObject
 					}
 					else if(DateTime.TryParse(a, out adate) && DateTime.TryParse(b, out bdate))
 					{
-						if((bdate.Ticks-adate.Ticks) > 0){return mama;}
-						else if((bdate.Ticks-adate.Ticks) < 0){return -1 * mama;}
+						if((adate.Ticks-bdate.Ticks) > 0){return mama;}
+						else if((adate.Ticks-bdate.Ticks) < 0){return -1 * mama;}
 
 					}
 					else
