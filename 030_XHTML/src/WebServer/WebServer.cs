@@ -317,8 +317,10 @@ namespace WebServer
 							int i3;
 							if (Int32.TryParse(vks[1], out i3))
 							{
-								if (lines[lines.Length - 2].Length == i3) lines[lines.Length - 1] = lines[lines.Length - 2];
-								if (lines[lines.Length - 1].Length != i3)
+								string received = state.Data.ToString();
+								int headerEnd = received.IndexOf("\r\n\r\n");
+								int bodyLength = headerEnd < 0 ? 0 : received.Length - headerEnd - 4;
+								if (bodyLength < i3)
 								{
 									skt.BeginReceive(state.Buffer, 0, 16 * 1024, SocketFlags.None, ReadCallback, state);
 									return;
@@ -620,7 +622,7 @@ namespace WebServer
 				string[] kv = item.Split('=');
 				if (kv.Length == 2)
 				{
-					html.Append(kv[0] + " = " + kv[1]);
+					html.Append(HttpUtility.HtmlEncode(kv[0]) + " = " + HttpUtility.HtmlEncode(kv[1]));
 					html.Append("<BR>");
 				}
 			}
