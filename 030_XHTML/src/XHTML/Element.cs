@@ -1445,7 +1445,7 @@ namespace XHTML
     public class Column : Element
     {
         public Column(Element parent)
-            : base(parent, "column")
+            : base(parent, "col")
         {
             return;
         }
