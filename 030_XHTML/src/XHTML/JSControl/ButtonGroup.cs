@@ -120,9 +120,9 @@ namespace XHTML.JSControl
                     sb.Append(",");
                 }
 
-                // Button texts are translated but not escaped, while actions escape backslashes
-                // and single quotes.
-                sb.Append("'" + (string)(Translation.strx)_buttonText[i] + "'");
+                // Button texts are translated, which writes quotes as unicode escapes; like
+                // actions, any other backslash is escaped.
+                sb.Append("'" + System.Text.RegularExpressions.Regex.Replace((string)(Translation.strx)_buttonText[i], @"\\(?!u[0-9a-fA-F]{4})", @"\\") + "'");
             }
 
             sb.Append("];\r\n");
