@@ -44,10 +44,24 @@ namespace XHTML
 		public static string AreYouSure(string question, string url, NameValueCollection vars)
 		{
 			url = BuildURLWithVars(url, vars);
-			// The question and URL are placed inside single-quoted script strings without
-			// escaping, so a quote in either ends the string.
+			// The question and URL are placed inside single-quoted script strings, with
+			// quotes and other significant characters written as unicode escapes.
 			return 
-				@"javascript: input_box = confirm('" + question + "'); if (input_box == true) { window.navigate('" + url + "');}";
+				@"javascript: input_box = confirm('" + JsEscape(question) + "'); if (input_box == true) { window.location.assign('" + JsEscape(url) + "');}";
+		}
+
+		private static string JsEscape(string s)
+		{
+			if (s == null) return "";
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			foreach (char c in s)
+			{
+				if (c == '\\' || c == '\'' || c == '"' || c == '<' || c == '>' || c == '&' || c < ' ' || c == '\u2028' || c == '\u2029')
+					sb.AppendFormat("\\u{0:x4}", (int)c);
+				else
+					sb.Append(c);
+			}
+			return sb.ToString();
 		}
 
 		/// <summary>
@@ -57,7 +71,7 @@ namespace XHTML
 		{
 			url = BuildURLWithVars(url, vars);
 			return 
-				@"javascript: window.navigate('" + url + "');";
+				@"javascript: window.location.assign('" + url + "');";
 		}
 	}
 }
