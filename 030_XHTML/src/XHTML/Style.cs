@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace XHTML
@@ -35,7 +36,7 @@ namespace XHTML
             // Lower-casing the name first keeps "Color" and "color" as one key. Because of this,
             // the "z-Index" helpers store their property as "z-index". A null property name throws
             // at this call before the dictionary is touched.
-            property = property.ToLower();
+            property = property.ToLowerInvariant();
             // Every path through this branch leaves at most one entry for the name. An existing
             // entry is overwritten in place or dropped, and a new entry is added only when there
             // is a value to store.
@@ -248,10 +249,10 @@ namespace XHTML
         //M21
         public void backgroundPosition_len_pct(String length, double pct)
         {
-            // The number is converted with Convert.ToString, which formats it using the current
-            // culture. For example, length "10px" with pct 25 gives "10px 25%". Under a culture
-            // that uses a comma as the decimal separator, pct 12.5 gives "12,5%".
-            SetProperty("background-position", length + " " + Convert.ToString(pct) + "%");
+            // The number is converted with Convert.ToString, which formats it using the invariant
+            // culture. For example, length "10px" with pct 25 gives "10px 25%". Under any culture,
+            // pct 12.5 gives "12.5%".
+            SetProperty("background-position", length + " " + Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M22
@@ -266,24 +267,24 @@ namespace XHTML
         public void backgroundPosition_pct(double pct)
         {
             // The percent sign is appended after the number. For example, pct 50 gives "50%" and
-            // pct 12.5 gives "12.5%" under a culture that uses a dot as the decimal separator.
-            SetProperty("background-position", Convert.ToString(pct) + "%");
+            // pct 12.5 gives "12.5%" under any culture.
+            SetProperty("background-position", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M24
         public void backgroundPosition_pct_len(double pct, String length)
         {
             // The number comes first here, so pct 50 with length "3em" gives "50% 3em".
-            SetProperty("background-position", Convert.ToString(pct) + "% " + length);
+            SetProperty("background-position", Convert.ToString(pct, CultureInfo.InvariantCulture) + "% " + length);
         }
 
         //M25
         public void backgroundPosition_pctpct(double pct1, double pct2)
         {
-            // This line uses string concatenation of doubles rather than Convert.ToString, but
-            // both format with the current culture. For example, pct1 10 and pct2 20 give "10%
+            // This line calls ToString on each double rather than Convert.ToString, but both
+            // format with the invariant culture. For example, pct1 10 and pct2 20 give "10%
             // 20%".
-            SetProperty("background-position", pct1 + "% " + pct2 + "%");
+            SetProperty("background-position", pct1.ToString(CultureInfo.InvariantCulture) + "% " + pct2.ToString(CultureInfo.InvariantCulture) + "%");
         }
 
         //M26
@@ -510,9 +511,9 @@ namespace XHTML
         //M61
         public void bottom_pct(double pct)
         {
-            // This is the same culture-dependent percent formatting as the other _pct helpers. For
+            // This is the same invariant-culture percent formatting as the other _pct helpers. For
             // example, pct 5 gives "5%".
-            SetProperty("bottom", Convert.ToString(pct) + "%");
+            SetProperty("bottom", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M62
@@ -763,7 +764,7 @@ namespace XHTML
         {
             // For example, pct 120 gives "120%". Any unit other than a percentage must go through
             // the fontsize_value helper.
-            SetProperty("font-size", Convert.ToString(pct) + "%");
+            SetProperty("font-size", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M103
@@ -951,7 +952,7 @@ namespace XHTML
         //M133
         public void height_pct(double pct)
         {
-            SetProperty("height", Convert.ToString(pct) + "%");
+            SetProperty("height", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M134
@@ -983,7 +984,7 @@ namespace XHTML
         //M138
         public void left_pct(double pct)
         {
-            SetProperty("left", Convert.ToString(pct) + "%");
+            SetProperty("left", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M139
@@ -1025,7 +1026,7 @@ namespace XHTML
         //M145
         public void lineheight_pct(double pct)
         {
-            SetProperty("line-height", Convert.ToString(pct) + "%");
+            SetProperty("line-height", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M146
@@ -1145,7 +1146,7 @@ namespace XHTML
         //M165
         public void marginbottom_pct(double pct)
         {
-            SetProperty("margin-bottom", Convert.ToString(pct) + "%");
+            SetProperty("margin-bottom", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M166
@@ -1169,7 +1170,7 @@ namespace XHTML
         //M169
         public void marginleft_pct(double pct)
         {
-            SetProperty("margin-left", Convert.ToString(pct) + "%");
+            SetProperty("margin-left", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M170
@@ -1193,7 +1194,7 @@ namespace XHTML
         //M173
         public void marginright_pct(double pct)
         {
-            SetProperty("margin-right", Convert.ToString(pct) + "%");
+            SetProperty("margin-right", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M174
@@ -1217,7 +1218,7 @@ namespace XHTML
         //M177
         public void margintop_pct(double pct)
         {
-            SetProperty("margin-top", Convert.ToString(pct) + "%");
+            SetProperty("margin-top", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M178
@@ -1271,7 +1272,7 @@ namespace XHTML
         //M186
         public void maxheight_pct(double pct)
         {
-            SetProperty("max-height", Convert.ToString(pct) + "%");
+            SetProperty("max-height", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M187
@@ -1295,7 +1296,7 @@ namespace XHTML
         //M190
         public void maxwidth_pct(double pct)
         {
-            SetProperty("max-width", Convert.ToString(pct) + "%");
+            SetProperty("max-width", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M191
@@ -1319,7 +1320,7 @@ namespace XHTML
         //M194
         public void minheight_pct(double pct)
         {
-            SetProperty("min-height", Convert.ToString(pct) + "%");
+            SetProperty("min-height", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M195
@@ -1343,7 +1344,7 @@ namespace XHTML
         //M198
         public void minwidth_pct(double pct)
         {
-            SetProperty("min-width", Convert.ToString(pct) + "%");
+            SetProperty("min-width", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M199
@@ -1404,7 +1405,7 @@ namespace XHTML
         //M208
         public void paddingbottom_pct(double pct)
         {
-            SetProperty("padding-bottom", Convert.ToString(pct) + "%");
+            SetProperty("padding-bottom", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M209
@@ -1422,7 +1423,7 @@ namespace XHTML
         //M211
         public void paddingleft_pct(double pct)
         {
-            SetProperty("padding-left", Convert.ToString(pct) + "%");
+            SetProperty("padding-left", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M212
@@ -1440,7 +1441,7 @@ namespace XHTML
         //M214
         public void paddingright_pct(double pct)
         {
-            SetProperty("padding-right", Convert.ToString(pct) + "%");
+            SetProperty("padding-right", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M215
@@ -1458,7 +1459,7 @@ namespace XHTML
         //M217
         public void paddingtop_pct(double pct)
         {
-            SetProperty("padding-top", Convert.ToString(pct) + "%");
+            SetProperty("padding-top", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M218
@@ -1616,7 +1617,7 @@ namespace XHTML
         //M243
         public void right_pct(double pct)
         {
-            SetProperty("right", Convert.ToString(pct) + "%");
+            SetProperty("right", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M244
@@ -1652,19 +1653,19 @@ namespace XHTML
         //M249
         public void tabledisplay_auto()
         {
-            SetProperty("table-display", "auto");
+            SetProperty("table-layout", "auto");
         }
 
         //M250
         public void tabledisplay_fixed()
         {
-            SetProperty("table-display", "fixed");
+            SetProperty("table-layout", "fixed");
         }
 
         //M251
         public void tabledisplay_inherit()
         {
-            SetProperty("table-display", "inherit");
+            SetProperty("table-layout", "inherit");
         }
 
         //M252
@@ -1748,7 +1749,7 @@ namespace XHTML
         //M265
         public void textindent_pct(double pct)
         {
-            SetProperty("text-indent", Convert.ToString(pct) + "%");
+            SetProperty("text-indent", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M266
@@ -1808,7 +1809,7 @@ namespace XHTML
         //M275
         public void top_pct(double pct)
         {
-            SetProperty("top", Convert.ToString(pct) + "%");
+            SetProperty("top", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M276
@@ -1844,7 +1845,7 @@ namespace XHTML
         //M281
         public void verticalalign_pct(double pct)
         {
-            SetProperty("vertical-align", Convert.ToString(pct) + "%");
+            SetProperty("vertical-align", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M282
@@ -1965,7 +1966,7 @@ namespace XHTML
         //M301
         public void width_pct(double pct)
         {
-            SetProperty("width", Convert.ToString(pct) + "%");
+            SetProperty("width", Convert.ToString(pct, CultureInfo.InvariantCulture) + "%");
         }
 
         //M302
