@@ -118,6 +118,12 @@ namespace XHTML {
             StringBuilder sb = new StringBuilder();
             for ( int i = 0; i < p.Length; ++i )
                 if ( p[i] == '%' ) {
+                    // "%u" is followed by four hex digits for a char above 255.
+                    if ( p[i + 1] == 'u' ) {
+                        sb.Append( (char)System.Convert.ToInt32( p.Substring( i + 2, 4 ), 16 ) );
+                        i = i + 5;
+                        continue;
+                    }
                     // Reads the two chars after '%' as hex; a '%' within two chars of the end
                     // throws IndexOutOfRange, and non-hex digits make ToInt32 throw.
                     String s = System.Convert.ToString( p[i + 1] ) + System.Convert.ToString( p[i + 2] );
@@ -141,9 +147,10 @@ namespace XHTML {
                 // covers '{', '|', '}', '~' and non-ASCII, so the Unsafe list only matters between
                 // '0' and 'z'.
                 if ( n < 48 || c > 122 ) {
-                    // "x2" gives at least two digits; a char above 255 yields more, e.g. 'Ā' gives
-                    // "%100", which DeCode reads as only two digits.
-                    sb.Append( "%" + n.ToString( "x2" ) );
+                    // A char above 255 is written as "%u" with four hex digits, which DeCode
+                    // reads back; others get two digits.
+                    if ( n > 255 ) sb.Append( "%u" + n.ToString( "x4" ) );
+                    else sb.Append( "%" + n.ToString( "x2" ) );
                     encoded = true;
                 } else {
                     foreach ( char u in Unsafe ) {
