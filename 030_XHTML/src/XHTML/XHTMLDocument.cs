@@ -247,6 +247,12 @@ namespace XHTML
 
             if(xn.Name == "#text")
             {
+                if(parent == null)
+                {
+                    parent = new Element(null,"span");
+                    AddElement(parent);
+                }
+
                 //if the parent is a script we must add the text as html i.e. no entity replacement
                 if(xn.ParentNode != null && xn.ParentNode.Name == "script")
                     parent.AddInternalHTML(xn.Value);
@@ -260,18 +266,9 @@ namespace XHTML
 
                 if(xn.Name == "script")
                 {
-                    // A script node replaces the generic element created above. Its text is taken
-                    // whole from InnerText, so its child text nodes are also appended by the loop
-                    // below.
+                    // A script node replaces the generic element created above. Its text is added
+                    // unescaped by the child loop below.
                     newElement = new Script(parent);
-                    newElement.AddInternalText(xn.InnerText);
-                    // A top-level script is added without its attributes and without walking its
-                    // children.
-                    if(parent == null) //no parenmt
-                    {
-                        AddElement(newElement);
-                        return;
-                    }
                 }
                 
                 if(xn.Attributes != null)
