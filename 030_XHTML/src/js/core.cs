@@ -55,9 +55,9 @@ namespace js {
             StringBuilder sb = new StringBuilder();
             for ( int i = 0; i < T.Length; ++i ) {
                 char c = T[i];
-                // The range 'A' to 'z' also passes the six chars between 'Z' and 'a', including
-                // '\\' and '`'.
-                if ( ( c >= 'A' && c <= 'z' ) ) {
+                // Only ASCII letters pass; the six chars between 'Z' and 'a', including
+                // '\\' and '`', are escaped.
+                if ( ( c >= 'A' && c <= 'Z' ) || ( c >= 'a' && c <= 'z' ) ) {
                     sb.Append( c );
                 } else {
                     int n = (int)c;
