@@ -160,6 +160,7 @@ namespace JalteNo.Controls
                             }
                         }
                     }
+                    if (retVal.Count >= count) break;
                 }
 			}
             return retVal.ToArray();
