@@ -189,13 +189,18 @@ namespace JalteNo.Controls
             this.maxTextLen = (int)(((int)this.Width - this.Indent) / CommandLib.GetFontWidth((int)this.Font));
             if (flag || this.AutoClear)
             {
+                for (int index = 0; index < this.RowTop; ++index)
+                {
+                    if ((bool)this.isRegion[index])
+                        ++num1;
+                }
                 for (int index = this.RowTop; index <= this.RowBottom; ++index)
                 {
                     str = this.Items[index].ToString();
                     if (this.NeedsTranslate)
                         str = this.Translate(str);
-                    // Numbers count only non-region rows. num1 counts regions above the row, but
-                    // only from RowTop on, so numbering is correct only while RowTop is 0.
+                    // Numbers count only non-region rows. num1 counts regions above the row,
+                    // including those above RowTop.
                     if (this.NumerotateItems)
                     {
                         if (!(bool)this.isRegion[index])
@@ -215,9 +220,9 @@ namespace JalteNo.Controls
             if (this.ShowSelected && this.SelectedItem < this.Items.Count)
             {
                 // Inverting the previous row again undoes its highlight, because inversion
-                // toggles. This is skipped after AutoClear, since the area was cleared and redrawn
-                // unhighlighted.
-                if (this.prevItem != this.SelectedItem && this.prevItem < this.Items.Count && (this.prevItem >= 0 && !(bool)this.isRegion[this.prevItem]) && !this.AutoClear){
+                // toggles. This is skipped after AutoClear or a scroll, since the area was cleared
+                // and redrawn unhighlighted.
+                if (this.prevItem != this.SelectedItem && this.prevItem < this.Items.Count && (this.prevItem >= 0 && !(bool)this.isRegion[this.prevItem]) && !this.AutoClear && !flag){
                     CommandLib.InvertText((int)this.Left + (int)this.Indent, top + this.GetTop(this.prevItem), this.maxTextLen, (int)this.Font);
                 }
                 CommandLib.InvertText((int)this.Left + (int)this.Indent, top + this.GetTop(this.SelectedItem), this.maxTextLen, (int)this.Font);
@@ -452,15 +457,17 @@ namespace JalteNo.Controls
             }
         }
         /// <summary>
-        /// Registers the digits '1' upward, one per current item. Items added later get no key, and
-        /// more than 9 items go past '9'.
+        /// Registers the digits '1' upward, one per current non-region item. Items added later get
+        /// no key, and more than 9 items go past '9'.
         /// </summary>
         public void AddShortCutKeyToItemNumber()
         {
             this.NumerotateItems = true;
+            int num = 0;
             for (int index = 0; index < this.Items.Count; ++index)
             {
-                this.AddExitKey(49 + index);
+                if (!(bool)this.isRegion[index])
+                    this.AddExitKey(49 + num++);
             }
         }
         /// <summary>
