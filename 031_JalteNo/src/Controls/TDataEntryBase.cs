@@ -88,6 +88,8 @@ namespace JalteNo.Controls
             // Relies on currentProperty left by the last GetRecursiveItemValue call, so that call
             // must come first; int.MinValue and DateTime.MinValue mean unset and show as empty
             // text.
+            if (item == null)
+                return "";
             if (currentProperty.PropertyType.ToString() == "System.Int32" && (int)item == int.MinValue)
                 return "";
             else if (currentProperty.PropertyType.ToString() == "System.DateTime" && (DateTime)item == DateTime.MinValue)
