@@ -305,7 +305,7 @@ namespace JalteNo.Controls
             SelectedRow = PrevValidRow(PageTop);
             // PrevValidRow may return a region row when it restarts at startPoint, so the
             // selection is moved forward off it.
-            if (Rows[SelectedRow].isRegion)
+            if (SelectedRow >= 0 && Rows[SelectedRow].isRegion)
             {
                 SelectedRow = NextValidRow(SelectedRow);
             }
@@ -353,7 +353,7 @@ namespace JalteNo.Controls
                         intSelectedIndex = startPoint;
                     }
                 }
-                while (Rows[intSelectedIndex].isRegion);
+                while (intSelectedIndex != startPoint && Rows[intSelectedIndex].isRegion);
             }
             else
             {
@@ -381,7 +381,7 @@ namespace JalteNo.Controls
                         // further regions.
                         if (startPoint == 0 && Rows[0].isRegion && Rows.Count > 1)
                         {
-                            intSelectedIndex = 1;
+                            return NextValidRow(0);
                         }
                         else
                         {
@@ -430,7 +430,7 @@ namespace JalteNo.Controls
                 {
                     // Image columns make every row as tall as the tallest bitmap in the grid, so
                     // all rows share one spacing.
-                    if (Columns[b].IsImage) rowspace = Math.Max(rowspace, BitmapInfo.GetBitmapInfo(Rows[a].Columns[b].Image).Height);
+                    if (Columns[b].IsImage && !Rows[a].isRegion) rowspace = Math.Max(rowspace, BitmapInfo.GetBitmapInfo(Rows[a].Columns[b].Image).Height);
                 }
             }
 
