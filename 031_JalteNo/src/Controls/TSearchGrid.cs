@@ -286,6 +286,12 @@ namespace JalteNo.Controls
         protected int SharedFocus()
         {
             // Blocks inside the child field's own input loop and returns the key that ended it.
+            // With no fields there is nothing to focus, so the grid gives up focus.
+            if (SearchFields.Count == 0)
+            {
+                HasFocus = false;
+                return 0;
+            }
             return SearchFields[SearchCriteria.currentFocus].theField.Focus();
         }
 
