@@ -154,6 +154,7 @@ namespace JalteNo.Controls
             Font = font;
             Password = password;
             Frame = frame;
+            Invert = invert;
             CanFocus = true;
             NeedsTranslate = false;
 
@@ -307,6 +308,11 @@ namespace JalteNo.Controls
                         }
                     }
                     CommandLib.CursorHide();
+                }
+                else if (HasFocus)
+                {
+                    key = CommandLib.ReadKeyCode(TimeOut);
+                    RaiseBaseEvents(key);
                 }
             } while (!IsExitKey(key) && HasFocus);
 
