@@ -167,7 +167,7 @@ namespace JalteNo
               xPos = 0;
               if (e.PageSettings.Landscape)
               {
-                height = e.PageSettings.PaperSize.Height; // 825
+                width = e.PageSettings.PaperSize.Height; // 825
               }
               else
               {
