@@ -922,17 +922,17 @@ namespace JalteNo.Scale
         public String TonerBarShow(Double offset, Double sensitivity, Int32 left, Int32 top, Int32 width,
                                          Double lowerLimit, Double target, Double upperLimit, Boolean log)
         {
-            // The doubles are formatted with the current culture. A comma as the decimal separator
-            // would therefore change what the device receives.
+            // The doubles are formatted with the invariant culture, so the device always receives
+            // a dot as the decimal separator.
             String cmd = "DG;W;" +
-                            offset + ";" +
-                            sensitivity + ";" +
+                            offset.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" +
+                            sensitivity.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" +
                             left + ";" +
                             top + ";" +
                             width + ";" +
-                            lowerLimit + ";" +
-                            target + ";" +
-                            upperLimit + ";" +
+                            lowerLimit.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" +
+                            target.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" +
+                            upperLimit.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" +
                             (log ? "1" : "0");
             return _ec.Command(cmd);
         }
@@ -956,10 +956,12 @@ namespace JalteNo.Scale
 
                 // Only a four-field reply starting with "W" is read. The second field "S" marks
                 // the weight as stable, and the third field holds the value, parsed with the
-                // current culture's number format.
+                // invariant culture's number format.
                 if (response.Length == 4 && response[0] == "W")
                 {
-                    if (double.TryParse(response[2], out weight))
+                    if (double.TryParse(response[2],
+                            System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands,
+                            System.Globalization.CultureInfo.InvariantCulture, out weight))
                     {
                         if (seconds == -1 || response[1] == "S")
                             return weight;
@@ -985,14 +987,14 @@ namespace JalteNo.Scale
         public Double ReadTare()
         {
             // Only a reply starting with "TP" is parsed, and any other reply gives 0. Double.Parse
-            // throws if field 1 is not a number in the current culture.
+            // throws if field 1 is not a number in the invariant culture.
             string ret = _ec.Command(@"TP;R");
 
             string[] response = ret.Split(';');
 
             if (response[0] == "TP")
             {
-                return Double.Parse(response[1]);
+                return Double.Parse(response[1], System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return 0;
@@ -1006,7 +1008,7 @@ namespace JalteNo.Scale
 
         public String PresetWeight(double val)
         {
-            String cmd = "TP;W;" + val;
+            String cmd = "TP;W;" + val.ToString(System.Globalization.CultureInfo.InvariantCulture);
             var ret = _ec.Command(cmd);
             return ret;
         }
