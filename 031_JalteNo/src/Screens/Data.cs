@@ -237,7 +237,7 @@ namespace JalteNo.Screens
                 myReq.ContentType = "application/x-www-form-urlencoded";
                 using (StreamWriter stOut = new StreamWriter(myReq.GetRequestStream()))
 		        {
-			        stOut.Write(System.Text.Encoding.UTF8.GetBytes(pp[1]));
+			        stOut.Write(pp[1]);
 		        }
 	        }	 
             myReq.AllowAutoRedirect = true;
