@@ -426,7 +426,7 @@ namespace JalteNo.Screens.Mixing
                 f6mode = "";
             }
 
-            if (Data.currentSession.Mix.MixingStage == "Color" && Data.currentSession.Mix.MixType == "Color RTS" && nextIngredient.RTSIngredient && !Data.currentSession.Mix.RTSStarted() && Data.currentSession.CurrentIngredient.PourStatus() != "under")
+            if (Data.currentSession.Mix.MixingStage == "Color" && Data.currentSession.Mix.MixType == "Color RTS" && nextIngredient != null && nextIngredient.RTSIngredient && !Data.currentSession.Mix.RTSStarted() && Data.currentSession.CurrentIngredient.PourStatus() != "under")
             {
                 f6mode = "Finish Color";
             }
