@@ -144,13 +144,14 @@ namespace JalteNo.Screens.Mixing
                         lookforremoval = true;
                         break;
                     }
-                    // The next three checks are the same; only the first one can match.
+                    // The first and last of the next three checks are the same; the middle one covers
+                    // the reverse direction.
                     if ((fc.Name == "B603" || colorant == "B68" || colorant == "B69") && (fc1.Name == "B602" || fc1.Name == "B604"))
                     {
                         lookforremoval = true;
                         break;
                     }
-                    if ((fc.Name == "B603" || colorant == "B68" || colorant == "B69") && (fc1.Name == "B602" || fc1.Name == "B604"))
+                    if ((fc.Name == "B602" || fc.Name == "B604") && (fc1.Name == "B603" || colorant1 == "B68" || colorant1 == "B69"))
                     {
                         lookforremoval = true;
                         break;
