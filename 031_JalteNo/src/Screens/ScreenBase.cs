@@ -572,7 +572,7 @@ namespace JalteNo.Screens
 				{
 					beforeSplit = i;
 				}
-				i = i == -1 ? message.Length : beforeSplit;
+				i = i == -1 ? message.Length : (beforeSplit == start ? i : beforeSplit);
 				maxLineLength = Math.Max(maxLineLength, i - start);
 			}
 			int newWidth = CHRWIDTH * maxLineLength + 15;
@@ -603,6 +603,10 @@ namespace JalteNo.Screens
 				for (; i - lastIndex < lineWidth && i != -1; i = message.IndexOf(" ", i + 1))
 				{
 					beforeSplit = i;
+				}
+				if (beforeSplit < lastIndex || beforeSplit == 0)
+				{
+					beforeSplit = i == -1 ? message.Length : i;
 				}
 				i = i == -1 && message.Length - lastIndex <= lineWidth ? message.Length : beforeSplit;
 				subs.Add(message.Substring(lastIndex, i - lastIndex));
