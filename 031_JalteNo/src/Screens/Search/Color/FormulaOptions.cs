@@ -53,9 +53,8 @@ namespace JalteNo.Screens.Search.Color
 
         TPanel Pbody = new TPanel(tScreen, 0, 39, 320, 70, false, true);
         asProductProfile = new TArraySelector(Pbody, 10, 3, 250, 15, 24, false, "Profile");
-        // A profile change reuses the version handler, which reloads only the layers, not the
-        // version list.
-        asProductProfile.OnSelectionChanged = new TArraySelector.SelectionChanged(Version_OnSelectionChanged);
+        // A profile change rebuilds the version list, then the layers.
+        asProductProfile.OnSelectionChanged = new TArraySelector.SelectionChanged(ProductProfile_OnSelectionChanged);
         AddGridControl(asProductProfile);
         asVersion = new TArraySelector(Pbody, 10, 23, 250, 15, 24, false, "Version");
         asVersion.OnSelectionChanged = new TArraySelector.SelectionChanged(Version_OnSelectionChanged);
@@ -251,6 +250,13 @@ namespace JalteNo.Screens.Search.Color
 
     private void Version_OnSelectionChanged()
     {
+      LoadLayers(true);
+    }
+
+    private void ProductProfile_OnSelectionChanged()
+    {
+      LoadVersions();
+      asVersion.Render();
       LoadLayers(true);
     }
 
