@@ -181,15 +181,14 @@ namespace JalteNo.Screens.Search.Color
                     }
                     else if (nextFunction == (int)QuickKeys.F5) //  product
                     {
-                        // Product is read without a null check, even though the markers above
-                        // allow a null product. Pressing F5 with no product line selected would
-                        // throw here.
-                        string oldProduct = Data.currentSession.Product.Name;
+                        // Product may be null here, as the markers above allow, so the old name
+                        // is taken as null when no product line is selected.
+                        string oldProduct = Data.currentSession.Product == null ? null : Data.currentSession.Product.Name;
                         
                         HandlePopup(View.ColorSelectProduct);
 
                         // re-render everything sensibly
-                        if (oldProduct != Data.currentSession.Product.Name)
+                        if (Data.currentSession.Product != null && oldProduct != Data.currentSession.Product.Name)
                         {
                             btnProduct.Text = Data.currentSession.Product.ShortName;
                             btnProduct.Render();

@@ -279,14 +279,14 @@ namespace JalteNo.Screens.Search.Color
                     else if (nextFunction == (int)QuickKeys.F5) //  product
                     {
                         // The old name falls back to an empty string when no product line is set.
-                        // After the popup, Product is assumed to be non-null, which holds only if
-                        // the popup's Enter set it. Escape with no product would throw.
+                        // Product may still be null after the popup, so the screen is then left
+                        // as it was.
                         string oldProduct = (Data.currentSession.Product == null ? "" : Data.currentSession.Product.Name);
 
                         HandlePopup(View.ColorSelectProduct);
 
                         // re-render everything sensibly
-                        if (oldProduct != Data.currentSession.Product.Name)
+                        if (Data.currentSession.Product != null && oldProduct != Data.currentSession.Product.Name)
                         {
                             btnProduct.Text = Data.currentSession.Product.ShortName;
                             btnProduct.Render();
