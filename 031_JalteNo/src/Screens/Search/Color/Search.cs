@@ -125,13 +125,13 @@ namespace JalteNo.Screens.Search.Color
                 }
                 if (c == Config.Key_ColorSelectProduct)
                 {
-                    // A null product compares as "". If the popup clears the product, line 442
-                    // will throw.
+                    // A null product compares as "". If the popup clears the product, the button
+                    // caption is emptied.
                     string prd = Data.currentSession.Product == null ? "" : Data.currentSession.Product.Name;
                     HandlePopup(View.ColorSelectProduct);
                     if (prd != (Data.currentSession.Product == null ? "" : Data.currentSession.Product.Name))
                     {
-                        btnProduct.Text = Data.currentSession.Product.ShortName;
+                        btnProduct.Text = Data.currentSession.Product == null ? "" : Data.currentSession.Product.ShortName;
                         btnProduct.Render();
                     }
                 }
