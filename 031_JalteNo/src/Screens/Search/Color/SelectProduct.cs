@@ -82,7 +82,7 @@ namespace JalteNo.Screens.Search.Color
                     Data.currentSession.Product = (Family)dgMenu.Value;
                     return KillStandardPopup(View.Confirmed);
                 }
-                else if (nextFunction == (int)QuickKeys.F10)
+                else if (nextFunction == (int)QuickKeys.F10 && dgMenu.Value != null)
                 {
                     // The stored default is the product number, not the name. dgMenu_Load compares
                     // against that number when placing the "*".
