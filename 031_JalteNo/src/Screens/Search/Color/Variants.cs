@@ -148,8 +148,8 @@ namespace JalteNo.Screens.Search.Color
                         if (prd != (Data.currentSession.Product == null ? "" : Data.currentSession.Product.Name))
                         {
                             // Reached only when the name changed. If the popup cleared the product
-                            // to null, this dereference throws.
-                            btnProduct.Text = Data.currentSession.Product.ShortName;
+                            // to null, the button text is emptied.
+                            btnProduct.Text = Data.currentSession.Product == null ? "" : Data.currentSession.Product.ShortName;
                             btnProduct.Render();
                             // Changing the product changes which rows get the "!" mark, so the
                             // whole list is rebuilt.
