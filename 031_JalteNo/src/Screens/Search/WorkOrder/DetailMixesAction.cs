@@ -65,8 +65,8 @@ namespace JalteNo.Screens.Search.WorkOrder
                     {
                         case 1:
                             data.SetWorkFlow("MixRTS", this);
-                            // Mix RTS returns NoWhere without advancing the wizard.
-                            return KillStandardPopup(View.NoWhere);
+                            // Mix RTS advances the wizard the same way as Resume.
+                            return KillStandardPopup(WizardNext(View.NoWhere));
                         case 2:
                             data.SetWorkFlow("ResumeMix", this);
                             return KillStandardPopup(WizardNext(View.NoWhere));
