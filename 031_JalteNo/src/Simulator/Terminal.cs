@@ -444,7 +444,7 @@ namespace JalteNo.Simulator
 				// Shifted numpad codes must stay in step with the labels set in
 				// shift_button_clicked. For example, shifted "7" sends "38" and shows "&".
 				case "0":		b = (is_shifted ?"41":"48");	break;
-				case "1":		b = (is_shifted ?"63":"49");	break;
+				case "1":		b = (is_shifted ?"36":"49");	break;
 				case "2":		b = (is_shifted ?"64":"50");	break;
 				case "3":		b = (is_shifted ?"35":"51");	break;
 				case "4":		b = (is_shifted ?"60":"52");	break;
@@ -454,10 +454,10 @@ namespace JalteNo.Simulator
 				case "8":		b = (is_shifted ?"47":"56");	break;
 				case "9":		b = (is_shifted ?"40":"57");	break;
 				case "-":		b = (is_shifted ?"95":"45");	break;
-				case "=":		b = (is_shifted ?"43":"61");	break;
+				case "=":		b = (is_shifted ?"39":"61");	break;
 				case "<-":		b = "174";						break;
 				case "*":		b = (is_shifted ?"58":"42");	break;
-				case ".":		b = (is_shifted ?"39":"46");	break;
+				case ".":		b = (is_shifted ?"96":"46");	break;
 				case "INSERT":	b = "176";						break;
 				case "HOME":	b = "170";						break;
 				case "PAGE UP":	b = "173";						break;
