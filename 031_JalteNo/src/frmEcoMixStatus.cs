@@ -221,7 +221,7 @@ namespace JalteNo
     {
       if (_fms != null && !_fms.IsDisposed)
       {
-        _fms.WindowState = FormWindowState.Normal;
+        _fms.Invoke(new DelNoParams(() => _fms.WindowState = FormWindowState.Normal));
         _fms.Invoke(new DelNoParams(_fms.Show));
         _fms.Invoke(new DelNoParams(_fms.BringToFront));
       }
