@@ -1171,12 +1171,14 @@ namespace JalriTec.Drivers.AutomatchicVision
 
             // GetPinCheck is the public method, so it raises its own Started and Finished events,
             // and those reset IsBusy and the active command name partway through this operation.
+            var isPincheckEnabled = false;
+            var success = false;
             try
             {
                 //Save the current pincheck state and disable it
-                var isPincheckEnabled = GetPinCheck();
+                isPincheckEnabled = GetPinCheck();
                 // The pin check is switched off only for the green measurement. It is switched
-                // back on only when every step succeeds.
+                // back on afterwards, also when a step fails.
                 if (isPincheckEnabled)
                     ExecuteSetPinCheck(false);
 
@@ -1207,17 +1209,29 @@ namespace JalriTec.Drivers.AutomatchicVision
                 //Reset our pincheck state.
                 if (isPincheckEnabled)
                     ExecuteSetPinCheck(true);
+                success = true;
             }
             catch (Exception ex)
             {
+                if (isPincheckEnabled)
+                {
+                    try
+                    {
+                        ExecuteSetPinCheck(true);
+                    }
+                    catch (Exception restoreEx)
+                    {
+                        Trace.TraceError("|AMV|AutomatchicVision|SetGreenMaster()|Restoring pincheck failed {0}: {1}", restoreEx.GetType().Name, restoreEx.Message);
+                    }
+                }
                 InvokeCommandExecutionFailed(ex);
             }
 
             //Done!
             InvokeCommandExecutionFinished();
-            // Returns true whenever execution gets here. Failures show up only as an exception or
-            // through CommandExecutionFailed.
-            return true;
+            // Returns true only when every step succeeded. Failures show up as an exception or
+            // through CommandExecutionFailed, with false returned.
+            return success;
         }
 
         /// <summary>
@@ -1252,6 +1266,7 @@ namespace JalriTec.Drivers.AutomatchicVision
 
             InvokeCommandExecutionStarted(InstrumentCommands.SetGreenTolerance);
 
+            var success = false;
             try
             {
                 if (
@@ -1265,6 +1280,7 @@ namespace JalriTec.Drivers.AutomatchicVision
                 if (
                     !SetGreenTileCheckTolerancesForGeometry(GeometryCode.Geo110, channel110Tolerances))
                     throw new Exception("Failed to set green tile check tolerances for geometry 110.");
+                success = true;
             }
             catch (Exception ex)
             {
@@ -1273,7 +1289,7 @@ namespace JalriTec.Drivers.AutomatchicVision
 
             InvokeCommandExecutionFinished();
             // Returns true under the same rule as SetGreenMaster.
-            return true;
+            return success;
         }
 
         /// <summary>
