@@ -143,11 +143,9 @@ namespace JalriTec.Drivers.AutomatchicVision
 						                                                                    new AsyncCompletedEventArgs(
 						                                                                    task.Exception,
 						                                                                    task.IsCanceled, null);
-					                                                                    // Reading task.Result on a faulted task rethrows the
-					                                                                    // AggregateException, so the callback is never
-					                                                                    // called on failure. The exception escapes into the
-					                                                                    // continuation task, which nothing observes.
-					                                                                    callback.Invoke(task.Result, args);
+					                                                                    // On fault or cancellation the callback receives
+					                                                                    // default(TResult) as the result.
+					                                                                    callback.Invoke(task.Status == TaskStatus.RanToCompletion ? task.Result : default(TResult), args);
 				                                                                    }, taskScheduler);
 		}
 
@@ -179,9 +177,9 @@ namespace JalriTec.Drivers.AutomatchicVision
 						                                                                            args = new AsyncCompletedEventArgs
 						                                                                            (task.Exception,
 						                                                                            task.IsCanceled, null);
-					                                                                            // As in the other result callbacks, task.Result
-					                                                                            // throws on fault before the callback runs.
-					                                                                            callback.Invoke(task.Result, args);
+					                                                                            // As in the other result callbacks, a fault or
+					                                                                            // cancellation yields default(TResult).
+					                                                                            callback.Invoke(task.Status == TaskStatus.RanToCompletion ? task.Result : default(TResult), args);
 				                                                                            }, taskScheduler);
 		}
 
@@ -194,10 +192,11 @@ namespace JalriTec.Drivers.AutomatchicVision
 		/// <exception cref="InstrumentConnectionException">Thrown when there are no instruments connected or initialized!</exception>
 		public void ExecuteCommandAsync<TArgument>(Action<TArgument> method, TArgument argument)
 		{
-			// This does not wait. The command runs on a pool thread and EndInvoke is never called,
-			// so exceptions from the command are lost. Closing the wait handle straight away
-			// leaves nothing to wait on.
-			method.BeginInvoke(argument, null, null).AsyncWaitHandle.Close();
+			// Same blocking pattern as the Action overload: the caller waits in EndInvoke, and
+			// exceptions from the command surface there.
+			IAsyncResult ar = method.BeginInvoke(argument, null, null);
+			method.EndInvoke(ar);
+			ar.AsyncWaitHandle.Close();
 		}
 
 		/// <summary>
@@ -250,7 +249,7 @@ namespace JalriTec.Drivers.AutomatchicVision
 						                                                                                   args = new AsyncCompletedEventArgs
 						                                                                                   (task.Exception,
 						                                                                                   task.IsCanceled, null);
-					                                                                                   callback.Invoke(task.Result, args);
+					                                                                                   callback.Invoke(task.Status == TaskStatus.RanToCompletion ? task.Result : default(TResult), args);
 				                                                                                   }, taskScheduler);
 		}
 
@@ -280,7 +279,7 @@ namespace JalriTec.Drivers.AutomatchicVision
 						                                                                                   args = new AsyncCompletedEventArgs
 						                                                                                   (task.Exception,
 						                                                                                   task.IsCanceled, null);
-					                                                                                   callback.Invoke(task.Result, args);
+					                                                                                   callback.Invoke(task.Status == TaskStatus.RanToCompletion ? task.Result : default(TResult), args);
 				                                                                                   }, taskScheduler);
 		}
 
@@ -310,7 +309,7 @@ namespace JalriTec.Drivers.AutomatchicVision
 						                                                                                   args = new AsyncCompletedEventArgs
 						                                                                                   (task.Exception,
 						                                                                                   task.IsCanceled, null);
-					                                                                                   callback.Invoke(task.Result, args);
+					                                                                                   callback.Invoke(task.Status == TaskStatus.RanToCompletion ? task.Result : default(TResult), args);
 				                                                                                   }, taskScheduler);
 		}
 
@@ -340,7 +339,7 @@ namespace JalriTec.Drivers.AutomatchicVision
 						                                                                                   args = new AsyncCompletedEventArgs
 						                                                                                   (task.Exception,
 						                                                                                   task.IsCanceled, null);
-					                                                                                   callback.Invoke(task.Result, args);
+					                                                                                   callback.Invoke(task.Status == TaskStatus.RanToCompletion ? task.Result : default(TResult), args);
 				                                                                                   }, taskScheduler);
 		}
 
@@ -369,7 +368,7 @@ namespace JalriTec.Drivers.AutomatchicVision
 					args = new AsyncCompletedEventArgs
 					(task.Exception,
 					task.IsCanceled, null);
-				callback.Invoke(task.Result, args);
+				callback.Invoke(task.Status == TaskStatus.RanToCompletion ? task.Result : default(TResult), args);
 			}, taskScheduler);
 		}
 		#endregion
