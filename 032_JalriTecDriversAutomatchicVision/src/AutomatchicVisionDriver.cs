@@ -94,9 +94,9 @@ namespace JalriTec.Drivers.AutomatchicVision
 						throw new ArgumentException("The IP address range is not defined!", "ipAddressRange");
 					}
 
-					// IPAddress accepts only 4 or 16 bytes, so an 8-byte start/end range makes
-					// this trace line throw before the native call.
-					Trace.TraceInformation("|AMV|AutomatchicVisionDriver|Open()|Enabling TCP connections at " + new IPAddress(ipAddressRange));
+					// The range is logged as raw bytes, since it may hold a start and an end
+					// address.
+					Trace.TraceInformation("|AMV|AutomatchicVisionDriver|Open()|Enabling TCP connections at " + BitConverter.ToString(ipAddressRange));
 
 					// The range has to be set before TCP is enabled and before init, so that init
 					// searches this range.
