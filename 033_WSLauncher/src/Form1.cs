@@ -170,6 +170,7 @@ namespace WSLauncher
             {
                 Logger.LogNet.Exception(ex);
                 MessageBox.Show(this, ex.Message, "VELDEZO / JaltaVan Automotive & Aerospace Coatings Client Setup", MessageBoxButtons.OK);                
+                return;
             }
             finally
             {
