@@ -22,7 +22,7 @@ namespace ZalroVex
 
     /// <summary>
     /// Each thread gets its own _instance and _disposed, so Instance builds one Log per thread. The
-    /// worker thread is static, though, so only a Log created while no worker exists starts one.
+    /// worker thread is static, though; it is started whenever none is running.
     /// </summary>
     [ThreadStatic]
     private static Log _instance;
@@ -223,6 +223,18 @@ namespace ZalroVex
         string preline = string.Format("{0:HH:mm:ss,fff}|{1}|{2}|{3}", DateTime.Now, GetProcessId, assembly, message);
         Messages.Enqueue(preline);
       }
+      EnsureWorker();
+    }
+
+    private static void EnsureWorker()
+    {
+      lock (LoggerLock)
+      {
+        if (_logMonitorThread != null && _logMonitorThread.IsAlive) return;
+        _mainThread = Thread.CurrentThread;
+        _logMonitorThread = new Thread(LogMonitorThread) { Name = "LoggingThread" };
+        _logMonitorThread.Start();
+      }
     }
 
     private static string GetAssemblyName(Assembly assembly)
@@ -261,7 +273,7 @@ namespace ZalroVex
         Boolean doIt = true;
         while (doIt)
         {
-          // The worker stops once the thread that created the first Log has stopped. It still
+          // The worker stops once the thread that started it has stopped. It still
           // makes one last pass, so anything queued is written before it exits.
           lock (_mainThread)
           {
