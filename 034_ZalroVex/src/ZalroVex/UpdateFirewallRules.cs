@@ -69,7 +69,7 @@ namespace ZalroVex
                 Log.Instance.LogIt("UpdateSqlServerFirewallRules");
                 var isVistaOrWin7 = System.Environment.OSVersion.Version.Major >= 6;
 
-                // Opens TCP 1433 and UDP 1434 on the current profile, limited to the local subnet.
+                // Opens TCP 1433 and UDP 1434, limited to the local subnet (current profile only on the legacy context).
                 // The old rules are deleted first so the ports are never added twice.
                 ExecuteNetShCommand(isVistaOrWin7 ? CommandSqlServerDeleteVistaWin7Tcp : CommandSqlServerDeleteWinXpTcp);
                 ExecuteNetShCommand(isVistaOrWin7 ? CommandSqlServerDeleteVistaWin7Udp : CommandSqlServerDeleteWinXpUdp);
@@ -129,9 +129,9 @@ namespace ZalroVex
         }
 
         private const string CommandSqlServerDeleteVistaWin7Tcp = "advfirewall firewall delete rule name=SQLPortTCP";
-        private const string CommandSqlServerAddVistaWin7Tcp = "advfirewall firewall set portopening protocol=TCP port=1433 name=SQLPortTCP mode=ENABLE scope=SUBNET profile=CURRENT";
+        private const string CommandSqlServerAddVistaWin7Tcp = "advfirewall firewall add rule name=SQLPortTCP dir=in action=allow protocol=TCP localport=1433 remoteip=localsubnet enable=yes";
         private const string CommandSqlServerDeleteVistaWin7Udp = "advfirewall firewall delete rule name=SQLPortUDP";
-        private const string CommandSqlServerAddVistaWin7Udp = "advfirewall firewall set portopening protocol=UDP port=1434 name=SQLPortUDP mode=ENABLE scope=SUBNET profile=CURRENT";
+        private const string CommandSqlServerAddVistaWin7Udp = "advfirewall firewall add rule name=SQLPortUDP dir=in action=allow protocol=UDP localport=1434 remoteip=localsubnet enable=yes";
         
         private const string CommandSqlDeleteVistaWin7 = "advfirewall firewall delete rule name=SqlServer_{0}";
         private const string CommandSqlAddVistaWin7 = "advfirewall firewall add rule name=SqlServer_{0} dir=in action=allow program=\"{1}\" enable=yes";
