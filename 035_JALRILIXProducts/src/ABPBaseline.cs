@@ -246,6 +246,7 @@ namespace JALRILIX.Products
                 this.AddConversionFactor(Toners._Q811U, Toners._Q811U, 1, false),
                 this.AddConversionFactor(Toners._Q843H, Toners._Q843H, 1, false),
                 this.AddConversionFactor(Toners._Q878NB, Toners._Q878NB, 1, true),
+                this.AddConversionFactor(Toners._Q878NW, Toners._Q878NW, 1, true),
                 this.AddConversionFactor(Toners._Q878NY, Toners._Q878NY, 1, true),
                 this.AddConversionFactor(Toners._Q879NA, Toners._Q879NA, 1, true),
                 this.AddConversionFactor(Toners._Q879NG, Toners._Q879NG, 1, true),
