@@ -532,7 +532,7 @@ namespace JALRILIX.Products
             // the B6P pastes with the same names. The weight for a given volume differs by that
             // factor: 10 units of volume weigh about 31 here, against about 10.15 at 1.015.
             AddIngredient("5P178", new IngredientInfo(IngredientType.EffectPigment, 3.1, ColorGroup.White, Availability.Internal, 11361, false, 0, 0, 0, 0, 1.00, "Iriodin 9119 Polar white wr"));
-            AddIngredient("5P618", new IngredientInfo(IngredientType.EffectPigment, 3.35, (ColorGroup)int.MaxValue, Availability.Internal, 11363, false, 0, 0, 0, 0, 1.00, "PYRISMA T40-25 SW TURQUOISE"));
+            AddIngredient("5P618", new IngredientInfo(IngredientType.EffectPigment, 3.35, ColorGroup.Turquoise, Availability.Internal, 11363, false, 0, 0, 0, 0, 1.00, "PYRISMA T40-25 SW TURQUOISE"));
             AddIngredient("5P838", new IngredientInfo(IngredientType.EffectPigment, 3.2, ColorGroup.Orange, Availability.Internal, 11365, false, 0, 0, 0, 0, 1.00, "PYRISMA M40-58 SW AMBERCUP ORANGE"));
             AddIngredient("5P900", new IngredientInfo(IngredientType.EffectPigment, 2.75, ColorGroup.Multicolor, Availability.Internal, 11367, false, 0, 0, 0, 0, 1.00, "AX-781B"));
             AddIngredient("5PA63", new IngredientInfo(IngredientType.EffectPigment, 3.1, ColorGroup.Multicolor, Availability.Internal, 11369, false, 0, 0, 0, 0, 1.00, "KC820M5-SW"));
