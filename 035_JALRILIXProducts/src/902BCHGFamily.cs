@@ -50,8 +50,8 @@ namespace JALRILIX.Products
         /// </summary>
         string defaultSubsetKM;
         string defaultSubsetSSM;
-        string guess_defaultSubsetKM = "902BCHG P901";
-        string guess_defaultSubsetSSM = "902BCHG P901 SE";
+        string guess_defaultSubsetKM = "P901";
+        string guess_defaultSubsetSSM = "P901 SE";
 
         public override string DefaultSubsetKM
         {

@@ -40,7 +40,7 @@ namespace JALRILIX.Products
         /// </summary>
         public override string BinderIngredient { get { return ""; } }
 
-        private string guess_defaultSubsetKM = "EWB595 Solid";
-        private string guess_defaultSubsetSSM = "EWB595 Effect";
+        private string guess_defaultSubsetKM = "Solid";
+        private string guess_defaultSubsetSSM = "Effect";
     }
 }

@@ -9,8 +9,8 @@ namespace JALRILIX.Products
         /// This is adopted only if the product being attached actually defines a subset with this
         /// exact name.
         /// </summary>
-        private string guess_defaultSubsetKM = "60763 BASE09";
-        private string guess_defaultSubsetSSM = "60763 BASE09";
+        private string guess_defaultSubsetKM = "BASE09";
+        private string guess_defaultSubsetSSM = "BASE09";
 
         private object context = null!;
 

@@ -205,7 +205,7 @@ namespace JALRILIX.Products
         /// The default KM subset is taken only if the product actually defines a subset with this
         /// exact name.
         /// </summary>
-        private string guess_defaultSubsetKM = "60762 BASE09";
+        private string guess_defaultSubsetKM = "BASE09";
 
         #endregion
 

@@ -733,8 +733,8 @@ namespace JALRILIX.Products
 		/// These names are tried as defaults only when the Context setter runs. Changing one has no
 		/// effect on a product that has no subset with the new name.
 		/// </summary>
-		private string guess_defaultSubsetKM = "77818 available toners";
-		private string guess_defaultSubsetSSM = "77818 Special Effect";
+		private string guess_defaultSubsetKM = "available toners";
+		private string guess_defaultSubsetSSM = "Special Effect";
 
 		#endregion
 	}

@@ -97,7 +97,7 @@ namespace JALRILIX.Products
 
         // If this subset exists in the product (always exists for "their" products),
         // then this subset will be set automatically upon setting the products context before calculate
-        private const string guess_defaultSubsetKM = "77801 available toners";
+        private const string guess_defaultSubsetKM = "available toners";
 
         private Object context;
 

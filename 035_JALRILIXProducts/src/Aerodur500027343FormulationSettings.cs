@@ -44,7 +44,7 @@ namespace JALRILIX.Products
 		/// The subset is looked up by this exact name on the product, so it has to match the
 		/// product's subset name.
 		/// </summary>
-		private const string guess_defaultSubsetKM = "5000 Available toners";
+		private const string guess_defaultSubsetKM = "Available toners";
 		
 		private object context;
 		private string defaultSubsetKM, defaultSubsetSSM;

@@ -8,8 +8,8 @@ namespace JALRILIX.Products
     /// </summary>
     internal sealed class Alumigrip4250FormulationSettings : SydetraPlusFamilyFormulationSettings
     {
-        private const string guess_defaultSubsetKM = "4250 ABP Off White";
-        private const string guess_defaultSubsetSSM = "4250 ABP STD Q190";
+        private const string guess_defaultSubsetKM = "ABP Off White";
+        private const string guess_defaultSubsetSSM = "ABP STD Q190";
 
         private object context;
 

@@ -849,7 +849,7 @@ namespace JALRILIX.Products
         /// these names.
         /// </summary>
         string guess_defaultSubsetKM = "4400 Available toners";
-        string guess_defaultSubsetSSM = "4400 Special Effect";
+        string guess_defaultSubsetSSM = "Special Effect";
     }
 
     /// <summary>

@@ -18,7 +18,7 @@ namespace JALRILIX.Products
         /// Subset key that is tried when Context is set. It becomes the default only if the product
         /// actually has a subset with this name.
         /// </summary>
-        string guess_defaultSubsetKM = "ACP ACP STD";
+        string guess_defaultSubsetKM = "ACP STD";
 
         object context = null;
         public override object Context

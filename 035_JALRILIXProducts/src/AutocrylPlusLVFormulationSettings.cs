@@ -18,7 +18,7 @@ namespace JALRILIX.Products
         /// Uses the "APLV" prefix; it becomes the default only if the product has a subset with
         /// this name.
         /// </summary>
-        string guess_defaultSubsetKM = "APLV ACP STD";
+        string guess_defaultSubsetKM = "ACP STD";
         
         object context = null;
         public override object Context

@@ -35,7 +35,7 @@ namespace JALRILIX.Products
 		/// This is only a candidate name; the Context setter uses it only once the product has
 		/// confirmed it.
 		/// </summary>
-		private string guess_defaultSubsetKM = "AWMM AWMM STD";
+		private string guess_defaultSubsetKM = "AWMM STD";
 		private string defaultSubsetKM;
 		public override string DefaultSubsetKM
 		{
@@ -44,7 +44,7 @@ namespace JALRILIX.Products
 				return this.defaultSubsetKM;
 			}
 		}
-		private string guess_defaultSubsetSSM = "AWMM AWMM STD SSM";
+		private string guess_defaultSubsetSSM = "AWMM STD SSM";
 		private string defaultSubsetSSM;
 		public override string DefaultSubsetSSM
 		{

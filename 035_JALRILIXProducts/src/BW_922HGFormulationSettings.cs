@@ -80,6 +80,6 @@ namespace JALRILIX.Products
         /// exact name.
         /// </summary>
         private string guess_defaultSubsetKM = "BW922HG P901";
-        private string guess_defaultSubsetSSM = "BW922HG P901 SE";
+        private string guess_defaultSubsetSSM = "P901 SE";
     }
 }

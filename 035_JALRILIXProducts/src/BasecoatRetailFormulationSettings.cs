@@ -41,8 +41,8 @@ namespace JALRILIX.Products
         /// Subset keys combine the product code, the family code, the mode and the variant, as in
         /// "BRET BRET KM STD".
         /// </summary>
-        private string guess_defaultSubsetKM = "BRET BRET KM STD";
-        private string guess_defaultSubsetSSM = "BRET BRET SSM STD";
+        private string guess_defaultSubsetKM = "BRET KM STD";
+        private string guess_defaultSubsetSSM = "BRET SSM STD";
         #endregion
 
         #region Overrides of FormulationSettings

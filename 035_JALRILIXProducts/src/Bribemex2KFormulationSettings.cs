@@ -90,8 +90,8 @@ namespace JALRILIX.Products {
 		/// Candidate subset names. They are adopted only once Context confirms the product has
 		/// them.
 		/// </summary>
-		private string guess_defaultSubsetKM = "L2K CRYL STD KM";
-		private string guess_defaultSubsetSSM = "L2K CRYL STD SSM";
+		private string guess_defaultSubsetKM = "CRYL STD KM";
+		private string guess_defaultSubsetSSM = "CRYL STD SSM";
 		/// <summary>
 		/// This stays null until a matching Context is assigned. A later context without the subset
 		/// does not clear it.

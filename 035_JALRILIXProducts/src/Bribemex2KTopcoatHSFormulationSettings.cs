@@ -90,7 +90,7 @@ namespace JALRILIX.Products
         /// The candidate KM subset; it is used only after the context has confirmed that the subset
         /// exists.
         /// </summary>
-        private string guess_defaultSubsetKM = "L2KHS ACP STD";
+        private string guess_defaultSubsetKM = "ACP STD";
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
         #endregion

@@ -10,8 +10,8 @@ namespace JALRILIX.Products
     private string defaultSubsetKM;
     private string defaultSubsetSSM;
     
-    private string guess_defaultSubsetKM = "LWGT AW20 STD";
-    private string guess_defaultSubsetSSM = "LWGT AW20 STD SSM";
+    private string guess_defaultSubsetKM = "AW20 STD";
+    private string guess_defaultSubsetSSM = "AW20 STD SSM";
 
     /// <summary>
     /// Setting the context fills in a default subset only when the product actually has a subset of

@@ -34,7 +34,7 @@ namespace JALRILIX.Products
 		/// <summary>
 		/// This is only a candidate name; it takes effect after the Context setter confirms it.
 		/// </summary>
-		private string guess_defaultSubsetKM = "LWNA AWMM STD";
+		private string guess_defaultSubsetKM = "AWMM STD";
 		private string defaultSubsetKM;
 		public override string DefaultSubsetKM
 		{
@@ -43,7 +43,7 @@ namespace JALRILIX.Products
 				return this.defaultSubsetKM;
 			}
 		}
-		private string guess_defaultSubsetSSM = "LWNA AWMM STD SSM";
+		private string guess_defaultSubsetSSM = "AWMM STD SSM";
 		private string defaultSubsetSSM;
 		public override string DefaultSubsetSSM
 		{

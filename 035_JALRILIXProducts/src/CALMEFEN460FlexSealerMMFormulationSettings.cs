@@ -90,7 +90,7 @@ namespace JALRILIX.Products
         /// Field initializers run before any Context assignment, so these names are available when
         /// the setter first checks them.
         /// </summary>
-        private String guess_defaultSubsetKM = "U460 460 Flex SOLID STD";
-        private String guess_defaultSubsetSSM = "U460 460 Flex EFFECT STD";
+        private String guess_defaultSubsetKM = "460 Flex SOLID STD";
+        private String guess_defaultSubsetSSM = "460 Flex EFFECT STD";
     }
 }

@@ -19,7 +19,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// Used as the default only if the product defines a subset with this name.
         /// </summary>
-        const string guess_defaultSubsetKM = "CB250 CBP";
+        const string guess_defaultSubsetKM = "CBP";
 
         private object context;
         private string defaultSubsetKM;

@@ -19,7 +19,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// Used as the default only when the product context returns this subset.
         /// </summary>
-        const string guess_defaultSubsetKM = "CBP CBP";
+        const string guess_defaultSubsetKM = "CBP";
 
         private object context;
         private string defaultSubsetKM;

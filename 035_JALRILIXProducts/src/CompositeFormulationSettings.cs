@@ -15,12 +15,12 @@ namespace JALRILIX.Products
 		/// returns a subset for this exact text, so it must match the product's subset name
 		/// character for character.
 		/// </summary>
-		private string guess_defaultSubsetKM = "600S STD";
+		private string guess_defaultSubsetKM = "STD";
 		/// <summary>
 		/// Probe key for the SSM default. It follows the same exact-match rule as the KM key, and
 		/// the two are checked separately.
 		/// </summary>
-		private string guess_defaultSubsetSSM = "600S Effect";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -88,8 +88,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren2331KAKDFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "233S STD";
-		private string guess_defaultSubsetSSM = "233S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -196,8 +196,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren4001KPURFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "400S STD";
-		private string guess_defaultSubsetSSM = "400S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -250,8 +250,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren7002KEPXFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "700S STD";
-		private string guess_defaultSubsetSSM = "700S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -412,8 +412,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren8912KHSACRFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "891S STD";
-		private string guess_defaultSubsetSSM = "891S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -465,8 +465,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren9431KACRStovingFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "943S STD";
-		private string guess_defaultSubsetSSM = "943S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -519,8 +519,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren2401KAKDFineTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "240S STD";
-		private string guess_defaultSubsetSSM = "240S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -573,8 +573,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren2421KAKDCoarseTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "242S STD";
-		private string guess_defaultSubsetSSM = "242S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -680,8 +680,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren2321KAKDFineTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "232S STD";
-		private string guess_defaultSubsetSSM = "232S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -733,8 +733,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren2341KAKDCoarseTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "234S STD";
-		private string guess_defaultSubsetSSM = "234S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -788,8 +788,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class IxrarenFP11KAKDFloorPaintFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "FP1 STD";
-		private string guess_defaultSubsetSSM = "FP1 Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -1000,8 +1000,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class IxrarenV602KACRRailTopcoatFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "V60S STD";
-		private string guess_defaultSubsetSSM = "V60S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -1053,8 +1053,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren6402KACRFineTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "640S STD";
-		private string guess_defaultSubsetSSM = "640S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -1107,8 +1107,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren6422KACRCoarseTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "642S STD";
-		private string guess_defaultSubsetSSM = "642S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -1159,8 +1159,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren6712KACRAAAFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "671S STD";
-		private string guess_defaultSubsetSSM = "671S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -1213,8 +1213,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class IxrarenFP22KEPXFloorPaintFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "FP2 STD";
-		private string guess_defaultSubsetSSM = "FP2 Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -1266,8 +1266,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren7402KEPXFineTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "740S STD";
-		private string guess_defaultSubsetSSM = "740S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -1320,8 +1320,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren7422KEPXCoarseTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "742S STD";
-		private string guess_defaultSubsetSSM = "742S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context
@@ -1373,8 +1373,8 @@ namespace JALRILIX.Products
 	/// </summary>
 	internal sealed class Ixraren8402KNISOFineTextureFormulationSettings : Zalneno603_850FamilyFormulationSettings
 	{
-		private string guess_defaultSubsetKM = "840S STD";
-		private string guess_defaultSubsetSSM = "840S Effect";
+		private string guess_defaultSubsetKM = "STD";
+		private string guess_defaultSubsetSSM = "Effect";
 		private object context; // private, reference is handled in the settable property below
 
 		public override object Context

@@ -94,8 +94,8 @@ namespace JALRILIX.Products {
 			}
 		}
 
-		private string guess_defaultSubsetKM = "OWSBEMEA SOLIDS";
-		private string guess_defaultSubsetSSM = "OWSBEMEA EFFECTS";
+		private string guess_defaultSubsetKM = "SOLIDS";
+		private string guess_defaultSubsetSSM = "EFFECTS";
 
 		public override string DefaultSubsetKM {
 			get {

@@ -11,8 +11,8 @@ namespace JALRILIX.Products
     {
         object context;
 
-        string guess_defaultSubsetKM = "467 STD";
-        string guess_defaultSubsetSSM = "467 Effect";
+        string guess_defaultSubsetKM = "STD";
+        string guess_defaultSubsetSSM = "Effect";
 
         string defaultSubsetKM;
         string defaultSubsetSSM;

@@ -11,8 +11,8 @@ namespace JALRILIX.Products
     {
         object context;
 
-        string guess_defaultSubsetKM = "311 STD";
-        string guess_defaultSubsetSSM = "311 Effect";
+        string guess_defaultSubsetKM = "STD";
+        string guess_defaultSubsetSSM = "Effect";
 
         string defaultSubsetKM;
         string defaultSubsetSSM;

@@ -11,8 +11,8 @@ namespace JALRILIX.Products
     {
         object context;
 
-        string guess_defaultSubsetKM = "316 STD";
-        string guess_defaultSubsetSSM = "316 Effect";
+        string guess_defaultSubsetKM = "STD";
+        string guess_defaultSubsetSSM = "Effect";
 
         string defaultSubsetKM;
         string defaultSubsetSSM;

@@ -11,8 +11,8 @@ namespace JALRILIX.Products
     {
         object context;
 
-        string guess_defaultSubsetKM = "326 STD";
-        string guess_defaultSubsetSSM = "326 Effect";
+        string guess_defaultSubsetKM = "STD";
+        string guess_defaultSubsetSSM = "Effect";
 
         string defaultSubsetKM;
         string defaultSubsetSSM;

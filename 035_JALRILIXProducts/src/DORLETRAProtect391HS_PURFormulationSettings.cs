@@ -11,8 +11,8 @@ namespace JALRILIX.Products
     {
         object context;
 
-        string guess_defaultSubsetKM = "391 STD";
-        string guess_defaultSubsetSSM = "391 Effect";
+        string guess_defaultSubsetKM = "STD";
+        string guess_defaultSubsetSSM = "Effect";
 
         string defaultSubsetKM;
         string defaultSubsetSSM;

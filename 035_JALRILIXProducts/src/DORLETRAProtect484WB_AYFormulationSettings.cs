@@ -39,7 +39,7 @@ namespace JALRILIX.Products
             get { return this.defaultSubsetSSM; }
         }
 
-        private string guess_defaultSubsetKM = "484 STD";
+        private string guess_defaultSubsetKM = "STD";
         
         public override string BinderIngredient
         {

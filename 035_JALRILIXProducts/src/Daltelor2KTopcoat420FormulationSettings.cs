@@ -13,7 +13,7 @@ namespace JALRILIX.Products
         /// This subset becomes the default only if the product assigned to Context actually defines
         /// it.
         /// </summary>
-        private string guess_defaultSubsetKM = "W420 ACP STD";
+        private string guess_defaultSubsetKM = "ACP STD";
         /// <summary>
         /// Stays null until a Context is set that has the subset. A later context without the
         /// subset does not clear it back to null.

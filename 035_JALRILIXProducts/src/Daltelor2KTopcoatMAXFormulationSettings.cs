@@ -13,7 +13,7 @@ namespace JALRILIX.Products
         /// Used as the KM default only when the context product contains a subset with this exact
         /// name.
         /// </summary>
-        private string guess_defaultSubsetKM = "WTMX ACP STD";
+        private string guess_defaultSubsetKM = "ACP STD";
         private string defaultSubsetKM = null;
         /// <summary>
         /// Never assigned, so DefaultSubsetSSM always returns null.

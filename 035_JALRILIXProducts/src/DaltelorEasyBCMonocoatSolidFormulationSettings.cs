@@ -60,6 +60,6 @@ namespace JALRILIX.Products
         /// The field initializer runs before any Context assignment, so the name is already set
         /// when the setter checks for it.
         /// </summary>
-        private string guess_defaultSubsetKM = "WEMS KM STD";
+        private string guess_defaultSubsetKM = "KM STD";
     }
 }

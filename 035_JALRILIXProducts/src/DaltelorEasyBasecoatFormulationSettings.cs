@@ -82,7 +82,7 @@ namespace JALRILIX.Products
         /// These names are looked up on the product, not on the family. The family itself defines
         /// only "solid" and "effect".
         /// </summary>
-        private const String guess_defaultSubsetKM = "WEB solid";
-        private const String guess_defaultSubsetSSM = "WEB effect";
+        private const String guess_defaultSubsetKM = "solid";
+        private const String guess_defaultSubsetSSM = "effect";
 	}
 }

@@ -10,7 +10,7 @@ namespace JALRILIX.Products
     internal sealed class DaltelorEasyTopcoatFormulationSettings : DaltelorEasyTopcoatFamilyFormulationSettings
     {
         private object context;
-        private string guess_defaultSubsetKM = "WET CREST STD Solid";
+        private string guess_defaultSubsetKM = "CREST STD Solid";
 
         private string defaultSubsetKM;
         private string defaultSubsetSSM;

@@ -107,8 +107,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "B151 B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "B151 B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -193,8 +193,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "UBASE B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "UBASE B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -353,8 +353,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "B201 B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "B201 B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -429,8 +429,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "B202 B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "B202 B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -506,8 +506,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "U500 B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "U500 B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -579,8 +579,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "U350 B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "U350 B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -652,8 +652,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "U280 B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "U280 B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -728,8 +728,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "B65I B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "B65I B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -810,8 +810,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "GGEFX B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "GGEFX B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -888,8 +888,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "B650 B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "B650 B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -1012,8 +1012,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "B2PK B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "B2PK B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -1088,8 +1088,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "T2PK B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "T2PK B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {
@@ -1240,8 +1240,8 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "DC980 B650 SOLID NEW";
-        private string guess_defaultSubsetSSM = "DC980 B650 EFFECT NEW";
+        private string guess_defaultSubsetKM = "B650 SOLID NEW";
+        private string guess_defaultSubsetSSM = "B650 EFFECT NEW";
 
         public sealed override object Context
         {

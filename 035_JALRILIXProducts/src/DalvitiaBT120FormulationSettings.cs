@@ -83,8 +83,8 @@ namespace JALRILIX.Products {
 		/// These subset names are used only when the assigned product reports a subset under
 		/// exactly this name.
 		/// </summary>
-		string guess_defaultSubsetKM = "BT120 ABP Off White";
-		string guess_defaultSubsetSSM = "BT120 ABP STD Q190";
+		string guess_defaultSubsetKM = "ABP Off White";
+		string guess_defaultSubsetSSM = "ABP STD Q190";
 		#endregion
 
 	}

@@ -10,7 +10,7 @@ namespace JALRILIX.Products
     internal sealed class DalvitiaBT60topcoatFormulationSettings : DaltelorEasyTopcoatFamilyFormulationSettings
     {
         private object context;
-        private string guess_defaultSubsetKM = "B60T CREST STD Solid";
+        private string guess_defaultSubsetKM = "CREST STD Solid";
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
 

@@ -8,7 +8,7 @@ namespace JALRILIX.Products
     internal sealed class DalvitiaBT80TopcoatFormulationSettings : DalvitiaBT80TopcoatFamilyFormulationSettings
     {
         private object context;
-        private readonly string guess_defaultSubsetKM = "B80T BT80 KM";
+        private readonly string guess_defaultSubsetKM = "BT80 KM";
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
 

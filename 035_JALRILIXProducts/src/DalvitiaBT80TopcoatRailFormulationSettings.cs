@@ -10,7 +10,7 @@ namespace JALRILIX.Products
     internal sealed class DalvitiaBT80TopcoatRailFormulationSettings : DalvitiaBT80TopcoatFamilyFormulationSettings
     {
         private object context;
-        private readonly string guess_defaultSubsetKM = "B80TR BT80 KM";
+        private readonly string guess_defaultSubsetKM = "BT80 KM";
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
 

@@ -91,8 +91,8 @@ namespace JALRILIX.Products {
 		/// These names are candidates only. They become the defaults once Context finds them on the
 		/// product.
 		/// </summary>
-		private string guess_defaultSubsetKM = "BTMM CRYL STD KM";
-		private string guess_defaultSubsetSSM = "BTMM CRYL STD SSM";
+		private string guess_defaultSubsetKM = "CRYL STD KM";
+		private string guess_defaultSubsetSSM = "CRYL STD SSM";
 		/// <summary>
 		/// This stays null until a Context whose product contains the subset is assigned.
 		/// Reassigning Context does not reset a value found earlier.

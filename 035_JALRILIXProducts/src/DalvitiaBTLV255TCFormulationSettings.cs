@@ -6,7 +6,7 @@ namespace JALRILIX.Products
         /// The KM subset is adopted only if the product given as Context contains a subset with
         /// this name.
         /// </summary>
-        string guess_defaultSubsetKM = "BT255 B352 KM";
+        string guess_defaultSubsetKM = "B352 KM";
 
         object context;
 

@@ -43,8 +43,8 @@ namespace JALRILIX.Products
         /// Fixed subset names looked up on the product. If a name changes here, the matching subset
         /// must exist on the product.
         /// </summary>
-        private string guess_defaultSubsetKM = "B350 GGP STD KM";
-        private string guess_defaultSubsetSSM = "B350 GGP STD SSM";
+        private string guess_defaultSubsetKM = "GGP STD KM";
+        private string guess_defaultSubsetSSM = "GGP STD SSM";
         private string defaultSubsetKM = null;
         private string defaultSubsetSSM = null;
 

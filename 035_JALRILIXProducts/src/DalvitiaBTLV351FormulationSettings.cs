@@ -33,7 +33,7 @@ namespace JALRILIX.Products
 			}
 		}
 		
-		private String guess_defaultSubsetKM = "B351 B351 STD";
+		private String guess_defaultSubsetKM = "B351 STD";
 		private String defaultSubsetKM;
 		/// <summary>
 		/// Returns null, not the base value, until a Context with the guessed subset has been

@@ -13,7 +13,7 @@ namespace JALRILIX.Products
         /// This is the default KM subset name, used only when the product context actually defines
         /// a subset with that name.
         /// </summary>
-        private string guess_defaultSubsetKM = "BT352 B352 KM";
+        private string guess_defaultSubsetKM = "B352 KM";
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
@@ -60,7 +60,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// This is the KM subset name tried for BT252 when the context is set.
         /// </summary>
-        private string guess_defaultSubsetKM = "BT252 B352 KM";
+        private string guess_defaultSubsetKM = "B352 KM";
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
@@ -157,7 +157,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// This is the KM subset name tried for BT151 when the context is set.
         /// </summary>
-        private string guess_defaultSubsetKM = "BT151 B352 KM";
+        private string guess_defaultSubsetKM = "B352 KM";
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;

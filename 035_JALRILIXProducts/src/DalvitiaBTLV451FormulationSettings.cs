@@ -12,7 +12,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// Held as a candidate; it becomes the default only when the product defines that subset.
         /// </summary>
-        String guess_defaultSubsetKM = "B451 B451";
+        String guess_defaultSubsetKM = "B451";
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;

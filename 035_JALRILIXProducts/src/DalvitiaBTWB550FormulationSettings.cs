@@ -55,7 +55,7 @@ namespace JALRILIX.Products
 
 		#region Target settings
 
-		private string guess_defaultSubsetKM = "B550 Color";
+		private string guess_defaultSubsetKM = "Color";
 
 		private string defaultSubsetKM;
 

@@ -78,7 +78,7 @@ namespace JALRILIX.Products
 		public override string DefaultSubsetSSM { get { return defaultSubsetSSM; } }
 		public override string BinderIngredient { get { return ""; } }
 
-		string guess_defaultSubsetKM = "PRIBC Prime BC Solid";
+		string guess_defaultSubsetKM = "Prime BC Solid";
 		string guess_defaultSubsetSSM = "PRIBC Prime BC Effect";
 	}
 }

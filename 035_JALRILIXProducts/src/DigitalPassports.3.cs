@@ -194,7 +194,7 @@ namespace JALRILIX.Products
 		/// <summary>
 		/// Used for guessing default color subsets.
 		/// </summary>
-		private const string guess_defaultSubsetKM = "77277 Available toners";
+		private const string guess_defaultSubsetKM = "Available toners";
 		
 		private object context;
 		private string defaultSubsetKM;

@@ -204,7 +204,7 @@ namespace JALRILIX.Products
         /// Subset key tried as the KM default once a product context is set; it is not returned
         /// until the Context setter has confirmed the product has it.
         /// </summary>
-        private string guess_defaultSubsetKM = "PPS PPS SOLID STD";
+        private string guess_defaultSubsetKM = "PPS SOLID STD";
         private object context;
         public override object Context
         {

@@ -1694,14 +1694,14 @@ namespace JALRILIX.Products
         /// in place before any caller can set Context. Changing this text changes which subset is
         /// looked up, and a name the product lacks leaves DefaultSubsetKM unset.
         /// </summary>
-        private string guess_defaultSubsetKM = "ESB585 SOLIDS";
+        private string guess_defaultSubsetKM = "SOLIDS";
 
         /// <summary>
         /// This is the subset name tried for the effect-colour (SSM) engine. It follows the same
         /// rules as the solid-colour name: it is fixed per instance and used only through the
         /// Context setter.
         /// </summary>
-        private string guess_defaultSubsetSSM = "ESB585 EFFECTS";
+        private string guess_defaultSubsetSSM = "EFFECTS";
         
         #region Modifier Constructor (overload as required)
 		

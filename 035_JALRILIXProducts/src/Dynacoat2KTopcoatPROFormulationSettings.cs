@@ -63,7 +63,7 @@ namespace JALRILIX.Products
         /// The candidate subset name; it is adopted only after GetSubset finds it in the context
         /// product.
         /// </summary>
-        private string guess_defaultSubsetKM = "DTPRO ACP STD";
+        private string guess_defaultSubsetKM = "ACP STD";
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
         #endregion

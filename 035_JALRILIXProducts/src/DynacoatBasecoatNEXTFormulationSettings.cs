@@ -8,8 +8,8 @@ namespace JALRILIX.Products
     /// </summary>
     internal sealed class DynacoatBasecoatNEXTFormulationSettings : SydetraPlusFamilyFormulationSettings
     {
-        private const string guess_defaultSubsetKM = "DBNX ABP Off White";
-        private const string guess_defaultSubsetSSM = "DBNX ABP STD Q190";
+        private const string guess_defaultSubsetKM = "ABP Off White";
+        private const string guess_defaultSubsetSSM = "ABP STD Q190";
 
         private object context;
 

@@ -18,8 +18,8 @@ namespace JALRILIX.Products
 		/// Candidate default subset names, built as product code, family tag, model and "STD". They
 		/// become defaults only if the product actually defines a subset with that name.
 		/// </summary>
-		private string guess_defaultSubsetKM = "DBSBNA BRET KM STD";
-		private string guess_defaultSubsetSSM = "DBSBNA BRET SSM STD";
+		private string guess_defaultSubsetKM = "BRET KM STD";
+		private string guess_defaultSubsetSSM = "BRET SSM STD";
 
 		public override object
 		Context

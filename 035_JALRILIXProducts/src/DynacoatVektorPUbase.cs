@@ -279,8 +279,8 @@ namespace JALRILIX.Products
         /// These are candidate subset names. They become the defaults only if the product actually
         /// defines subsets with these names.
         /// </summary>
-        private string guess_defaultSubsetKM = "VekB solid";
-        private string guess_defaultSubsetSSM = "VekB effect";
+        private string guess_defaultSubsetKM = "solid";
+        private string guess_defaultSubsetSSM = "effect";
 
         public override object Context
         {

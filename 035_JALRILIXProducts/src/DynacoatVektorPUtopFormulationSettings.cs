@@ -10,7 +10,7 @@ namespace JALRILIX.Products
         /// Only a candidate default; it becomes the real default only if the product has a subset
         /// with this name.
         /// </summary>
-        private string guess_defaultSubsetKM = "VekT solid";
+        private string guess_defaultSubsetKM = "solid";
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;

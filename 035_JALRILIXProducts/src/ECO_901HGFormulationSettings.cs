@@ -28,8 +28,8 @@ namespace JALRILIX.Products
                 }
             }
         }
-        private string guess_defaultSubsetKM = "ECO901H P901";
-        private string guess_defaultSubsetSSM = "ECO901H P901 SE";
+        private string guess_defaultSubsetKM = "P901";
+        private string guess_defaultSubsetSSM = "P901 SE";
 
         private string defaultSubsetKM = null;
         /// <summary>

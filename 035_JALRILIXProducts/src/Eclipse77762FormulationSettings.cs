@@ -52,7 +52,7 @@ namespace JALRILIX.Products
     /// <summary>
     /// The subset name looked up on the product when Context is set.
     /// </summary>
-    private String guess_defaultSubsetKM = "77762 Available toners";
+    private String guess_defaultSubsetKM = "Available toners";
     #endregion
   }
 }

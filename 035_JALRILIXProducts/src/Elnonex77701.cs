@@ -161,7 +161,7 @@ namespace JALRILIX.Products
         #region Fields
 
         private object context;
-        private string guess_defaultSubsetKM = "77701 Available toners";
+        private string guess_defaultSubsetKM = "Available toners";
         private string defaultSubsetKM;
         /// <summary>
         /// Never assigned in this class, so DefaultSubsetSSM always returns null.

@@ -183,7 +183,7 @@ namespace JALRILIX.Products
         /// Candidate name for the KM default subset. It is promoted to defaultSubsetKM only after
         /// the Context setter confirms the subset exists.
         /// </summary>
-        private string guess_defaultSubsetKM = "ABRM Available toners";
+        private string guess_defaultSubsetKM = "Available toners";
         private string defaultSubsetKM;
         /// <summary>
         /// Never assigned in this class, so DefaultSubsetSSM always returns null.

@@ -56,7 +56,7 @@ namespace JALRILIX.Products
 
         private String defaultSubsetKM;
         private String defaultSubsetSSM;
-        private String guess_defaultSubsetSSM = "FP105 All"; // name we want - see if we can find it...
+        private String guess_defaultSubsetSSM = "All"; // name we want - see if we can find it...
         private object context;
     }
 }

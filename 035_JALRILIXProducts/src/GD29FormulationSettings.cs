@@ -48,7 +48,7 @@ namespace JALRILIX.Products
         /// Names looked up in the context product; they must match that product's subset names
         /// exactly.
         /// </summary>
-        private string guess_defaultSubsetKM = "GD29 All";
-        private string guess_defaultSubsetSSM = "GD29 Pevicoat SSM";
+        private string guess_defaultSubsetKM = "All";
+        private string guess_defaultSubsetSSM = "Pevicoat SSM";
     }
 }

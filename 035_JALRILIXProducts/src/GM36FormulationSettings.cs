@@ -27,7 +27,7 @@ namespace JALRILIX.Products {
     public override bool AddBinder { get { return false; } }
     public override bool RemoveBinder { get { return false; } }
     public override double? MaxBinderConcentration { get { return null; } }
-    private string guess_defaultSubsetKM = "GM36 High Gloss subset";
+    private string guess_defaultSubsetKM = "High Gloss subset";
     private string defaultSubsetKM;
     public override string DefaultSubsetKM { get { return this.defaultSubsetKM; } }
     /// <summary>

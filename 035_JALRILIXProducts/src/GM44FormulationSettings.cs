@@ -4,7 +4,7 @@ namespace JALRILIX.Products
 
     internal sealed class GM44FormulationSettings : GM40_41FamilyFormulationSettings
     {
-        private string guess_defaultSubsetKM = "GM44 High Gloss subset";
+        private string guess_defaultSubsetKM = "High Gloss subset";
 
         private object context;
         private string defaultSubsetKM;

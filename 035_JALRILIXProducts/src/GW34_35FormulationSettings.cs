@@ -24,7 +24,7 @@ namespace JALRILIX.Products
         /// Subset name that becomes the Known Metamer default, but only if the product assigned to
         /// Context contains a subset with this name.
         /// </summary>
-        private string guess_defaultSubsetKM = "GW34-35 High Gloss subset";
+        private string guess_defaultSubsetKM = "High Gloss subset";
 
         /// <summary>
         /// Gets or sets an object that may be of use by formulation clients.

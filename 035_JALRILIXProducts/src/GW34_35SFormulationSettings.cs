@@ -23,7 +23,7 @@ namespace JALRILIX.Products
         /// Subset name adopted as the Known Metamer default only when the product assigned to
         /// Context has a subset with this name.
         /// </summary>
-        private string guess_defaultSubsetKM = "GW34S High Gloss subset";
+        private string guess_defaultSubsetKM = "High Gloss subset";
 
         /// <summary>
         /// Gets or sets an object that may be of use by formulation clients.

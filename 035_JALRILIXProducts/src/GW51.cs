@@ -166,7 +166,7 @@ namespace JALRILIX.Products
 		/// <summary>
 		/// Candidate name checked against the product's subsets when the context arrives.
 		/// </summary>
-		private string guess_defaultSubsetKM = "GW51 High Gloss subset";
+		private string guess_defaultSubsetKM = "High Gloss subset";
 
 		public override object Context
 		{

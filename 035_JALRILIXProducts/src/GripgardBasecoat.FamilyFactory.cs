@@ -34,7 +34,7 @@ namespace JALRILIX.Products
 
     sealed class GripgardBasecoatFormulationSettings : GripgardBasecoatFamilyFormulationSettings
     {
-        string guess_defaultSubsetKM = "GGBC GGBC SOLID STD", guess_defaultSubsetSSM = "GGBC GGBC EFFECT 190 STD";
+        string guess_defaultSubsetKM = "GGBC SOLID STD", guess_defaultSubsetSSM = "GGBC EFFECT 190 STD";
 
         private object context;
 

@@ -10,8 +10,8 @@ namespace JALRILIX.Products {
 		private object context;
 		private string defaultSubsetKM;
 		private string defaultSubsetSSM;
-		private string guess_defaultSubsetKM = "GGBCRW ABP Off White";
-		private string guess_defaultSubsetSSM = "GGBCRW ABP STD Q190";
+		private string guess_defaultSubsetKM = "ABP Off White";
+		private string guess_defaultSubsetSSM = "ABP STD Q190";
 		public override object Context {
 			get => context;
 			// The stored context is replaced every time, but each default subset is only ever set,

@@ -16,7 +16,7 @@ namespace JALRILIX.Products
 		/// Adopted as the KM default only when the context product defines a subset with this exact
 		/// name.
 		/// </summary>
-		private string guess_defaultSubsetKM = "SSG Available Toners";
+		private string guess_defaultSubsetKM = "Available Toners";
 
 		public override object Context
 		{

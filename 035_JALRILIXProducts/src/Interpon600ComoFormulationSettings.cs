@@ -12,8 +12,8 @@ namespace JALRILIX.Products
     {
         public Interpon600ComoFormulationSettings() { }
 
-        string guess_defaultSubsetKM = "IN600C KM";
-        string guess_defaultSubsetSSM = "IN600C POC3";
+        string guess_defaultSubsetKM = "KM";
+        string guess_defaultSubsetSSM = "POC3";
 
         object context;
         string defaultSubsetKM;

@@ -29,7 +29,7 @@ namespace JALRILIX.Products
         { }
 
         // determine KM subset based on JEFFERSON product
-        string guess_defaultSubsetKM = "JEF KM All";
+        string guess_defaultSubsetKM = "KM All";
 
         /// <summary>
         /// Overrides <see cref="JeffersonPFFormulationSettings.Context"/>

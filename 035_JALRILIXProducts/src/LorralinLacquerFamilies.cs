@@ -615,7 +615,7 @@ namespace JALRILIX.Products
 		/// This name differs from the family subset "Lorralin 2000 STD Solids". The Context check
 		/// is what decides whether it is used.
 		/// </summary>
-		string guess_defaultSubsetKM = "AC2000 Lorralin 2000 STD Solids";
+		string guess_defaultSubsetKM = "Lorralin 2000 STD Solids";
 		object context = null;
 		string defaultSubsetKM = null;
 		string defaultSubsetSSM = null;

@@ -94,9 +94,9 @@ namespace JALRILIX.Products
 
         public override string DefaultSubsetSSM => this.defaultSubsetSSM;
 
-        string guess_defaultSubsetKM = "ACSE Lorralin SE STD";
+        string guess_defaultSubsetKM = "Lorralin SE STD";
 
-        string guess_defaultSubsetSSM = "ACSE Lorralin SE STD Q190";
+        string guess_defaultSubsetSSM = "Lorralin SE STD Q190";
 
         public override string BinderIngredient => "Q070";
     }

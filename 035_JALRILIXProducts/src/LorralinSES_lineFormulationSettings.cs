@@ -110,7 +110,7 @@ namespace JALRILIX.Products
         }
         #endregion
 
-        string guess_defaultSubsetKM = "ACSEP ABP Off White";
-        string guess_defaultSubsetSSM = "ACSEP ABP STD Q190";
+        string guess_defaultSubsetKM = "ABP Off White";
+        string guess_defaultSubsetSSM = "ABP STD Q190";
 	}
 }

@@ -67,7 +67,7 @@ namespace JALRILIX.Products
         // The user can still remove the corresponding bookmark to the subset with the right internal name for the product.
         // ###############################################################################################################
 
-        private string guess_defaultSubsetKM = "PE016 TPE KM";
+        private string guess_defaultSubsetKM = "TPE KM";
 
         /// <summary>
         /// The defaults are filled in only when Context is assigned, not when the object is

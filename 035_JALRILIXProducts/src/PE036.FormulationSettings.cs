@@ -18,7 +18,7 @@ namespace JALRILIX.Products
         /// The KM subset is only chosen as the default once the context shows that this subset
         /// exists.
         /// </summary>
-        string guess_defaultSubsetKM = "PE036 TPE KM";
+        string guess_defaultSubsetKM = "TPE KM";
 
         public override object Context
         {

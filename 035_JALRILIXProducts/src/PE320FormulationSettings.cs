@@ -49,7 +49,7 @@ namespace JALRILIX.Products
         /// Must match a subset name that the product defines exactly. Otherwise the KM default
         /// stays null.
         /// </summary>
-        private string guess_defaultSubsetKM = "PE320 TPE KM";
+        private string guess_defaultSubsetKM = "TPE KM";
         private string defaultSubsetKM = null;
         private string defaultSubsetSSM = null;
     }

@@ -219,7 +219,7 @@ namespace JALRILIX.Products
 		/// Subset name tried when Context is set. It becomes DefaultSubsetKM only if the product
 		/// actually contains a subset with this name.
 		/// </summary>
-		string guess_defaultSubsetKM = "PE340 TPE KM";
+		string guess_defaultSubsetKM = "TPE KM";
 
 		public override object Context
 		{

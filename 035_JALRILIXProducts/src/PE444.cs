@@ -219,8 +219,8 @@ namespace JALRILIX.Products
         /// Candidate subset names, adopted as defaults only once the context product is seen to
         /// contain them.
         /// </summary>
-        string guess_defaultSubsetKM = "PE444 All";
-        string guess_defaultSubsetSSM = "PE444 Pevicoat SSM";
+        string guess_defaultSubsetKM = "All";
+        string guess_defaultSubsetSSM = "Pevicoat SSM";
 
         public override object Context
         {

@@ -20,7 +20,7 @@ namespace JALRILIX.Products
     /// <summary>
     /// The preferred subset name.
     /// </summary>
-    private string guessDefaultSubsetKM = "PE664 TPE KM";
+    private string guessDefaultSubsetKM = "TPE KM";
 
     /// <summary>
     /// Default SSM subset.

@@ -320,9 +320,9 @@ namespace JALRILIX.Products
         /// These names are looked up with GetSubset when the Context is set. Renaming a subset on
         /// the product side silently leaves the matching default null.
         /// </summary>
-        private string guess_defaultSubsetKM = "PE724 All";
+        private string guess_defaultSubsetKM = "All";
 
-        private string guess_defaultSubsetSSM = "PE724 Pevicoat SSM";
+        private string guess_defaultSubsetSSM = "Pevicoat SSM";
 
     }
 }

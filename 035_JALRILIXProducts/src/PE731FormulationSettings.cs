@@ -54,9 +54,9 @@ namespace JALRILIX.Products
 
         string defaultSubsetSSM;
 
-        readonly string guess_defaultSubsetKM = "PE731 All";
+        readonly string guess_defaultSubsetKM = "All";
 
-        readonly string guess_defaultSubsetSSM = "PE731 Pevicoat SSM";
+        readonly string guess_defaultSubsetSSM = "Pevicoat SSM";
 
         #endregion
     }

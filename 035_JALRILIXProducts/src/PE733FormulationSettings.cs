@@ -17,8 +17,8 @@ namespace JALRILIX.Products
 		private object context;
 		private string defaultSubsetKM;
 		private string defaultSubsetSSM;
-		private string guess_defaultSubsetKM = "PE733 All";
-		private string guess_defaultSubsetSSM = "PE733 Pevicoat SSM";
+		private string guess_defaultSubsetKM = "All";
+		private string guess_defaultSubsetSSM = "Pevicoat SSM";
 		public override object Context
 		{
 			get

@@ -153,7 +153,7 @@ namespace JALRILIX.Products
         /// This is the subset name looked up on the context product. It only becomes the default if
         /// that product actually has a subset by this name.
         /// </summary>
-        private string guess_defaultSubsetKM = "POLY KM All";
+        private string guess_defaultSubsetKM = "KM All";
 
         /// <summary>
         /// The setter does more than store the value: it also decides DefaultSubsetKM, as described
@@ -371,7 +371,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// This is the subset name probed on the context product when Context is assigned.
         /// </summary>
-        private string guess_defaultSubsetKM = "CERAM KM All";
+        private string guess_defaultSubsetKM = "KM All";
 
         #region IFormulationSettings Properties
         /// <summary>

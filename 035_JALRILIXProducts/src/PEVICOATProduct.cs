@@ -214,8 +214,8 @@ namespace JALRILIX.Products
     {
         // NOTE: these are names of subsets and there is nothing that says they must be consistent between products
         //       except that products should not conflict with the overall fractal formulation parameters
-        string guess_defaultSubsetKM = "PEV All";
-        string guess_defaultSubsetSSM = "PEV Pevicoat SSM";
+        string guess_defaultSubsetKM = "All";
+        string guess_defaultSubsetSSM = "Pevicoat SSM";
 
         private object context;
         public override object Context

@@ -238,7 +238,7 @@ namespace JALRILIX.Products {
             // This name takes effect only after the Context setter confirms that the product has a
             // subset with this exact name. Renaming the subset in the product data without
             // changing this string leaves DefaultSubsetKM unset.
-            this.guess_defaultSubsetKM = "PU126 TPE KM";
+            this.guess_defaultSubsetKM = "TPE KM";
         }
 
         private object context;

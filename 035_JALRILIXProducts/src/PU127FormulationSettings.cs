@@ -12,7 +12,7 @@ namespace JALRILIX.Products
 		/// This name is only a candidate. It becomes the default only after the Context setter
 		/// finds it among the product's subsets.
 		/// </summary>
-		private string guess_defaultSubsetKM = "PU127 TPE KM";
+		private string guess_defaultSubsetKM = "TPE KM";
 
 		public override object Context
 		{

@@ -19,7 +19,7 @@ namespace JALRILIX.Products
         /// this name. Otherwise DefaultSubsetKM stays null. DefaultSubsetSSM is never assigned
         /// here, so it is always null.
         /// </summary>
-        string guess_defaultSubsetKM = "PU133 TPE KM";
+        string guess_defaultSubsetKM = "TPE KM";
         public PU133FormulationSettings()
         {
         }

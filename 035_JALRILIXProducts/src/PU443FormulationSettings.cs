@@ -48,7 +48,7 @@ namespace JALRILIX.Products
         /// Names looked up in the context product; they must match that product's subset names
         /// exactly.
         /// </summary>
-        private string guess_defaultSubsetKM = "PU443 All";
-        private string guess_defaultSubsetSSM = "PU443 Pevicoat SSM";
+        private string guess_defaultSubsetKM = "All";
+        private string guess_defaultSubsetSSM = "Pevicoat SSM";
     }
 }

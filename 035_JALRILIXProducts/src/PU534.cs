@@ -206,8 +206,8 @@ namespace JALRILIX.Products
         /// These names are only candidates; Context adopts each one only when the product actually
         /// defines a subset by that name.
         /// </summary>
-        private const string guess_defaultSubsetKM = "PU534 All";
-        private const string guess_defaultSubsetSSM = "PU534 Pevicoat SSM";
+        private const string guess_defaultSubsetKM = "All";
+        private const string guess_defaultSubsetSSM = "Pevicoat SSM";
 
         private object context;
         private string defaultSubsetKM;

@@ -36,7 +36,7 @@ namespace JALRILIX.Products
 		/// These are candidates only; if the product lacks a subset of this name, the matching
 		/// default stays as it was.
 		/// </summary>
-		private string guess_defaultSubsetKM = "PU544 All";
-		private string guess_defaultSubsetSSM = "PU544 Pevicoat SSM";
+		private string guess_defaultSubsetKM = "All";
+		private string guess_defaultSubsetSSM = "Pevicoat SSM";
 	}
 }

@@ -67,7 +67,7 @@ namespace JALRILIX.Products
 		public PU823FormulationSettings()
 		{
 		}
-		string guess_defaultSubsetKM = "PU823 TPE KM";
+		string guess_defaultSubsetKM = "TPE KM";
 		string defaultSubsetKM;
 		string defaultSubsetSSM;
 		object context;

@@ -8,7 +8,7 @@ namespace JALRILIX.Products
     /// </summary>
     internal sealed class PU845FormulationSettings : PolyestersmoothFamilyFormulationSettings
     {
-        private string guess_defaultSubsetKM = "PU845 TPE KM";
+        private string guess_defaultSubsetKM = "TPE KM";
 
         private object context;
 

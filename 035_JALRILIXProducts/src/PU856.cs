@@ -263,7 +263,7 @@ public sealed class PU856 : ZENBEZAProduct
         /// This is the subset name tried against each product assigned to Context; it has no effect
         /// on DefaultSubsetKM until that product reports a subset with this exact name.
         /// </summary>
-        private string guess_defaultSubsetKM = "PU856 TPE KM";
+        private string guess_defaultSubsetKM = "TPE KM";
     }
             
     #endregion

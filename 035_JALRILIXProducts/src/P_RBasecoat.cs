@@ -378,7 +378,7 @@ namespace JALRILIX.Products
         /// These candidate names use the "P&amp;RBC" short name given to the base constructor of
         /// P_RBasecoat. If either name changes, the matching default stops being found.
         /// </summary>
-        private string guess_defaultSubsetKM = "P&RBC Prime BC Solid";
+        private string guess_defaultSubsetKM = "Prime BC Solid";
         private string guess_defaultSubsetSSM = "P&RBC Prime BC Effect";
         #endregion
 

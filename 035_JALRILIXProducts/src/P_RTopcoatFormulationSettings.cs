@@ -39,7 +39,7 @@ namespace JALRILIX.Products
         public override bool AddBinder { get { return false; } }
         public override bool RemoveBinder { get { return false; } }
         public override double? MaxBinderConcentration { get { return default(double?); } }
-        private string guess_defaultSubsetKM = "P&RTC Prime TC STD";
+        private string guess_defaultSubsetKM = "Prime TC STD";
         private string defaultSubsetKM;
         /// <summary>
         /// Never assigned here, so the SSM default is always null.

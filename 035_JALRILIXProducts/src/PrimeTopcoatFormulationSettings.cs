@@ -12,7 +12,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// Candidate subset name, used only if the product actually holds a subset with this name.
         /// </summary>
-        string guess_defaultSubsetKM = "PRITC Prime TC STD";
+        string guess_defaultSubsetKM = "Prime TC STD";
 		public override object Context
 		{
 			get

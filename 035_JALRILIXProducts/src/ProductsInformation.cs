@@ -29,8 +29,8 @@ namespace JALRILIX.Products
         /// Candidate subset name; it becomes the default only if the product reports a subset by
         /// this exact name.
         /// </summary>
-        private string guess_defaultSubsetKM = "TTEC BYK-mac i KM";
-        private string guess_defaultSubsetSSM = "TTEC BYK-mac i SSM";
+        private string guess_defaultSubsetKM = "BYK-mac i KM";
+        private string guess_defaultSubsetSSM = "BYK-mac i SSM";
 
         /// <summary>
         /// Gets/sets the IFormulationEngine context.
@@ -94,8 +94,8 @@ namespace JALRILIX.Products
         /// Candidate subset name; it becomes the default only if the product reports a subset by
         /// this exact name.
         /// </summary>
-        private string guess_defaultSubsetKM = "TTMC BYK-mac i KM";
-        private string guess_defaultSubsetSSM = "TTMC BYK-mac i SSM";
+        private string guess_defaultSubsetKM = "BYK-mac i KM";
+        private string guess_defaultSubsetSSM = "BYK-mac i SSM";
 
         /// <summary>
         /// Gets/sets the IFormulationEngine context.
@@ -159,8 +159,8 @@ namespace JALRILIX.Products
         /// Candidate subset name; it becomes the default only if the product reports a subset by
         /// this exact name.
         /// </summary>
-        private string guess_defaultSubsetKM = "TRINAR BYK-mac i KM";
-        private string guess_defaultSubsetSSM = "TRINAR BYK-mac i SSM";
+        private string guess_defaultSubsetKM = "BYK-mac i KM";
+        private string guess_defaultSubsetSSM = "BYK-mac i SSM";
 
         /// <summary>
         /// Gets/sets the IFormulationEngine context.

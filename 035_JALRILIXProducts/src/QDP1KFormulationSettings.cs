@@ -30,6 +30,6 @@ namespace JALRILIX.Products
 		/// </summary>
 		public override string BinderIngredient { get { return ""; } }
 
-		const string guess_defaultSubsetKM = "QDP QDP STD";
+		const string guess_defaultSubsetKM = "QDP STD";
 	}
 }

@@ -29,6 +29,6 @@ namespace JALRILIX.Products
 		/// </summary>
 		public override string BinderIngredient { get { return ""; } }
 
-		const string guess_defaultSubsetKM = "QDPP QDP STD";
+		const string guess_defaultSubsetKM = "QDP STD";
 	}
 }

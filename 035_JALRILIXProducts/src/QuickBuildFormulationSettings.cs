@@ -16,7 +16,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// Name of the subset that is used as the default only if the product actually defines it.
         /// </summary>
-        const string guess_defaultSubsetKM = "QB CBP";
+        const string guess_defaultSubsetKM = "CBP";
 
         private object context;
         private string defaultSubsetKM;

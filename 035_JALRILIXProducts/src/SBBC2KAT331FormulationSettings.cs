@@ -46,11 +46,11 @@ namespace JALRILIX.Products
         /// </summary>
         public override double? MaxBinderConcentration { get { return 1D; } }
 
-        private static string guess_defaultSubsetKM = "AT331 KM 331";
+        private static string guess_defaultSubsetKM = "KM 331";
         private string defaultSubsetKM;
         public override string DefaultSubsetKM { get { return this.defaultSubsetKM; } }
 
-        private static string guess_defaultSubsetSSM = "AT331 SSM 331";
+        private static string guess_defaultSubsetSSM = "SSM 331";
 
         private string defaultSubsetSSM;
         public override string DefaultSubsetSSM { get { return this.defaultSubsetSSM; } }

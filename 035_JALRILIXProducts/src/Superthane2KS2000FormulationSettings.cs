@@ -38,7 +38,7 @@ namespace JALRILIX.Products
 		/// The field initializer runs before any Context assignment, so the name is always
 		/// available to the setter.
 		/// </summary>
-		private string guess_defaultSubsetKM = "S200 S2000 STD";
+		private string guess_defaultSubsetKM = "S2000 STD";
 
 		public override string DefaultSubsetKM
 		{
@@ -82,7 +82,7 @@ namespace JALRILIX.Products
 			}
 		}
 
-		private string guess_defaultSubsetKM = "S80 S2000 STD";
+		private string guess_defaultSubsetKM = "S2000 STD";
 
 		public override string DefaultSubsetKM
 		{
@@ -126,7 +126,7 @@ namespace JALRILIX.Products
 			}
 		}
 
-		private string guess_defaultSubsetKM = "B250 S2000 STD";
+		private string guess_defaultSubsetKM = "S2000 STD";
 
 		public override string DefaultSubsetKM
 		{

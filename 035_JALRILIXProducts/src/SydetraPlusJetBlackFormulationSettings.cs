@@ -12,8 +12,8 @@ namespace JALRILIX.Products {
 		private object context;
 		private string defaultSubsetKM;
 		private string defaultSubsetSSM;
-		private string guess_defaultSubsetKM = "ABJB ABP Off White";
-		private string guess_defaultSubsetSSM = "ABJB ABP STD Q190";
+		private string guess_defaultSubsetKM = "ABP Off White";
+		private string guess_defaultSubsetSSM = "ABP STD Q190";
 		public override object Context {
 			get => context;
 			// Same lookup rule as the GGBCRW settings: a default is taken only if the product has

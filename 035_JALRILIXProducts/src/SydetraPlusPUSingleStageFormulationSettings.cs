@@ -111,7 +111,7 @@ namespace JALRILIX.Products
         /// The names carry this product's abbreviation (ABPSS) given in its constructor. They
         /// resolve only if the product defines subsets with exactly these names.
         /// </summary>
-        string guess_defaultSubsetKM = "ABPSS ABP Off White";
-        string guess_defaultSubsetSSM = "ABPSS ABP STD Q190";
+        string guess_defaultSubsetKM = "ABP Off White";
+        string guess_defaultSubsetSSM = "ABP STD Q190";
 	}
 }

@@ -30,8 +30,8 @@ namespace JALRILIX.Products
             }
         }
 
-        private string guess_defaultSubsetKM = "APRV ABP Off White";
-        private string guess_defaultSubsetSSM = "APRV ABP STD Q190";
+        private string guess_defaultSubsetKM = "ABP Off White";
+        private string guess_defaultSubsetSSM = "ABP STD Q190";
 
         /// <summary>
         /// Null until a Context holding the matching subset has been set.

@@ -8,8 +8,8 @@ namespace JALRILIX.Products
     /// </summary>
     internal sealed class TallabexMAXBCFormulationSettings : SydetraPlusFamilyFormulationSettings
     {
-        private const string guess_defaultSubsetKM = "WBMX ABP Off White";
-        private const string guess_defaultSubsetSSM = "WBMX ABP STD Q190";
+        private const string guess_defaultSubsetKM = "ABP Off White";
+        private const string guess_defaultSubsetSSM = "ABP STD Q190";
 
         private object context;
 

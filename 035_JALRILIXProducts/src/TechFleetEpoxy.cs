@@ -193,6 +193,6 @@ namespace JALRILIX.Products
 			}
 		}
 
-		private string guess_defaultSubsetKM = "TFE 2K PU STD"; 
+		private string guess_defaultSubsetKM = "2K PU STD"; 
 	}
 }

@@ -13,7 +13,7 @@ namespace JALRILIX.Products
 		private object context;
 		private string defaultSubsetKM;
 		private string defaultSubsetSSM;
-		private string guess_defaultSubsetKM = "TFN 2K PU STD";
+		private string guess_defaultSubsetKM = "2K PU STD";
 
 		#region IFormulationSettings Implementation
 		public override object Context

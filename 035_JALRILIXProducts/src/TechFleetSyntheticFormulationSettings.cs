@@ -64,7 +64,7 @@ namespace JALRILIX.Products
 		private object context;
 		private string defaultSubsetKM;
 		private string defaultSubsetSSM;
-		private string guess_defaultSubsetKM = "TFS 2K PU STD";
+		private string guess_defaultSubsetKM = "2K PU STD";
 
 		#region IFormulationSettings Implementation
 		public override object Context

@@ -181,6 +181,6 @@ namespace JALRILIX.Products
 			}
 		}
 
-        private string guess_defaultSubsetKM = "TPULC 2K PU STD";
+        private string guess_defaultSubsetKM = "2K PU STD";
 	}
 }

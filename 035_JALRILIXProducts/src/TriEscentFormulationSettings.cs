@@ -15,7 +15,7 @@ namespace JALRILIX.Products
         /// The candidate subset name carries the "TE" short name as a prefix. It is adopted only if
         /// the context product actually defines it.
         /// </summary>
-        private string guess_defaultSubsetKM = "TE KM";
+        private string guess_defaultSubsetKM = "KM";
         private string defaultSubsetKM;
 	private string defaultSubsetSSM;
 

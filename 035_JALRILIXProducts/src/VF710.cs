@@ -41,8 +41,8 @@ namespace JALRILIX.Products {
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "VF710 007TS KM";
-        private string guess_defaultSubsetSSM = "VF710 007TS SSM";
+        private string guess_defaultSubsetKM = "007TS KM";
+        private string guess_defaultSubsetSSM = "007TS SSM";
     }
   
   /// <summary>

@@ -33,8 +33,8 @@ namespace JALRILIX.Products {
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "VF770 007TS KM";
-        private string guess_defaultSubsetSSM = "VF770 007TS SSM";
+        private string guess_defaultSubsetKM = "007TS KM";
+        private string guess_defaultSubsetSSM = "007TS SSM";
 
     }
 }

@@ -59,7 +59,7 @@ namespace JALRILIX.Products
         private object context;
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
-        private string guess_defaultSubsetKM = "VecPT solid";
+        private string guess_defaultSubsetKM = "solid";
 
         /// <summary>
         /// Gets the context.

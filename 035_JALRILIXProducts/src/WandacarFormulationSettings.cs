@@ -11,7 +11,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// This subset is only adopted as the default if the product actually defines it.
         /// </summary>
-        private string guess_defaultSubsetKM = "WCAR LEAD FREE";
+        private string guess_defaultSubsetKM = "LEAD FREE";
 
         private object context;
         private string defaultSubsetKM;

@@ -44,7 +44,7 @@ namespace JALRILIX.Products
         /// These names are only candidates and become defaults when the product confirms the subset
         /// exists.
         /// </summary>
-        private string guess_defaultSubsetKM = "PELBC Prime BC Solid";
+        private string guess_defaultSubsetKM = "Prime BC Solid";
         private string guess_defaultSubsetSSM = "PELBC Prime BC Effect";
         #endregion
 

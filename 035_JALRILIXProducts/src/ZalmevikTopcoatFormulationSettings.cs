@@ -13,7 +13,7 @@ namespace JALRILIX.Products
         /// The name begins with PELTC yet still contains "Prime TC STD"; it is used only if the
         /// product has a subset with exactly this name.
         /// </summary>
-        string guess_defaultSubsetKM = "PELTC Prime TC STD";
+        string guess_defaultSubsetKM = "Prime TC STD";
 		public override object Context
 		{
 			get

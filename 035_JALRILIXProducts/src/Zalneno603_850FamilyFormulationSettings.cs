@@ -133,8 +133,8 @@ namespace JALRILIX.Products
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
 
-        private string guess_defaultSubsetKM = "S595 STD";
-        private string guess_defaultSubsetSSM = "S595 Effect";
+        private string guess_defaultSubsetKM = "STD";
+        private string guess_defaultSubsetSSM = "Effect";
 
         public override object Context
         {
@@ -426,8 +426,8 @@ namespace JALRILIX.Products
         private string defaultSubsetKM;
         private string defaultSubsetSSM;
 
-        private string guess_defaultSubsetKM = "S691 STD";
-        private string guess_defaultSubsetSSM = "S691 Effect";
+        private string guess_defaultSubsetKM = "STD";
+        private string guess_defaultSubsetSSM = "Effect";
 
         public override object Context
         {
@@ -527,8 +527,8 @@ namespace JALRILIX.Products
         /// <summary>
         /// These candidate names have no "S" prefix, unlike the other products in this file.
         /// </summary>
-        private string guess_defaultSubsetKM = "399 STD";
-        private string guess_defaultSubsetSSM = "399 Effect";
+        private string guess_defaultSubsetKM = "STD";
+        private string guess_defaultSubsetSSM = "Effect";
 
         public override object Context
         {

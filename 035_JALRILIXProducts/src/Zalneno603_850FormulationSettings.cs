@@ -18,8 +18,8 @@ namespace JALRILIX.Products
 		/// Candidate subset names; they become defaults only if the product in Context has a subset
 		/// with that name.
 		/// </summary>
-		String guess_defaultSubsetKM	= "SLX STD";
-		String guess_defaultSubsetSSM	= "SLX Effect";
+		String guess_defaultSubsetKM	= "STD";
+		String guess_defaultSubsetSSM	= "Effect";
 
 		/// <summary>
 		/// Default subsets stay null until Context is set to a product that has the matching

@@ -18,8 +18,8 @@ namespace JALRILIX.Products
 		/// Candidate subset names; used only when the product in Context has a subset with that
 		/// name.
 		/// </summary>
-		String guess_defaultSubsetKM	= "S850 STD";
-		String guess_defaultSubsetSSM	= "S850 Effect";
+		String guess_defaultSubsetKM	= "STD";
+		String guess_defaultSubsetSSM	= "Effect";
 
 		/// <summary>
 		/// Default subsets stay null until a product with the matching subset is set as Context.

@@ -31,7 +31,7 @@ namespace JALRILIX.Products
 		
 		string defaultSubsetKM;
 		string defaultSubsetSSM;
-		string guess_defaultSubsetKM = "646-58 Available toners";
+		string guess_defaultSubsetKM = "Available toners";
 		
 		override public string DefaultSubsetKM { get { return defaultSubsetKM; } }
 		/// <summary>

@@ -10,7 +10,7 @@ namespace JALRILIX.Products
         /// <summary>
         /// Used as the KM default only if the product actually defines a subset with this name.
         /// </summary>
-        string guess_defaultSubsetKM = "666-58 Available toners";
+        string guess_defaultSubsetKM = "Available toners";
 
         object context = null;
         public override object Context

@@ -8,8 +8,8 @@ namespace JALRILIX.Products
         string defaultSubsetKM;
         string defaultSubsetSSM;
 
-        private string guess_defaultSubsetKM = "902HG P901";
-        private string guess_defaultSubsetSSM = "902HG P901 SE";
+        private string guess_defaultSubsetKM = "P901";
+        private string guess_defaultSubsetSSM = "P901 SE";
 
 
         public override object Context
