@@ -312,10 +312,10 @@ namespace JALRILIX.Products
 			// Standard-model subset. It leaves out 40-309 and 40-401 and every effect code. The
 			// two trailing codes are passed to the base class for this subset.
 			DefineSubset("Available toners", new [] { "40-4", "40-13", "40-14", "40-21", "40-22", "40-27", "40-28", "40-30", "40-33", "40-41", "40-44", "40-45", "40-48", "40-55", "40-56", "40-61", "40-65", "40-67", "40-202", "40-306", "40-307", "40-1", "K678" }, PhysicalModel.Standard, "40-13", "40-4");
-			// Special-effect subset. It leaves out 40-61, 40-MB2 and 40-MB3, even though all three
+			// Special-effect subset. It leaves out 40-MB2 and 40-MB3, even though both
 			// have limits in the special-effect sets. Only one trailing code is given here; the
 			// second is null.
-			DefineSubset("Special Effect", new [] { "40-4", "40-13", "40-14", "40-21", "40-22", "40-27", "40-28", "40-30", "40-33", "40-41", "40-44", "40-45", "40-48", "40-55", "40-56", "40-65", "40-67", "40-202", "40-306", "40-307", "40-309", "40-401", "40-1", "40-A1", "40-A2", "40-A3", "40-MS1", "40-MS2", "40-MS4", "40-MG2", "40-MG21", "K678" }, PhysicalModel.SpecialSwatchManual, "40-14", null);
+			DefineSubset("Special Effect", new [] { "40-4", "40-13", "40-14", "40-21", "40-22", "40-27", "40-28", "40-30", "40-33", "40-41", "40-44", "40-45", "40-48", "40-55", "40-56", "40-61", "40-65", "40-67", "40-202", "40-306", "40-307", "40-309", "40-401", "40-1", "40-A1", "40-A2", "40-A3", "40-MS1", "40-MS2", "40-MS4", "40-MG2", "40-MG21", "K678" }, PhysicalModel.SpecialSwatchManual, "40-14", null);
 		}
 		#endregion
 
