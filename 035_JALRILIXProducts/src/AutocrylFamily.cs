@@ -314,7 +314,7 @@ namespace JALRILIX.Products
       // left out, although they have SSM limits.
       DefineSubset("CRYL STD SSM", new[]
       {
-        Toners._00, Toners._242, Toners._253, Toners._330C, Toners._330CC, Toners._330M, Toners._330MS, Toners._359, Toners._361, 
+        Toners._00, Toners._242, Toners._253, Toners._297, Toners._330C, Toners._330CC, Toners._330M, Toners._330MS, Toners._359, Toners._361, 
         Toners._528, Toners._538, Toners._558, Toners._559, Toners._568, Toners._575, Toners._576, Toners._732, Toners._744, Toners._956, Toners._971,
         Toners._335
     }, PhysicalModel.SSM, Toners._744, Toners._00);
