@@ -437,6 +437,7 @@ namespace JALRILIX.Products
                 AddConversionFactor(Toners._338ND, Toners._338ND, 1.0, true),
                 AddConversionFactor(Toners._338NF, Toners._338NF, 1.0, true),
                 AddConversionFactor(Toners._338NM, Toners._338NM, 1.0, true),
+                AddConversionFactor(Toners._338NS, Toners._338NS, 1.0, true),
                 AddConversionFactor(Toners._338SA, Toners._338SA, 1.0, true),
                 AddConversionFactor(Toners._339NA, Toners._339NA, 1.0, true),
                 AddConversionFactor(Toners._339NB, Toners._339NB, 1.0, true),
