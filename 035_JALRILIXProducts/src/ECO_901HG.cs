@@ -1159,6 +1159,7 @@ namespace JALRILIX.Products
         AddConversionFactor(Toners._970_CJS_7051, Toners._970_CJS_7051, 1.0, true),
         AddConversionFactor(Toners._970M_CJS_6251, Toners._970M_CJS_6251, 1.0, true),
         AddConversionFactor(Toners._970M_CJS_6252, Toners._970M_CJS_6252, 1.0, true),
+        AddConversionFactor(Toners._H822N_CJS_724, Toners._H822N_CJS_724, 1.0, true),
         AddConversionFactor(Toners._P50_WJS_1679, Toners._P50_WJS_1679, 1.0, true),
         AddConversionFactor(Toners._P901_AJS_072, Toners._P901_AJS_072, 1.0, true),
         AddConversionFactor(Toners._P901_RJS_013, Toners._P901_RJS_013, 1.0, true),
