@@ -332,6 +332,7 @@ namespace JALRILIX.Products
 				base.AddConversionFactor("480-XJS-1388", "480-XJS-1388", 1, true),
 				base.AddConversionFactor("480-XSG-272", "480-XSG-272", 1, true),
 				base.AddConversionFactor("4W517", "4W517", 1, true),
+				base.AddConversionFactor("50-CJS-10149", "50-CJS-10149", 1, true),
 				base.AddConversionFactor("50-CJS-10164", "50-CJS-10164", 1, true),
 				base.AddConversionFactor("50-CJS-1818", "50-CJS-1818", 1, true),
 				base.AddConversionFactor("50-CJS-1823", "50-CJS-1823", 1, true),
@@ -611,7 +612,7 @@ namespace JALRILIX.Products
 			internal const string _4W517 = "4W517";
 			
 			/// <summary>
-			/// This code has an ingredient entry, but there is no call for it in
+			/// This code has an ingredient entry and a matching call in
 			/// InitializeConversionFactors.
 			/// </summary>
 			internal const string _50_CJS_10149 = "50-CJS-10149";
