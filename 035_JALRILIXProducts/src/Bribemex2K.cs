@@ -50,7 +50,7 @@ namespace JALRILIX.Products {
 			AddIngredient("72", new IngredientInfo(IngredientType.Toner, 0.979, ColorGroup.Red, Availability.StandardDeliveryFormula, 12, false, 0d, 0u, 0d, 0d, 1.35, "Red (orange)"));
 			AddIngredient("41", new IngredientInfo(IngredientType.Toner, 0.976, ColorGroup.Remains, Availability.StandardDeliveryFormula, 13, false, 0d, 0u, 0d, 0d, 1d, "Blue (green)"));
 			AddIngredient("51", new IngredientInfo(IngredientType.Toner, 0.991, ColorGroup.Green, Availability.StandardDeliveryFormula, 14, false, 0d, 0u, 0d, 0d, 1d, "Green (yellow)"));
-			AddIngredient("52", new IngredientInfo(IngredientType.Toner, 0.985, ColorGroup.VioletPink, Availability.StandardDeliveryFormula, 15, false, 0d, 0u, 0d, 0d, 1d, "Green (blue)"));
+			AddIngredient("52", new IngredientInfo(IngredientType.Toner, 0.985, ColorGroup.Green, Availability.StandardDeliveryFormula, 15, false, 0d, 0u, 0d, 0d, 1d, "Green (blue)"));
 			AddIngredient("22", new IngredientInfo(IngredientType.Toner, 0.983, ColorGroup.Black, Availability.StandardDeliveryFormula, 16, false, 0d, 0u, 0d, 0d, 1d, "Black"));
 			AddIngredient("42", new IngredientInfo(IngredientType.Toner, 0.974, ColorGroup.Remains, Availability.EnterpriseFormula, 17, false, 0d, 0u, 0d, 0d, 1d, "Blue (violet)"));
 			AddIngredient("83", new IngredientInfo(IngredientType.Toner, 0.971, ColorGroup.Red, Availability.StandardDeliveryFormula, 18, false, 0d, 0u, 0d, 0d, 1.35, "Violet (red)"));
