@@ -172,9 +172,9 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             var basecoat = recipe.Basecoat == null ? null : recipe.Basecoat.ToFractal(DerivedProduct);
             var secondcoat = recipe.Secondcoat == null ? null : recipe.Secondcoat.ToFractal(DerivedProduct);
 
-            // A recipe counts as compatible when either coat passes. An absent coat passes, so a
-            // recipe with only one coat is always accepted.
-            return IsCompatibleMixture(basecoat) || IsCompatibleMixture(secondcoat);
+            // A recipe counts as compatible when either coat passes. An absent coat does not
+            // count, so a recipe with only one coat is judged by that coat alone.
+            return (basecoat != null && IsCompatibleMixture(basecoat)) || (secondcoat != null && IsCompatibleMixture(secondcoat));
         }
 
         private bool IsCompatibleMixture(Mixture mixture)
