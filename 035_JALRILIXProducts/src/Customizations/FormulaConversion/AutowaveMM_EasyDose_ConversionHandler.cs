@@ -163,9 +163,9 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 			var basecoat = recipe.Basecoat?.ToFractal(DerivedProduct);
 			var secondcoat = recipe.Secondcoat?.ToFractal(DerivedProduct);
 
-			// A recipe passes if either coat passes; a missing coat counts as passing, so a recipe
-			// with one coat missing always passes.
-			return IsCompatibleMixture(basecoat) || IsCompatibleMixture(secondcoat);
+			// A recipe passes if either coat passes; a missing coat does not count as passing, so a
+			// recipe with one coat missing passes only if the other coat passes.
+			return (basecoat != null && IsCompatibleMixture(basecoat)) || (secondcoat != null && IsCompatibleMixture(secondcoat));
 		}
 
 		private bool IsCompatibleMixture(Mixture mixture)
