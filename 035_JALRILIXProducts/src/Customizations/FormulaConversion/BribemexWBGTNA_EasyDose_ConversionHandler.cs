@@ -154,9 +154,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             var mixSecondcoat = recipe.Secondcoat != null ? recipe.Secondcoat.ToFractal(DerivedProduct) : null;
 
             // In EasyDose, a recipe counts as compatible if at least one coat contains 9001 or
-            // 9002. A missing coat also counts as compatible, so a recipe with no second coat
-            // always passes.
-            return IsCompatibleMixture(mixBasecoat) || IsCompatibleMixture(mixSecondcoat);
+            // 9002. A missing coat does not count towards this.
+            return (mixBasecoat != null && IsCompatibleMixture(mixBasecoat)) || (mixSecondcoat != null && IsCompatibleMixture(mixSecondcoat));
         }
 
         private bool IsCompatibleMixture(Mixture mixture)
