@@ -155,8 +155,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 			var basecoat = recipe.Basecoat?.ToFractal(DerivedProduct);
 			var secondcoat = recipe.Secondcoat?.ToFractal(DerivedProduct);
 
-			// A missing coat counts as compatible, so a recipe with no basecoat is compatible
-			// whatever its secondcoat holds.
+			// A missing coat does not count as compatible, so a recipe with one coat is judged
+			// by that coat alone.
 			return IsCompatibleMixture(basecoat) ||
 				   IsCompatibleMixture(secondcoat);
 		}
@@ -164,7 +164,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 		private bool IsCompatibleMixture(Mixture mixture)
 		{
 			if (mixture == null)
-				return true;
+				return false;
 
 			if (mixture.Ingredients.Any(new[] { "1001", "1002" }))
 				return true;

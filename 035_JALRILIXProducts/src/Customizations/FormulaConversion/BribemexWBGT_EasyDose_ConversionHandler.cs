@@ -144,7 +144,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
         }
 
         private bool IsCompatibleMixture(Mixture mixture) {
-            if (mixture == null) return true;
+            if (mixture == null) return false;
 
             // This is the reverse of the base handler: a coat qualifies only when it contains 9001
             // or 9002.

@@ -192,16 +192,16 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             var basecoat = recipe.Basecoat != null ? recipe.Basecoat.ToFractal(DerivedProduct) : null;
             var secondcoat = recipe.Secondcoat != null ? recipe.Secondcoat.ToFractal(DerivedProduct) : null;
 
-            // A recipe fits if either coat is missing or holds 9001 or 9002. So a recipe with only
-            // one coat is always treated as compatible.
+            // A recipe fits if either coat holds 9001 or 9002. So a recipe with only one coat is
+            // judged by that coat alone.
             return IsCompatibleMixture(basecoat) || IsCompatibleMixture(secondcoat);
         }
 
         private bool IsCompatibleMixture(Mixture mixture)
         {
-            // A missing coat counts as compatible.
+            // A missing coat does not count as compatible.
             if (mixture == null)
-                return true;
+                return false;
 
             if (mixture.Ingredients.Any(new[] { "9001", "9002" }))
                 return true;

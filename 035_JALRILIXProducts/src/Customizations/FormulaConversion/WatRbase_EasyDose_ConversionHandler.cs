@@ -158,8 +158,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             var lowerCompatible = IsCompatibleMixture(lowerMixture);
             var upperCompatible = IsCompatibleMixture(upperMixture);
 
-            // Unlike the plain handler, one compatible coat is enough; a missing coat counts as
-            // compatible, so a recipe with either coat missing always passes.
+            // Unlike the plain handler, one compatible coat is enough; a missing coat does not
+            // count, so a recipe with one coat missing is judged by the other.
             return lowerCompatible || upperCompatible;
         }
 
@@ -168,7 +168,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             // Mixture may be null
             if (mixture == null)
             {
-                return true;
+                return false;
             }
 
             // Here the rule is reversed: a coat is compatible only if it holds S803 or S504, the
