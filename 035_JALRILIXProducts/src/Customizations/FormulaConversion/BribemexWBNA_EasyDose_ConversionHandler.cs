@@ -167,13 +167,13 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
         private bool IsCompatible(IRecipe recipe)
         {
-            // A missing coat yields null, which counts as compatible below.
+            // A missing coat yields null, which is not counted below.
             var baseCoat = recipe.Basecoat?.ToFractal(DerivedProduct); 
             var secondCoat = recipe.Secondcoat?.ToFractal(DerivedProduct);
 
-            // A recipe passes when either coat is compatible, so one absent coat alone makes it
-            // pass.
-            return IsCompatibleMixture(baseCoat) || IsCompatibleMixture(secondCoat);
+            // A recipe passes when either coat is compatible; an absent coat does not count, so
+            // it alone does not make the recipe pass.
+            return (baseCoat != null && IsCompatibleMixture(baseCoat)) || (secondCoat != null && IsCompatibleMixture(secondCoat));
         }
 
         private bool IsCompatibleMixture(Mixture mixture)
