@@ -105,8 +105,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             string[] ColorantsBeingUsedInGroup2 = { "B610", "B611", "B622", "B623", "B624", "B625", "B632", "B640", "B642", "B645", "B648", "B649" };
 
             // The formula is converted only when its dominant toner is in one of the two groups;
-            // any other dominant toner leaves the mixture as it is and the method still reports it
-            // handled.
+            // any other dominant toner cannot be converted, so the method throws.
             if (ColorantsBeingUsedInGroup1.Contains(dominant.Name))
             {
                 new ConversionRule(context,
@@ -147,6 +146,10 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                 {
                     mixture += new Toner(this.DerivedProduct, this.ConvertDerivedNameRule1Toner2, this.ConverterDerivedFamilyToner2ConcRule2);
                 }
+            }
+            else
+            {
+                throw new ConversionNotPossibleException("The main toner of this formula is in neither group and cannot be processed with this profile");
             }
 
                 return true;

@@ -83,7 +83,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             string[] basket2 = new string[] { "B610", "B611", "B622", "B623", "B624", "B625", "B632", "B640", "B642", "B645", "B648", "B649" };
 
             // Only basket membership of the main toner picks the corrector amounts. A main toner
-            // in neither basket leaves the mixture untouched, yet the rule still reports success.
+            // in neither basket cannot be converted, so the rule throws.
             if (basket1.Contains(mainToner.Name))
             {
                 new ConversionRule(context, FamilyProduct, DerivedProduct).Apply(ref mixture);
@@ -118,6 +118,10 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                 {
                     mixture += new Toner(DerivedProduct, ConvertDerivedNameRule1Toner2, ConverterDerivedFamilyToner2ConcRule2);
                 }
+            }
+            else
+            {
+                throw new ConversionNotPossibleException("The main toner of this formula is in neither basket and cannot be processed with this profile");
             }
 
             return true;
