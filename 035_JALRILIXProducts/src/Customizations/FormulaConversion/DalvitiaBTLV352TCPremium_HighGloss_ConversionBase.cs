@@ -259,12 +259,16 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
         }
 
         /// <summary>
-        /// Unlike the other checks, this one returns the result instead of throwing, so its outcome
-        /// depends on how DynamicRule treats a false result.
+        /// Like the other checks, this one throws when forbidden structured paste toners are present.
         /// </summary>
         private bool CheckForForbiddenStructuredPasteDerivedToners(ref Mixture mixture, RuleContext context)
         {
-            return ContainsForbiddenToners(mixture, forbiddenDerivedStructuredPasteToners);
+            if (ContainsForbiddenToners(mixture, forbiddenDerivedStructuredPasteToners))
+            {
+                throw new ConversionNotPossibleException("Structured paste toners are not supported by this profile.");
+            }
+
+            return true;
         }
 
         private bool CheckForForbiddenB650MDerivedToner(ref Mixture mixture, RuleContext context)
