@@ -153,7 +153,10 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
 		bool CheckForForbiddenStructuredPasteDerivedToners(ref Mixture mixture, RuleContext context)
 		{
-			return ContainsForbiddenToners(mixture, forbiddenDerivedStructuredPasteToners);
+			if (ContainsForbiddenToners(mixture, forbiddenDerivedStructuredPasteToners))
+				throw new ConversionNotPossibleException("Structured paste toners are not supported by this profile.");
+
+			return true;
 		}
 
 		Boolean CheckForForbiddenB352SDerivedToner(ref Mixture mixture, RuleContext context)
