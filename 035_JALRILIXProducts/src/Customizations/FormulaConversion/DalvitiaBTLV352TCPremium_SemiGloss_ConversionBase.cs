@@ -255,10 +255,17 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
         /// </summary>
         /// <param name="mixture">The mixture.</param>
         /// <param name="context">The context.</param>
-        /// <returns>Whether the mixture contains forbidden structured paste toners.</returns>
+        /// <returns>Is check passed.</returns>
+        /// <exception cref="ConversionNotPossibleException">Structured paste toners are not supported by this profile.</exception>
         private bool CheckForForbiddenStructuredPasteDerivedToners(ref Mixture mixture, RuleContext context)
         {
-            return this.ContainsForbiddenToners(mixture, this.forbiddenDerivedStructuredPasteToners);
+            if (this.ContainsForbiddenToners(mixture, this.forbiddenDerivedStructuredPasteToners))
+            {
+                throw new ConversionNotPossibleException(
+                    "Structured paste toners are not supported by this profile.");
+            }
+
+            return true;
         }
 
         /// <summary>
