@@ -181,7 +181,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
             // In the calculation there is no option to use powder.. therefor we substract the original b609 and replace it with B609
             mixture = ANA.Mixture.Normalize(mixture, 1.0 - b609);
-            mixture = mixture + new ANA.Toner((ANA.Product)this.DerivedProduct, "B609", b609);
+            mixture = mixture + new ANA.Toner((ANA.Product)this.FamilyProduct, "B609", b609);
 
 
             return true;

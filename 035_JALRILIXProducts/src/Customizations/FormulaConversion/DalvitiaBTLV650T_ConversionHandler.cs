@@ -117,10 +117,10 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
          if (!((Dictionary<string, double>)value).TryGetValue ("B609", out amount))
             return true;
 
-         // This is the same step as in AddB609ToTopcoat. The toner is built with DerivedProduct
-         // here even though the direction is inverted.
+         // This is the same step as in AddB609ToTopcoat. The toner is built with FamilyProduct
+         // here because the direction is inverted.
          mixture = Mixture.Normalize (mixture, 1 - amount);
-         mixture += new Toner (DerivedProduct, "B609", amount);
+         mixture += new Toner (FamilyProduct, "B609", amount);
 
          return true;
       }
