@@ -178,14 +178,14 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
 					default:
 						// Any other toner is mapped back through the derived product's conversion
-						// factor, dividing the dose by the factor. A toner with no factor stops
+						// factor, multiplying the dose by the factor. A toner with no factor stops
 						// inversion with an exception.
 						var conversion = DerivedProduct.ConversionFactors.FirstOrDefault(c => c.TargetIngredient.Equals(col, StringComparison.OrdinalIgnoreCase));
 						if (conversion == null)
 						{
 							throw new ConversionFactorNotFoundException(col);
 						}
-						inverted = inverted + new Toner(FamilyProduct, conversion.SourceIngredient, dose / conversion.Factor);
+						inverted = inverted + new Toner(FamilyProduct, conversion.SourceIngredient, dose * conversion.Factor);
 						break;
 				}
 			}

@@ -149,7 +149,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                     throw new ConversionFactorNotFoundException(sourceToner);
                 }
 
-                // The value is divided by the factor. InvertGgp also divides by the factor when it
+                // The value is divided by the factor. InvertGgp multiplies by the factor when it
                 // maps the target back to the source.
                 converted[colorIndex] = new Toner(
                     DerivedProduct, converter.TargetIngredient, mix.Values[colorIndex] / converter.Factor);
@@ -344,7 +344,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
                         break;
                     // This is the reverse of Convert. The factor is looked up by target
-                    // ingredient, and the value is divided by that factor again. When no factor
+                    // ingredient, and the value is multiplied by that factor. When no factor
                     // exists, the whole inversion throws.
                     default:
                         var getCorrespondingColor = DerivedProduct.ConversionFactors.FirstOrDefault(
@@ -355,7 +355,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                         }
 
                         mix += new Toner(FamilyProduct, getCorrespondingColor.SourceIngredient,
-                                         (mixture[col] / getCorrespondingColor.Factor));
+                                         (mixture[col] * getCorrespondingColor.Factor));
                         break;
                 }
             }
