@@ -332,15 +332,15 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
                         break;
                     default:
-                        // Other ingredients use the reverse lookup, by target ingredient, dividing
-                        // by the same factor Convert uses.
+                        // Other ingredients use the reverse lookup, by target ingredient, multiplying
+                        // by the same factor Convert divides by.
                         conversionFactor = DerivedProduct.ConversionFactors.FirstOrDefault(c => c.TargetIngredient.Equals(col, StringComparison.OrdinalIgnoreCase));
                         if (conversionFactor == null)
                         {
                             throw new ConversionFactorNotFoundException(col);
                         }
 
-                        newMixture += new Toner(FamilyProduct, conversionFactor.SourceIngredient, concentration / conversionFactor.Factor);
+                        newMixture += new Toner(FamilyProduct, conversionFactor.SourceIngredient, concentration * conversionFactor.Factor);
                         break;
                 }
             }
