@@ -1,8 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using SELROTEC.Automatchic.Colorimetrics.Engine;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Input;
+using SELROTEC.Automatchic.Colorimetrics.TccDomain;
 using SELROTEC.Automatchic.Domain;
 using Xunit;
+using Bounds = SELROTEC.Automatchic.Colorimetrics.Facade.DataDefinition.Bounds;
 
 namespace MatchingEngine.Tests
 {
@@ -58,6 +62,23 @@ namespace MatchingEngine.Tests
             Assert.NotEmpty(results);
             var red = results[0].Formulas[0].FormulaColorants.Single(c => c.ColorantName == "R");
             Assert.True(red.Concentration > 0.12, "red " + red.Concentration);
+        }
+
+        [Fact]
+        public void OptimizersPutTheOnlyTonerLeftAtFullStrengthWhenTheFirstIsBoundToZero()
+        {
+            var product = new InMemoryLoader().LoadProduct();
+            var solid = TccFactory.Get(product, PhysicalModelType.Solid).Optimizer;
+            var effect = TccFactory.Get(product, PhysicalModelType.Effect).Optimizer;
+            var bounds = new Dictionary<string, Bounds> { { "W", new Bounds(0, 0) }, { "R", new Bounds(0, 1) } };
+
+            foreach (var optimize in new Func<Formula, bool>[]
+                { f => solid.OptimizeLCH(f, null, bounds, null), f => solid.OptimizeReflection(f, null, bounds, null), f => effect.OptimizeLCH(f, null, bounds, null) })
+            {
+                var formula = InMemoryLoader.Formula(0.9, 0, 0.1, 0);
+                Assert.True(optimize(formula));
+                Assert.Equal(new[] { 0.0, 1.0 }, formula.FormulaColorants.Select(c => c.Concentration));
+            }
         }
     }
 }
