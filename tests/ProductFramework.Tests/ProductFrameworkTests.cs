@@ -128,6 +128,41 @@ namespace ProductFramework.Tests
             Assert.Equal("W1D", model.BaseIngredient);
         }
 
+        private class SplitBlackProduct : SampleProduct
+        {
+            protected override void InitializeIngredients()
+            {
+                base.InitializeIngredients();
+                AddIngredient("K2D", new IngredientInfo(IngredientType.Pigment, 1.8, ColorGroup.Black, Availability.Active, 15, false, 0, 2, 0, 0, 0, "Black 2"));
+            }
+
+            protected override void InitializeConversionFactors()
+            {
+                base.InitializeConversionFactors();
+                AddConversionFactor("K1", "K2D", 1.0);
+            }
+        }
+
+        private class SplitBlackFactory : ProductProfileFactory
+        {
+            public SplitBlackFactory() : base(new SampleFamily(), new SplitBlackProduct())
+            {
+            }
+
+            protected override string Name { get { return "Sample family"; } }
+
+            protected override int Number { get { return 9001; } }
+        }
+
+        [Fact]
+        public void DerivedModelCopiesTheLimitOfAFamilyTonerToEachOfItsTwoDerivedToners()
+        {
+            var model = (KM)new SplitBlackFactory().PrimaryDerivedProduct[1, true];
+
+            Assert.Equal(0.3, model.LimitsRequired[0]["K1D"].Upper, 6);
+            Assert.Equal(0.3, model.LimitsRequired[0]["K2D"].Upper, 6);
+        }
+
         [Fact]
         public void BinderCorrectionAddsAdditiveFractionAndSortsBySequence()
         {
