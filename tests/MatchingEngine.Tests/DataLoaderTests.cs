@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
+using SELROTEC.Automatchic.Calculation;
 using SELROTEC.Automatchic.DataAccess;
+using SELROTEC.Automatchic.DataAccess.EngineLoaders;
 using SELROTEC.Automatchic.Domain;
 using SqlServerStandIn;
 using Xunit;
@@ -119,6 +121,18 @@ namespace MatchingEngine.Tests
             Assert.Equal(new[] { 1, 2, 4 }, loaded.Formulas[0].FormulaColorants.ConvertAll(c => c.ColorantNumber));
             Assert.Equal(0.3, loaded.Formulas[0].FormulaColorants[2].Concentration, 6);
             Assert.Equal(0.05, loaded.Panel.Measurement.Reflections[0].ReflectionValues[30].Reflection, 6);
+        }
+
+        [Fact]
+        public void GenerateLoaderWithAnUnknownProfileOpensAndTakesAProfileChosenLater()
+        {
+            var loader = new GenerateLoader(375, "no such profile", new string[0]);
+
+            loader.SetMultiProfileSpecification(string.Empty);
+
+            IConversionContext context;
+            Assert.True(ConversionContextHandler.TryGetContext(375, string.Empty, out context));
+            Assert.Equal(context.MotherProductNumber, loader.MotherProductNumber);
         }
 
         [Fact]

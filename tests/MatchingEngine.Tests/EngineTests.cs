@@ -80,5 +80,18 @@ namespace MatchingEngine.Tests
                 Assert.Equal(new[] { 0.0, 1.0 }, formula.FormulaColorants.Select(c => c.Concentration));
             }
         }
+
+        [Fact]
+        public void CorrectionStartingCopyOfAnOwnColorStaysThatOwnColor()
+        {
+            var own = new Imitation { ProductNumber = InMemoryLoader.ProductNr, IsSolidFormula = true, IsOwnColor = true, OwnColorID = "OWN-1", IsMultiLayer = true, FilterLevel = 2, Formulas = { InMemoryLoader.Formula(0.9, 0, 0.1, 0) } };
+
+            var copy = Imitation.Copy(own);
+
+            Assert.True(copy.IsOwnColor);
+            Assert.Equal("OWN-1", copy.OwnColorID);
+            Assert.True(copy.IsMultiLayer);
+            Assert.Equal(2, copy.FilterLevel);
+        }
     }
 }
