@@ -138,6 +138,32 @@ namespace Conversion.Tests
             Assert.Equal(0.005 / 0.995, Colorant(back, "342").Concentration / Colorant(back, "666").Concentration, 9);
         }
 
+        // Rule: the Autowave EasyDose handlers map a CBP primer code to its shade code, and Invert maps the shade back to a CBP code.
+        [Fact]
+        public void AutowaveEasyDose_MapsThePrimerCodeAndInvertsIt()
+        {
+            foreach (IConversionHandler handler in new IConversionHandler[] { new AutowaveMMEasyDose(), new AutowaveMM2EasyDose() })
+            {
+                Imitation formula = Single("342", 6, 0.005, "666", 44, 0.995);
+                formula.PrimerCode = "CBP013";
+
+                IImitation converted = handler.Apply(formula);
+
+                Assert.Equal("G---ADV", converted.PrimerCode);
+                Assert.Equal("CBP013", handler.Invert(converted).PrimerCode);
+            }
+        }
+
+        // Rule: GripGard Satin Gloss adds B60HG only to a flat layer of its own kind, so an effect layer with much B610 still totals 1.
+        [Fact]
+        public void GripgardSatinGlossOld_EffectLayerWithFlatSolidTonerTotalsOne()
+        {
+            IImitation converted = new GripgardEFxLV_SGOld().Apply(Single("B681M", 37, 0.3, "B610", 51, 0.7));
+
+            Assert.DoesNotContain(converted.Firstcoat.Colorants, c => c.ColorantName == "B60HG");
+            Assert.Equal(1.0, converted.Firstcoat.Colorants.Sum(c => c.Concentration), 9);
+        }
+
         // Rule: EasyDose leaves a formula alone when its smallest colorant cannot be swapped.
         [Fact]
         public void BribemexWBMMEasyDose_SkipsWhenSmallestColorantIsNotConvertible()
