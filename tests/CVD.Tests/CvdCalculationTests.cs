@@ -16,6 +16,19 @@ namespace CVD.Tests
                 0, glint, glint, glint);
         }
 
+        // Integrated engine: with equal glints, a diffuse coarseness 3 higher than the reference makes the face texture coarse.
+        [Fact]
+        public void IntegratedFaceTextureFollowsDiffuseCoarseness()
+        {
+            var curve = Enumerable.Repeat(20.0, 31).ToArray();
+            var source = new CustomBykMacReflectionMeasurement(curve, curve, curve, curve, curve, curve);
+            var calculation = new SELROTEC.TCC.CVD.Logic.Integrated(new CVDMeasurementDecorated(new CVDFacadeMeasurement(source, 2, 1, 1, 1)));
+
+            calculation.AddToCalculation(new CVDMeasurementDecorated(new CVDFacadeMeasurement(source, 5, 1, 1, 1)));
+
+            Assert.Equal(Texture.Coarse, calculation.GetResultSet().Single().FaceTextureDifference);
+        }
+
         [Fact]
         public void LighterGreyVariantIsDescribedLighter()
         {
