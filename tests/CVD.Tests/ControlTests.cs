@@ -36,6 +36,21 @@ namespace CVD.Tests
         }
 
         [Fact]
+        public void PaletteShowingInfoLinesIsDisposedWhileOnItsForm()
+        {
+            using (var form = new System.Windows.Forms.Form { ClientSize = new Size(300, 300) })
+            {
+                var palette = new PaintPalette { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(palette);
+                palette.Items.Add(new PaintItem(RenderingTests.RedSolid(), new[] { "RED-1", "Red" }, null, ColorType.Solid, "A"));
+
+                palette.Dispose();
+
+                Assert.True(palette.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void VolumeAdviceViewerShowsCarPictures()
         {
             using (var viewer = new Viewer { UnitOfMeasure = "Liter", ProductType = "Clearcoat", CarTypeIn = 60 })

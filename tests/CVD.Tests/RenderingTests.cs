@@ -39,5 +39,16 @@ namespace CVD.Tests
                 Assert.True(pixel.R > pixel.G && pixel.R > pixel.B, pixel.ToString());
             }
         }
+
+        [Fact]
+        public void RendersDifferenceWithSmoothFaceFlopTransition()
+        {
+            // 40 rows give an 8-row transition band, which is rendered as a projection.
+            var renderer = new PaintRenderer(new Scene(200, 200, 20, 100, 96, MixableIlluminant.D65));
+            using (var bitmap = renderer.RenderColorDifference(40, 40, RedSolid(), RedSolid(), 0.5, 1, DisplayStyle.FaceFlopSmooth))
+            {
+                Assert.Equal(new Size(40, 40), bitmap.Size);
+            }
+        }
     }
 }
