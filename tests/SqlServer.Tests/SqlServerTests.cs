@@ -50,6 +50,32 @@ namespace SqlServer.Tests
         }
 
         [Fact]
+        public void A_cached_list_keeps_its_rows_when_another_query_follows_it_in_the_pipe()
+        {
+            ColorDB.Globals.ConnectionString = _db.ConnectionString("db20Market");
+            ColorDB.SqlContext.Pipe = null;
+            ColorDB.StoredProcedures.MXPColorFamilies();
+            // served from the cache, then a second query on the same pipe
+            ColorDB.SqlContext.Pipe = null;
+            ColorDB.StoredProcedures.MXPColorFamilies();
+            ColorDB.StoredProcedures.MXPFormula("1", "Sample Brand");
+            var both = ColorDB.SqlContext.Pipe.Close();
+            Assert.True(both.Read());
+            Assert.Equal("Grey", both[0]);
+            Assert.True(both.NextResult());
+            Assert.True(both.Read());
+            Assert.Equal("SMP-001", both["MixLogicCode"]);
+
+            ColorDB.SqlContext.Pipe = null;
+            ColorDB.StoredProcedures.MXPColorFamilies();
+            var replay = ColorDB.SqlContext.Pipe.Close();
+            Assert.True(replay.Read());
+            Assert.Equal("Grey", replay[0]);
+            Assert.False(replay.Read());
+            Assert.False(replay.NextResult());
+        }
+
+        [Fact]
         public void Parameterised_insert_and_select_round_trip_through_SqlClient()
         {
             using (var connection = new SqlConnection(_db.ConnectionString("MixitConfig")))
