@@ -74,5 +74,33 @@ namespace Workstation.Tests
                 }
             }
         }
+
+        /// <summary>031: the scale terminal's own scale (JalteNo.Scale.CommandLib) on a system with a comma decimal separator.</summary>
+        [Fact]
+        public void TerminalScale_ReadsAndPresetsWeightsUnderACommaDecimalCulture()
+        {
+            int port = FreePort();
+            Environment.SetEnvironmentVariable("PMA_SCALE_PORT", port.ToString());
+            var culture = Thread.CurrentThread.CurrentCulture;
+            using (var scale = new scal_cli.PmaScaleDevice(port, 4))
+            {
+                scale.Start();
+                var terminal = new JalteNo.Scale.CommandLib();
+                Assert.NotEqual("0", terminal.Open("COM4"));
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    scale.Weight = 12.5;
+                    Assert.Equal(12.5, terminal.ReadWeight());
+                    terminal.PresetWeight(2.5);
+                    Assert.Equal(2.5, terminal.ReadTare());
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                    terminal.Close();
+                }
+            }
+        }
     }
 }
