@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using JALRILIX.Common.Engines;
+using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common.Entities;
 using SELROTEC.Automatchic.DCPP;
 using SELROTEC.DDC.Fractal;
@@ -62,6 +63,40 @@ namespace Products.Tests
 
             var inverted = engine.Invert(converted);
             Assert.Equal(new[] { "00", "266" }, inverted.Basecoat.Toners.Select(t => t.Name));
+        }
+
+        private static Recipe Recipe(ZENBEZAProduct product, ProductFamily family, Mixture basecoat, Mixture secondcoat = null)
+        {
+            return new Recipe("R1", new Layer(null, basecoat, family.Number, product.Number),
+                secondcoat == null ? null : new Layer(null, secondcoat, family.Number, product.Number), "test", System.DateTime.Now, null, null, null);
+        }
+
+        [Fact]
+        public void EasyDoseCheckAcceptsARecipeOnlyWhenAPresentCoatHoldsADilutedToner()
+        {
+            ZENBEZAProduct autowave;
+            ProductFamily family;
+            Assert.True(Dcpp().TryGetDerivedProduct(54, out autowave));
+            Assert.True(Dcpp().TryGetFamilyProductByDerivedProductNumber(54, out family));
+            var engine = autowave.GetConversionHandlers().Single(h => h.MultiProfileSpecification == "EasyDose").CreateFormulaConversionEngine();
+            var plain = new Mixture(new Toner(autowave, "338NS", 1.0));
+            var easyDose = new Mixture(new Toner(autowave, "338NS", 0.96), new Toner(autowave, "1001", 0.04));
+
+            Assert.False(engine.IsCompatibleWithDerived(Recipe(autowave, family, plain)));
+            Assert.True(engine.IsCompatibleWithDerived(Recipe(autowave, family, easyDose, plain)));
+        }
+
+        [Fact]
+        public void GlossCorrectorRefusesAFormulaWhoseMainTonerIsInNeitherBasket()
+        {
+            ZENBEZAProduct dtm;
+            ProductFamily family;
+            Assert.True(Dcpp().TryGetDerivedProduct(143, out dtm));
+            Assert.True(Dcpp().TryGetFamilyProductByDerivedProductNumber(143, out family));
+            var engine = dtm.GetConversionHandlers().First().CreateFormulaConversionEngine();
+            var mix = new Mixture(new Toner(family, "B60C", 0.6), new Toner(family, "B615", 0.4));
+
+            Assert.Throws<ConversionNotPossibleException>(() => engine.Convert(Recipe(dtm, family, mix)));
         }
     }
 }
