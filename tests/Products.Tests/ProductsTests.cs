@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using JALRILIX.Common;
 using JALRILIX.Common.Engines;
 using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common.Entities;
@@ -97,6 +98,27 @@ namespace Products.Tests
             var mix = new Mixture(new Toner(family, "B60C", 0.6), new Toner(family, "B615", 0.4));
 
             Assert.Throws<ConversionNotPossibleException>(() => engine.Convert(Recipe(dtm, family, mix)));
+        }
+
+        [Theory]
+        [InlineData(12, "Q878NW")]
+        [InlineData(110, "338NS")]
+        [InlineData(498, "H822N-CJS-724")]
+        [InlineData(498, "PDS5B-02050(J)")]
+        [InlineData(503, "H822N-CJS-724")]
+        [InlineData(503, "PDS5B-02050(J)")]
+        [InlineData(65, "50-CJS-10149")]
+        public void RegisteredTonerOfTheFamilyConvertsToItselfInTheDerivedProduct(int productNumber, string toner)
+        {
+            ZENBEZAProduct derived;
+            ProductFamily family;
+            Assert.True(Dcpp().TryGetDerivedProduct(productNumber, out derived));
+            Assert.True(Dcpp().TryGetFamilyProductByDerivedProductNumber(productNumber, out family));
+
+            var converted = derived.Convert(new Ingredients(family, toner, derived.GetIngredients().First()));
+
+            Assert.NotNull(converted);
+            Assert.Contains(toner, converted.GetIngredients());
         }
     }
 }
