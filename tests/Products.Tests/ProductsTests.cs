@@ -108,6 +108,8 @@ namespace Products.Tests
         [InlineData(503, "H822N-CJS-724")]
         [InlineData(503, "PDS5B-02050(J)")]
         [InlineData(65, "50-CJS-10149")]
+        [InlineData(499, "H822N-CJS-724")]
+        [InlineData(502, "PDS5B-02050(J)")]
         public void RegisteredTonerOfTheFamilyConvertsToItselfInTheDerivedProduct(int productNumber, string toner)
         {
             ZENBEZAProduct derived;
