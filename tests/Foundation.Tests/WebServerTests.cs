@@ -100,6 +100,23 @@ namespace Foundation.Tests
         }
 
         [Fact]
+        public void PostWhoseBodyHasLineBreaksIsAnswered()
+        {
+            string body = "name=Posted\r\nnote=two lines";
+            using (var client = new TcpClient("127.0.0.1", int.Parse(AppServer.PortNumber)))
+            {
+                var stream = client.GetStream();
+                var request = Encoding.ASCII.GetBytes("POST /sub/main.cli HTTP/1.1\r\nHost: localhost\r\n" +
+                    "Content-Type: application/x-www-form-urlencoded\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
+                stream.Write(request, 0, request.Length);
+                stream.ReadTimeout = 20000;
+                var ms = new MemoryStream();
+                stream.CopyTo(ms);
+                Assert.EndsWith("<html>page main.cli</html>", Encoding.UTF8.GetString(ms.ToArray()));
+            }
+        }
+
+        [Fact]
         public void MissingPdfGivesNotAvailablePdf()
         {
             string response = _server.Get("/reports/missing.pdf");

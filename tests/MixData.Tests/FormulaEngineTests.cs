@@ -96,5 +96,37 @@ namespace MixData.Tests
             Assert.NotNull(f.Colorants.Find(c => c.Name == "U99"));
             Assert.Equal(80, f.Colorants.Find(c => c.Name == "U100").ActualGrams);
         }
+
+        [Fact]
+        public void FormulaVersionDatesSortOldestFirstLikeNumbers()
+        {
+            FormulaList list = ObjectMap.ActiveMap.ListFormula;
+            foreach (string v in new[] { "2021-03-01", "2019-05-01", "2020-01-15" })
+            {
+                Formula f = ObjectMap.ActiveMap.Formula;
+                f.Version = v;
+                list.Add(f);
+            }
+
+            list.Sort(new FormulaList.FormulaSorter("Version"));
+
+            Assert.Equal(new[] { "2019-05-01", "2020-01-15", "2021-03-01" }, list.ConvertAll(x => x.Version).ToArray());
+        }
+
+        [Fact]
+        public void PageScriptWritesDecimalsWithAPointUnderACommaCulture()
+        {
+            FormulaColorant fc = Colorant("A", 12.5, "1.0");
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Contains("c.WeightPct = 12.5;", fc.JavaScriptInit("c"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
     }
 }
