@@ -98,26 +98,8 @@ namespace Logger
             }
 
             // Only the first construction starts a worker thread, or the first one after CloseDown
-            // has cleared it. Every other instance shares the running worker.
-            if (_logMonitorThread != null) return;
-
-            // The worker exits once this thread stops. This is whichever thread first asked for
-            // Instance, which is not necessarily the application's main thread.
-            _mainThread = Thread.CurrentThread;
-            _logMonitorThread = new Thread(LogMonitorThread)
-            {
-                Name = "LoggingThread"
-            };
-            ValtaDex.SetDefaultCulture.Apply(_logMonitorThread);
-            try
-            {
-                // A failed start is ignored. Messages then stay queued until FlushQueue or Dispose
-                // writes them.
-                _logMonitorThread.Start();
-            }
-            catch (Exception)
-            {
-            }
+            // has cleared it or the worker has ended. Every other instance shares the running worker.
+            StartLogMonitor();
         }
         #endregion
 
@@ -475,6 +457,9 @@ namespace Logger
             lock (LoggerLock)
             {
                 if (_logMonitorThread != null && _logMonitorThread.IsAlive) return;
+
+                // The worker exits once this thread stops. This is whichever thread first asked for
+                // Instance, which is not necessarily the application's main thread.
                 _mainThread = Thread.CurrentThread;
                 _logMonitorThread = new Thread(LogMonitorThread)
                 {
@@ -483,6 +468,8 @@ namespace Logger
                 ValtaDex.SetDefaultCulture.Apply(_logMonitorThread);
                 try
                 {
+                    // A failed start is ignored. Messages then stay queued until FlushQueue or Dispose
+                    // writes them.
                     _logMonitorThread.Start();
                 }
                 catch (Exception)

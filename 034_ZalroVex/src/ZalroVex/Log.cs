@@ -43,15 +43,7 @@ namespace ZalroVex
     #region CTOR, DTOR
     private Log()
     {
-      // ReSharper disable once ConditionIsAlwaysTrueOrFalse
-      if (_logMonitorThread != null) return;
-
-      _mainThread = Thread.CurrentThread;
-      _logMonitorThread = new Thread(LogMonitorThread)
-                            {
-                               Name = "LoggingThread"
-                            };
-      _logMonitorThread.Start();
+      EnsureWorker();
     }
 
     /// <summary>
