@@ -163,9 +163,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                     }
                     else
                     {
-                        // Non-S80 toners are looked up by source name, so this succeeds only where
-                        // a toner keeps the same name in both products.
-                        current = DerivedProduct.ConversionFactors.FirstOrDefault(c => c.SourceIngredient.Equals(sourceToner, StringComparison.OrdinalIgnoreCase));                     
+                        // Non-S80 toners are derived toners, so they are looked up by target name.
+                        current = DerivedProduct.ConversionFactors.FirstOrDefault(c => c.TargetIngredient.Equals(sourceToner, StringComparison.OrdinalIgnoreCase));                     
                     }
 
                     //If the conversion factor was not found, it is an error
