@@ -165,7 +165,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             }
 
             // Reaching here means every check passed; failures throw instead of returning.
-            return false;
+            return true;
         }
 
         #endregion
