@@ -114,8 +114,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                                 .Where(toner => RequiredFamilyFullWhiteConverters.Contains(toner.Name))
                                 .Sum(toner => toner.Concentration);
 
-            if (!(Math.Abs(transparentSum - RequiredFamilyTransparentConvertersSum) > Delta) &&
-                !(Math.Abs(fullWhiteSum - RequiredFamilyFullWhiteConvertersSum) > Delta))
+            if (Math.Abs(transparentSum - RequiredFamilyTransparentConvertersSum) > Delta &&
+                Math.Abs(fullWhiteSum - RequiredFamilyFullWhiteConvertersSum) > Delta)
                 throw new ConversionNotPossibleException($"Cannot convert with the custom profile,neither transparant converters: {string.Join(", ", RequiredFamilyTransparentConverters)} nor" +
                     $" fullwhite converters: {string.Join(", ", RequiredFamilyFullWhiteConverters)} are existed");
             return false;
@@ -151,8 +151,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                                 .Where(toner => RequiredDerivedFullWhiteConverters.Contains(toner.Name))
                                 .Sum(toner => toner.Concentration);
 
-            if (!(Math.Abs(transparentSum - RequiredDerivedTransparentConvertersSum) > Delta) &&
-                !(Math.Abs(fullWhiteSum - RequiredDerivedFullWhiteConvertersSum) > Delta))
+            if (Math.Abs(transparentSum - RequiredDerivedTransparentConvertersSum) > Delta &&
+                Math.Abs(fullWhiteSum - RequiredDerivedFullWhiteConvertersSum) > Delta)
                 throw new ConversionNotPossibleException($"Cannot convert with the custom profile,neither transparant converters: {string.Join(", ", RequiredDerivedTransparentConverters)} nor" +
                     $" fullwhite converters: {string.Join(", ", RequiredDerivedFullWhiteConverters)} are existed");
             return false;
