@@ -351,7 +351,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                 throw new ConversionNotPossibleException(String.Format("Toner {0} should be present in formula with {1} but was {2} in formula for back conversion from {3} to {4} ({5}).", DerivedTransparentConverterRule1Toner1, DerivedTransparentConverterConcRule1Toner1, derivedTransparentContent, DerivedProduct.Name, FamilyProduct.Name, MultiProfileSpecification));
             }
 
-            if (derivedTransparentContent > delta && Math.Abs(derivedTransparentContent2 - DerivedTransparentConverterConcRule1Toner2) > delta)
+            if (derivedTransparentContent2 > delta && Math.Abs(derivedTransparentContent2 - DerivedTransparentConverterConcRule1Toner2) > delta)
             {
                 throw new ConversionNotPossibleException(String.Format("Toner {0} should be present in formula with {1} but was {2} in formula for back conversion from {3} to {4} ({5}).", DerivedTransparentConverterRule1Toner2, DerivedTransparentConverterConcRule1Toner2, derivedTransparentContent2, DerivedProduct.Name, FamilyProduct.Name, MultiProfileSpecification));
             }
