@@ -338,8 +338,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                 //fourth toner of rule 2 is not near its rule 2 concentration
                 if (Math.Abs(rule2_23336 - 0.3349) > 0.01)
                 {
-                    //check all the remaining toners that they are exactly as required
-                    if( rule1_3132 == ConverterDerivedConcRule1Toner1 && rule1_30852 == ConverterDerivedConcRule1Toner2 && rule1_32802 == ConverterDerivedConcRule1Toner3)
+                    //check all the remaining toners that they are as required within the tollerance
+                    if( Math.Abs(rule1_3132 - ConverterDerivedConcRule1Toner1) <= delta && Math.Abs(rule1_30852 - ConverterDerivedConcRule1Toner2) <= delta && Math.Abs(rule1_32802 - ConverterDerivedConcRule1Toner3) <= delta)
                     {
                         //all the toners added together match the requirement to be of rule 1
                         InvertFromRule1(ref mixture, context);
@@ -348,7 +348,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                 }
             }
             // This is reached when rule 1 did not return, including when rule 1 toners were
-            // present but did not match exactly.
+            // present but did not match.
             if (rule2_3132 > delta || rule2_30852 > delta || rule2_32802 > delta)
             {
                 // Rule 2 is taken only when the fourth toner sits within 0.01 of 0.3349. A rule 2
@@ -356,7 +356,7 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
                 // exception below.
                 if (Math.Abs(rule2_23336 - 0.3349) < 0.01)
                 {
-                    if (rule2_3132 == ConverterDerivedConcRule2Toner1 && rule2_30852 == ConverterDerivedConcRule2Toner2 && rule2_32802 == ConverterDerivedConcRule2Toner3)
+                    if (Math.Abs(rule2_3132 - ConverterDerivedConcRule2Toner1) <= delta && Math.Abs(rule2_30852 - ConverterDerivedConcRule2Toner2) <= delta && Math.Abs(rule2_32802 - ConverterDerivedConcRule2Toner3) <= delta)
                     {
                         //all the toners added together match the requirement to be of rule 2
                         InvertFromRule2(ref mixture, context);
