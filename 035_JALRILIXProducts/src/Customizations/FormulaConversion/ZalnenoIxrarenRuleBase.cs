@@ -363,16 +363,16 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             }
 
             // Rule 1 is chosen when the rule 1 toners are present, the rule 2 third toner is not
-            // near 0.3349 (more than 0.01 away), and the rule 1 second toner equals its configured
-            // amount exactly. The exact equality means a second toner amount that drifted by
-            // rounding sends the formula to the next branch.
+            // near 0.3349 (more than 0.01 away), and the rule 1 second toner matches its configured
+            // amount within delta, so a second toner amount that drifted by rounding still
+            // selects this branch.
             if ((concentration1 > delta || concentration2 > delta)
-                && Math.Abs(concentration5 - 0.3349) > 0.01 && concentration2 == this.ConverterDerivedConcRule1Toner2)
+                && Math.Abs(concentration5 - 0.3349) > 0.01 && Math.Abs(concentration2 - this.ConverterDerivedConcRule1Toner2) < delta)
             {
                 this.InvertFromRule1(ref mixture, context);
             }
             else if ((concentration3 > delta || concentration4 > delta)
-                && Math.Abs(concentration5 - 0.3349) < 0.01 && concentration4 == this.ConverterDerivedConcRule2Toner2)
+                && Math.Abs(concentration5 - 0.3349) < 0.01 && Math.Abs(concentration4 - this.ConverterDerivedConcRule2Toner2) < delta)
             {
                 this.InvertFromRule2(ref mixture, context);
             }
