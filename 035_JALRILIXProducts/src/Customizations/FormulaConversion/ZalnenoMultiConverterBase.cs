@@ -295,14 +295,14 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 			}
 
 			if ( // if derived toner present it needs to have right concentration
-				(actualConcRule1Toner1 > ZalnenoMultiConverterBase.delta && Math.Abs(actualConcRule1Toner2 - this.ConverterDerivedConcRule1Toner2) > ZalnenoMultiConverterBase.delta))
+				(actualConcRule1Toner2 > ZalnenoMultiConverterBase.delta && Math.Abs(actualConcRule1Toner2 - this.ConverterDerivedConcRule1Toner2) > ZalnenoMultiConverterBase.delta))
 			{
 				throw new ConversionNotPossibleException(
 					string.Format("Toner {0} should be present in formula with {1} but was {2} in formula for back conversion from {3} to {4} ({5}).",
 						ConverterDerivedNameRule1Toner2, ConverterDerivedConcRule1Toner2, actualConcRule1Toner2, this.DerivedProduct.Name, this.FamilyProduct.Name, this.MultiProfileSpecification));
 			}
 			if (// if derived toner present it needs to have right concentration
-				(actualConcRule2Toner2 > ZalnenoMultiConverterBase.delta && Math.Abs(actualConcRule2Toner1 - this.ConverterDerivedConcRule2Toner1) > ZalnenoMultiConverterBase.delta))
+				(actualConcRule2Toner1 > ZalnenoMultiConverterBase.delta && Math.Abs(actualConcRule2Toner1 - this.ConverterDerivedConcRule2Toner1) > ZalnenoMultiConverterBase.delta))
 			{
 				throw new ConversionNotPossibleException(
 					string.Format ("Toner {0} should be present in formula with {1} but was {2} in formula for back conversion from {3} to {4} ({5}).",
