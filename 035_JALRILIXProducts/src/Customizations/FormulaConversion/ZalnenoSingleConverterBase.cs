@@ -100,9 +100,9 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             if (concRule1Toner1 > delta && Math.Abs(concRule1Toner1 - ConverterDerivedConcRule1Toner1) > delta)
                 throw new ConversionNotPossibleException(string.Format("Toner {0} should be present in formula with {1} but was {2} in formula for back conversion from {3} to {4} ({5}).",
                                                        ConverterDerivedNameRule1Toner1, ConverterDerivedConcRule1Toner1, concRule1Toner1, DerivedProduct.Name, FamilyProduct.Name, MultiProfileSpecification));
-            // This check is guarded by toner 1, not toner 2, so toner 2 is only compared when
-            // toner 1 is present.
-            if (concRule1Toner1 > delta && Math.Abs(concRule1Toner2 - ConverterDerivedConcRule1Toner2) > delta)
+            // This check is guarded by either toner, so toner 2 is compared whenever any derived
+            // converter is present.
+            if ((concRule1Toner1 > delta || concRule1Toner2 > delta) && Math.Abs(concRule1Toner2 - ConverterDerivedConcRule1Toner2) > delta)
                 throw new ConversionNotPossibleException(string.Format("Toner {0} should be present in formula with {1} but was {2} in formula for back conversion from {3} to {4} ({5}).",
                                                        ConverterDerivedNameRule1Toner2, ConverterDerivedConcRule1Toner2, concRule1Toner2, DerivedProduct.Name, FamilyProduct.Name, MultiProfileSpecification));
 
