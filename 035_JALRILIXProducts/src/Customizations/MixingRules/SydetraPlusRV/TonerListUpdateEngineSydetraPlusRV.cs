@@ -42,8 +42,11 @@ namespace JALRILIX.Products.Customizations.MixingRules.SydetraPlusRV
         case 2:
           // Conflicting toners are pruned first, then everything already selected is removed, so
           // only toners that can still be added are offered.
-          updatedTonerList = ApplyTonerListUpdateRules(updatedTonerList, input.SelectedToners);
-          updatedTonerList.RemoveSelectedToners(input.SelectedToners);
+          if (input.SelectedToners != null)
+          {
+            updatedTonerList = ApplyTonerListUpdateRules(updatedTonerList, input.SelectedToners);
+            updatedTonerList.RemoveSelectedToners(input.SelectedToners);
+          }
           break;
         default:
           throw new Common.Engines.MixingRules.Exceptions.InputValidationException($"Tonerlist Update for SydetraPlusRV is only supported for layer 1 or layer 2. Layer {input.LayerNumber} is not supported.");
