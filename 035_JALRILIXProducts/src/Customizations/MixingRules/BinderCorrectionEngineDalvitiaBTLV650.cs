@@ -44,9 +44,8 @@ namespace JALRILIX.Products.Customizations.MixingRules
             {
                 var ingredient = ((Product)derivedProduct).GetIngredient(ingredientName);
 
-                // Type is compared for equality, so an ingredient matches only on EffectColorant
-                // or on exactly this combined flag value.
-                if (ingredient.Type == IngredientType.EffectColorant || ingredient.Type == (IngredientType.MixingYDC | IngredientType.MixingYDCAddWait | IngredientType.EffectConcMixing))
+                // An ingredient matches on EffectColorant or on any one of these flags.
+                if (ingredient.Type == IngredientType.EffectColorant || (ingredient.Type & (IngredientType.MixingYDC | IngredientType.MixingYDCAddWait | IngredientType.EffectConcMixing)) != 0)
                 {
                     _effectToners.Add(ingredientName);
                 }

@@ -43,7 +43,7 @@ namespace JALRILIX.Products.Customizations.MixingRules
             {
                 var ingredient = ((Product)derivedProduct).GetIngredient(ingredientName);
 
-                if (ingredient.Type == IngredientType.EffectColorant || ingredient.Type == (IngredientType.MixingYDC | IngredientType.MixingYDCAddWait | IngredientType.EffectConcMixing))
+                if (ingredient.Type == IngredientType.EffectColorant || (ingredient.Type & (IngredientType.MixingYDC | IngredientType.MixingYDCAddWait | IngredientType.EffectConcMixing)) != 0)
                 {
                     _effectToners.Add(ingredientName);
                 }
