@@ -92,9 +92,7 @@ namespace JALRILIX.Products
             // The effect pigments are US_Only, while every other row is Both. They are listed as
             // pigments but have no conversion factor, except E92N and E95T.
             this.AddIngredient("E87NM", new IngredientInfo(IngredientType.Effect_Pigment, 2.1, ColorGroup.White, Availability.US_Only, 28510, false, 0.0, 0, 0.0, 0.0, 0.99, "glass flake"));
-            // This row passes 99.0 in the final numeric slot, where the other rows use values
-            // between 0.8 and 1.35.
-            this.AddIngredient("E92N", new IngredientInfo(IngredientType.Effect_Pigment, 3.1, ColorGroup.Red, Availability.US_Only, 28880, false, 0.0, 0, 0.0, 0.0, 99.0, "Red pearl"));
+            this.AddIngredient("E92N", new IngredientInfo(IngredientType.Effect_Pigment, 3.1, ColorGroup.Red, Availability.US_Only, 28880, false, 0.0, 0, 0.0, 0.0, 0.99, "Red pearl"));
             this.AddIngredient("E95T", new IngredientInfo(IngredientType.Effect_Pigment, 3.1, ColorGroup.Green, Availability.US_Only, 28899, false, 0.0, 0, 0.0, 0.0, 0.99, "Green Pearl"));
             // B151HG is appended last with a much higher number than the rest. Unlike the other
             // converters, it passes 0 in the integer slot.
