@@ -176,7 +176,7 @@ namespace JALRILIX.Products
 			// B612 is a colour toner but sits among the E entries. It shares their last numeric
 			// value of 0.99 and is marked as not offered in coating.
 			AddIngredient(Toners._B612, new IngredientInfo(IngredientType.eColor | IngredientType.eNormalSolids, 1.170, ColorGroup.eWhite, Availability.eNotOfferedInCoating, 28806, false, 0, 0, 0, 0, 0.99, "Transparent White"));
-			AddIngredient(Toners._E92N, new IngredientInfo(IngredientType.ePearlescent | IngredientType.eNormalSolids, 3.100, ColorGroup.eRedOrange, Availability.eOfferedNowCore, 28891, false, 0, 0, 0, 0, 99, "Red pearl"));
+			AddIngredient(Toners._E92N, new IngredientInfo(IngredientType.ePearlescent | IngredientType.eNormalSolids, 3.100, ColorGroup.eRedOrange, Availability.eOfferedNowCore, 28891, false, 0, 0, 0, 0, 0.99, "Red pearl"));
 			AddIngredient(Toners._E95T, new IngredientInfo(IngredientType.ePearlescent | IngredientType.eNormalSolids, 3.100, ColorGroup.eGreenBlue, Availability.eOfferedNowCore, 28910, false, 0, 0, 0, 0, 0.99, "Green Pearl"));
 			// E00 is a masterbase with no other flag. It is the only E code that is not
 			// pearlescent.
