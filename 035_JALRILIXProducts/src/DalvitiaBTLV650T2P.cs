@@ -148,7 +148,7 @@ namespace JALRILIX.Products
             // is the only B-coded toner registered with the final flag set to true, like the
             // E-coded pearls.
             base.AddIngredient("B612", new IngredientInfo(IngredientType.Pearlescent, 1.1700, ColorGroup.White, Availability.Resin, 28808, false, 0, DispenseProfiles.None, 0, 0, 0.9900, "Transparent White"));
-            base.AddIngredient("E92N", new IngredientInfo(IngredientType.Pearlescent, 3.1000, ColorGroup.Red, Availability.Resin, 28893, false, 0, DispenseProfiles.None, 0, 0, 99.0000, "Red pearl"));
+            base.AddIngredient("E92N", new IngredientInfo(IngredientType.Pearlescent, 3.1000, ColorGroup.Red, Availability.Resin, 28893, false, 0, DispenseProfiles.None, 0, 0, 0.9900, "Red pearl"));
             base.AddIngredient("E95T", new IngredientInfo(IngredientType.Pearlescent, 3.1000, ColorGroup.Green, Availability.Resin, 28912, false, 0, DispenseProfiles.None, 0, 0, 0.9900, "Green Pearl"));
             base.AddIngredient("E00", new IngredientInfo(IngredientType.Binders, 0.96, ColorGroup.None, Availability.Resin, 28931, false, 0, DispenseProfiles.None, 0, 0, 0.9900, "Rheology modifier"));
             base.AddIngredient("E96G", new IngredientInfo(IngredientType.Pearlescent, 3.100, ColorGroup.Blue, Availability.Resin, 29150, false, 0, DispenseProfiles.None, 0, 0, 0.9900, "Blue Pearl"));
