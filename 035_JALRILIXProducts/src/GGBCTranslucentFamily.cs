@@ -145,9 +145,9 @@ namespace JALRILIX.Products
                 _M.Add("271", new Limit(Convert.ToDouble(0.00000000), Convert.ToDouble(0.250000000), RuleFlags.None));
                 _M.Add("279", new Limit(Convert.ToDouble(0.00000000), Convert.ToDouble(0.250000000), RuleFlags.None));
                 _M.Add("160", new Limit(Convert.ToDouble(0.00000000), Convert.ToDouble(0.250000000), RuleFlags.None));
-                // This is the only entry whose lower bound is above zero. It allows toner 140 the
-                // range 0.22 to 0.25 in M, while its range in K stays 0.0 to 0.25.
-                _M.Add("140", new Limit(Convert.ToDouble(0.22000000), Convert.ToDouble(0.250000000), RuleFlags.None));
+                // Like every other entry, this allows toner 140 the range 0.0 to 0.25 in M, the
+                // same as its range in K.
+                _M.Add("140", new Limit(Convert.ToDouble(0.00000000), Convert.ToDouble(0.250000000), RuleFlags.None));
                 _M.Add("120", new Limit(Convert.ToDouble(0.00000000), Convert.ToDouble(0.250000000), RuleFlags.None));
                 _M.Add("190", new Limit(Convert.ToDouble(0.00000000), Convert.ToDouble(0.250000000), RuleFlags.None));
                 _M.Add("195", new Limit(Convert.ToDouble(0.00000000), Convert.ToDouble(0.250000000), RuleFlags.None));
