@@ -168,7 +168,7 @@ namespace JALRILIX.Products
 				AddConversionFactor(Toners._GJ50_5014, Toners._GJ50_5014, 1, true),
 				AddConversionFactor(Toners._GJ50_6005, Toners._GJ50_6005, 1, true),
 				AddConversionFactor(Toners._GJ50_6006, Toners._GJ50_6006, 1, true),
-				AddConversionFactor(Toners._GJ50_9002, Toners._GJ50_9002, 1, false),
+				AddConversionFactor(Toners._GJ50_9002, Toners._GJ50_9002, 1, true),
 				AddConversionFactor(Toners._GJ50_9005, Toners._GJ50_9005, 1, true),
 				AddConversionFactor(Toners._GJ50_9008, Toners._GJ50_9008, 1, true)}.Contains(false)){ //This is done to perform the action of adding conversion but calls AddConversionFactor method only once
                 // Thrown only after every AddConversionFactor call has run, so some factors may
