@@ -1383,6 +1383,7 @@ namespace JALRILIX.Products
                 AddConversionFactor(Toners._5A074, Toners._5A074, 1, true),
                 AddConversionFactor(Toners._5A100, Toners._5A100, 1, true),
                 AddConversionFactor(Toners._5A205, Toners._5A205, 1, true),
+                AddConversionFactor(Toners._5A281, Toners._5A281, 1, true),
                 AddConversionFactor(Toners._5A282, Toners._5A282, 1, true),
                 AddConversionFactor(Toners._5A288, Toners._5A288, 1, true),
                 AddConversionFactor(Toners._5A389, Toners._5A389, 1, true),
