@@ -172,7 +172,7 @@ namespace JALRILIX.Products
             AddIngredient(Toners._P_74232, new IngredientInfo(IngredientType.AdjustableResin, 1.000, (ColorGroup)1, Availability.NotSpecific, (int)(Ingredient._P_74232), false, 0, 0, 0, 0, 1, "Intermediate for PE844"));
 
             //Declaration of SpecialBlack 
-            AddIngredient(Toners._5Z114P_72764, new IngredientInfo(IngredientType.Pigment, 1.000, ColorGroup.Red, Availability.NotSpecific, (int)(Ingredient._5Z114P_72764), false, 0, 0, 0, 0, 1, "Special Black 100"));
+            AddIngredient(Toners._5Z114P_72764, new IngredientInfo(IngredientType.Pigment, 1.000, ColorGroup.CoCBlack, Availability.NotSpecific, (int)(Ingredient._5Z114P_72764), false, 0, 0, 0, 0, 1, "Special Black 100"));
         }
 
         /// <summary>
