@@ -157,6 +157,7 @@ namespace JALRILIX.Products
             bool[] defineResults = { 
                                   AddConversionFactor("ZM26-1100", "ZM26-1100", 1.0)
                                 , AddConversionFactor("ZM26-1102", "ZM26-1102", 1.0)
+                                , AddConversionFactor("ZM26-1103", "ZM26-1103", 1.0)
                                 , AddConversionFactor("ZM26-1104", "ZM26-1104", 1.0)
                                 , AddConversionFactor("ZM26-2031", "ZM26-2031", 1.0)
                                 , AddConversionFactor("ZM26-2032", "ZM26-2032", 1.0)
