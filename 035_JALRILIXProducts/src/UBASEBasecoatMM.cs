@@ -133,7 +133,7 @@ namespace JALRILIX.Products
             // B612 is the only ingredient limited to RestrictedUS availability. It keeps its B
             // code as the ingredient key, which is why it maps to itself in the conversion table.
             this.AddIngredient("B612", new IngredientInfo(IngredientType.Tinter, 1.17, ColorGroup.White, Availability.RestrictedUS, 28796, false, 0, 0, 0, 0, 0.99, $"Transparent White"));
-            this.AddIngredient("E92N", new IngredientInfo(IngredientType.Pearl, 3.1, ColorGroup.Red, Availability.RestrictedUse, 28881, false, 0, 0, 0, 0, 99, $"Red pearl"));
+            this.AddIngredient("E92N", new IngredientInfo(IngredientType.Pearl, 3.1, ColorGroup.Red, Availability.RestrictedUse, 28881, false, 0, 0, 0, 0, 0.99, $"Red pearl"));
             this.AddIngredient("E95T", new IngredientInfo(IngredientType.Pearl, 3.1, ColorGroup.Green, Availability.RestrictedUse, 28900, false, 0, 0, 0, 0, 0.99, $"Green Pearl"));
             this.AddIngredient("E00", new IngredientInfo(IngredientType.Additive, 0.96, ColorGroup.Neutral, Availability.RestrictedUse, 28919, false, 0, 0, 0, 0, 0.99, $"Rheology modifier"));
             this.AddIngredient("E96G", new IngredientInfo(IngredientType.Pearl, 3.1, ColorGroup.Blue, Availability.RestrictedUse, 29125, false, 0, 0, 0, 0, 0.99, $"Blue Pearl"));
