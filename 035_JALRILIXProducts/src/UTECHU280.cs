@@ -322,7 +322,7 @@ namespace JALRILIX.Products {
                 0.00d, 0.990d, "Transparent White"));
             this.AddIngredient(Toners._E92N, new IngredientInfo(IngredientType.SpecialtyPigment,
                 3.100d, ColorGroup.Red_Orange, Availability.Available, 28888, false, 0d, 0,
-                0.00d, 0.00d, 99d, "Red pearl"));
+                0.00d, 0.00d, 0.990d, "Red pearl"));
             this.AddIngredient(Toners._E95T, new IngredientInfo(IngredientType.SpecialtyPigment,
                 3.100d, ColorGroup.Green, Availability.Available, 28907, false, 0d, 0, 0.00d,
                 0.00d, 0.990d, "Green Pearl"));

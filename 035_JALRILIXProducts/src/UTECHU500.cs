@@ -166,8 +166,7 @@ namespace JALRILIX.Products
       // B612 is the only ingredient with Availability.Obsolete. It is still added so that its
       // self-mapping conversion factor below resolves to a known ingredient.
       this.AddIngredient("B612",new IngredientInfo(IngredientType.RegularConcentrate, 1.17, ColorGroup.White, Availability.Obsolete, 28801, false, 0, 0, 0, 0, 0.99, "Transparent White"));
-      // The shadeRank here is 99, whereas the neighbouring E-series entries use 0.99.
-      this.AddIngredient("E92N",new IngredientInfo(IngredientType.PearlEffect, 3.1, ColorGroup.RedMaroon, Availability.Test, 28886, false, 0, 0, 0, 0, 99, "Red pearl"));
+      this.AddIngredient("E92N",new IngredientInfo(IngredientType.PearlEffect, 3.1, ColorGroup.RedMaroon, Availability.Test, 28886, false, 0, 0, 0, 0, 0.99, "Red pearl"));
       this.AddIngredient("E95T",new IngredientInfo(IngredientType.PearlEffect, 3.1, ColorGroup.Green, Availability.Test, 28905, false, 0, 0, 0, 0, 0.99, "Green Pearl"));
       // E00 is a Clear ingredient with a specific gravity of 0.96. It maps to itself in the
       // conversion factors.
