@@ -163,6 +163,7 @@ namespace JALRILIX.Products
                 AddConversionFactor(Toners._GJ50_9008, Toners._GJ50_9008, 1.0, false),
                 AddConversionFactor(Toners._GJ50_9010, Toners._GJ50_9010, 1.0, true),
                 AddConversionFactor(Toners._GJ50_9014, Toners._GJ50_9014, 1.0, true),
+                AddConversionFactor(Toners._GJ50_910H, Toners._GJ50_910H, 1.0, true),
                 AddConversionFactor(Toners._GJ50_920H, Toners._GJ50_920H, 1.0, true),
                 AddConversionFactor(Toners._GJ50_9301, Toners._GJ50_9301, 1.0, true),
                 AddConversionFactor(Toners._GJ50_9303, Toners._GJ50_9303, 1.0, true),
