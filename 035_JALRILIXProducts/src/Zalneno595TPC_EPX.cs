@@ -267,6 +267,7 @@ namespace JALRILIX.Products
                 this.AddConversionFactor("GJ50-9303", "GJ50-9303", 1.0,true),
                 this.AddConversionFactor("GJ50-9305", "GJ50-9305", 1.0,true),
                 this.AddConversionFactor("GJ50-9308", "GJ50-9308", 1.0,true),
+                this.AddConversionFactor("GJ50-9309", "GJ50-9309", 1.0,true),
                 this.AddConversionFactor("GJ50-9310", "GJ50-9310", 1.0,true),
                 this.AddConversionFactor("GJ50-9311", "GJ50-9311", 1.0,true),
                 this.AddConversionFactor("GJ50-9312", "GJ50-9312", 1.0,true),
