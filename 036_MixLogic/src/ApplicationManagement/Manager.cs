@@ -2953,9 +2953,9 @@ ORDER BY dbo.BaseRatio.BaseRatioNumber", EscapeSqlLiteral(accountguid));
                             ReadProperty(os, "CSCreationClassName", ref CSCreationClassName);
                             ReadProperty(os, "CSDVersion", ref CSDVersion);
                             ReadProperty(os, "CSName", ref CSName);
-                            // Property names such as "sint16CurrentTimeZone" are looked up exactly
-                            // as written. Any read that fails leaves the field null.
-                            ReadProperty(os, "sint16CurrentTimeZone", ref CurrentTimeZone);
+                            // Property names are looked up exactly as written. Any read that fails
+                            // leaves the field null.
+                            ReadProperty(os, "CurrentTimeZone", ref CurrentTimeZone);
                             ReadProperty(os, "DataExecutionPrevention_Available", ref DataExecutionPrevention_Available);
                             ReadProperty(os, "DataExecutionPrevention_32BitApplications", ref DataExecutionPrevention_32BitApplications);
                             ReadProperty(os, "DataExecutionPrevention_Drivers", ref DataExecutionPrevention_Drivers);
@@ -2968,7 +2968,7 @@ ORDER BY dbo.BaseRatio.BaseRatioNumber", EscapeSqlLiteral(accountguid));
                             ReadProperty(os, "FreePhysicalMemory", ref FreePhysicalMemory);
                             ReadProperty(os, "FreeSpaceInPagingFiles", ref FreeSpaceInPagingFiles);
                             ReadProperty(os, "FreeVirtualMemory", ref FreeVirtualMemory);
-                            ReadProperty(os, "datetimeInstallDate", ref InstallDate);
+                            ReadProperty(os, "InstallDate", ref InstallDate);
                             ReadProperty(os, "LargeSystemCache", ref LargeSystemCache);
                             ReadProperty(os, "LastBootUpTime", ref LastBootUpTime);
                             ReadProperty(os, "LocalDateTime", ref LocalDateTime);

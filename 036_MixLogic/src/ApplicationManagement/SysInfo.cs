@@ -141,9 +141,9 @@ namespace ApplicationManagement
                         catch { };
                         try
                         {
-                            // The property name read here differs from the field name; if the name
-                            // is not found, the catch leaves CurrentTimeZone null.
-                            CurrentTimeZone = queryObj["sint16CurrentTimeZone"].ToString();
+                            // The property name read here matches the field name; if the value
+                            // is null, the catch leaves CurrentTimeZone null.
+                            CurrentTimeZone = queryObj["CurrentTimeZone"].ToString();
                         }
                         catch { };
                         try
@@ -212,9 +212,9 @@ namespace ApplicationManagement
                         catch { };
                         try
                         {
-                            // As with CurrentTimeZone, the name read here differs from the field;
-                            // a name that is not found leaves InstallDate null.
-                            InstallDate = queryObj["datetimeInstallDate"].ToString();
+                            // As with CurrentTimeZone, the name read here matches the field;
+                            // a null value leaves InstallDate null.
+                            InstallDate = queryObj["InstallDate"].ToString();
                         }
                         catch { };
                         try
