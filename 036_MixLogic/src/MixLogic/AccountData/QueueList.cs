@@ -50,9 +50,9 @@ namespace MixLogic.AccountData {
 							 "MixDescription", "MixProduct", "MixType", "CreatedBy", "CreationDate",
 							 "WorkOrder", "BrandName", "IsDeleted", "Message"));
 
-						queues.Append("item.srchColorCode = '" + objQueueItem.searchColorCode + "';");
-						queues.Append("item.MixLogicCode = '" + objQueueItem.MixLogicCode + "';");
-                        queues.Append("item.Layer = '" + objQueueItem.Formula.Layer + "';");
+						queues.Append(string.Format("item.srchColorCode = '{0}';", (JString)(objQueueItem.searchColorCode + "")));
+						queues.Append(string.Format("item.MixLogicCode = '{0}';", (JString)(objQueueItem.MixLogicCode + "")));
+                        queues.Append(string.Format("item.Layer = '{0}';", (JString)(objQueueItem.Formula.Layer + "")));
 
 						if (objQueueItem.MixType == "Product RTS") {
 							queues.Append(string.Format("item.MixDescription = '{0}';\r\n",
