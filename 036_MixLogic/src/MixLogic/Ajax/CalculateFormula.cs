@@ -26,8 +26,7 @@ namespace MixLogic.Ajax
 
 			if (_ratCount >= 0)
 			{
-				if (_ingCount == 1)
-					sb.Append("Ratio.ProductIngredient.TargetGrams = " + _f.Ratio.ProductIngredient.OriginalGrams + ";");
+				sb.Append("Ratio.ProductIngredient.TargetGrams = " + _f.Ratio.ProductIngredient.OriginalGrams + ";");
 				for (int lp = 0; lp < _f.Ratio.Ingredients.Count; lp++)
 					sb.Append("Ratio.Ingredients[" + lp + "].TargetGrams = " + _f.Ratio.Ingredients[lp].OriginalGrams + ";");
 			}
