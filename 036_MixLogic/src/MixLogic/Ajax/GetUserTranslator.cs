@@ -79,7 +79,7 @@ namespace MixLogic.Ajax
                 f.Serialize(gz, tx);
             }
 
-            return Convert.ToBase64String(ms.GetBuffer());
+            return Convert.ToBase64String(ms.ToArray());
         }
 
         #region IUIPage Members
