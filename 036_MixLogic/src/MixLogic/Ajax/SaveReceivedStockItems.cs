@@ -80,7 +80,7 @@ namespace MixLogic.Ajax
                             qty = "0";
                         item.QuantityOnHand = (int.Parse(item.QuantityOnHand = (item.QuantityOnHand == "" ? "0" : item.QuantityOnHand)) + int.Parse(qty)).ToString();
 
-                        int onorder = int.Parse(item.OnOrderQuantity.ToString());
+                        double onorder = double.Parse(item.OnOrderQuantity.ToString());
                         onorder -= int.Parse(qty);
                             //when saving sometimes it rises above the original number for items int he inventory file not ordered
                         if (onorder < 0)
