@@ -48,7 +48,7 @@ namespace MixLogic.Ajax
                 {
                     if (oc.GUID == ld_usageguid)
                     {
-                        hShadeVariants.Add(this.ld_usageguid, oc.Usage);
+                        hShadeVariants[this.ld_usageguid] = oc.Usage;
                         oc.Usage.ColorDescription = oc.OwnColorDescription;
                     }
                 }
