@@ -18,7 +18,7 @@ namespace MixLogic.Ajax
         override public XHTML.IDocument Render()
         {
             XHTML.TextDocument td = base.Render() as XHTML.TextDocument;
-            td.Text += "window.MIXLOGIC.SplitFrom = '" + this["guid"] + "';\r\n";
+            td.Text += "window.MIXLOGIC.SplitFrom = '" + (js.JString)this["guid"] + "';\r\n";
             return td;
         }
     }
