@@ -294,6 +294,7 @@ namespace MixLogic.App
 					_wo = GetWorkOrderByGUID();
 
 				sb.Append("var arMainColor = new Array();");
+				if (_wo != null)
 				foreach (PaintObject.UsageResult ur in _wo.RelatedColors)
 				{
 					sb.Append("o = new Object();");
