@@ -317,7 +317,7 @@ namespace MixLogic.Data.Mixing
 								if (plist != null && plist.Count > 0)
 								{
 									ostr.Append (string.Format ("b1.WorkProviderGuid='{0}';", plist [0].GUID));
-									ostr.Append (string.Format ("b1.WorkProviderName='{0}';", plist [0].Name));
+									ostr.Append (string.Format ("b1.WorkProviderName='{0}';", (string)(js.JString)plist [0].Name));
 									foundProvider = true;
 								}
 							}
