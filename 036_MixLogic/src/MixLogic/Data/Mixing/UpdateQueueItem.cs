@@ -106,6 +106,13 @@ namespace MixLogic.Data.Mixing
 
 
 
+			if (_queueItem.Usage.IsMeasurement && (this.strcmp(this["Action"], "AddTinting") || this.strcmp(this["Action"], "Delete")))
+			{
+				ao.SpectroWorkItemList linkedWorkItems = _mgr.FillSpectroWorkItems(PageState.SessionInformation.AccountGUID, string.Empty, string.Empty, string.Empty, string.Empty, 0, _queueItem.GUID, string.Empty, string.Empty, string.Empty, string.Empty);
+				if (linkedWorkItems.Count == 1)
+					spectroWorkItem = linkedWorkItems[0];
+			}
+
 			StockItemList stockedPaintByGuid = _mgr.FillStockItems(PageState.SessionInformation.AccountGUID, _queueItem.Formula);
 			_queueItem.Formula.UpdateStockInfo(stockedPaintByGuid, Account.Settings.PaintItemInventory);
 
