@@ -157,11 +157,14 @@ namespace MixLogic.Data.Mixing
 				_mix.MixingStage = "RTS";
 				_mix.Formula.CloneFromObject (_newFormula);
 				_mix.Usage.CloneFromObject (_newUsage);
-				_mix.Formula.Ratio.CloneFromObject (_newRatio);
+				if (_newRatio != null)
+				{
+					_mix.Formula.Ratio.CloneFromObject (_newRatio);
 
-				_mix.MixDescription = _newRatio.ProductName;
-				_mix.MixProduct = _newRatio.ProductIngredient.Name;
-				_mix.MixProductNumber = _newRatio.ProductNr;
+					_mix.MixDescription = _newRatio.ProductName;
+					_mix.MixProduct = _newRatio.ProductIngredient.Name;
+					_mix.MixProductNumber = _newRatio.ProductNr;
+				}
 
 				double units = 0;
 				if (double.TryParse (base ["Units"], out units))
