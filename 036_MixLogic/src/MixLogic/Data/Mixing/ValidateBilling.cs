@@ -110,8 +110,8 @@ namespace MixLogic.Data.Mixing
 			if (base ["type"] == "JavaScript")
 			{
 				ostr.Append ("var errResults = new Object();\r\n");
-				ostr.Append ("errResults.title = '" + this._errTitle + "';\r\n");
-				ostr.Append ("errResults.message = '" + this._errMessage + "';\r\n");
+				ostr.Append ("errResults.title = '" + (string)(js.JString)this._errTitle + "';\r\n");
+				ostr.Append ("errResults.message = '" + (string)(js.JString)this._errMessage + "';\r\n");
 			}
 			else
 			{
