@@ -161,6 +161,8 @@ namespace MixLogic.Data
                             foreach (ao.Queue queue in queueList)
                                 if (queue.Name == lineItems[2])
                                     queueGuid = queue.GUID;
+                        if (queueGuid == "")
+                            continue;
 
                         // Now go thru the queueItemList, and create new items in the new
                         // queue, owned by the account, and append them to queueItemList.
