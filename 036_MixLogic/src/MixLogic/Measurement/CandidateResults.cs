@@ -113,7 +113,7 @@ namespace MixLogic.Measurement
 					sb.Append("tmp.StateGuid = '" + tmpStateGuid + "';\r\n");
 					sb.Append(tmpUsage.JavaScriptTranslation("tmp")+"\r\n");
 					sb.Append("tmp.IsSolidGenerate = " + (string.Compare(u.Description, "Generated Solid Candidate", true) == 0 ? "true;\r\n" : "false;\r\n"));
-					sb.Append("tmp.Description = '"+(string)(trx)u.Description+"';\r\n");
+					sb.Append("tmp.Description = '"+(string)(js.JString)(string)(trx)u.Description+"';\r\n");
 					sb.Append("tmp.CoarsenessEffect = '"+(string)(js.JString)((trx)u.Usage.CoarsenessEffect).ToString()+"';\r\n");
 					sb.Append("tmp.IsEffectColor = "+(string.Compare(u.Usage.CoarsenessEffect, "solid", true) == 0 ? "false" : "true")+";\r\n");
 					sb.Append("tmp.IsOptimized = " + u.Usage.IsOptimized.ToString().ToLower() + ";\r\n");
