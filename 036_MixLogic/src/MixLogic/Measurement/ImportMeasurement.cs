@@ -183,7 +183,7 @@ namespace MixLogic.Measurement
             var alertMsg = this["Message"];
             if (!string.IsNullOrEmpty(alertMsg))
             {
-                doc.Text = alertMsg;
+                doc.Text = "alert('" + (JString)alertMsg + "');";
             }
             if(!string.IsNullOrEmpty(comPort))
             {
