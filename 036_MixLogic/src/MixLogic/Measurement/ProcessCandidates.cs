@@ -84,6 +84,7 @@ namespace MixLogic.Measurement
                         for (int f1 = 0; f1 < easyDoseUf.lstFormulas.Count; f1++)
                         {
                             Formula easyDoseFormula = easyDoseUf.lstFormulas[f1];
+                            easyDoseFormula.ProfileSpecification = uf.lstFormulas[f1].ProfileSpecification;
                             int layer;
                             // TryParse leaves zero on failure. A blank or non-numeric layer
                             // therefore matches any other unparseable layer.
