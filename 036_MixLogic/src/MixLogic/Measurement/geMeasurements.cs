@@ -103,7 +103,7 @@ namespace MixLogic.Measurement
                 {
                     source.Append(",");
                 }
-                source.Append("'" + (JString)panelNumberList[i].ToString() + "~" + panelList[panelNumberList[i].ToString()] + "'");
+                source.Append("'" + (JString)panelNumberList[i].ToString() + "~" + (JString)Convert.ToString(panelList[panelNumberList[i].ToString()]) + "'");
             }
             source.Append("];");
             source.Append("var SearchBoxID = '" + (JString)ld_searchbox + "';");
