@@ -286,7 +286,7 @@ namespace MixLogic.MixLabels {
                 case "$createdby_formulaversion_layer$":
                     value = qi.CreatedBy + ", " + qi.Formula.VersionDate(LocalShortDatePattern) + ", " + (string)(Translation.trx)"Layer" + " " + qi.Formula.Layer;
                     break;
-                case "$owncolordescription_owncustomerreference":
+                case "$owncolordescription_owncustomerreference$":
                     value = Concatenate("/", qi.OwnColorDescription, qi.OwnCustomerReference);
                     break;
                 case "sprayout id: $sprayoutid$":
