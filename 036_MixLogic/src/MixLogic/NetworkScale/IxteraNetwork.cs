@@ -181,10 +181,10 @@ namespace MixLogic.NetworkScale
 					// one component.
 					if (responseArray.Length > MaxJobsPma7501X)
 					{
-						// The job key is the text after the first '=' in the first tab-separated
-						// field. A field without '=' throws, and the exception is caught per scale
+						// The job key is the text after the first '=' in the third tab-separated
+						// field (_JobKey). A field without '=' throws, and the exception is caught per scale
 						// in UpdateNetworkScaleQueue.
-						string jobKey = responseArray[0].Split('=')[1].Trim();
+						string jobKey = responseArray[2].Split('=')[1].Trim();
 
 						var detailResults = GetCompsWeightsUrl(responseArray);
 
@@ -235,21 +235,24 @@ namespace MixLogic.NetworkScale
 		{
 			var detailResults = new List<DetailResult>();
 
-			// Component lines start at index MaxJobsPma7501X, the same offset used for the length
+			// Parsing starts at index MaxJobsPma7501X, the same offset used for the length
 			// check in ProcessPma7501X. Changing the job limit therefore moves the parse start as
-			// well.
+			// well. Fields that are not component lines are skipped.
 			for (int j = MaxJobsPma7501X; j < responseArray.Length; ++j)
 			{
 				if (responseArray[j].Trim().Length == 0)
 					continue;
 
-				// Each component line is read as "label : color=..., weight=...". Only the part
-				// after ':' is split on ','. If the weight does not parse, it becomes 0 and the
+				var line = responseArray[j].Trim();
+				if (!line.StartsWith("T") || line.IndexOf('=') < 0 || line.LastIndexOf(':') < line.IndexOf('='))
+					continue;
+
+				// Each component line is read as "Tn = color : weight g". The color is the part
+				// between '=' and the last ':'. If the weight does not parse, it becomes 0 and the
 				// entry is still added.
-				var items = responseArray[j].Split(':')[1].Trim().Split(',');
-				string color = items[0].Trim().Split('=')[1].Trim();
+				string color = line.Substring(line.IndexOf('=') + 1, line.LastIndexOf(':') - line.IndexOf('=') - 1).Trim();
 				double weight;
-				double.TryParse(items[1].Trim().Split('=')[1].Trim(), out weight);
+				double.TryParse(line.Substring(line.LastIndexOf(':') + 1).Trim().Split(' ')[0], out weight);
 				if (weight <= 0D)
 					Logger.LogNet.Warn("WEIGHT VALUE IS SMALLER OF EQUAL TO ZERO");
 
@@ -973,11 +976,11 @@ namespace MixLogic.NetworkScale
 								if (statusArray[i].IndexOf("= ") >= 0)
 									statusArray[i] = statusArray[i].Substring(statusArray[i].IndexOf("=") + 2);
 							}
-							// The counts are taken from fixed positions 4 and 5 after the header
+							// The counts are taken from fixed positions 5 and 6 after the header
 							// is split on <br>, so the field order of the status page must not
 							// change.
-							var nbrOrdersQueued = statusArray[4];
-							var nbrOrdersCompleted = statusArray[5];
+							var nbrOrdersQueued = statusArray[5];
+							var nbrOrdersCompleted = statusArray[6];
 
 							if (int.TryParse(nbrOrdersQueued, out jobsQueued))
 							{
