@@ -173,13 +173,13 @@ namespace MixLogic.NetworkScale
 
 
                     // A width of 1000 inches (100000 after scaling) means the field spans the page
-                    // from the left edge. In landscape, the height is set to the paper's portrait
+                    // from the left edge. In landscape, the width is set to the paper's portrait
                     // height, so the field still runs the long way.
                     if (width == 100000)
                     {
                         x = 0;
                         if (e.PageSettings.Landscape)
-                            height = e.PageSettings.PaperSize.Height;
+                            width = e.PageSettings.PaperSize.Height;
                         else
                             width = e.PageSettings.PaperSize.Width;
                     }
@@ -249,8 +249,11 @@ namespace MixLogic.NetworkScale
                 var size = _printInfo[_currentPageNumber].Split('\t')[0].Split(',');
 
                 _landscape = string.Compare(size[0], "landscape", true) == 0;
-                int.TryParse(size[1], out _width);
-                int.TryParse(size[2], out _height);
+                if (size.Length > 2)
+                {
+                    int.TryParse(size[1], out _width);
+                    int.TryParse(size[2], out _height);
+                }
                 
                 e.HasMorePages = true;
             }
