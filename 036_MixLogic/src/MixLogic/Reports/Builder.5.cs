@@ -370,10 +370,10 @@ namespace MixLogic.Reports
                                                    ? topLevelGroup.FindSubGroup(queueItem.LastMixedDate)
                                                    : topLevelGroup.FindSubGroup("");
                                 // Ready-to-spray products are grouped by their product category.
-                                // All others use the category of the brand's first family, which
-                                // assumes the brand has at least one family.
+                                // All others use the category of the brand's first family, or
+                                // "Unknown" when the brand has no families.
                                 Group group2 =
-                                    group1.FindSubGroup(queueItem.MixType=="Product RTS"?queueItem.Formula.Ratio.ProductCategory:queueItem.Brand.Families[0].Category);
+                                    group1.FindSubGroup(queueItem.MixType=="Product RTS"?queueItem.Formula.Ratio.ProductCategory:(queueItem.Brand.Families.Count > 0 ? queueItem.Brand.Families[0].Category : "Unknown"));
                                 ReportItem reportItem = itemsGroup.FindItem(group2.Name);
                                 // Zero sprayed marks a total not yet used. It is given the report
                                 // unit, and its labels are taken from the first item that reaches
