@@ -284,7 +284,7 @@ namespace MixLogic.Reports
                             // Runs only after all stock ingredients, because of the ordering
                             // above. The result is the RTS ingredient's volume as a percentage of
                             // the stock color mix volume.
-                            rtsVoc               = (item.FinalColActualGrams * rl_blendWeight) / colormixLiters * 100;
+                            rtsVoc               = item.FinalColActualGrams / colormixLiters * 100;
                             WriteCell(8, 3, 5,  _y, Math.Round(rtsVoc, 0).ToString("N0", MixLogicSettings.Settings.UserCulture), ReportAlign.Center);
                         }
                         #endregion 1st for loop
@@ -301,9 +301,9 @@ namespace MixLogic.Reports
                         {
                             stockIngredientIndex++;
                             rl_prodCat                    = item.ProductCategory;
-                            colormixLiters                   += item.FinalColActualGrams * rl_blendWeight;
-                            colormixVOCMinExempt             += item.FinalColActualGrams * rl_blendWeight * item.VOCDryMinExempt;
-                            colormixVOCBlendMinExempt        += item.FinalColActualGrams * rl_blendWeight * item.VOCTotalME;
+                            colormixLiters                   += item.FinalColActualGrams;
+                            colormixVOCMinExempt             += item.FinalColActualGrams * item.VOCDryMinExempt;
+                            colormixVOCBlendMinExempt        += item.FinalColActualGrams * item.VOCTotalME;
                             blendVOCMinExempt = colormixVOCMinExempt / colormixLiters;
                             blendVOCExempt    = colormixVOCBlendMinExempt / colormixLiters;
 
