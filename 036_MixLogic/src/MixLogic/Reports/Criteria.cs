@@ -120,9 +120,9 @@ namespace MixLogic.Reports
             dpFrom.Style.float_left();
 
             // Both pickers call SelectSpecificDate when a date is chosen, so picking a date also
-            // switches the range to the specific-date radio. The year range is 1990 to 2020.
+            // switches the range to the specific-date radio. The year range is 1990 to the current year.
             new XHTML.JSControl.DatePicker(doc, dpFrom, "dpFrom", this.PageState.SessionInformation.GetLocalDateTime,
-                1990, 2020, true, false, "SelectSpecificDate");
+                1990, this.PageState.SessionInformation.GetLocalDateTime.Year, true, false, "SelectSpecificDate");
 
             // Registered once per AddDateRange call; a page with two date ranges would define the
             // same function twice. The function finds the radio by the id "cbSpecific", so that id
@@ -148,7 +148,7 @@ namespace MixLogic.Reports
             dpTo.Style.float_left();
 
             new XHTML.JSControl.DatePicker(doc, dpTo, "dpTo", this.PageState.SessionInformation.GetLocalDateTime,
-                1990, 2020, true, false, "SelectSpecificDate");
+                1990, this.PageState.SessionInformation.GetLocalDateTime.Year, true, false, "SelectSpecificDate");
             dpRange.AddBreak();
             return dpRangeContainer;
         }
