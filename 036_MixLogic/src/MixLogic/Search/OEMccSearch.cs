@@ -45,10 +45,10 @@ namespace MixLogic.Search
 		private Random _rnd = new Random();
 		private string _mTranslationLanguage = string.Empty;
 		/// <summary>
-		/// Static, so shared by every request and thread in the process, yet Load replaces it with
-		/// an empty table on every call, so a hit only happens within a single page load.
+		/// Held per page instance, and Load replaces it with an empty table on every call, so a
+		/// hit only happens within a single page load.
 		/// </summary>
-		private static Hashtable _htCache = new Hashtable();
+		private Hashtable _htCache = new Hashtable();
 		private Hashtable _htColorOnDisplayPartialCommands;
 		private UsageResultList _results;
 		private string _message;
@@ -267,10 +267,10 @@ namespace MixLogic.Search
 				{
 					sb.Append("Message="+this._message);
 				}
-				else
+				else if(this._results!=null)
 				{
-					// With no message, this loop assumes _results is set; after an all-empty
-					// search it is null and the loop throws.
+					// With no message, this loop runs only when _results is set; after an
+					// all-empty search it is null and nothing is written.
 					foreach(UsageResult ur in this._results)
 					{
                         //##20071217: 7.5
