@@ -51,8 +51,7 @@ namespace MixLogic.Search
 				if(Make==""&&Country==""&&CodeSystem==""&&ColorGroup==""&&ColorCode==""&&
 				   	ColorDescription==""&&Model==""&&YearFirstUsed==""&&YearLastUsed==""&&OTOP==""&&MixLogicCode==""&&ColorMap=="")
 				{
-					// Every field empty means no search; _results stays null, and in EcoMix mode
-					// that makes Render throw.
+					// Every field empty means no search; _results stays null.
 					return; //No search on nothing (too many records)
 				}
 				this._results=PaintObject.ObjectMap.ActiveMap.ListUsageResult;
@@ -110,7 +109,7 @@ namespace MixLogic.Search
 				{
 					sb.Append("Message="+this._message);
 				}
-				else
+				else if(this._results!=null)
 				{
 					foreach(UsageResult ur in this._results)
 					{
