@@ -357,9 +357,9 @@ namespace MixLogic.Search
 							Translator.PushTranslationContext(TranslationContext.ColorDataPriceGroup);
 							sb.Append("f.PriceGroup = '"+strings.Get(f.PriceGroup)+"';\r\n");
 							Translator.PopTranslationContext();
-							// The minimum amount is formatted with two decimals by the current
-							// culture, which could put a comma into the script number.
-							sb.Append("f.MinimumAmountLiters = "+f.MinimumAmount().Units.ToString("f2") +";");
+							// The minimum amount is formatted with two decimals by the invariant
+							// culture, so the script number always uses a dot.
+							sb.Append("f.MinimumAmountLiters = "+f.MinimumAmount().Units.ToString("f2", System.Globalization.CultureInfo.InvariantCulture) +";");
 							sb.Append("f.StateGuid = '"+f.GUID+"';");
 							// The GUID is cleared once it has been rendered; the session table
 							// still holds the formula under that key.
