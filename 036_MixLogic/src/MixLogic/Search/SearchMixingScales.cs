@@ -10,9 +10,10 @@ namespace MixLogic.Search {
 			base.Load();
 			IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
 			UniversalObject.WorkstationList resultSet = manager.FillWorkStations("", State.SessionInformation.WorkStationGUID);
-			if( resultSet.Count > 0 ) 
+			if( resultSet.Count > 0 ) {
 				WorkStation = (caldafen.Workstation)resultSet[0];
-			manager.AddAllReferences(WorkStation);
+				manager.AddAllReferences(WorkStation);
+			}
 		}
 
 		#region IUIPage Members
@@ -22,6 +23,7 @@ namespace MixLogic.Search {
 			if (this["need"]=="all") {
 				StringBuilder sb = new StringBuilder();
 				sb.Append("var Results = new Array();\r\n");
+				if (WorkStation != null)
 				foreach (caldafen.MixingScale ms in WorkStation.MixingScales) {
 					sb.Append("var tmp = new Object();\r\n");
 					sb.Append("tmp.GUID = '" + (string)(js.JString)ms.GUID + "';\r\n");
@@ -36,6 +38,7 @@ namespace MixLogic.Search {
 				}
 			else if (this["need"]=="pcexist") {
 				doc.Text = "false";
+				if (WorkStation != null)
 				foreach (object o in WorkStation.MixingScales) {
 					if (((caldafen.MixingScale)o).ScaleType.TypeOfScale == "PC") 
 						doc.Text = "true";
@@ -43,6 +46,7 @@ namespace MixLogic.Search {
 			}
 			else {  //Must be pccomconnected
 				doc.Text = "false";
+				if (WorkStation != null)
 				foreach (caldafen.MixingScale o in WorkStation.MixingScales) {
 					if (o.ScaleType.TypeOfScale == "PC" && o.CommunicationsPort!="Unconnected")
 						doc.Text = "true";
