@@ -186,7 +186,7 @@ namespace MixLogic.Search {
             IUserData manager = ApplicationManagement.ManagerFactory.GetManager();
             DateTime dt;
             long dtcreate = DateTime.TryParse(ld_createdate, out dt) ? dt.Ticks : 0;
-            long dtcreateto = DateTime.TryParse(ld_createdateto, out dt) ? dt.Ticks : 0;
+            long dtcreateto = DateTime.TryParse(ld_createdateto, out dt) ? (dt.TimeOfDay == TimeSpan.Zero ? dt.AddDays(1).Ticks - 1 : dt.Ticks) : 0;
 
             if (dtcreate != 0 && dtcreateto == 0) dtcreateto = System.DateTime.Now.Ticks;
             if (dtcreate == 0 && dtcreateto != 0) dtcreate = 1;
