@@ -91,6 +91,7 @@ namespace MixLogic.Search
 
 						usage.PastMixCount = mixedCount.ContainsKey(usage.MixLogicCode) ? Convert.ToInt32(mixedCount[usage.MixLogicCode]) : 0;
 						stateGuid = Guid.NewGuid().ToString();
+						usage.GUID = stateGuid;
 						// Every usage gets a new GUID, so Add never meets a duplicate key, even
 						// when the same usage appears twice.
 						htVariants.Add(stateGuid, usage);
@@ -382,9 +383,9 @@ namespace MixLogic.Search
 									// own GUID in htVariants, so the client can address it
 									// separately through f.PrimerUsageInfo.StateGuid.
 									item1.Usage.Clone(formula.PrimerUsageInfo);
-									stateGuid = Guid.NewGuid().ToString();
-									item1.Usage.GUID = stateGuid;
-									htVariants.Add(stateGuid, item1.Usage);
+									string primerStateGuid = Guid.NewGuid().ToString();
+									item1.Usage.GUID = primerStateGuid;
+									htVariants.Add(primerStateGuid, item1.Usage);
 								}
 								else
 								{
@@ -426,7 +427,7 @@ namespace MixLogic.Search
 										// init. Colorants are written separately below, and a
 										// non-primer formula also leaves out PrimerUsageInfo.
 										content.Append(formula.JavaScriptInit("f", "!Ratio", "!Colorants", "!HTMLColor", "!OwnerGUID", "!SpecialUse", "!Active", "!Deleted", "!Name"));
-										content.Append("f.PrimerUsageInfo.StateGuid = '" + formula.PrimerUsageInfo.GUID + "';\r\n");
+										content.Append("f.PrimerUsageInfo.StateGuid = '" + item1.Usage.GUID + "';\r\n");
 									}
 									else
 									{
@@ -540,7 +541,7 @@ namespace MixLogic.Search
 									Translator.PopTranslationContext();
 									// The minimum amount is written as a number with two decimals,
 									// for example 0.25.
-									content.Append("f.MinimumAmountLiters = " + formula.MinimumAmount().Units.ToString("f2") + ";");									
+									content.Append("f.MinimumAmountLiters = " + formula.MinimumAmount().Units.ToString("f2", System.Globalization.CultureInfo.InvariantCulture) + ";");									
 									content.Append("f.StateGuid = '" + stateGuid + "';");
 									content.Append("f.ProfileSpecification = '" + (js.JString)formula.ProfileSpecification + "';");
 									content.Append("tmp.Formulas.push(f);\r\n");
@@ -1077,7 +1078,7 @@ namespace MixLogic.Search
 							{
 								if ((detail.Name == documentation.Name) && (_currentBrandName == documentation.Brand.Name) && (detail.ChipLocation != string.Empty))
 								{
-									if (string.Compare(detail.Name, "ColorMap FD", true) != 0 && string.Compare(detail.Name, 0, "Color Universe", 0, 14, true) != 0 || 
+									if (string.Compare(detail.Name, "ColorMap FD", true) != 0 && string.Compare(detail.Name, 0, "Color Universe", 0, 14, true) != 0 && 
 										string.Compare(documentation.Name, 0, "ColorScala Selector", 0, 19, true) != 0)
 										usage.HasColorSwatch = true;
 									DocumentationDetail documentationDetail = PaintObject.ObjectMap.ActiveMap.DocumentationDetail;
