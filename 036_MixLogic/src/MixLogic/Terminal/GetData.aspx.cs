@@ -41,7 +41,7 @@ namespace MixLogic.Terminal
             this.mgr.AddAllReferences(this.Account);
             ao.WorkstationList wsList = this.mgr.FillWorkStations("", this.State.SessionInformation.WorkStationGUID);
             if (wsList.Count > 0) this.WorkStation = wsList[0];
-            this.mgr.AddAllReferences(this.WorkStation);
+            if (this.WorkStation != null) this.mgr.AddAllReferences(this.WorkStation);
             string type = this["Need"];
 
             this._favoriteRatios = (type.ToLower() == "favoriteratios") ? this.mgr.FillFavoriteRatios(this.State.SessionInformation.AccountGUID, "") : ao.ObjectMap.ActiveMap.ListFavoriteRatio;
@@ -280,6 +280,7 @@ namespace MixLogic.Terminal
 
                 case "comports":
                     {
+                        if (this.WorkStation != null)
                         foreach (ao.MixingScale comScale in this.WorkStation.MixingScales)
                         {
                             if (comScale.ScaleType.TypeOfScale == "EcoMix")
