@@ -123,7 +123,7 @@ function SaveSprayBooth()
     return;
   }}
 
-  eval(HTTP.getImmediate('savespraybooth.cli?guid=" + HttpUtility.JavaScriptStringEncode(base["guid"]) + @"&name=' + Booth.value + '&permitnumber=' + PermitNumber.value));
+  eval(HTTP.getImmediate('savespraybooth.cli?guid=" + HttpUtility.JavaScriptStringEncode(base["guid"]) + @"&name=' + encodeURIComponent(Booth.value) + '&permitnumber=' + encodeURIComponent(PermitNumber.value)));
   
 }}"
 
