@@ -322,7 +322,7 @@ namespace MixLogic.UI
         DateTime wo_dtDueDate = PageState.SessionInformation.GetLocalDateTime;
         if(!noDate)
         {
-          DateTime.TryParse(_wo.DueDate, out wo_dtDueDate);
+          if (!DateTime.TryParse(_wo.DueDate, out wo_dtDueDate)) wo_dtDueDate = PageState.SessionInformation.GetLocalDateTime;
         } 
         dp = new JSControl.DatePicker(htmDoc, dv1, "dpDueDate",
           wo_dtDueDate, wo_dtDueDate.Year,

@@ -234,9 +234,8 @@ namespace MixLogic.UI
                 }
 
                 System.DateTime endDt = System.DateTime.Now;
-                // If the provider's end date does not parse, TryParse sets endDt to
-                // DateTime.MinValue, not Now, so the picker shows year 1.
-                System.DateTime.TryParse(_wp.EndDate, out endDt);
+                // If the provider's end date does not parse, the picker falls back to Now.
+                if (!System.DateTime.TryParse(_wp.EndDate, out endDt)) endDt = System.DateTime.Now;
                 datePicker = new DateTimePicker(doc, dvEndDate, "endDate", (endDt), endDt.Year, endDt.Year, hideCB, false);
             }
 
