@@ -529,11 +529,10 @@ namespace MixLogic.UI
             }
             foreach (caldafen.Documentation d in _lstSelectedDocumentations)
             {
-                // The update numbers and last update are reset to a single empty value before the
-                // entry is written to the page. This changes the objects held in
+                // The update numbers are reset to a single empty value before the entry is written
+                // to the page, and the last update is kept. This changes the objects held in
                 // _lstSelectedDocumentations, so a second Render writes the same cleared values.
                 d.UpdateNumbers.Clear();
-                d.LastUpdate = "";
                 d.UpdateNumbers.Add("");
                 scr.Append("var tmp = new Object();");
                 scr.Append("SelectedDocs.push(tmp);");
