@@ -426,8 +426,8 @@ namespace MixLogic.UI
                         // The picker id is the name before the first dot, e.g.
                         // "pmdFromDate.USDate" gives "pmdFromDate". The default date is 7 days
                         // before the session's local date, and the selectable years run from 1990
-                        // to 2020.
-                        DatePicker dtDate = new DatePicker(doc, singleSearchBox, box.Name.Split('.')[0], dtCurrentDateTime.AddDays(-7), 1990, 2020, true, false, null);
+                        // to the current year.
+                        DatePicker dtDate = new DatePicker(doc, singleSearchBox, box.Name.Split('.')[0], dtCurrentDateTime.AddDays(-7), 1990, dtCurrentDateTime.Year, true, false, null);
 
                         dtDate.SetAttribute("maxlength", "50");
                         dtDate.SetAttribute("size", box.Width);
@@ -859,8 +859,8 @@ namespace MixLogic.UI
                 for (int i = 0; i < b.Families.Count; i++)
                 {
                     sLeft.Append("var tmp = new Object();");
-                    sLeft.Append("tmp.ProductName = '" + b.Families[i].Name + "';");
-                    sLeft.Append("tmp.ProductShortName = '" + b.Families[i].ShortName + "';");
+                    sLeft.Append("tmp.ProductName = '" + (js.JString)b.Families[i].Name + "';");
+                    sLeft.Append("tmp.ProductShortName = '" + (js.JString)b.Families[i].ShortName + "';");
                     sLeft.Append("tmp.ProductNr = '" + b.Families[i].ProductNumber + "';");
                     sLeft.Append("tmp.ProfileList = new Array();");
 
@@ -874,12 +874,12 @@ namespace MixLogic.UI
                         {
                             sLeft.Append("var profile = new Object();");
 
-                            sLeft.Append("profile.English" + " = '" + profile + "';");
+                            sLeft.Append("profile.English" + " = '" + (js.JString)profile + "';");
                             // The translation context is pushed and popped around each profile, so
                             // the cast to trx translates in the product specification context and
                             // nothing else is affected.
                             Translator.CurrentTranslator.PushTranslationContext(new TranslationContext("UI.PRODUCTSPECIFICATION.ALL"));
-                            sLeft.Append("profile.Trx" + " ='" + ((trx)profile).ToString() + "';");
+                            sLeft.Append("profile.Trx" + " ='" + (js.JString)((trx)profile).ToString() + "';");
                             Translator.CurrentTranslator.PopTranslationContext();
                             sLeft.Append("tmp.ProfileList.push(profile);");
                         }
@@ -1722,8 +1722,8 @@ namespace MixLogic.UI
                                                                                                                                 new SearchEntryBox("Product Line", "mcasProductLine", "ProductFamilyMemberDescription", "L"));
             myColorAdvancedSearch.Boxes[0].TranslationContext = TranslationContext.AppData_Available;
             myColorAdvancedSearch.Boxes[0].Options = new string[] { "Available", "Unavailable" };
-            myColorAdvancedSearch.Boxes[9].TranslationContext = TranslationContext.AppData_OwnColorType;
-            myColorAdvancedSearch.Boxes[9].Options = new string[] { "Custom Color", "Own Variant" };
+            myColorAdvancedSearch.Boxes[10].TranslationContext = TranslationContext.AppData_OwnColorType;
+            myColorAdvancedSearch.Boxes[10].Options = new string[] { "Custom Color", "Own Variant" };
             // The advanced tab gets the Select Criteria button and per-user box visibility.
             myColorAdvancedSearch.AllowUserSelect = true;
             custom.SearchTabs.Add(myColorAdvancedSearch);

@@ -136,7 +136,7 @@ namespace MixLogic.UI
 
 			// The picker calls SelectSpecificDateAlter when the date changes, which checks the
 			// date range radio button. The function is added to the init scripts just below.
-			DatePicker dpFromAlter = new DatePicker(doc, dvFromAlter, "dpFromAlter", yeardate, 1990, 2022, false, false, "SelectSpecificDateAlter");
+			DatePicker dpFromAlter = new DatePicker(doc, dvFromAlter, "dpFromAlter", yeardate, 1990, this.PageState.SessionInformation.GetLocalDateTime.Year, false, false, "SelectSpecificDateAlter");
 
 			Script initScriptSpecificAlter = new Script(null);
 			// gebi is called with "cbSpecificAlter", so the function depends on that radio button
@@ -166,7 +166,7 @@ namespace MixLogic.UI
 			// callback as the start date.
 			DatePicker dpToAlter = new DatePicker(doc, datepicker2Alter, "dpToAlter",
 				this.PageState.SessionInformation.GetLocalDateTime,
-				1990, 2022, false, false,
+				1990, this.PageState.SessionInformation.GetLocalDateTime.Year, false, false,
 				"SelectSpecificDateAlter");
             
             // Panel 3 - Mix number range
@@ -258,11 +258,11 @@ namespace MixLogic.UI
 
 			Div dvFrom = new Div(dvRange2);
 			dvFrom.Style.float_left();
-			// These pickers differ from the ones in panel 3 in their year range, ending at 2020,
-			// and in their first boolean flag. Both start at today's local date.
+			// These pickers differ from the ones in panel 3 in their first boolean flag. Both start
+			// at today's local date.
 			DatePicker dpFrom = new DatePicker(doc, dvFrom, "dpFrom",
 				this.PageState.SessionInformation.GetLocalDateTime,
-				1990, 2020, true, false,
+				1990, this.PageState.SessionInformation.GetLocalDateTime.Year, true, false,
 				"SelectSpecificDate");
 
 			Script initScriptSpecificDate = new Script(null);
@@ -290,7 +290,7 @@ namespace MixLogic.UI
 			Div datepicker2 = new Div(dvRange2);
 			DatePicker dpTo = new DatePicker(doc, datepicker2, "dpTo",
 				this.PageState.SessionInformation.GetLocalDateTime,
-				1990, 2020, true, false,
+				1990, this.PageState.SessionInformation.GetLocalDateTime.Year, true, false,
 				"SelectSpecificDate");
 			panel4_1.AddBreak();
 

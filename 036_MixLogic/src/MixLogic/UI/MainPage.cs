@@ -286,7 +286,7 @@ namespace MixLogic.UI {
                         if (num > 0)
                             bb.Append(",");
                         num++;
-                        bb.Append("'" + Brands[b].Families[i].Name + "'");
+                        bb.Append("'" + (string)(JString)Brands[b].Families[i].Name + "'");
                     }
                 }
                 bb.Append("]);");
