@@ -44,12 +44,13 @@ namespace MixLogic.UI
 			// comma-separated list goes to the first branch.
 			bool selectAllColorEntries = ownColorGuids.ToLower() == "all";
 
-            // A comma-separated guid list is only stored in the session for a later request;
-            // rtsFlaggedColors stays empty, so no bank check happens on this request.
+            // A comma-separated guid list is stored in the session for a later request and
+            // is also flagged for the bank check on this request.
             if (ownColorGuids.Contains(","))
             {
                 List<string> guidlist = ownColorGuids.Split(',').ToList();
                 this.PageState.SessionInformation["guidlist"] = guidlist;
+                rtsFlaggedColors.AddRange(guidlist);
             }
             else if (ownColorGuids != "")
             {
