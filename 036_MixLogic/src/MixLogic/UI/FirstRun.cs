@@ -41,9 +41,18 @@ namespace MixLogic.UI
             // value.
             Globals.AddStateObject(PageState.SessionInformation.SessionGUID + "_InitMessage",
                 "Initializing Settings");
-            ThreadStart ts = new(DoIt);
-            // Fire-and-forget: no join or exception handling, so if DoIt throws, the message stays
-            // at its last value and the account stays marked for initialization.
+            ThreadStart ts = new(() =>
+            {
+                try
+                {
+                    DoIt();
+                }
+                catch (Exception)
+                {
+                }
+            });
+            // Fire-and-forget: no join, and if DoIt throws the exception is caught, so the message
+            // stays at its last value and the account stays marked for initialization.
             new Thread(ts).Start();
         }
         public XHTML.IDocument Render()
