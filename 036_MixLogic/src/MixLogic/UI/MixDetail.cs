@@ -929,7 +929,7 @@ namespace MixLogic.UI
             ta.attrID = "MixerMessage";
             ta.Style.width_len("280px");
             ta.Style.height_len("50px");
-            ta.AddInternalHTML(CurrentItem.Message);
+            ta.AddInternalHTML(System.Web.HttpUtility.HtmlEncode(CurrentItem.Message));
             ta.SetAttribute("maximumlength", "255");
 
             leftcol0.AddBreak();
