@@ -363,7 +363,7 @@ namespace MixLogic.UI
 			ta.Style.width_len("300px");
 			ta.SetAttribute("onkeydown", "javascript: MixerMessageKeyDown;");
 			ta.Style.height_len("100px");
-			ta.AddInternalHTML(CurrentItem.Message.Replace("\\n", "\n"));
+			ta.AddInternalText(CurrentItem.Message.Replace("\\n", "\n"), false);
 			ta.SetAttribute("maximumlength", "255");
 			#endregion
 			#region SPECIFY PRODUCT LINE 
@@ -1205,7 +1205,7 @@ namespace MixLogic.UI
 						qi = splitItems[0];
 				}
 				if (qi != null)
-					s.Append(string.Format("$SplitDescription = '{0} {1} : " + qi.MixDescription + "';", (trx)"Mix #", qi.MixNumber));
+					s.Append(string.Format("$SplitDescription = '{0} {1} : {2}';", (trx)"Mix #", qi.MixNumber, (JString)qi.MixDescription));
 				else
 					s.Append("$SplitDescription = '';");
 			}
