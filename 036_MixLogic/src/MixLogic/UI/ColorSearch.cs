@@ -2826,7 +2826,7 @@ namespace MixLogic.UI
                 if (m.TypeOfMeasure == "Volume")
                 {
                     Option o = new Option(units, "mxUnits", m.GUID, m.Name);
-                    o.SetAttribute("gallonamount", m.ConversionToBase.ToString());
+                    o.SetAttribute("gallonamount", m.ConversionToBase.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
             base.Translator.PopTranslationContext();

@@ -218,10 +218,10 @@ namespace MixLogic.UI
         builder2.AppendLine(string.Format("var $MeasureUnit  = '{0}';", (Translation.strx)User_UOM.Singular));
         builder2.AppendLine(string.Format("var $MeasureUnits = '{0}';", (Translation.strx)User_UOM.Plural));
         this.Translator.PopTranslationContext();
-        // These conversion factors are written into the script unformatted, so the number text
-        // follows the current culture.
-        builder2.AppendLine(string.Format("var $LitersToGallons  = {0};", UniversalObject.Measure.GetMeasure("liter", "volume").ConversionToBase));
-        builder2.AppendLine(string.Format("var $GallonsToPreferredUnits  = {0};", User_UOM.ConversionToBase));
+        // These conversion factors are written into the script in the invariant culture, so the
+        // number text is a valid script literal.
+        builder2.AppendLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "var $LitersToGallons  = {0};", UniversalObject.Measure.GetMeasure("liter", "volume").ConversionToBase));
+        builder2.AppendLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "var $GallonsToPreferredUnits  = {0};", User_UOM.ConversionToBase));
         switch (this["type"].ToLower())
         {
             case "createowncolor":
@@ -758,7 +758,7 @@ namespace MixLogic.UI
                 foreach (var option3 in colorOptions)
                 {
                     string text9 = option3.Value;
-                    if (this.m_OwnColor.Usage.ColorGroup.ToLower().IndexOf(text9) == 0)
+                    if (text9.Length > 0 && this.m_OwnColor.Usage.ColorGroup.ToLower().IndexOf(text9) == 0)
                     {
                         option3.Selected = true;
                         color.Style.backgroundColor_rgb((this.m_OwnColor.Usage.ColorGroup.ToLower() == "grey") ? "gray": this.m_OwnColor.Usage.ColorGroup);
