@@ -392,12 +392,12 @@ namespace MixLogic.UI
             //store all mixing scales in a global array
             foreach (caldafen.MixingScaleType msType in MixingScaleTypes)
             {
-                // Type fields go into single-quoted JS literals without JString escaping, so a
-                // quote in a type's text would break the script.
-                ScaleRefresher.Append("var ms = new MixScale('" + msType.TypeOfScale + "');");
-                ScaleRefresher.Append("ms.Guid = '" + msType.GUID + "';");
-                ScaleRefresher.Append("ms.Brand = '" + msType.Brand + "';");
-                ScaleRefresher.Append("ms.Model = '" + msType.Model + "';");
+                // Type fields go into single-quoted JS literals, so their text is JString escaped
+                // first.
+                ScaleRefresher.Append("var ms = new MixScale('" + (string)(js.JString)msType.TypeOfScale + "');");
+                ScaleRefresher.Append("ms.Guid = '" + (string)(js.JString)msType.GUID + "';");
+                ScaleRefresher.Append("ms.Brand = '" + (string)(js.JString)msType.Brand + "';");
+                ScaleRefresher.Append("ms.Model = '" + (string)(js.JString)msType.Model + "';");
                 foreach (double capacity in msType.Capacity)
                     ScaleRefresher.Append("ms.Capacity.push('" + capacity + "');");
                 foreach (int precision in msType.Precision)
@@ -405,9 +405,9 @@ namespace MixLogic.UI
                 foreach (double rTime in msType.ResponseTime)
                     ScaleRefresher.Append("ms.ResponseTime.push('" + rTime + "');");
                 foreach (String stab in msType.Stability)
-                    ScaleRefresher.Append("ms.Stability.push('" + (string)(js.JString)((Translation.trx)stab).ToString() + "\t" + stab + "');");
-                ScaleRefresher.Append("ms.SettingsHeader = '" + msType.SettingsHeader + "';");
-                ScaleRefresher.Append("ms.SettingsInstructions = '" + msType.SettingsInstructions + "';");
+                    ScaleRefresher.Append("ms.Stability.push('" + (string)(js.JString)((Translation.trx)stab).ToString() + "\t" + (string)(js.JString)stab + "');");
+                ScaleRefresher.Append("ms.SettingsHeader = '" + (string)(js.JString)msType.SettingsHeader + "';");
+                ScaleRefresher.Append("ms.SettingsInstructions = '" + (string)(js.JString)msType.SettingsInstructions + "';");
                 // Only the scale whose GUID equals "pbscale" fills in the user fields. In add mode
                 // no type is selected.
                 foreach (caldafen.MixingScale mixScale in WorkStation.MixingScales)
@@ -430,7 +430,7 @@ namespace MixLogic.UI
                         ScaleRefresher.Append("ms.CurrentStability = '" + (string)(js.JString)mixScale.Stability + "';");
                         }
                         else
-                            ScaleRefresher.Append("ms.isSelected = false;");
+                            ScaleRefresher.Append("ms.isSelected = (ms.isSelected === true);");
                     }
 
                 ScaleRefresher.Append("MixScalesList.push(ms);");
