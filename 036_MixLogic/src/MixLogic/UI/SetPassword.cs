@@ -62,6 +62,8 @@ namespace MixLogic.UI
             // All three fields are limited to 15 characters in the browser, so a longer stored
             // password could not be typed here.
             txtCrntPw.SetAttribute("maxlength","15");
+            txtCrntPw.SetAttribute("type", "password");
+            txtCrntPw.SetAttribute("autocomplete", "off");
             txtCrntPw.Style.border_solid_1px("Black");
             txtCrntPw.Style.marginright_len("10px");
             dv.AddBreak();
@@ -72,6 +74,8 @@ namespace MixLogic.UI
             TextInput txtFirstPwd= new TextInput(dv, "firstPassword");
             txtFirstPwd.Style.width_len("100px");
             txtFirstPwd.SetAttribute("maxlength", "15");
+            txtFirstPwd.SetAttribute("type", "password");
+            txtFirstPwd.SetAttribute("autocomplete", "off");
             txtFirstPwd.Style.border_solid_1px("Black");
             dv.AddBreak();
 
@@ -81,6 +85,8 @@ namespace MixLogic.UI
             TextInput txtSecondPwd = new TextInput(dv, "secondPassword");
             txtSecondPwd.Style.width_len("100px");
             txtSecondPwd.SetAttribute("maxlength", "15");
+            txtSecondPwd.SetAttribute("type", "password");
+            txtSecondPwd.SetAttribute("autocomplete", "off");
             txtSecondPwd.Style.border_solid_1px("Black");
             dv.AddBreak();
             dv.AddBreak();
