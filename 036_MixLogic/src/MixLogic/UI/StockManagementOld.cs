@@ -45,9 +45,9 @@ namespace MixLogic.UI
 				for (int i = 0; i < b.Families.Count; i++)
 				{
 					init.Append("var tmp = new Object();");					
-					init.Append("tmp.ProductName = '" + b.Families[i].Name + "';");
-					init.Append("tmp.ProductShortName = '" + b.Families[i].ShortName + "';");
-					init.Append("tmp.ProductNr = '" + b.Families[i].ProductNumber + "';");
+					init.Append("tmp.ProductName = '" + HttpUtility.JavaScriptStringEncode(Convert.ToString(b.Families[i].Name)) + "';");
+					init.Append("tmp.ProductShortName = '" + HttpUtility.JavaScriptStringEncode(Convert.ToString(b.Families[i].ShortName)) + "';");
+					init.Append("tmp.ProductNr = '" + HttpUtility.JavaScriptStringEncode(Convert.ToString(b.Families[i].ProductNumber)) + "';");
 					init.Append("ProductLookup.push(tmp);");
 				}
 			}			
