@@ -52,7 +52,7 @@ namespace MixLogic.UI
 			foreach (TreeNode t in tn.Children)
 			{
 				sb.Append(
-					string.Format("var $tn" + level + " = new TreeNode('{0}','{1}','{2}',{3});\r\n", t.ID, t.ID, t.Text, t.bChecked.ToString().ToLower()));
+					string.Format("var $tn" + level + " = new TreeNode('{0}','{1}','{2}',{3});\r\n", (js.JString)t.ID, (js.JString)t.ID, t.Text, t.bChecked.ToString().ToLower()));
 				sb.Append(
 					string.Format("$tn" + (level - 1) + ".Children.push($tn" + level + ");\r\n"));
 				sb.Append(AddChildren(t, level + 1));
@@ -74,13 +74,13 @@ namespace MixLogic.UI
 			foreach (TreeNode t in this.Nodes)
 			{
 				sb.Append(
-					string.Format("var $tn0 = new TreeNode('{0}','{1}','{2}',{3});\r\n", t.ID, t.ID, t.Text, t.bChecked.ToString().ToLower()));
+					string.Format("var $tn0 = new TreeNode('{0}','{1}','{2}',{3});\r\n", (js.JString)t.ID, (js.JString)t.ID, t.Text, t.bChecked.ToString().ToLower()));
 				sb.Append(
 					string.Format("{0}.Children.push($tn0);\r\n", Name));
 				sb.Append(AddChildren(t, 1));
 			}
 			sb.Append(string.Format("{0}.AllowOnlyOne = {1};\r\n", Name, AllowOnlyOne.ToString().ToLower()));
-			sb.Append(string.Format("{0}.Create(document.getElementById('" + elementid + "'));\r\n", Name));
+			sb.Append(string.Format("{0}.Create(document.getElementById('{1}'));\r\n", Name, (js.JString)elementid));
 			return sb.ToString();
 		}
 	}
