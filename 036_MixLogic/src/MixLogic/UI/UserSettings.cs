@@ -327,7 +327,7 @@ namespace MixLogic.UI
                 opt3.Selected = true;
 
                 opt3 = new Option(PasswordRequired, "PasswordRequired", "AtLogin", "At Login");
-                if ((this.User.Settings.RequireUserPasswordAtLogin || this.EditUser.Settings.RequireUserPasswordAtLogin))
+                if (this.EditUser.Settings.RequireUserPasswordAtLogin)
                     opt3.Selected = true;
             }
             else
