@@ -20,8 +20,8 @@ namespace MixLogic.UI
 		{
 			caldafen.QueueItem qi = null;
 			IUserData cm = ApplicationManagement.ManagerFactory.GetManager();
-			// With no EditItem, or no matching queue item, qi stays null and reading its Message
-			// further down throws.
+			// With no EditItem, or no matching queue item, qi stays null and the message box
+			// further down is left empty.
 			if (this["EditItem"] != "")
 			{
 				caldafen.QueueItemList queueItems = cm.FillQueueItems("", this["EditItem"]);
@@ -73,7 +73,7 @@ namespace MixLogic.UI
 			textArea.SetAttribute("maximumlength", "255");
 			// A literal backslash-n in the stored message becomes a real line break, and the text
 			// is HTML-encoded after that so markup in it shows as plain text.
-			textArea.AddInternalHTML(HttpUtility.HtmlEncode(qi.Message.Replace("\\n", "\n")));
+			textArea.AddInternalHTML(HttpUtility.HtmlEncode(qi != null ? qi.Message.Replace("\\n", "\n") : ""));
 
 			mainContainer.AddBreakClearBoth();
 			Div footer = new Div(mainContainer);
