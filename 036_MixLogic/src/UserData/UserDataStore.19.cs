@@ -484,7 +484,7 @@ namespace UserData
             int li_seq = 0;
             // Existing update numbers are deleted before the list is written again, so the stored
             // set always matches x.UpdateNumbers. An empty list leaves none stored.
-            Manager.StringList.Delete(null, UpdateNumbers, null, null, x.GUID);
+            Manager.StringList.Delete(null, UpdateNumbers, null, null, x.Internal_Id.ToString());
             foreach (String li_string in x.UpdateNumbers)
             {
                 // Each string is saved with the entry's numeric Internal_Id as its owner, and its

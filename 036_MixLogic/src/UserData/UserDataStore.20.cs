@@ -81,26 +81,26 @@ namespace UserData {
             // before they are saved.
             x.Internal_Id = z.MixingScaleType_Id;
             int sequence1 = 0;
-            // Passes x.GUID in a different argument slot for the double lists than for the int and
-            // string lists. Keep each call's argument order as it is.
-            Manager.DoubleList.Delete(null, Capacity, null, x.GUID, null);
+            // Passes the owner id in a different argument slot for the double lists than for the
+            // int and string lists. Keep each call's argument order as it is.
+            Manager.DoubleList.Delete(null, Capacity, null, x.Internal_Id.ToString(), null);
             foreach (double v in x.Capacity) {
                 this.xSaveDouble(x.Internal_Id.ToString(), Capacity, sequence1++, v);
             }
             sequence1 = 0;
             // Uses the same delete-then-save pattern as Capacity, with a different argument slot
-            // for x.GUID.
-            Manager.IntList.Delete(null, Precision, null, null, x.GUID);
+            // for the owner id.
+            Manager.IntList.Delete(null, Precision, null, null, x.Internal_Id.ToString());
             foreach (int v in x.Precision) {
                 this.xSaveInt(x.Internal_Id.ToString(), Precision, sequence1++, v);
             }
             sequence1 = 0;
-            Manager.DoubleList.Delete(null, ResponseTime, null, x.GUID, null);
+            Manager.DoubleList.Delete(null, ResponseTime, null, x.Internal_Id.ToString(), null);
             foreach (double v in x.ResponseTime) {
                 this.xSaveDouble(x.Internal_Id.ToString(), ResponseTime, sequence1++, v);
             }
             sequence1 = 0;
-            Manager.StringList.Delete(null, Stability, null, null, x.GUID);
+            Manager.StringList.Delete(null, Stability, null, null, x.Internal_Id.ToString());
             foreach (string v in x.Stability) {
                 this.xSaveString(x.Internal_Id.ToString(), Stability, sequence1++, v);
             }
