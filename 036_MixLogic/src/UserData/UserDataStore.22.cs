@@ -386,23 +386,21 @@ namespace UserData
 			o.Commit();
 			x.Internal_Id=o.WorkstationSettings_Id;
 			var iindex=0;
-			// Label text lists are removed by owner GUID and rewritten in full, so order and count
+			// Label text lists are removed by owner id and rewritten in full, so order and count
 			// always match memory. An empty in-memory list leaves no rows.
-			Manager.StringList.Delete(null,MixLabelContents,null,null,x.GUID);
+			Manager.StringList.Delete(null,MixLabelContents,null,null,x.Internal_Id.ToString());
 			foreach(string y in x.MixLabelContents)
 			{
-				// The new strings are written with the numeric Internal_Id as their owner, while
-				// the delete above matches on the GUID.
 				xSaveString(x.Internal_Id.ToString(),MixLabelContents,iindex++,y);
 			}
 			iindex=0;
-			Manager.StringList.Delete(null,SprayoutLabelContents,null,null,x.GUID);
+			Manager.StringList.Delete(null,SprayoutLabelContents,null,null,x.Internal_Id.ToString());
 			foreach(string y in x.SprayoutLabelContents)
 			{
 				xSaveString(x.Internal_Id.ToString(),SprayoutLabelContents,iindex++,y);
 			}
 			iindex=0;
-			Manager.StringList.Delete(null,RatioLabelContents,null,null,x.GUID);
+			Manager.StringList.Delete(null,RatioLabelContents,null,null,x.Internal_Id.ToString());
 			foreach(string y in x.RatioLabelContents)
 			{
 				xSaveString(x.Internal_Id.ToString(),RatioLabelContents,iindex++,y);
