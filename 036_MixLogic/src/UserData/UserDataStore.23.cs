@@ -163,7 +163,7 @@ namespace UserData
             z = 0;
             { // StringList Messages
                 // Delete Existing Items
-                Manager.StringList.Delete(null, Messages, null, null, x.GUID); 
+                Manager.StringList.Delete(null, Messages, null, null, x.Internal_Id.ToString()); 
                 // Insert Items
                 foreach (String messagesEach in x.Messages)
                 {
