@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlTypes;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using BaseObject;
@@ -363,8 +364,8 @@ WHERE
                 null,
                 Context,
                 OwnColorFamily,
-                startrange.ToShortDateString(),
-                endrange.ToShortDateString());
+                startrange.ToString("yyyyMMdd", CultureInfo.InvariantCulture),
+                endrange.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
 
             // The result is a linked chain of rows walked through Next; a null first result means
             // no match, and then the empty list is returned.
