@@ -108,8 +108,7 @@ namespace UserData
             return this.FillFavoriteRatios(xGetString(accountguid), xGetString(recordguid), null, null, null, null, null);
         }
         /// <summary>
-        /// The record GUID is converted but not passed to the search, so it does not narrow the
-        /// result.
+        /// The record GUID is converted and passed to the search, so it narrows the result.
         /// </summary>
         public FavoriteRatioList FillFavoriteRatios(string accountguid, string recordguid, string ratioid, string productcategory, string productname, string productnumber, string favoritenumber)
         {
@@ -120,7 +119,7 @@ namespace UserData
             string pProductName = xGetString(productname);
             string pProductNumber = xGetString(productnumber);
             string pFavoriteNumber = xGetString(favoritenumber);
-            return xLoadSearchFavoriteRatioList(pAccountGUID, null, null, pFavoriteNumber, null, null, null, false, null, null, null, null, pRatioID, pProductCategory, pProductName, pProductNumber, null);
+            return xLoadSearchFavoriteRatioList(pAccountGUID, null, null, pFavoriteNumber, null, null, pRecordGUID, false, null, null, null, null, pRatioID, pProductCategory, pProductName, pProductNumber, null);
         }
         /// <summary>
         /// The body is the same as the seven-argument FillFavoriteRatios.
@@ -134,7 +133,7 @@ namespace UserData
             string pProductName = xGetString(productname);
             string pProductNumber = xGetString(productnumber);
             string pFavoriteNumber = xGetString(favoritenumber);
-            return xLoadSearchFavoriteRatioList(pAccountGUID, null, null, pFavoriteNumber, null, null, null, false, null, null, null, null, pRatioID, pProductCategory, pProductName, pProductNumber, null);
+            return xLoadSearchFavoriteRatioList(pAccountGUID, null, null, pFavoriteNumber, null, null, pRecordGUID, false, null, null, null, null, pRatioID, pProductCategory, pProductName, pProductNumber, null);
         }
 
         public DocumentationList FillDocumentations(string accountguid)
