@@ -140,7 +140,7 @@ namespace UserData
             // Messages are plain strings with no ids to match on. They are replaced wholesale:
             // every stored message for this record is deleted, then the current ones are written
             // again in order.
-            Manager.StringList.Delete(null, Messages, null, null, x.GUID);
+            Manager.StringList.Delete(null, Messages, null, null, x.Internal_Id.ToString());
             foreach (string detail in x.Messages)
             {
                 xSaveString(x.Internal_Id.ToString(), Messages, sequence2++, detail);
