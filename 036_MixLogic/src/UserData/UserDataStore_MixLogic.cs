@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
+using System.Globalization;
 using System.Linq;
 using caldafen;
 using BaseObject;
@@ -243,9 +244,9 @@ WHERE
         int? excludeId = ExcludeMixNumber;
         // Only the date part is passed on. The query converts it back to a datetime at midnight,
         // so the From bound is inclusive from the start of that day and the To bound compares
-        // against midnight of the end day. The text comes from ToShortDateString, so it follows
-        // the current culture's date format.
-        nvarchar50? d1SQ = d1.ToShortDateString(), d2SQ = d2.ToShortDateString();
+        // against midnight of the end day. The text uses the invariant yyyyMMdd form, so it does
+        // not depend on the current culture's date format.
+        nvarchar50? d1SQ = d1.ToString("yyyyMMdd", CultureInfo.InvariantCulture), d2SQ = d2.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
         // OwnerGUID and Context are required and always filter ({63}, {70}).
         nvarchar50? n = OwnerGUID, c = Context;
         // The arguments below are positional and must stay in the order of placeholders {0}..{76}.
