@@ -293,9 +293,9 @@ namespace caldafen
 				case "nextponumber": NextPONumber = Conversion.Convert.ToInt32(value); break;
 				case "queuesenabled": QueuesEnabled = Conversion.Convert.ToBoolean(value); break;
 				case "usestandardcolordescription": UseStandardColorDescription = Conversion.Convert.ToBoolean(value); break;
-				// Cast as in the index setter: only a UniversalObject.Language is accepted here.
-				case "customcolorlanguage1": CustomColorLanguage1 = (UniversalObject.Language)value; break;
-				case "customcolorlanguage2": CustomColorLanguage2 = (UniversalObject.Language)value; break;
+				// A UniversalObject.Language is accepted here, or its name as text.
+				case "customcolorlanguage1": CustomColorLanguage1 = ToLanguage(value); break;
+				case "customcolorlanguage2": CustomColorLanguage2 = ToLanguage(value); break;
 				case "useownpricing": UseOwnPricing = Conversion.Convert.ToBoolean(value); break;
 				case "mixedcolorinventory": MixedColorInventory = Conversion.Convert.ToBoolean(value); break;
 				case "paintiteminventory": PaintItemInventory = Conversion.Convert.ToBoolean(value); break;
@@ -306,10 +306,10 @@ namespace caldafen
 				case "workorderrequired": WorkOrderRequired = Conversion.Convert.ToBoolean(value); break;
 				case "workordernumberformat": WorkOrderNumberFormat = Conversion.Convert.ToString(value); break;
 				case "workordernumberlength": WorkOrderNumberLength = Conversion.Convert.ToInt32(value); break;
-				// Only a UniversalObject.Measure is accepted here.
-				case "reportunitofmeasure": ReportUnitOfMeasure = (UniversalObject.Measure)value; break;
-				case "reportunitofweight": ReportUnitOfWeight = (UniversalObject.Measure)value; break;
-				case "reportlanguage": ReportLanguage = (UniversalObject.Language)value; break;
+				// A UniversalObject.Measure is accepted here, or its name as text.
+				case "reportunitofmeasure": ReportUnitOfMeasure = ToMeasure(value); break;
+				case "reportunitofweight": ReportUnitOfWeight = ToMeasure(value); break;
+				case "reportlanguage": ReportLanguage = ToLanguage(value); break;
 				case "papersize": PaperSize = Conversion.Convert.ToString(value); break;
 				case "shopname": ShopName = Conversion.Convert.ToString(value); break;
 				case "address": Address = Conversion.Convert.ToString(value); break;
@@ -1158,6 +1158,36 @@ namespace caldafen
 			}
 		}
 		#endregion
+
+	/// <summary>
+	/// Text is taken as the language name, as FirstRun does for the report language; any other
+	/// value must already be a UniversalObject.Language.
+	/// </summary>
+	internal static UniversalObject.Language ToLanguage(object value)
+	{
+		if (!(value is string))
+			return (UniversalObject.Language)value;
+		UniversalObject.Language language = UniversalObject.ObjectMap.ActiveMap.Language;
+		language.Name = (string)value;
+		return language;
+	}
+
+	/// <summary>
+	/// Text is looked up with Measure.GetMeasure, or kept as the measure name when no measure is
+	/// listed; any other value must already be a UniversalObject.Measure.
+	/// </summary>
+	internal static UniversalObject.Measure ToMeasure(object value)
+	{
+		if (!(value is string))
+			return (UniversalObject.Measure)value;
+		UniversalObject.Measure measure = UniversalObject.Measure.GetMeasure((string)value, "");
+		if (measure == null)
+		{
+			measure = UniversalObject.ObjectMap.ActiveMap.Measure;
+			measure.Name = (string)value;
+		}
+		return measure;
+	}
 
 	/// <summary>
 	/// Loads "name=value" strings into the shared settings object from

@@ -161,12 +161,13 @@ namespace caldafen
                     case "coloronlyamountpreference": this.ColorOnlyAmountPreference = Conversion.Convert.ToBoolean(value);
                         break;
                     // This is a direct cast like the int setter. The string-array operator sends
-                    // raw strings here, so these keys throw if they appear in its input.
+                    // raw strings here, so this key throws if it appears in its input.
                     case "roleauthorizationsetting": this.RoleAuthorizationSetting = (caldafen.RoleAuthorizationSetting)value;
                         break;
-                    case "language": this.Language = (UniversalObject.Language)value;
+                    // The language and measure also take their name as text.
+                    case "language": this.Language = AccountSettings.ToLanguage(value);
                         break;
-                    case "mixunitofmeasure": this.MixUnitOfMeasure = (UniversalObject.Measure)value;
+                    case "mixunitofmeasure": this.MixUnitOfMeasure = AccountSettings.ToMeasure(value);
                         break;
                     case "defaultmixamount": this.DefaultMixAmount = Conversion.Convert.ToDouble(value);
                         break;
@@ -352,8 +353,8 @@ namespace caldafen
 
         /// <summary>
         /// This builds from "key=value" entries, and malformed entries are skipped silently. It
-        /// suits the boolean fields and DefaultMixAmount. The keys roleauthorizationsetting,
-        /// language and mixunitofmeasure would throw on the cast.
+        /// suits the boolean fields, DefaultMixAmount, and the language and mix unit of measure
+        /// given by name. The key roleauthorizationsetting would throw on the cast.
         /// </summary>
         public static implicit operator UserSettings(string[] s)
         {
