@@ -242,9 +242,9 @@ namespace caldafen
 						)
 					{
 						long result ;
-						// The difference is taken as right minus left, so a positive value means x
+						// The difference is taken as left minus right, so a negative value means x
 						// is earlier and sorts first.
-						result =  ( (rhsDateTime.Ticks) - (lhsDateTime.Ticks)) ;
+						result =  ( (lhsDateTime.Ticks) - (rhsDateTime.Ticks)) ;
 						if (result > 0)
 						{
 							return retVal ;
