@@ -234,8 +234,8 @@ namespace caldafen
 						)
 					{
 						long result ;
-						// Right minus left: positive means x is the earlier date.
-						result =  ( (rhsDateTime.Ticks) - (lhsDateTime.Ticks)) ;
+						// Left minus right: negative means x is the earlier date.
+						result =  ( (lhsDateTime.Ticks) - (rhsDateTime.Ticks)) ;
 						if (result > 0)
 						{
 							return retVal ;
