@@ -232,8 +232,8 @@ namespace caldafen
 						)
 					{
 						long result ;
-						// Right minus left, so positive means x has the earlier date.
-						result =  ( (rhsDateTime.Ticks) - (lhsDateTime.Ticks)) ;
+						// Left minus right, so negative means x has the earlier date.
+						result =  ( (lhsDateTime.Ticks) - (rhsDateTime.Ticks)) ;
 						if (result > 0)
 						{
 							return retVal ;
