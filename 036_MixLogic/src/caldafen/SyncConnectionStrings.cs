@@ -170,8 +170,8 @@ namespace caldafen
 		
 		
 		/// <summary>
-		/// Only entries that split into exactly two parts on '=' are applied. Connection strings
-		/// usually contain '=' themselves, so such an entry has more than two parts and is skipped.
+		/// Each entry is split on its first '=' into a name and a value, so a value may itself
+		/// contain '='. Entries without '=' are skipped.
 		/// </summary>
 		public static implicit operator SyncConnectionStrings(string[] s)
 		{
@@ -181,7 +181,7 @@ namespace caldafen
 
 			foreach (string param in s)
 			{
-				string[] keyValue = param.Split('=');
+				string[] keyValue = param.Split(new char[] { '=' }, 2);
 				if (keyValue.Length == 2)
 					obj[keyValue[0]] = keyValue[1];
 			}
