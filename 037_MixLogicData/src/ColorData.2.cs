@@ -107,9 +107,10 @@ namespace MixLogicData
                 colorant.UpperGrams = 0;
                 colorant.WeightPct = 0;
 
-                // Convert.ToInt32 throws on an empty or non-numeric catalog item, which stops the
-                // whole load.
-                colorant.ColorantProductSequence = System.Convert.ToInt32(catalogitem);
+                // An empty or non-numeric catalog item stays 0.
+                int icatalogitem;
+                int.TryParse(catalogitem, out icatalogitem);
+                colorant.ColorantProductSequence = icatalogitem;
                 colorant.ContainsLead = isLead.ToLower() == "true";
 
 
@@ -298,8 +299,8 @@ namespace MixLogicData
                         colorant.ProductNr = productnumber;
                         colorant.QuantityOnHand = "0";
                         colorant.RTSIngredient = false;
-                        // Sequence, gramage, price factor and catalog item are converted with
-                        // Convert. Empty or non-numeric text in any of them throws.
+                        // Sequence is converted with Convert, so empty or non-numeric text throws.
+                        // Gramage, price factor and catalog item stay 0 when they do not parse.
                         colorant.SequenceNr = System.Convert.ToInt32(sequence);
                         colorant.Size = string.Empty;
                         colorant.SpecificGravity = specificgravity;
@@ -310,9 +311,15 @@ namespace MixLogicData
                         colorant.ToleranceUnder = 0.05;
                         colorant.UnitOfMeasure = string.Empty;
                         colorant.UpperGrams = 0;
-                        colorant.WeightPct = System.Convert.ToDouble(gramage);
-                        colorant.PriceFactor=System.Convert.ToDouble(pricefactor);
-                        colorant.ColorantProductSequence = System.Convert.ToInt32(catalogitem);
+                        double dweightpct;
+                        double.TryParse(gramage, out dweightpct);
+                        colorant.WeightPct = dweightpct;
+                        double dpricefactor;
+                        double.TryParse(pricefactor, out dpricefactor);
+                        colorant.PriceFactor = dpricefactor;
+                        int icatalogitem;
+                        int.TryParse(catalogitem, out icatalogitem);
+                        colorant.ColorantProductSequence = icatalogitem;
 
                         if (colorant.Description == string.Empty)
                             colorant.Description = colorant.IngredientDescription;
