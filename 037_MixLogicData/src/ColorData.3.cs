@@ -97,6 +97,7 @@ namespace MixLogicData
             // column 3 is the list price.
             if (reader.NextResult())
             {
+                StockItem[] loadedItems = lst.ToArray();
                 while (reader.Read())
                 {
                     string marketingItemNumber = (reader.IsDBNull(0)) ? string.Empty : reader[0].ToString();               
@@ -105,7 +106,7 @@ namespace MixLogicData
 
                     // This iterates a snapshot, so clones added below are not visited again in
                     // this pass, and the list can grow during the loop.
-                    foreach (StockItem item in lst.ToArray())
+                    foreach (StockItem item in loadedItems)
                     {
                         if (item.MarketingItemNumber == marketingItemNumber)
                         {
