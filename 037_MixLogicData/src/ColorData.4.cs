@@ -446,6 +446,7 @@ namespace MixLogicData
                     brandComponent.AComponents.Add(ratioComponent);
                 }
             }
+            reader.Close();
             return categories;
         }
 
