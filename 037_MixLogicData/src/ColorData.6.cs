@@ -181,6 +181,7 @@ namespace MixLogicData
             }
             catch (SqlException)
             {
+                throw new Exceptions.TooManyRecords();
             }
             return returnValue;
         }
