@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text;
 
 using js;
@@ -159,7 +160,7 @@ namespace MixLogicData
                                 // Each row yields one list of 217 formatted values. These are
                                 // joined with commas into the leading arguments of the viewer
                                 // call.
-                                lis.Add(Convert.ToString(dr.GetDouble(i)));
+                                lis.Add(Convert.ToString(dr.GetDouble(i), CultureInfo.InvariantCulture));
                             }
                             // This records which codes had measurement data. Variants missing from
                             // this list are emitted later as non-visualized entries.
@@ -209,7 +210,7 @@ namespace MixLogicData
                                 // Argument order for SetStandard: the spectral values, coarseness,
                                 // three glint values, the finish, the code, two chips, the past
                                 // mix count, and an empty trailing string.
-                                sb1.Append(string.Format("cvdViewer.SetStandard({0}, {1}, {2}, {3}, {4}, '{5}', '{6}', '{7}', '{8}', {9}, '{10}');\r\n", string.Join(",", lis.ToArray()), diffuseCoarseness, glint25, glint45, glint75, sOTOP, code, firstChip, secondChip, urStandard.PastMixCount, string.Empty));
+                                sb1.Append(string.Format(CultureInfo.InvariantCulture, "cvdViewer.SetStandard({0}, {1}, {2}, {3}, {4}, '{5}', '{6}', '{7}', '{8}', {9}, '{10}');\r\n", string.Join(",", lis.ToArray()), diffuseCoarseness, glint25, glint45, glint75, sOTOP, code, firstChip, secondChip, urStandard.PastMixCount, string.Empty));
                             }
                             else
                             {
@@ -269,7 +270,7 @@ namespace MixLogicData
                                 // Every measured variant gets a visualized entry even when no
                                 // usage result matched (urTheOne is null). In that case the chips
                                 // are empty and the past mix count is 0.
-                                sb2.Append(string.Format("cvdViewer.AddVisualizedVariant({0}, {1}, {2}, {3}, {4}, '{5}', '{6}', '{7}', '{8}', {9}, '{10}');\r\n", string.Join(",", lis.ToArray()), diffuseCoarseness, glint25, glint45, glint75, sOTOP, code, firstChip, secondChip, iVariantPartial, string.Empty));
+                                sb2.Append(string.Format(CultureInfo.InvariantCulture, "cvdViewer.AddVisualizedVariant({0}, {1}, {2}, {3}, {4}, '{5}', '{6}', '{7}', '{8}', {9}, '{10}');\r\n", string.Join(",", lis.ToArray()), diffuseCoarseness, glint25, glint45, glint75, sOTOP, code, firstChip, secondChip, iVariantPartial, string.Empty));
                                 if (urTheOne != null)
                                 {
                                     // The same variant is also prepared as a non-visualized entry.
