@@ -21,7 +21,15 @@ namespace SelreVex.IPC {
         public static void SendWmQuit(int windowHandle) {
             Logger.LogNet.Info(
                 "SendWmQuit WindowHandle={0}", windowHandle);
-            SendWindowsMessage(windowHandle, WM_QUIT, 0, 0);
+            try {
+                if (windowHandle > 0) {
+                    Logger.LogNet.Info(
+                        "Result={0}", NativeMethods.PostMessage(
+                            windowHandle, WM_QUIT, 0, 0));
+                }
+            } catch(System.Exception ex) {
+                Logger.LogNet.Exception(ex);
+            }
         }
         /// <summary>
         /// Every other process named "launcher" receives the message, not just one.
@@ -68,6 +76,10 @@ namespace SelreVex.IPC {
         internal class NativeMethods {
             [DllImport("User32.dll", EntryPoint = "SendMessage")]
             internal static extern int SendMessage(
+                int hWnd, int msg, int wParam, int lParam);
+
+            [DllImport("User32.dll", EntryPoint = "PostMessage")]
+            internal static extern bool PostMessage(
                 int hWnd, int msg, int wParam, int lParam);
         }
     }
