@@ -1105,6 +1105,9 @@ namespace PaintObject
 
             foreach (Ingredient i in copy.Colorants)
             {
+                // The product ingredient is priced once below, so its colorant copy is skipped
+                // here.
+                if (i.Name == copy.Ratio.ProductIngredient.Name) continue;
                 // ignoreZeroes true adds unpriced ingredients at zero cost instead of abandoning
                 // the total.
                 if (i.PricePerGram == 0 && !ignoreZeroes) return 0;
@@ -1194,9 +1197,9 @@ namespace PaintObject
                 i.SequenceNr = count++;
             }
 
-            // A multiplier of 1 sets RTS targets equal to their base grams; the "RTS" mode does
-            // not touch colorant statuses. The returned multiplier is not used.
-            RecalculateByActualGrams("RTS", 1, false);
+            // RTS targets follow the colour poured (base grams times the over-pour ratio); the
+            // "RTS" mode does not touch colorant statuses. The returned multiplier is not used.
+            RecalculateByActualGrams("RTS", precision, false);
 
             // Targets just set become the originals, so later recalculations can compare against
             // them.
@@ -3982,7 +3985,7 @@ namespace PaintObject
                 c28Entry.GramsFromLiters(mixOfOtherColorantLSOf28);
 
             double totalLitersMix =
-                this.Colorants.ActualGrams() - c28Entry.LitersActual() - t628Entry.ActualGrams +
+                this.Colorants.ActualGrams() - c28Entry.ActualGrams - t628Entry.ActualGrams +
                 mixOfOtherColorantGLOfPerforma628 + mixOfOtherColorantGLOf28;
 
             double adjustedGallons28 = mixOfOtherColorantGLOfPerforma628 / totalLitersMix;
