@@ -679,8 +679,8 @@ namespace PaintObject
 					else if (DateTime.TryParse(strx,out DTx) & DateTime.TryParse(stry,out DTy))
 					{
 						// date & time
-						if (((DateTime)DTy).Ticks - ((DateTime)DTx).Ticks > 0) {return 1*Scale;}
-						if (((DateTime)DTy).Ticks - ((DateTime)DTx).Ticks < 0) {return -1*Scale;}
+						if (((DateTime)DTx).Ticks - ((DateTime)DTy).Ticks > 0) {return 1*Scale;}
+						if (((DateTime)DTx).Ticks - ((DateTime)DTy).Ticks < 0) {return -1*Scale;}
 					}
 					else
 					{
