@@ -73,8 +73,9 @@ namespace Scale
             _nextCommand = "tare";
             DoProcessCommand.Set();
             ProcessCommandComplete.WaitOne(); // wait for tare
+            var result = _lastResult;
             OpenGate.Set();
-            return _lastResult;
+            return result;
         }
         public string ReadWeight()
         {
@@ -82,8 +83,9 @@ namespace Scale
             _nextCommand = "readweight";
             DoProcessCommand.Set();
             ProcessCommandComplete.WaitOne(); // wait for weight
+            var result = _lastResult;
             OpenGate.Set();
-            return _lastResult;
+            return result;
         }
         string _mSerialNumber = string.Empty;
         public string SerialNumber
@@ -103,8 +105,9 @@ namespace Scale
             _nextCommand = "settargetweight\t" + tw + "\t" + msg;
             DoProcessCommand.Set();
             ProcessCommandComplete.WaitOne(); // wait for target weight
+            var result = _lastResult;
             OpenGate.Set();
-            return _lastResult;
+            return result;
         }
         public string AbsoluteTare()
         {
@@ -112,8 +115,9 @@ namespace Scale
             _nextCommand = "absolutetare";
             DoProcessCommand.Set();
             ProcessCommandComplete.WaitOne(); // wait for tare
+            var result = _lastResult;
             OpenGate.Set();
-            return _lastResult;
+            return result;
         }
         public bool IsConnected()
         {
@@ -129,7 +133,7 @@ namespace Scale
         /// </summary>
         public void DoClose()
         {
-            if (IsConnected())
+            if (IsConnected() || ScaleThread != null)
             {
                 if (ScaleThread != null)
                 {
@@ -144,7 +148,7 @@ namespace Scale
                     DoProcessCommand.Close();
                     OpenGate.Close();
                     ProcessCommandComplete.Close();
-                    _sp.Close();
+                    _sp?.Close();
                 }
             }
         }
@@ -288,7 +292,6 @@ namespace Scale
                 {
 
                     _sp.Close();
-                    ScaleThread.Abort();
                     _opened = false;
                 }
             }
@@ -353,11 +356,11 @@ namespace Scale
             {
                 _sp.WriteLine("TAC");
                 _sp.BaseStream.Flush();
+                _lastResult = _sp.ReadLine();
                 // The weight is read up to five times, 500 ms apart, until it parses. After the
                 // fifth failure, double.Parse below throws and the result becomes "ERROR:".
                 while (true)
                 {
-                    _lastResult = _sp.ReadLine();
                     MReadWeight();
                     if (!double.TryParse(_lastResult, out _))
                     {
