@@ -45,7 +45,6 @@ namespace Scale
             _comPort = port;
             _model = model;
             _opened = false;
-            _openCount = 0;
             _nextCommand = "OpenScale";
             ScaleThread = new Thread(DoIt);
             var c = System.Globalization.CultureInfo.InvariantCulture.Clone() as System.Globalization.CultureInfo;
@@ -78,7 +77,7 @@ namespace Scale
             if (disposing)
             {
                 // Release the managed resources you added in this derived class here.
-                if (ScaleThread != null && IsConnected())
+                if (ScaleThread != null)
                 {
                     OpenGate.WaitOne();
                     _nextCommand = "close";
@@ -125,10 +124,10 @@ namespace Scale
                                         SaveSettings();
                                     }
                                 }
-                                // A failed open ends the loop after signalling, so the worker
-                                // processes no later command.
+                                // A failed open keeps the loop running, so later commands are
+                                // still answered.
                                 if (!IsConnected())
-                                    x = true;
+                                    Logger.LogNet.Debug("ScaleOpen not connected Port={0}", _comPort);
                             }
                             break;
                         case "readweight":
@@ -153,7 +152,8 @@ namespace Scale
                             break;
                         case "close":
                             {
-                                Close();
+                                if (IsConnected())
+                                    Close();
                                 x = true;
                             }
                             break;
@@ -516,8 +516,13 @@ namespace Scale
         {
 
             var currWeight = 0.0;
-            // A non-numeric tw throws here, on the worker thread, which ends its loop.
-            var tarWeight = double.Parse(tw);
+            // A non-numeric tw gives an empty result and sends nothing to the scale.
+            double tarWeight;
+            if (!double.TryParse(tw, out tarWeight))
+            {
+                _lastResult = "";
+                return;
+            }
             var sCmdString = "DT;DW;O";
             var sCmdResultStr = Command(sCmdString);
             // The tare preset is reset to 0.0 before the reading, so the reading is taken against
@@ -593,7 +598,7 @@ namespace Scale
         }
         public void DoClose()
         {
-            if (IsConnected())
+            if (IsConnected() || ScaleThread != null)
             {
                 if (ScaleThread != null)
                 {
