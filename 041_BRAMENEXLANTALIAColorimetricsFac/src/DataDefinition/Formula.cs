@@ -173,7 +173,16 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                for (int i = 0; i < Count; i++)
+                {
+                    hash = hash * 31 + this[i].GetHashCode();
+                }
+
+                return hash;
+            }
         }
         #endregion
 

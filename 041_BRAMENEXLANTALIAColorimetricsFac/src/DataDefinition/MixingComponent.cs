@@ -65,7 +65,8 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Concentrations are compared within a tolerance, so only the name takes part here.
+            return Name == null ? 0 : Name.GetHashCode();
         }
 
         /// <summary>
