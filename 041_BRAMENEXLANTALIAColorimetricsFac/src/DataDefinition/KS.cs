@@ -229,7 +229,8 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Curve values are compared within a tolerance, so only their lengths take part here.
+            return k.Length ^ (s.Length << 16);
         }
 
         /// <summary>
