@@ -140,7 +140,8 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equals compares with a tolerance, so only a constant stays consistent with it.
+            return 0;
         }
 
         /// <summary>
