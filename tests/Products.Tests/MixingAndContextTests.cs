@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using JALRILIX.Common.Engines.FormulaConversion.Rules;
 using JALRILIX.Common.Engines.MixingRules;
 using JALRILIX.Common.Engines.MixingRules.Exceptions;
 using JALRILIX.Common.Engines.MixingRules.Models;
@@ -108,6 +109,37 @@ namespace Products.Tests
             Assert.Equal(context.MotherProductNumber, imitation.ProductNumber);
             Assert.Equal(new[] { "00", "266" }, imitation.Formulas[0].FormulaColorants.Select(c => c.ColorantName));
             Assert.Equal(0.75, imitation.Formulas[0].FormulaColorants[1].Concentration, 6);
+        }
+
+        [Fact]
+        public void SydetraPlusRVTonerListWithoutSelectedTonersReturnsTheStock()
+        {
+            ZENBEZAProduct product;
+            Assert.True(Dcpp().TryGetDerivedProduct(66, out product));
+
+            var list = product.GetTonerListUpdateMixingCompositeEngine().Execute(new MixingTonerListInput
+            {
+                ProductNr = 66, LayerNumber = 1, SelectedToners = null, TonersInStock = new List<string> { "Q10RV", "Q35RV" }
+            }).TonerList;
+
+            Assert.Equal(new[] { "Q10RV", "Q35RV" }, list);
+        }
+
+        [Fact]
+        public void Zalneno732InversionRefusesASecondConverterAtAWrongAmount()
+        {
+            // GK46-2104 alone at 0.3 fits neither the gloss level 50 split (0.2275) nor the custom sums (0.65 / 0.98).
+            foreach (var profile in new[] { "Gloss level 50", "Custom" })
+            {
+                IConversionContext context;
+                Assert.True(ConversionContextHandler.TryGetContext(326, profile, out context));
+                var formula = new Formula();
+                formula.FormulaColorants.Add(new FormulaColorant(ColorantType.Unknown) { ColorantName = "GK46-2104", Concentration = 0.3 });
+                formula.FormulaColorants.Add(new FormulaColorant(ColorantType.Unknown) { ColorantName = "GJ50-1103", Concentration = 0.7 });
+                var imitation = new Imitation { ProductNumber = 326, Formulas = { formula } };
+
+                Assert.Throws<ConversionNotPossibleException>(() => context.Invert(imitation));
+            }
         }
     }
 }
