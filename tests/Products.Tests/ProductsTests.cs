@@ -122,5 +122,25 @@ namespace Products.Tests
             Assert.NotNull(converted);
             Assert.Contains(toner, converted.GetIngredients());
         }
+
+        [Theory]
+        [InlineData(129, "5A281")]
+        [InlineData(406, "ZM26-1103")]
+        [InlineData(312, "GJ50-910H")]
+        [InlineData(313, "GJ50-9309")]
+        [InlineData(706, "728-0122")]
+        [InlineData(706, "728-0123")]
+        public void RegisteredTonerConvertsToItselfAloneInTheDerivedProduct(int productNumber, string toner)
+        {
+            ZENBEZAProduct derived;
+            ProductFamily family;
+            Assert.True(Dcpp().TryGetDerivedProduct(productNumber, out derived));
+            Assert.True(Dcpp().TryGetFamilyProductByDerivedProductNumber(productNumber, out family));
+
+            var converted = derived.Convert(new Ingredients(family, toner));
+
+            Assert.NotNull(converted);
+            Assert.Equal(new[] { toner }, converted.GetIngredients());
+        }
     }
 }
