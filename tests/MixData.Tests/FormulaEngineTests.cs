@@ -61,6 +61,21 @@ namespace MixData.Tests
         }
 
         [Fact]
+        public void OneLiterCostPricesAProductIngredientListedAsColorantOnce()
+        {
+            Formula f = ObjectMap.ActiveMap.Formula;
+            FormulaColorant p = Colorant("P", 100, "1.0");
+            p.PricePerGram = 0.01;
+            f.Colorants.Add(p);
+            f.Ratio.ProductIngredient.Name = "P";
+            f.Ratio.ProductIngredient.SpecificGravity = "1.0";
+            f.Ratio.ProductIngredient.PricePerGram = 0.01;
+
+            // one litre of P: 1000 g at 0.01 per gram
+            Assert.Equal(10.0, f.CalculateOneLiterCost(false), 6);
+        }
+
+        [Fact]
         public void VocIsVolumeTimesVocTotalOfWhatWasPoured()
         {
             Formula f = ObjectMap.ActiveMap.Formula;
