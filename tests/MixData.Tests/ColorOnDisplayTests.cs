@@ -60,5 +60,43 @@ namespace MixData.Tests
                 server.Stop();
             }
         }
+
+        [Fact]
+        public void ViewerCommandsWriteDecimalsWithAPointUnderACommaCulture()
+        {
+            SqlServerStandIn.Session.DataDir = Path.Combine(Path.GetTempPath(), "MixData.Tests." + Guid.NewGuid().ToString("N"));
+            SqlServerStandIn.Program.LoadScript(Path.Combine(Path.GetDirectoryName(typeof(ColorOnDisplayTests).Assembly.Location), "..", "db", "db20Market.sql"));
+            var server = SqlServerStandIn.Program.Start(IPAddress.Loopback, 0);
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                string connection = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Initial Catalog=db20Market";
+                var columns = new List<string>();
+                foreach (string angle in new[] { "AM15", "A015", "A025", "A045", "A075", "A110" })
+                    for (int w = 400; w <= 700; w += 10) columns.Add("BM" + angle + "_R" + w);
+                using (var conn = new SqlConnection(connection))
+                {
+                    conn.Open();
+                    new SqlCommand("INSERT INTO Color (ColorId, ColorCode) VALUES (1, 'R4411')", conn).ExecuteNonQuery();
+                    new SqlCommand(string.Format("INSERT INTO BMMeasurement (ColorId, DiffuseCoarseness, Glint25, Glint45, Glint75, {0}) VALUES (1, 3.1, 2.0, 4.5, 1.2, {1})",
+                        string.Join(", ", columns), string.Join(", ", columns.Select(c => "0.05"))), conn).ExecuteNonQuery();
+                }
+                if (ColorData.Context == null) ColorData.Context = new DataContext();
+                ColorData.Context.MasterConnectionString = connection;
+                PaintObject.UsageResult standard = PaintObject.ObjectMap.ActiveMap.UsageResult;
+                standard.MixLogicCode = "R4411";
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+
+                string script = new ColorData().ColorVariantDescriptorCommands(standard, new List<PaintObject.UsageResult>(), "B", "", "", "");
+
+                Assert.Contains("cvdViewer.SetStandard(0.05,", script);
+                Assert.Contains(", 3.1, 2, 4.5, 1.2, 'Effect', 'R4411'", script);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                server.Stop();
+            }
+        }
     }
 }
