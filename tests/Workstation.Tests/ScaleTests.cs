@@ -75,6 +75,19 @@ namespace Workstation.Tests
             }
         }
 
+        [Fact]
+        public void PmaDriver_AfterAFailedOpen_AnswersAndStopsItsWorkerOnDispose()
+        {
+            Environment.SetEnvironmentVariable("PMA_SCALE_PORT", FreePort().ToString()); // no scale answers
+            var scale = new Scale.PMA7500("COM1", "PMA7500");
+            Assert.False(scale.IsConnected());
+
+            var read = System.Threading.Tasks.Task.Run(() => scale.ReadWeight());
+            Assert.True(read.Wait(TimeSpan.FromSeconds(30)), "ReadWeight did not return");
+            scale.Dispose();
+            Assert.True(scale.ScaleThread.Join(TimeSpan.FromSeconds(30)), "the scale's worker thread still runs");
+        }
+
         /// <summary>031: the scale terminal's own scale (JalteNo.Scale.CommandLib) on a system with a comma decimal separator.</summary>
         [Fact]
         public void TerminalScale_ReadsAndPresetsWeightsUnderACommaDecimalCulture()
