@@ -44,5 +44,92 @@ namespace MixLogic.Tests
             Assert.Equal(string.Empty, finished.MixingStage);
             Assert.Equal(lastMixNumber + 1, finished.MixNumber);
         }
+
+        /// <summary>
+        /// The stock screen's received amounts (savereceivedstockitems.cli) of an item on order in parts of a unit
+        /// (its order adjusted to 2.5 by Adjust Order Quantity, updateorderquantity.cli) go into stock, and what is
+        /// left stays on order.
+        /// </summary>
+        [Fact]
+        public void ReceivingAnItemOrderedInPartsOfAUnitAddsItToStock()
+        {
+            var shop = Shop.Account;
+            // a made-up market item (ids from 2201): a clear (product I22P1) sold in a 1 liter can (item I22M1)
+            using (var c = new System.Data.SqlClient.SqlConnection(MixLogicSettings.Settings.gs.MixLogicConfigConnectionString))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(
+                "INSERT INTO [lkuLookupType] ([LookupTypeId], [Description]) VALUES (2201, N'Unit of Measure') " +
+                "INSERT INTO [lkuLookup] ([LookupId], [LookupTypeId], [StandardDescription]) VALUES (2201, 2201, N'Liter') " +
+                "INSERT INTO [Brand] ([BrandId], [BrandNumber], [StandardDescription]) VALUES (2201, N'2210', @brand) " +
+                "INSERT INTO [ProductCategory] ([ProductCategoryId], [ProductCategoryNumber], [StandardDescription]) VALUES (2201, N'2220', N'Clears') " +
+                "INSERT INTO [ProductFamily] ([ProductFamilyId], [ProductFamilyNumber], [StandardDescription]) VALUES (2201, N'2230', N'I22 Clear') " +
+                "INSERT INTO [ProductFamilyMember] ([ProductFamilyMemberId], [ProductFamilyId], [ProductFamilyMemberNumber], [StandardDescription], [ShortDescription], [IsSelectable]) VALUES (2201, 2201, N'2231', N'I22 Clear Line', N'IC', 1) " +
+                "INSERT INTO [Product] ([ProductId], [ProductFamilyMemberId], [ProductNumber], [ShortDescription], [StandardDescription]) VALUES (2201, 2201, @product, N'Clear', N'Clear') " +
+                "INSERT INTO [ChemicalItem] ([ChemicalItemId], [ChemicalItemNumber], [Density]) VALUES (2201, N'I22C1', 1.0) " +
+                "INSERT INTO [MarketingItem] ([MarketingItemId], [ChemicalItemId], [MarketingItemNumber], [MSDSNumber], [Size], [lkuUnitOfMeasureId]) VALUES (2201, 2201, @item, N'I22S1', N'1', 2201) " +
+                "INSERT INTO [MarketingItemHierarchy] ([MarketingItemId], [ProductId], [BrandId], [ProductCategoryId]) VALUES (2201, 2201, 2201, 2201)", c))
+            {
+                cmd.Parameters.AddWithValue("@brand", "I22 Brand");
+                cmd.Parameters.AddWithValue("@product", "I22P1");
+                cmd.Parameters.AddWithValue("@item", "I22M1");
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+            ColorDB.Globals.ConnectionString = MixLogicSettings.Settings.gs.MixLogicConfigConnectionString;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            PaintObject.StockItemList stock = manager.FillAllStockItems(shop.GUID, "", "", "", "I22P1", "");
+            foreach (PaintObject.StockItem s in stock) { s.IsSelected = true; s.QuantityOnHand = "1"; s.OnOrderQuantity = 1; }
+            manager.SaveStockItems(shop.GUID, stock);
+            Shop.Request("updateorderquantity.cli", new NameValueCollection { { "brandname", "I22 Brand" }, { "mitemnumber", "I22M1" }, { "orderqty", "2.5" } });
+
+            Shop.Request("savereceivedstockitems.cli", new NameValueCollection { { "items", "I22M1\t2" }, { "brandname", "I22 Brand" } });
+            PaintObject.StockItem received = manager.FillAllStockItems(shop.GUID, "", "", "", "I22P1", "")[0];
+            Assert.Equal("3", received.QuantityOnHand);
+            Assert.Equal(0.5, received.OnOrderQuantity, 6);
+        }
+
+        /// <summary>
+        /// Select Main Color (setworkordermaincolor.cli) on an own colour found by the colour library search
+        /// (srchowncolor.cli) for one work order and then for a second one makes it the main colour of both.
+        /// </summary>
+        [Fact]
+        public void AnOwnColourFoundOnceBecomesTheMainColourOfTwoWorkOrders()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var orders = ao.ObjectMap.ActiveMap.ListWorkOrder;
+            foreach (string number in new[] { "WO-2201", "WO-2202" })
+            {
+                var wo = ao.ObjectMap.ActiveMap.WorkOrder;
+                wo.Number = number;
+                wo.Status = "Open";
+                orders.Add(wo);
+            }
+            manager.SaveWorkOrder(shop.GUID, orders);
+            ao.OwnColor own = ao.ObjectMap.ActiveMap.OwnColor;
+            own.OwnerGUID = shop.GUID;
+            own.OwnColorType = "Custom Color";
+            own.OwnColorDescription = "MAIN 2201";
+            own.MixType = "Color";
+            var owns = ao.ObjectMap.ActiveMap.ListOwnColor;
+            owns.Add(own);
+            manager.SaveOwnColor(owns);
+            string am = MixLogicSettings.Settings.gs.AMConnectionString;
+            MixLogicSettings.Settings.gs.AMConnectionString = string.Empty; // a shop without the own colour bank
+            try
+            {
+                Shop.Request("srchowncolor.cli", new NameValueCollection());
+                foreach (ao.WorkOrder wo in orders)
+                {
+                    Shop.Request("setworkordermaincolor.cli", new NameValueCollection { { "usageguid", own.GUID }, { "workorderguid", wo.GUID }, { "workordersearchfields", "" } });
+                    Assert.Equal("MAIN 2201", manager.FillWorkOrder(wo.GUID)[0].MainColor.ColorDescription);
+                }
+            }
+            finally
+            {
+                MixLogicSettings.Settings.gs.AMConnectionString = am;
+                foreach (ao.WorkOrder wo in orders) wo.Deleted = true; // the shop's work-order list stays as the other tests expect it
+                manager.SaveWorkOrder(shop.GUID, orders);
+            }
+        }
     }
 }
