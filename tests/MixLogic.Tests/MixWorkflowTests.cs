@@ -131,5 +131,27 @@ namespace MixLogic.Tests
                 manager.SaveWorkOrder(shop.GUID, orders);
             }
         }
+
+        /// <summary>
+        /// The Main Color tab of a work order's details (getworkorderdetailsgriddata.cli) for a work order that is gone
+        /// (deleted at another workstation) answers an empty main colour list.
+        /// </summary>
+        [Fact]
+        public void MainColourTabOfAWorkOrderThatIsGoneIsEmpty()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var wo = ao.ObjectMap.ActiveMap.WorkOrder;
+            wo.Number = "WO-2203";
+            wo.Status = "Open";
+            var orders = ao.ObjectMap.ActiveMap.ListWorkOrder;
+            orders.Add(wo);
+            manager.SaveWorkOrder(shop.GUID, orders);
+            wo.Deleted = true;
+            manager.SaveWorkOrder(shop.GUID, orders);
+
+            string reply = Shop.Request("getworkorderdetailsgriddata.cli", new NameValueCollection { { "guid", wo.GUID }, { "woNumber", "WO-2203" }, { "isMainColorFetch", "1" } });
+            Assert.Equal("var o;\r\nvar arMainColor = new Array();\r\n", reply);
+        }
     }
 }
