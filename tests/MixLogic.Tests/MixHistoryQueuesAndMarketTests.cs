@@ -196,5 +196,52 @@ namespace MixLogic.Tests
             object getinfo = Activator.CreateInstance(page, true);
             page.GetMethod("SetAccountInformation").Invoke(getinfo, new object[] { shop });
         }
+
+        [Fact]
+        public void MixesOfADeletedQueueMovedToNoQueueStayInIt()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            ao.Queue old = ao.ObjectMap.ActiveMap.Queue;
+            old.Name = "I35OldQueue";
+            old.AccountGUID = old.OwnerGUID = shop.GUID;
+            manager.SaveQueues(old);
+            ao.QueueItem mix = QueuedMix(old.GUID, "UNMOVEDMIX");
+
+            // The old queue's mixes go back to the account itself, which is no queue.
+            string list = string.Join("~NR~", manager.FillQueues(shop.GUID).Cast<ao.Queue>().Where(q => q.GUID != old.GUID).Select(q => q.GUID + "~" + q.Name + "~" + q.CreationDate + "~" + q.CreatorName));
+            Shop.Request("dataupdatequeues.cli", new NameValueCollection {
+                { "QueueList", list }, { "QueueMoves", old.GUID + "~" + shop.GUID + "~" }, { "QueueEnabled", "true" } });
+
+            Assert.Contains(mix.GUID, manager.FillQueueItems(old.GUID, "").Cast<ao.QueueItem>().Select(q => q.GUID));
+        }
+
+        [Fact]
+        public void DeletingAMeasurementMixPutsItsSampleBackToMeasured()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            ao.QueueItem mix = ao.ObjectMap.ActiveMap.QueueItem;
+            mix.MixType = "Color";
+            mix.MixStatus = "Queued";
+            mix.Usage.IsMeasurement = true;
+            mix.QueueGUID = manager.FillQueues(shop.GUID)[0].GUID;
+            mix.OwnerGUID = shop.GUID;
+            mix.LastMixedDate = DateTime.Now.ToShortDateString(); // see MixWorkflowTests
+            manager.SaveQueueItems(mix);
+            ao.SpectroWorkItem sample = ao.ObjectMap.ActiveMap.SpectroWorkItem;
+            sample.PanelName = "I35PANEL";
+            sample.Status = "Sample Mixed";
+            sample.QueueItemGUID = mix.GUID;
+            var samples = ao.ObjectMap.ActiveMap.ListSpectroWorkItem;
+            samples.Add(sample);
+            manager.SaveSpectroWorkItems(shop.GUID, samples, DateTime.Now.Ticks);
+
+            Shop.Request("dataupdatequeueitem.cli", new NameValueCollection { { "Mix", mix.GUID }, { "Action", "Delete" }, { "type", "JavaScript" } });
+
+            ao.SpectroWorkItem back = manager.FillSpectroWorkItems(shop.GUID, sample.GUID)[0];
+            Assert.Equal("Sample Measured", back.Status);
+            Assert.Equal("", back.QueueItemGUID);
+        }
     }
 }
