@@ -136,5 +136,73 @@ namespace UserData.Tests
             l.Stop();
             return port;
         }
+
+        /// <summary>
+        /// A PMA7501-X (its HTML status and result pages) that has mixed one job of its queue: one poll reads the
+        /// completed job from the status page, finds the mix by the result's job key and takes the weights poured.
+        /// </summary>
+        [Fact]
+        public void APma7501XPollCompletesTheMixOfItsFinishedJob()
+        {
+            MixLogicSettings.Settings.gs.MixLogicConfigConnectionString =
+                "Data Source=127.0.0.1," + db.Server.Port + ";Initial Catalog=db20Market;User ID=sa;Password=stand-in";
+            // the market data the scale's thread reads the stock from (IxteraNetwork.DoIt)
+            MixLogicData.ColorData.Context = new MixLogicData.DataContext { MasterConnectionString = MixLogicSettings.Settings.gs.MixLogicConfigConnectionString };
+            ColorDB.Globals.ConnectionString = MixLogicData.ColorData.Context.MasterConnectionString;
+            MixLogic.IUserData manager = ManagerFactory.GetManager();
+            if (UniversalObject.Measure.GetMeasure("Liter", "Volume") == null) // as the service's Startup seeds it
+            {
+                var liter = (UniversalObject.Measure)new[] { "OwnerGUID=Measure", "TypeOfMeasure=Volume", "Name=Liter", "Singular=Liter", "Plural=Liters", "AbbreviationSingular=l", "AbbreviationPlural=l", "ConversionToBase=0.264172051" };
+                manager.SaveMeasures(liter);
+                UniversalObject.Measure.Measures.Add(liter);
+            }
+            ao.Account shop = ao.ObjectMap.ActiveMap.Account;
+            manager.SaveAccounts(shop);
+            ao.MixingScale scale = ao.ObjectMap.ActiveMap.MixingScale;
+            scale.ScaleType.Brand = "Ixtera";
+            scale.ScaleType.Model = "PMA7501-X";
+            scale.Location = "PMA7501-X scale " + Guid.NewGuid().ToString("N");
+            int port = FreePort();
+            scale.CommunicationsPort = "127.0.0.1:" + port;
+            // a mix already sent to the scale: its queue is the scale's location
+            ao.QueueItem mix = QueuedMix(manager, shop, "PMA7501-X");
+            mix.QueueGUID = scale.Location;
+            manager.SaveQueueItems(mix);
+            string key = manager.FillQueueItems(string.Empty, mix.GUID)[0].CombinedMixDescription;
+            key = key.Length > 24 ? key.Substring(0, 24) : key;
+
+            const string head = "<HTML><HEAD><TITLE>{0}</TITLE></HEAD><body>PMA7501-X V2.1 @ 00 02 D9 36 DD 70<br>{1}</body></HTML>";
+            var pages = new Dictionary<string, string> {
+                { "/Status", string.Format(head, "Status", "System = running<br>SystemState = idle<br>InstrumentState = idle<br>_MessageState = 0<br>_NbrOrdersQueued = 0<br>_NbrOrdersCompleted = 1<br>ReturnCode = OK") },
+                { "/Result", string.Format(head, "Result", "ReturnCode = <br>_JobKey = " + key + "<br>_Ignores = 0<br>_Recalculations = 0<br>_Interrupts = 0<br>_Pauses = 0<br>_ReadTime = 2014-10-13 11:37:28<br>T0 = T60 : 150.00 g<br>T1 = T40 : 100.00 g<br> : NoRFID NoRFID a pnotschk yeswtoltol 12.5percent<br>") } };
+            using (var pma = new HttpListener())
+            {
+                pma.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                pma.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            HttpListenerContext context = pma.GetContext();
+                            string page;
+                            byte[] body = System.Text.Encoding.ASCII.GetBytes(pages.TryGetValue(context.Request.Url.AbsolutePath, out page) ? page : "");
+                            context.Response.OutputStream.Write(body, 0, body.Length);
+                            context.Response.Close();
+                        }
+                    }
+                    catch (Exception) { } // stopped
+                }) { IsBackground = true }.Start();
+
+                typeof(MixLogic.NetworkScale.IxteraNetwork).GetMethod("ProcessPma7501X", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    .Invoke(null, new object[] { manager, shop, ao.ObjectMap.ActiveMap.Workstation, scale });
+            }
+
+            var back = manager.FillQueueItems(string.Empty, mix.GUID)[0];
+            Assert.Equal("Complete", back.MixStatus);
+            Assert.Equal(150, back.Formula.Colorants[0].ActualGrams, 1);
+            Assert.Equal(100, back.Formula.Colorants[1].ActualGrams, 1);
+        }
     }
 }
