@@ -154,5 +154,14 @@ namespace WebPages.Tests
                 manager.SaveAccounts(account);
             }
         }
+
+        /// <summary>An EcoMix fleet or OEM search with every field empty searches nothing and answers empty (srchfleet.cli, srchoemccsearch.cli).</summary>
+        [Fact]
+        public void AnEcoMixSearchWithEveryFieldEmptyAnswersEmpty()
+        {
+            var shop = Shop.Account;
+            foreach (string page in new[] { "srchfleet.cli", "srchoemccsearch.cli" })
+                Assert.Equal(page + ": ", page + ": " + Shop.Request(page, new System.Collections.Specialized.NameValueCollection { { "type", "EcoMix" } }));
+        }
     }
 }
