@@ -82,5 +82,32 @@ namespace UserData.Tests
             Assert.Equal(7, back[0].MixNumber);
             Assert.Equal(queue, back[0].QueueGUID);
         }
+
+        [Fact]
+        public void FindsAQueueItemByItsMixedDateRangeUnderADayFirstCulture()
+        {
+            string queue = Guid.NewGuid().ToString();
+            var item = caldafen.ObjectMap.ActiveMap.QueueItem;
+            item.QueueGUID = queue;
+            item.MixProduct = "Clearcoat";
+            item.MixNumber = 8;
+            item.LastMixedDate = "03/20/2026";
+            var list = caldafen.ObjectMap.ActiveMap.ListQueueItem;
+            list.Add(item);
+            store.SaveQueueItems(list);
+
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var back = store.FillQueueItems("", item.GUID, queue, null, null, null, null, null, null,
+                    new DateTime(2026, 3, 13).Ticks, new DateTime(2026, 3, 27, 18, 30, 0).Ticks);
+                Assert.Equal("Clearcoat", Assert.Single(back).MixProduct);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
