@@ -128,5 +128,37 @@ namespace MixLogic.Tests
 
             Assert.Equal(before + 3, logged());
         }
+
+        [Fact]
+        public void AccountSettingsFromNameValueStringsTakeTheReportLanguageAndMeasureByName()
+        {
+            var shop = Shop.Account;
+
+            caldafen.AccountSettings settings = new[] { "ReportLanguage=Deutsch", "ReportUnitOfMeasure=Liter", "ShopName=Booth Seven" };
+
+            Assert.Equal("Deutsch", settings.ReportLanguage.Name);
+            Assert.Equal("Liter", settings.ReportUnitOfMeasure.Name);
+            Assert.Equal("Booth Seven", settings.ShopName);
+        }
+
+        static bool EarlierDateSortsFirst<T>(T early, T late, string field, System.Collections.Generic.IComparer<T> sorter) where T : BaseObject.PropertyObject
+        {
+            early[field] = "2026-03-02";
+            late[field] = "2026-03-20";
+            return sorter.Compare(early, late) < 0 && sorter.Compare(late, early) > 0;
+        }
+
+        [Fact]
+        public void ListSortersPutTheEarlierDateFirstWhenAscending()
+        {
+            var shop = Shop.Account;
+            var map = caldafen.ObjectMap.ActiveMap;
+
+            Assert.True(EarlierDateSortsFirst(map.FavoriteRatio, map.FavoriteRatio, "DateCreated", new caldafen.FavoriteRatioList.FavoriteRatioSorter("DateCreated")));
+            Assert.True(EarlierDateSortsFirst(map.Feature, map.Feature, "DateCreated", new caldafen.FeatureList.FeatureSorter("DateCreated")));
+            Assert.True(EarlierDateSortsFirst(map.MixingScale, map.MixingScale, "DateCreated", new caldafen.MixingScaleList.MixingScaleSorter("DateCreated")));
+            Assert.True(EarlierDateSortsFirst(map.SyncSyncLogic, map.SyncSyncLogic, "SyncLogicUpdateNumber", new caldafen.SyncSyncLogicList.SyncSyncLogicSorter("SyncLogicUpdateNumber")));
+            Assert.True(EarlierDateSortsFirst(map.SyncUpSync, map.SyncUpSync, "SyncDateOfLastUpload", new caldafen.SyncUpSyncList.SyncUpSyncSorter("SyncDateOfLastUpload")));
+        }
     }
 }
