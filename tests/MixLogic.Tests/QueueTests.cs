@@ -33,5 +33,21 @@ namespace MixLogic.Tests
             Assert.Contains(busy.Name, names);
             Assert.True(reply.Contains("tmp.GUID = '" + busy.GUID + "';"), reply);
         }
+
+        [Fact]
+        public void ColorSearchOffersTheCurrentYearAndTheOwnColorTypeChoices()
+        {
+            var shop = Shop.Account;
+            string page = Shop.Request("colorsearch.cli", new NameValueCollection());
+
+            // every date box's picker (CliDatePicker(id, month, day, year, first year, last year, ...)) reaches this year
+            var pickers = System.Text.RegularExpressions.Regex.Matches(page, @"new CliDatePicker\('(\w+)',\d+,\d+,\d+,\d+,(\d+),");
+            Assert.True(pickers.Count > 0, page);
+            foreach (System.Text.RegularExpressions.Match m in pickers)
+                Assert.True(int.Parse(m.Groups[2].Value) >= System.DateTime.Now.Year, m.Value);
+            // the custom colours' Own Color Type box is a choice of the two types, Own Color Number stays a text box
+            Assert.Matches(@"<select[^>]*id=""mcasOwnColorType""", page);
+            Assert.DoesNotMatch(@"<select[^>]*id=""mcasOwnColorNumber""", page);
+        }
     }
 }
