@@ -49,5 +49,32 @@ namespace MixLogic.Tests
             Assert.Matches(@"<select[^>]*id=""mcasOwnColorType""", page);
             Assert.DoesNotMatch(@"<select[^>]*id=""mcasOwnColorNumber""", page);
         }
+
+        [Fact]
+        public void TheSplitMixWizardShowsThePastMixDescriptionWithQuoteAndBraces()
+        {
+            var shop = Shop.Account;
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var mixes = new List<ao.QueueItem>();
+            foreach (string queue in new[] { "History", manager.FillQueues(shop.GUID)[0].GUID })
+            {
+                ao.QueueItem qi = ao.ObjectMap.ActiveMap.QueueItem;
+                qi.MixType = "Color";
+                qi.MixStatus = queue == "History" ? "Complete" : "Queued";
+                qi.MixDescription = "Bob's door {left}";
+                qi.QueueGUID = queue;
+                qi.OwnerGUID = shop.GUID;
+                qi.LastMixedDate = System.DateTime.Now.ToShortDateString(); // see MixWorkflowTests
+                qi.Amount.Clone(UniversalObject.UOM.CreateOneLiter());
+                manager.SaveQueueItems(qi);
+                mixes.Add(qi);
+            }
+
+            string page = Shop.Request("mixwizard.cli", new NameValueCollection { { "EditItem", mixes[1].GUID }, { "link", "SplitMix" }, { "SplitFrom", mixes[0].GUID } });
+
+            var split = System.Text.RegularExpressions.Regex.Match(page, @"\$SplitDescription = '[^']* : ([^']*)';");
+            Assert.True(split.Success, page);
+            Assert.Equal("Bob's door {left}", System.Text.RegularExpressions.Regex.Unescape(split.Groups[1].Value));
+        }
     }
 }
