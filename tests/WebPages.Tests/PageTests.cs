@@ -46,6 +46,12 @@ namespace WebPages.Tests
                 else if (reply.Contains("An error has occurred"))
                     _out.WriteLine("{0} (no data): {1}", name, reply.Substring(reply.IndexOf("/*<p>")).Split('\n')[0]);
             }
+            // saveworkorder and closeworkorder, asked with no values, leave an empty work order: deleted, so the
+            // shop's work-order list stays as the other tests expect it
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            var orders = manager.FillWorkOrderbyToFromDate(Shop.Account.GUID, System.DateTime.MinValue.Ticks, System.DateTime.MaxValue.Ticks);
+            foreach (caldafen.WorkOrder wo in orders) wo.Deleted = true;
+            manager.SaveWorkOrder(Shop.Account.GUID, orders);
             Assert.True(missing.Count == 0, string.Join("\n", missing));
         }
     }
