@@ -47,21 +47,7 @@ namespace XHTML
 			// The question and URL are placed inside single-quoted script strings, with
 			// quotes and other significant characters written as unicode escapes.
 			return 
-				@"javascript: input_box = confirm('" + JsEscape(question) + "'); if (input_box == true) { window.location.assign('" + JsEscape(url) + "');}";
-		}
-
-		private static string JsEscape(string s)
-		{
-			if (s == null) return "";
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-			foreach (char c in s)
-			{
-				if (c == '\\' || c == '\'' || c == '"' || c == '<' || c == '>' || c == '&' || c < ' ' || c == '\u2028' || c == '\u2029')
-					sb.AppendFormat("\\u{0:x4}", (int)c);
-				else
-					sb.Append(c);
-			}
-			return sb.ToString();
+				@"javascript: input_box = confirm('" + (js.JString)(question + "") + "'); if (input_box == true) { window.location.assign('" + (js.JString)(url + "") + "');}";
 		}
 
 		/// <summary>
