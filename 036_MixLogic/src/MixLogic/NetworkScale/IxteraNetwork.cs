@@ -244,15 +244,16 @@ namespace MixLogic.NetworkScale
 					continue;
 
 				var line = responseArray[j].Trim();
-				if (!line.StartsWith("T") || line.IndexOf('=') < 0 || line.LastIndexOf(':') < line.IndexOf('='))
+				int equals = line.IndexOf('='), colon = line.LastIndexOf(':');
+				if (!line.StartsWith("T") || equals < 0 || colon < equals)
 					continue;
 
 				// Each component line is read as "Tn = color : weight g". The color is the part
 				// between '=' and the last ':'. If the weight does not parse, it becomes 0 and the
 				// entry is still added.
-				string color = line.Substring(line.IndexOf('=') + 1, line.LastIndexOf(':') - line.IndexOf('=') - 1).Trim();
+				string color = line.Substring(equals + 1, colon - equals - 1).Trim();
 				double weight;
-				double.TryParse(line.Substring(line.LastIndexOf(':') + 1).Trim().Split(' ')[0], out weight);
+				double.TryParse(line.Substring(colon + 1).Trim().Split(' ')[0], out weight);
 				if (weight <= 0D)
 					Logger.LogNet.Warn("WEIGHT VALUE IS SMALLER OF EQUAL TO ZERO");
 
