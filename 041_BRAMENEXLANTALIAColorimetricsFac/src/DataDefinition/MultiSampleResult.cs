@@ -87,7 +87,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition{
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return succesFull.GetHashCode() ^ (lastError == null ? 0 : lastError.GetHashCode());
         }
 
         public static bool operator ==(MultiSampleResult result1, MultiSampleResult result2)
