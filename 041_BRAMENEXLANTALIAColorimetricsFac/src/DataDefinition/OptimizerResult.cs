@@ -64,7 +64,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition{
 
         public override int GetHashCode()
         {
-            return this.successful.GetHashCode() ^ this.errorCode.GetHashCode();
+            return this.successful.GetHashCode() ^ (this.errorCode == null ? 0 : this.errorCode.GetHashCode());
         }
 
         [SecurityPermission(SecurityAction.Demand, SerializationFormatter = true)]
@@ -100,7 +100,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition{
             if ((object)other == null)
                 return -1;
 
-            int result = this.errorCode.CompareTo(other.ErrorCode);
+            int result = string.Compare(this.errorCode, other.ErrorCode);
             if (result == 0)
                 result = this.successful.CompareTo(other.Successful);
             
