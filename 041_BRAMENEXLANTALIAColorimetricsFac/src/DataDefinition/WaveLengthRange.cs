@@ -99,7 +99,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.DataDefinition
             // The wavelength must lie on the step grid. For example, 460 on the 20nm grid gives 3,
             // while 410 throws.
             int startDist = waveLength - this.start;
-            if (startDist % this.step != 0)
+            if (startDist < 0 || startDist % this.step != 0 || startDist / this.step >= this.count)
             {
 
                 throw new ArgumentOutOfRangeException("waveLength", waveLength, "This wavelength is not in this range.");
