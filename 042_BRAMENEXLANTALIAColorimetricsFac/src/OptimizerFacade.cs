@@ -1044,7 +1044,7 @@ namespace BRAMENEX.LANTALIA.ColorimetricsFacade.Implementation
                     tinterConcentrationBeforeCorrection += sampleColorant.Concentration;
 
                     // Restore concentrations; BUG #2116 - Don't allow concentration to become negative. 
-                    sampleColorant.Concentration = Math.Max(0, binderLower);
+                    sampleColorant.Concentration = Math.Max(0, sampleColorant.Concentration);
                 }
 
                 // The optimizer fits a scaling factor s = 1 / (1 + tinters + binder), so binder is
