@@ -112,9 +112,9 @@ namespace BRAMENEX.LANTALIA.Common {
                 var req = requeired.GetSecondaryKey();
                 for (int j = 0; j < req.Length; j++) {
                     double r = (double) req[j];
-                    // A required value is rejected only when it differs from both the standard and
-                    // the imitation. A match in either one of them is enough to pass.
-                    if (r != (double) v1[j] && r != (double) v2[j])
+                    // A required value is rejected when it differs from either the standard or
+                    // the imitation. Both of them must match to pass.
+                    if (r != (double) v1[j] || r != (double) v2[j])
                         return false;
                 }
             }
