@@ -141,7 +141,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
 				//fTheta ==  1.0/sqrt(Cos(Theta))/(1.0-Cos(Theta));
 				double RL = fTheta*(KS + 1.0-Math.Sqrt(KS*(KS+2.0)));
 
-				double d = (1.0-saundersonK1)*(1.0-saundersonK2)/((1.0-saundersonK2*RL)*(1.0-saundersonK2*RL));
+				double d = fTheta*(1.0-saundersonK1)*(1.0-saundersonK2)/((1.0-saundersonK2*RL)*(1.0-saundersonK2*RL));
 				double KS2KS = KS*(KS+2);
 				// These are dR/dsumK and dR/dsumS of the Kubelka-Munk term, chained through the
 				// ratio KS. Each is multiplied by a colorant's concentration to give the
