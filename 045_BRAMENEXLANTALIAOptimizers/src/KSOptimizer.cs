@@ -369,7 +369,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
 
 			for (int i=0; i<targets.Length; i++)
 			{
-				if(targets[i].Name != targetRefls[i].SampleName ||
+				if(targetRefls[i] == null || targets[i].Name != targetRefls[i].SampleName ||
 					targets[i].Sequence != targetRefls[i].SampleSequence ||
 					targets[i].Layer != targetRefls[i].SampleLayer)
 				{
