@@ -274,9 +274,8 @@ namespace BRAMENEX.LANTALIA.Optimizers.Models
 			for(int g=0; g<TargetRanges.Length; g++)
 			{
 				double val = 2*Math.PI*(1-saundersonK1[g])*(1-saundersonK2[g]);
-				// Assumes every geometry has the same number of wavelengths, since X.Length is
-				// split evenly across geometries.
-				for(int w=0; w<X.Length/TargetRanges.Length; w++)
+				// Each geometry contributes its own number of wavelengths.
+				for(int w=0; w<TargetRanges[g].Count; w++)
 				{
 					Y[index] = fTheta[g]/Y[index];
 					Y[index] = saundersonAlpha[g]*saundersonK1[g]+val*Y[index]/(1-saundersonK2[g]*Y[index]);
