@@ -60,20 +60,19 @@ namespace BRAMENEX.LANTALIA.Optimizers.Models
 			for(int i=0; i<X.Length; i++)
 			{
 				result[i] = 0;
-				j = i*parameters.Length;
+				j = i;
 				for(int k=0, l=0; k<parameters.Length; k++)
 				{
 					// Off-diagonal terms appear twice in the symmetric product, hence the factor
 					// 2; l walks the packed triangle in step with k and m.
-					for(int m=k-1; m>=0; m--)
+					for(int m=0; m<k; m++)
 					{
-						// The Jacobian is indexed as jacobi[i*nParams+k] here, while dFunction
-						// writes jacobi[p*X.Length+i]; both index the same array only when the
-						// layouts coincide.
-						result[i] += 2*jacobi[j+k]*jacobi[j+m]*coVar[l];
+						// The Jacobian is indexed as jacobi[k*X.Length+i] here, matching the
+						// parameter-major layout that dFunction writes, jacobi[p*X.Length+i].
+						result[i] += 2*jacobi[j+k*X.Length]*jacobi[j+m*X.Length]*coVar[l];
 						l++;
 					}
-					result[i] += jacobi[j+k]*jacobi[j+k]*coVar[l++];
+					result[i] += jacobi[j+k*X.Length]*jacobi[j+k*X.Length]*coVar[l++];
 				}
 			}
 			return result;
