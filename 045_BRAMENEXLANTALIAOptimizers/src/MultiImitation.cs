@@ -728,11 +728,12 @@ namespace BRAMENEX.LANTALIA.Optimizers {
 				Matrix fullmatrix = Reorder(A, map, false, false);
 
 				// Apply the sumbound to this matrix and vector, then solve the system of equations.
-				ApplySumbound(fullmatrix, b, out fullmatrix, out b, -1);
+				Matrix fullb;
+				ApplySumbound(fullmatrix, b, out fullmatrix, out fullb, -1);
 				Matrix fractions2;
 				try {
 					if (nrActive == 0) {
-						fractions2 = Solve(fullmatrix, b);
+						fractions2 = Solve(fullmatrix, fullb);
 					}
 					else {
 						// Calculate the factors to allow the constraints to be influenced and make
@@ -749,7 +750,15 @@ namespace BRAMENEX.LANTALIA.Optimizers {
 						 * constraints has been set, which seems to be sufficient for any case we encounter.
 						 */
 						ConstraintFactors[] factors;
-						e = CalculateConstraintFactors(constraints, nrActive, out factors);
+						// The factors are calculated on the imitations in the same order as fullmatrix.
+						Matrix unpermuted = imitations;
+						imitations = Reorder(unpermuted, map, true, false);
+						try {
+							e = CalculateConstraintFactors(constraints, nrActive, out factors);
+						}
+						finally {
+							imitations = unpermuted;
+						}
 						if (factors == null) {
 							// Only an unsatisfiable pivot causes another permutation to be tried.
 							// Any other error stops the search, and the error is returned as it
@@ -760,10 +769,10 @@ namespace BRAMENEX.LANTALIA.Optimizers {
 								break;
 						}
 
-						ApplyConstraints(fullmatrix, b, factors, out fullmatrix, out b);
+						ApplyConstraints(fullmatrix, fullb, factors, out fullmatrix, out fullb);
 
 						// Solve the reduced matrix (which has reduced rank!).
-						fractions2 = Solve(fullmatrix, b);
+						fractions2 = Solve(fullmatrix, fullb);
 
 						// Correct the x matrix to fit the original x number of elements (opposite of the fullmatrix creation)
 						fractions2 = CorrectX4Bounds(fractions2, factors);
