@@ -192,6 +192,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
 				Trace.Listeners.Remove( traceListener );
 				// Flushing happens after removal so that no further trace writes reach the file.
 				traceListener.Flush();
+				traceListener.Close();
 				traceListener = null;
 			}
 		}
