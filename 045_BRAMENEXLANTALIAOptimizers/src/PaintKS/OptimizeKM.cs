@@ -185,7 +185,8 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 				Rmodel[s] =(Ti[geo][wave]*f)/M + Rgloss[geo][wave];;
 				// Kratio is not capped here as it is in MinKSChiSq; Kratio can still exceed 1 when
 				// scattering is negative and only floored, not zeroed.
-				double prod_diff = Ti[geo][wave]/M/M/(1-Kratio*Kratio+Math.Sqrt(1-Kratio*Kratio));
+				double Kcomp = (scattering/Ktot)*(1+Kratio);
+				double prod_diff = Ti[geo][wave]/M/M/(Kcomp+Math.Sqrt(Kcomp));
 				dR_dS=-(prod_diff)*Kratio/Ktot;
 				dR_dK=prod_diff*(1-Kratio)/Ktot;
 				for(int j=0;j<n;j++)
