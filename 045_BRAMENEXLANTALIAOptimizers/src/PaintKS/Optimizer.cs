@@ -133,6 +133,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 		private int FitCount;					//!< actual number of fit parameters
 		private int[] FreeIndex;				//!< Index array to indicate the parameters to be fitted.
 		private bool[] IsFixUser;				//!< returns false if parameters is to be fitted
+		private bool[] userFix;					//!< parameters fixed through FixK and FixS
 		protected int GeometryCount;		
 		
 		protected BRAMENEX.LANTALIA.Standards.ColorDescriptors.TRange Range;
@@ -556,6 +557,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 			double[] pA = new double[A.Length];
 			double[] pB = new double[A.Length];
 			bool[] isFix = new bool[A.Length];
+			this.MinKSRedirect(this.userFix);
 			for (int j = 0; j < A.Length; j++) 
 			{
 				if (!IsFixUser[j]) {
@@ -592,8 +594,10 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 				// setup equations
 				MinKSLeastSquareEquation(wave, geo, A, isFix, out alpha, out beta, out chiSq);
 				// all fit parameter have to be in the same range => lambda
+				covar = new double[FitCount][];
 				for (int i1 = 0; i1 < FitCount; i1++) 
 				{
+					covar[i1] = new double[FitCount];
 					for (int i2 = 0; i2 < FitCount; i2++) 
 					{
 						covar[i1][i2] = alpha[i1][i2];
@@ -612,12 +616,12 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 					if (!isFix[k]) {
 						k2++;
 						pB[k] = beta[k2];
-						if (A[k] < lowerbound + delta && pB[k] < 0) 
+						if (A[k] <= lowerbound + delta && pB[k] < 0) 
 						{
 							isFix[k] = true;
 							pB[k] = lowerbound - A[k];
 							boxRemain = false;
-						} else if (A[k] > upperbound - delta && pB[k] > 0) 
+						} else if (A[k] >= upperbound - delta && pB[k] > 0) 
 						{
 							isFix[k] = true;
 							pB[k] = upperbound - A[k];
@@ -778,6 +782,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 			double[] pC = new double[A.Length];
 			double[] beta;
 			bool[] isFix = new bool[A.Length];
+			this.MinKSRedirect(this.userFix);
 			for (int j = 0; j < A.Length; j++) 
 			{
 				if (!IsFixUser[j]) {
@@ -830,12 +835,12 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 					if (!isFix[k]) {
 						k2++;
 						pB[k] = pC[k2];
-						if (A[k] < lowerbound + delta && pB[k] < 0) 
+						if (A[k] <= lowerbound + delta && pB[k] < 0) 
 						{
 							isFix[k] = true;
 							pB[k] = lowerbound - A[k];
 							boxRemain = false;
-						} else if (A[k] > upperbound - delta && pB[k] > 0) 
+						} else if (A[k] >= upperbound - delta && pB[k] > 0) 
 						{
 							isFix[k] = true;
 							pB[k] = upperbound - A[k];
@@ -1063,24 +1068,24 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 				for (int i = 0; i < colorCount; i++) 
 				{
 					int andx = SampleToOptimizedColorantsMap[m][i];
-					if (!isFix[andx]) {
+					if (!this.IsFixUser[andx]) {
 						chiSqGrad[andx] += difference * Rgrad[m][i];
 					}
 					andx += OptimizedColorants.Count;
-					if (!isFix[andx]) {
+					if (!this.IsFixUser[andx]) {
 						chiSqGrad[andx] += difference * Rgrad[m][i + colorCount];
 					}
 				}
 			}
 			for (int i = 0; i < A.Length; i++) 
 			{
-				if (!this.IsFixUser[i] && !isFix[i]) {
-					if (A[i] < lowerbound + delta) {
+				if (!this.IsFixUser[i]) {
+					if (A[i] <= lowerbound + delta) {
 						// Near the lower bound the parameter stays free only if the gradient term
 						// is positive. Near the upper bound it stays free only if the term is
 						// negative.
 						isFix[i] = (chiSqGrad[i] > 0 ? false : true);
-					} else if (A[i] > upperbound - delta) {
+					} else if (A[i] >= upperbound - delta) {
 						isFix[i] = (chiSqGrad[i] < 0 ? false : true);
 					}
 				}
@@ -1166,6 +1171,7 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 					constants[index + OptimizedColorants.Count] = true;
 				}
 			}
+			this.userFix = constants;
 			this.MinKSRedirect(constants);
 
 			Random rnd = new Random();
