@@ -926,6 +926,8 @@ namespace BRAMENEX.LANTALIA.Optimizers
 													KV = Math.Abs(p_Pv[I]);
 													p_Params[KV] = p_Xold[KV] + p_S1[KV];
 												}
+												control.Func(pyr1, control.XValues, control.Parameters);
+												IFUNS++;
 												SUNSQ = LAMBDA + BESTDISTA;
 												DIST = BESTDIST;
 											}
