@@ -48,7 +48,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
 			if(obj == null) result = new double[]{1,1,1};
 			else 
 			{
-				result = (double[])obj;
+				result = (double[])((double[])obj).Clone();
 				// Stored weights of the wrong length are rejected on read as well as on write.
 				if (result.Length != 3) throw new ApplicationException("Invalid dLCH weightfactors in geometry " + rg.ToString());
 			}

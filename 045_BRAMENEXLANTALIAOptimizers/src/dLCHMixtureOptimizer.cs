@@ -166,6 +166,12 @@ namespace BRAMENEX.LANTALIA.Optimizers
                 return OptimizationError(throwExceptions, ErrorCode.NoTargetProvided, "Target is not set.", null);
             }
 
+            //check if scenes are set
+            if (scenes == null)
+            {
+                return OptimizationError(throwExceptions, ErrorCode.NoScenesProvided, "No ObservationSetups provided.", null);
+            }
+
             // This is zero when there are no scenes or the target has no geometries, which leaves
             // nothing to fit.
             int weightLength = 3 * scenes.Length * Target.Geometries.Count;
