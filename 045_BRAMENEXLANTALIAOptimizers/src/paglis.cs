@@ -999,7 +999,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
                                         if (!st)
                                         {
                                             *sVar__ = sumSq / kt;
-                                            st = Ret == 4L && NREST > 0;
+                                            st = Ret == -4L && NREST > 0;
                                             if (!st)
                                             {
                                                 // This builds the lower triangle of JᵀJ, packed row
@@ -1067,7 +1067,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
                                                         // 1, 3, 6, …, j(j+1)/2. A negative one stops the
                                                         // standard deviations at that parameter.
                                                         mi = mi + j;
-                                                        st = control.Covariances[mi] < 0.0;
+                                                        st = control.Covariances[mi - 1] < 0.0;
                                                         if (st)
                                                         {
                                                             if (active)
@@ -1083,7 +1083,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
                                                             }
                                                             break;
                                                         }
-                                                        fVar_[j] = Math.Sqrt(control.Covariances[mi]);
+                                                        fVar_[j] = Math.Sqrt(control.Covariances[mi - 1]);
                                                     }
                                                     if (!st)
                                                     {
