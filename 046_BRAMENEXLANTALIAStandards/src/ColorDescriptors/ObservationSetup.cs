@@ -269,9 +269,7 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 
 		
 		public static bool operator!=(ObservationSetup A, ObservationSetup B) {
-			return ((object)A==null || (object)B==null || 
-				A.Illuminant!=B.Illuminant || A.Observer!=B.Observer ||
-				A.Weights[0].Range!=B.Weights[0].Range);
+			return !(A==B);
 		}
 		
 		/// <summary>
@@ -438,7 +436,7 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 			// The temporary range starts at the grid's first wavelength and uses the requested
 			// step, so interpolation always runs over the full span before ReduceRange trims it.
 			TRange TemporaryRange=new TRange(AllRange.Offset,NewRange.Step, 
-				(AllRange.End - AllRange.Offset + AllRange.Step)/NewRange.Step + 1);
+				(AllRange.End - AllRange.Offset)/NewRange.Step + 1);
 			
 			double[] A=new double[ TemporaryRange.Count ];
 			double[] B=new double[ TemporaryRange.Count ];
