@@ -9,8 +9,8 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 		}
 
 		/// <summary>
-		/// Two-sided 95% t values, where the entry at index k is the value for k degrees of
-		/// freedom; index 0 is never read, because n must be positive.
+		/// Two-sided 95% t values, where the entry at index k is the value for k+1 degrees of
+		/// freedom; index 0 holds the value for one degree of freedom.
 		/// </summary>
 		private readonly static double[] T95Values=new double[] {
 			12.7061503, 4.302655725, 3.182449291, 2.776450856, 2.570577635, 2.446913641, 2.36462256, 2.306005626, 
@@ -85,12 +85,12 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 		/// </summary>
 		/// <exception cref="System.ArgumentOutOfRangeException">When n &lt;= 0</exception>
 		public static double StudentsT95(int n) {
-			// n is the value used as the table index; zero and negatives are rejected.
+			// n selects the table entry at index n-1; zero and negatives are rejected.
 			if (n<=0)
 				throw new ArgumentOutOfRangeException("n",@"Must be between 0 and +inf");
 			// Beyond the table the value stays fixed, close to the normal limit of about 1.96.
-			if (n<T95Values.Length)
-				return T95Values[n];
+			if (n<=T95Values.Length)
+				return T95Values[n-1];
 			else return 1.9645995050;
 		}
 	}
