@@ -51,13 +51,13 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
 		
 		/// <summary>
 		/// The components are rotated and scaled, the chroma is compressed logarithmically, and L
-		/// is mapped with a log curve. The angle is taken as Atan2(a, b), so cos(h) gives the a
+		/// is mapped with a log curve. The angle is taken as Atan2(b, a), so cos(h) gives the a
 		/// share of the new chroma and sin(h) the b share.
 		/// </summary>
 		public TLab9 Lab9() {
 			double a = 0.9613 * this.Value[1] + 0.2756 * this.Value[2];
 			double b = -0.19292 * this.Value[1] + 0.6729 * this.Value[2];
-			double h = System.Math.Atan2(a, b);
+			double h = System.Math.Atan2(b, a);
 			double C = System.Math.Sqrt(a*a + b*b);
 			double r = (System.Math.Log(1 + 0.045*C))/0.045;
 			return new TLab9(
