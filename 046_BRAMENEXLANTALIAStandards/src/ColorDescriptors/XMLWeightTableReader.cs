@@ -251,7 +251,7 @@ namespace BRAMENEX.LANTALIA.Standards.ColorDescriptors {
             // entries if End lines up with Count.
             for (; wave <= range.End; wave += range.Step) {
                 do {
-                    xml.Read();
+                    if (!xml.Read()) break;
                 } while (xml.NodeType != XmlNodeType.Element);
                 if (xml.NodeType != XmlNodeType.Element || xml.Name != "Weight" ||
                     xml["Type"] != type || xml["Wave"] != wave.ToString(nfi)) {
