@@ -431,8 +431,8 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
 		{
 			// now go through and remove them from the top, this makes it more likely they will be removed
 			// in the order in which they were placed and thus the data destroyed in the correct order.
-			while (dataObjects.Count > 0)
-				RemoveAt(dataObjects.Count - 1); // remove from the end so we don;t have to re-sort the array
+			for (int i = dataObjects.Count - 1; i >= 0; i--)
+				RemoveAt(i); // remove from the end so we don;t have to re-sort the array
 		}
 
 
@@ -472,6 +472,8 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
 					// get the correct insert point if what we were doing was inserting
 					if ((style & ListStyle.AutoSortSecondaryKey) != 0) 
 						index = ~result; // -ve + 1
+					else if (index != ~result)
+						SetState(ListState.SortedBySecondaryKey, false);
 
 					// Without auto sort the caller's index is kept even though the list was
 					// searched sorted.
@@ -581,7 +583,10 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
 			// don;t want to sort if there is only one item in the array
 			// also don't want to sort if we have to laod the data first since the list will get loaded during the search anyway.
 			if (dataObjects.Count > 1)
+			{
 				dataObjects.Sort(comparer);
+				SetState(ListState.SortedBySecondaryKey, false);
+			}
 		}
 		
 		/// <summary>
