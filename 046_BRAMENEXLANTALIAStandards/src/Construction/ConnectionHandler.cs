@@ -108,7 +108,7 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
 				if (this.connection != null && this.connection == connection)
 					return true;
 
-				return ConnectionType == connection.GetType() && ConnectionString == connection.ConnectionString;
+				return connection != null && ConnectionType == connection.GetType() && ConnectionString == connection.ConnectionString;
 			}
 
 			/// <summary>
