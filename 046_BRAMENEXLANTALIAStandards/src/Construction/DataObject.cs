@@ -946,7 +946,7 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
 			StringBuilder builder = new StringBuilder();
 			string sep = "";
 
-			foreach (object key in GetSecondaryKey())
+			foreach (object key in GetSecondaryKey() ?? new object[0])
 			{
 				builder.Append(sep).Append(key.ToString());
 				sep = seperator;
