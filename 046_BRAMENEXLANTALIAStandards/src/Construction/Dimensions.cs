@@ -537,7 +537,8 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
       this.val = val;
       this.isDeserialized = true;
 
-      valueType = val.GetType().FullName;
+      if (val != null)
+        valueType = val.GetType().FullName;
     }
 
     /// <summary>
@@ -593,6 +594,8 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
         parser =  type.GetMethod("Parse", flags, null, paramTypes, null);
         if (parser != null)
           val = parser.Invoke(null, new object[] {sRep, CultureInfo.InvariantCulture});
+        else if (type.IsEnum)
+          val = Enum.Parse(type, sRep);
         else
         {
           parser = type.GetMethod("Parse", flags, null, new Type[] {typeof(string)}, null);
@@ -691,6 +694,8 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
       else
         item = new DimensionItem(name, isPersistable, IsPublic, (string)cloned, valueType);
       item.IsNew = true;
+      if (isDeleted)
+        item.IsDeleted = true;
 
       return item;
     }
@@ -819,6 +824,7 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
 
         foreach (DimensionItem item in dimensions)
         {
+          cmd = null;
           if (item.IsDeleted)
           {
             if (!fakeNew)
