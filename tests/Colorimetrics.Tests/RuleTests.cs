@@ -62,5 +62,16 @@ namespace Colorimetrics.Tests
             Assert.Equal(31, result.Length);
             Assert.Equal(curve[7], result[14], 9);
         }
+
+        [Fact]
+        public void CurveIndexConfiguration_RejectsAnImitationMeasuredOnOtherGeometries()
+        {
+            // The standard has the MacBeth geometries, the imitation the AM3 ones: both must match.
+            var standard = new BRAMENEX.LANTALIA.Standards.ReflectionMeasurement();
+            foreach (var g in CurveIndexConfiguration.MacBeth2005.GetRequiredGeometries()) standard.Geometries.Add(g);
+            var imitation = new BRAMENEX.LANTALIA.Standards.ReflectionMeasurement();
+            foreach (var g in CurveIndexConfiguration.AM3_2008.GetRequiredGeometries()) imitation.Geometries.Add(g);
+            Assert.Throws<System.NotSupportedException>(() => CurveIndexConfiguration.MacBeth2005.ValdiateMeasurements(standard, imitation));
+        }
     }
 }
