@@ -45,5 +45,37 @@ namespace Colorimetrics.Tests
             var mixture = result.NewFormula.ToDictionary(c => c.Name, c => c.Concentration);
             Assert.InRange(mixture["R"] / (mixture["W"] + mixture["R"]), 0.29, 0.31);
         }
+
+        // The last two imitations share W = 0.5, so bounding W needs another imitation in their place: the first
+        // permutation cannot satisfy the bound and a later one must.
+        [Fact]
+        public void MultiSampleImitation_BoundOnAColorantTheLastImitationsShare_IsMetByAnotherPermutation()
+        {
+            var range = WaveLengthRange.Default10nm;
+            var ksMap = new Diffuse8KSMap(range);
+            ksMap.Add("W", new[] { new KS(Geometry.Diffuse8, range, Curve(i => 0.02), Curve(i => 1.0)) });
+            ksMap.Add("R", new[] { new KS(Geometry.Diffuse8, range, Curve(i => i < 18 ? 3.0 : 0.1), Curve(i => 0.5)) });
+            ksMap.Add("B", new[] { new KS(Geometry.Diffuse8, range, Curve(i => i < 18 ? 0.1 : 3.0), Curve(i => 0.5)) });
+            Func<double, double, double, TCCFormula> formula = (w, r, b) =>
+            {
+                var sf = new BRAMENEX.LANTALIA.Standards.SampleFormula("P", 1);
+                sf.Colorants.Add("W", w);
+                sf.Colorants.Add("R", r);
+                sf.Colorants.Add("B", b);
+                return new TCCFormula(sf);
+            };
+            var saunderson = new Saunderson(0, 0, 0, 1);
+            var imitations = new[] { formula(0.6, 0.2, 0.2), formula(0.5, 0.35, 0.15), formula(0.5, 0.15, 0.35) };
+            var measurements = imitations.Select(f => (ReflectionMeasurement)Factory.CreateReflectionFacade().GenerateReflectionKM(f, ksMap, saunderson, 0)).ToArray();
+            var bounds = new BoundsMap();
+            bounds.Add("W", new BoundsInfo(0, 0.55));
+            bounds.Add("R", new BoundsInfo(0, 1));
+            bounds.Add("B", new BoundsInfo(0, 1));
+
+            var result = Factory.CreateOptimizerFacade().MultiSampleImitation(imitations, measurements, measurements[0], bounds);
+
+            Assert.True(result.SuccesFull, result.LastError);
+            Assert.Equal(0.55, result.ImitationFormula.Single(c => c.Name == "W").Concentration, 6);
+        }
     }
 }
