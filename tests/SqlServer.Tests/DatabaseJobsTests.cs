@@ -90,5 +90,18 @@ namespace SqlServer.Tests
             Assert.Equal(2, loaded.Geometries.Count);
             Assert.Equal(75, loaded.Geometries[1].DetectorAngle);
         }
+
+        [Fact]
+        public void Standards_instrument_reads_back_an_enum_dimension()
+        {
+            Program.LoadScript(Path.Combine(_db.Root, "tests", "SqlServer.Tests", "Standards.sql"));
+            BRAMENEX.LANTALIA.Dal.DalComponents.DefaultConn.ConnectionString = _db.ConnectionString("Standards");
+            var instrument = new BRAMENEX.LANTALIA.Standards.Instrument("MA68-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            instrument.SetDimension("CalibrationDay", true, DayOfWeek.Friday);
+
+            instrument.Save();
+
+            Assert.Equal(DayOfWeek.Friday, BRAMENEX.LANTALIA.Standards.Instrument.Load(instrument.Name).GetDimension("CalibrationDay"));
+        }
     }
 }
