@@ -103,5 +103,21 @@ namespace SqlServer.Tests
 
             Assert.Equal(DayOfWeek.Friday, BRAMENEX.LANTALIA.Standards.Instrument.Load(instrument.Name).GetDimension("CalibrationDay"));
         }
+
+        [Fact]
+        public void Standards_instrument_copy_after_clearing_a_dimension_saves_without_it()
+        {
+            Program.LoadScript(Path.Combine(_db.Root, "tests", "SqlServer.Tests", "Standards.sql"));
+            BRAMENEX.LANTALIA.Dal.DalComponents.DefaultConn.ConnectionString = _db.ConnectionString("Standards");
+            var instrument = new BRAMENEX.LANTALIA.Standards.Instrument("MA68-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            instrument.SetDimension("Operator", true, "Anna");
+            instrument.SetDimension("Operator", true, null);
+
+            var copy = instrument.Copy();
+            copy.Name = "MA68-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            copy.Save();
+
+            Assert.Null(BRAMENEX.LANTALIA.Standards.Instrument.Load(copy.Name).GetDimension("Operator"));
+        }
     }
 }
