@@ -751,14 +751,7 @@ namespace BRAMENEX.LANTALIA.Optimizers {
 						 */
 						ConstraintFactors[] factors;
 						// The factors are calculated on the imitations in the same order as fullmatrix.
-						Matrix unpermuted = imitations;
-						imitations = Reorder(unpermuted, map, true, false);
-						try {
-							e = CalculateConstraintFactors(constraints, nrActive, out factors);
-						}
-						finally {
-							imitations = unpermuted;
-						}
+						e = CalculateConstraintFactors(Reorder(imitations, map, true, false), constraints, nrActive, out factors);
 						if (factors == null) {
 							// Only an unsatisfiable pivot causes another permutation to be tried.
 							// Any other error stops the search, and the error is returned as it
@@ -1442,18 +1435,18 @@ namespace BRAMENEX.LANTALIA.Optimizers {
 		/// index at NaN (don't care). In this example, we're talking 2^4 - 1 = 15 incombinations, each
 		/// one of those should be called to discover the result.
 		/// </summary>
+		/// <param name="A">The imitations, in the order of the matrix the factors are applied to</param>
 		/// <param name="constraints">Constraint values, NaN for unwanted values. This should be an array with active constraints only</param>
 		/// <param name="nrActive">Number of constraints in the array above</param>
 		/// <param name="factors">Out NrActive factors.</param>
-		private Error CalculateConstraintFactors(double[] constraints, int nrActive, out ConstraintFactors[] factors) {
+		private Error CalculateConstraintFactors(Matrix A, double[] constraints, int nrActive, out ConstraintFactors[] factors) {
 			factors = null;
 			if (nrActive == 0)
 				return Error.NoError;
-			Matrix A = this.imitations;
 			// j, k, l and m index the last four imitation rows. The fractions tied to these rows
 			// are the ones eliminated, from the end backwards, which is why at most
 			// MAX_ACTIVEBOUNDS plus the sumbound can be removed.
-			int j = imitations.RowCount - 1;
+			int j = A.RowCount - 1;
 			int k = j - 1;
 			int l = j - 2;
 			int m = j - 3;
