@@ -307,7 +307,8 @@ namespace WebServer
 					if (skt.Available == 0)
 					{
 						//Check length of postdata
-						string[] lines = state.Data.ToString().Replace("\r", string.Empty).Split('\n');
+						string received = state.Data.ToString();
+						string[] lines = received.Replace("\r", string.Empty).Split('\n');
 						for (int i2 = 0; i2 < lines.Length; i2++)
 						{
 							string[] vks = lines[i2].Split(':');
@@ -317,7 +318,6 @@ namespace WebServer
 							int i3;
 							if (Int32.TryParse(vks[1], out i3))
 							{
-								string received = state.Data.ToString();
 								int headerEnd = received.IndexOf("\r\n\r\n");
 								int bodyLength = headerEnd < 0 ? 0 : received.Length - headerEnd - 4;
 								if (bodyLength < i3)
