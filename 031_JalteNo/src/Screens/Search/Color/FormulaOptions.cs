@@ -255,9 +255,11 @@ namespace JalteNo.Screens.Search.Color
 
     private void ProductProfile_OnSelectionChanged()
     {
+      // LoadVersions also loads the layers and messages, without drawing them.
       LoadVersions();
       asVersion.Render();
-      LoadLayers(true);
+      asLayer.Render();
+      dgMessages.Render();
     }
 
     private void Layer_OnSelectionChanged()
