@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlTypes;
 using System.Globalization;
 using System.Linq;
 using BaseObject;
@@ -23,18 +22,6 @@ namespace UserData
 		/// </summary>
 		private ao.QueueItemList xLoadSearchQueueItemList(string OwnerGUID, string Context, string Name = null, string QueueGUID = null, string MixDescription = null, string BrandName = null, string MixProduct = null, string MixProductNumber = null, bool? FinalColorDataSaved = null, string BillingType = null, string BillingNumber = null, string DistributionMethod = null, string MixType = null, string OriginalMixType = null, bool? MixRegistered = null, string RegisterDate = null, string MixStatus = null, string MixingStage = null, string WorkOrder = null, int? MixNumber = null, string ListOrder = null, string Message = null, string CreatedBy = null, string CreationDate = null, string MixOwner = null, string ColorMixedBy = null, string ColorMixedDate = null, string RTSMixedBy = null, string RTSMixedDate = null, string LastMixedDate = null, decimal? CanWeight = null, string MixLogicCode = null, string SprayoutIdLocation = null, bool? SprayoutAvailable = null, int? TintingAttempts = null, int? ColorSplits = null, string Notes = null, string OwnCustomerReference = null, string OwnColorDescription = null, string OwnColorNumber = null, string OwnCreatedDate = null, string OwnColorType = null, string OwnMixNumber = null, string OwnFormulaGUID = null, string OriginalColorDescription = null, string OriginalColorMixlogicCode = null, string OriginalColorVersion = null, string OriginalColorLayer = null, decimal? MixValue = null, string SplitFromQueueItemGUID = null, string CombinedMixDescription = null, string GUID = null, bool? Deleted = null, string DateCreated = null, string DateChanged = null, string DateDeleted = null, string RecordType = null, string RatioID = null, string Version = null, long? StartDateRange = null, long? EndDateRange = null, int? ExcludeMixNumber = null, bool loadAll = true)
 		{
-			// The defaults are the limits of the SQL datetime range, so a range that is not given
-			// still yields dates SQL Server can convert. Each LastMixedDate range filter (73, 74)
-			// is applied only when its range is passed.
-			var StartDate = SqlDateTime.MinValue.Value;
-			var EndDate = SqlDateTime.MaxValue.Value;
-
-			// The range values are tick counts for the DateTime constructor. For example, 0 ticks
-			// is 1 January of year 1. That is earlier than SqlDateTime.MinValue, and it may then
-			// fail to convert in the SQL filter.
-			if(StartDateRange.HasValue) { StartDate = new DateTime(StartDateRange.Value); }
-			if(EndDateRange.HasValue) { EndDate = new DateTime(EndDateRange.Value); }
-
 			// Results are added to this list object, and the same object is returned.
 			var list = ao.ObjectMap.ActiveMap.ListQueueItem;
 			// Each placeholder {n} is filled from the argument at position n of SelectWithQuery
@@ -247,9 +234,12 @@ WHERE
 
 			// The range is sent as culture-independent text and is converted back by
 			// Convert(DateTime, ...) in SQL. The start keeps only its date part; the end keeps its
-			// time of day. A range that is not passed is sent as null, so its filter is left out.
-			nvarchar50 startDateRange = (nvarchar50)(StartDateRange.HasValue ? StartDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) : null);
-			nvarchar50 endDateRange = (nvarchar50)(EndDateRange.HasValue ? EndDate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) : null);
+			// time of day. A range that is not passed is sent as null, so its filter (73, 74) is left out.
+			// The range values are tick counts for the DateTime constructor. For example, 0 ticks
+			// is 1 January of year 1. That is earlier than SqlDateTime.MinValue, and it may then
+			// fail to convert in the SQL filter.
+			nvarchar50 startDateRange = (nvarchar50)(StartDateRange.HasValue ? new DateTime(StartDateRange.Value).ToString("yyyyMMdd", CultureInfo.InvariantCulture) : null);
+			nvarchar50 endDateRange = (nvarchar50)(EndDateRange.HasValue ? new DateTime(EndDateRange.Value).ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) : null);
 			// OwnerGUID and Context are always passed as filters 63 and 70. If either is null,
 			// that filter is not applied.
 			nvarchar50 ownerguid = (nvarchar50)OwnerGUID;
