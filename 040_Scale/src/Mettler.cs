@@ -133,28 +133,24 @@ namespace Scale
         /// </summary>
         public void DoClose()
         {
-            if (IsConnected() || ScaleThread != null)
+            if (ScaleThread != null)
             {
-                if (ScaleThread != null)
-                {
-                    Thread th = ScaleThread;
-                    // ScaleThread is cleared first, so a second DoClose or Dispose skips the
-                    // shutdown.
-                    ScaleThread = null;
-                    OpenGate.WaitOne();
-                    _nextCommand = "close";
-                    DoProcessCommand.Set();
-                    ProcessCommandComplete.WaitOne(); // wait for close
-                    DoProcessCommand.Close();
-                    OpenGate.Close();
-                    ProcessCommandComplete.Close();
-                    _sp?.Close();
-                }
+                Thread th = ScaleThread;
+                // ScaleThread is cleared first, so a second DoClose or Dispose skips the
+                // shutdown.
+                ScaleThread = null;
+                OpenGate.WaitOne();
+                _nextCommand = "close";
+                DoProcessCommand.Set();
+                ProcessCommandComplete.WaitOne(); // wait for close
+                DoProcessCommand.Close();
+                OpenGate.Close();
+                ProcessCommandComplete.Close();
+                _sp?.Close();
             }
         }
         /// <summary>
-        /// Only the disposing path does any work. It performs the same shutdown as DoClose, but
-        /// without the IsConnected check.
+        /// Only the disposing path does any work. It performs the same shutdown as DoClose.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {

@@ -598,20 +598,17 @@ namespace Scale
         }
         public void DoClose()
         {
-            if (IsConnected() || ScaleThread != null)
+            if (ScaleThread != null)
             {
-                if (ScaleThread != null)
-                {
-                    OpenGate.WaitOne();
-                    _nextCommand = "close";
-                    DoProcessCommand.Set();
-                    ProcessCommandComplete.WaitOne(); // wait for close
-                    OpenGate.Set();
-                    // The thread is aborted after the close completes, and ScaleThread is cleared
-                    // so a later DoClose skips the shutdown.
-                    ScaleThread.Abort();
-                    ScaleThread = null;
-                }
+                OpenGate.WaitOne();
+                _nextCommand = "close";
+                DoProcessCommand.Set();
+                ProcessCommandComplete.WaitOne(); // wait for close
+                OpenGate.Set();
+                // The thread is aborted after the close completes, and ScaleThread is cleared
+                // so a later DoClose skips the shutdown.
+                ScaleThread.Abort();
+                ScaleThread = null;
             }
         }
 
