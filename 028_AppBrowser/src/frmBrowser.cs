@@ -536,8 +536,7 @@ namespace AppBrowser
 			  if ((wb.Document == null) || (wb.Document.Cookie == null))
 			    HtUserCookies.Add(curuserid, (string)"");
 			  else
-			    if (wb.Document != null)
-				  HtUserCookies.Add(curuserid, wb.Document.Cookie);
+			    HtUserCookies.Add(curuserid, wb.Document.Cookie);
 			}
 
 			if(wb.Document != null)
