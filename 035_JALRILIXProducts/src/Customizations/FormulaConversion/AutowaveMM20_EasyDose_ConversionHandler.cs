@@ -174,14 +174,14 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
             // A recipe counts as compatible when either coat passes. An absent coat does not
             // count, so a recipe with only one coat is judged by that coat alone.
-            return (basecoat != null && IsCompatibleMixture(basecoat)) || (secondcoat != null && IsCompatibleMixture(secondcoat));
+            return IsCompatibleMixture(basecoat) || IsCompatibleMixture(secondcoat);
         }
 
         private bool IsCompatibleMixture(Mixture mixture)
         {
             if (mixture == null)
             {
-                return true;
+                return false;
             }
 
             // Here a mixture is compatible only if it contains 1001 or 1002.

@@ -165,12 +165,12 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
 			// A recipe passes if either coat passes; a missing coat does not count as passing, so a
 			// recipe with one coat missing passes only if the other coat passes.
-			return (basecoat != null && IsCompatibleMixture(basecoat)) || (secondcoat != null && IsCompatibleMixture(secondcoat));
+			return IsCompatibleMixture(basecoat) || IsCompatibleMixture(secondcoat);
 		}
 
 		private bool IsCompatibleMixture(Mixture mixture)
 		{
-			if (mixture == null) return true;
+			if (mixture == null) return false;
 			// Only mixtures that contain 1001 or 1002 count as compatible here.
 			if (mixture.Ingredients.Any("1001", "1002")) return true;
 			return false;

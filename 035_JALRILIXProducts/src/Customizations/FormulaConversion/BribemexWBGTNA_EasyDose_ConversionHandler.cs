@@ -155,13 +155,13 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
             // In EasyDose, a recipe counts as compatible if at least one coat contains 9001 or
             // 9002. A missing coat does not count towards this.
-            return (mixBasecoat != null && IsCompatibleMixture(mixBasecoat)) || (mixSecondcoat != null && IsCompatibleMixture(mixSecondcoat));
+            return IsCompatibleMixture(mixBasecoat) || IsCompatibleMixture(mixSecondcoat);
         }
 
         private bool IsCompatibleMixture(Mixture mixture)
         {
             if (mixture == null)
-                return true;
+                return false;
 
             if (mixture.Ingredients.Any(new[] { "9001", "9002" }))
                 return true;

@@ -173,14 +173,14 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
             // A recipe passes when either coat is compatible; an absent coat does not count, so
             // it alone does not make the recipe pass.
-            return (baseCoat != null && IsCompatibleMixture(baseCoat)) || (secondCoat != null && IsCompatibleMixture(secondCoat));
+            return IsCompatibleMixture(baseCoat) || IsCompatibleMixture(secondCoat);
         }
 
         private bool IsCompatibleMixture(Mixture mixture)
         {
             if (mixture == null)
             {
-                return true;
+                return false;
             }
 
             // Only mixtures already holding an easy-dose toner are treated as compatible.
