@@ -15,8 +15,7 @@ namespace JALRILIX.Products
 		}
 
         /// <summary>
-        /// Uses the "APLV" prefix; it becomes the default only if the product has a subset with
-        /// this name.
+        /// It becomes the default only if the product has a subset with this name.
         /// </summary>
         string guess_defaultSubsetKM = "ACP STD";
         

@@ -38,8 +38,7 @@ namespace JALRILIX.Products
         private string defaultSubsetSSM;
 
         /// <summary>
-        /// Subset keys combine the product code, the family code, the mode and the variant, as in
-        /// "BRET BRET KM STD".
+        /// Subset names combine the family code, the mode and the variant, as in "BRET KM STD".
         /// </summary>
         private string guess_defaultSubsetKM = "BRET KM STD";
         private string guess_defaultSubsetSSM = "BRET SSM STD";
