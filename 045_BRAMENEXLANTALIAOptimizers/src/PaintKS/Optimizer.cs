@@ -557,10 +557,9 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 			double[] pA = new double[A.Length];
 			double[] pB = new double[A.Length];
 			bool[] isFix = new bool[A.Length];
-			this.MinKSRedirect(this.userFix);
 			for (int j = 0; j < A.Length; j++) 
 			{
-				if (!IsFixUser[j]) {
+				if (!userFix[j]) {
 					// Parameters within delta of a bound are clamped just inside it and frozen for
 					// this step, so the model is never evaluated outside the box.
 					if (A[j] <= lowerbound + delta) {
@@ -782,10 +781,9 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 			double[] pC = new double[A.Length];
 			double[] beta;
 			bool[] isFix = new bool[A.Length];
-			this.MinKSRedirect(this.userFix);
 			for (int j = 0; j < A.Length; j++) 
 			{
-				if (!IsFixUser[j]) {
+				if (!userFix[j]) {
 					if (A[j] <= lowerbound + delta) {
 						isFix[j] = true;
 						A[j] = lowerbound + delta;
@@ -1068,18 +1066,18 @@ namespace BRAMENEX.LANTALIA.Optimizers.PaintKS
 				for (int i = 0; i < colorCount; i++) 
 				{
 					int andx = SampleToOptimizedColorantsMap[m][i];
-					if (!this.IsFixUser[andx]) {
+					if (!this.userFix[andx]) {
 						chiSqGrad[andx] += difference * Rgrad[m][i];
 					}
 					andx += OptimizedColorants.Count;
-					if (!this.IsFixUser[andx]) {
+					if (!this.userFix[andx]) {
 						chiSqGrad[andx] += difference * Rgrad[m][i + colorCount];
 					}
 				}
 			}
 			for (int i = 0; i < A.Length; i++) 
 			{
-				if (!this.IsFixUser[i]) {
+				if (!this.userFix[i]) {
 					if (A[i] <= lowerbound + delta) {
 						// Near the lower bound the parameter stays free only if the gradient term
 						// is positive. Near the upper bound it stays free only if the term is
