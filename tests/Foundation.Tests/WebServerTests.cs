@@ -51,10 +51,15 @@ namespace Foundation.Tests
 
         public string Get(string path)
         {
+            return Send("GET " + path + " HTTP/1.1\r\nHost: localhost\r\n\r\n");
+        }
+
+        public string Send(string rawRequest)
+        {
             using (var client = new TcpClient("127.0.0.1", int.Parse(AppServer.PortNumber)))
             {
                 var stream = client.GetStream();
-                var request = Encoding.ASCII.GetBytes("GET " + path + " HTTP/1.1\r\nHost: localhost\r\n\r\n");
+                var request = Encoding.ASCII.GetBytes(rawRequest);
                 stream.Write(request, 0, request.Length);
                 stream.ReadTimeout = 20000;
                 var ms = new MemoryStream();
@@ -103,17 +108,9 @@ namespace Foundation.Tests
         public void PostWhoseBodyHasLineBreaksIsAnswered()
         {
             string body = "name=Posted\r\nnote=two lines";
-            using (var client = new TcpClient("127.0.0.1", int.Parse(AppServer.PortNumber)))
-            {
-                var stream = client.GetStream();
-                var request = Encoding.ASCII.GetBytes("POST /sub/main.cli HTTP/1.1\r\nHost: localhost\r\n" +
-                    "Content-Type: application/x-www-form-urlencoded\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
-                stream.Write(request, 0, request.Length);
-                stream.ReadTimeout = 20000;
-                var ms = new MemoryStream();
-                stream.CopyTo(ms);
-                Assert.EndsWith("<html>page main.cli</html>", Encoding.UTF8.GetString(ms.ToArray()));
-            }
+            string response = _server.Send("POST /sub/main.cli HTTP/1.1\r\nHost: localhost\r\n" +
+                "Content-Type: application/x-www-form-urlencoded\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
+            Assert.EndsWith("<html>page main.cli</html>", response);
         }
 
         [Fact]
