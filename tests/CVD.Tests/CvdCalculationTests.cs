@@ -8,23 +8,21 @@ namespace CVD.Tests
 {
     public class CvdCalculationTests
     {
-        internal static CVDFacadeMeasurement Flat(double reflectance, double glint = 0)
+        internal static CVDFacadeMeasurement Flat(double reflectance, double glint = 0, double coarseness = 0)
         {
             var curve = Enumerable.Repeat(reflectance, 31).ToArray();
             return new CVDFacadeMeasurement(
                 new CustomBykMacReflectionMeasurement(curve, curve, curve, curve, curve, curve),
-                0, glint, glint, glint);
+                coarseness, glint, glint, glint);
         }
 
         // Integrated engine: with equal glints, a diffuse coarseness 3 higher than the reference makes the face texture coarse.
         [Fact]
         public void IntegratedFaceTextureFollowsDiffuseCoarseness()
         {
-            var curve = Enumerable.Repeat(20.0, 31).ToArray();
-            var source = new CustomBykMacReflectionMeasurement(curve, curve, curve, curve, curve, curve);
-            var calculation = new SELROTEC.TCC.CVD.Logic.Integrated(new CVDMeasurementDecorated(new CVDFacadeMeasurement(source, 2, 1, 1, 1)));
+            var calculation = new SELROTEC.TCC.CVD.Logic.Integrated(new CVDMeasurementDecorated(Flat(20, glint: 1, coarseness: 2)));
 
-            calculation.AddToCalculation(new CVDMeasurementDecorated(new CVDFacadeMeasurement(source, 5, 1, 1, 1)));
+            calculation.AddToCalculation(new CVDMeasurementDecorated(Flat(20, glint: 1, coarseness: 5)));
 
             Assert.Equal(Texture.Coarse, calculation.GetResultSet().Single().FaceTextureDifference);
         }
