@@ -77,5 +77,40 @@ namespace Colorimetrics.Tests
             Assert.True(result.SuccesFull, result.LastError);
             Assert.Equal(0.55, result.ImitationFormula.Single(c => c.Name == "W").Concentration, 6);
         }
+
+        [Fact]
+        public void QCOptimizer_SecondPass_StartsFromTheTintersOfTheFirst()
+        {
+            Func<double, double, double, TCCFormula> formula = (w, c, t) =>
+            {
+                var sf = new BRAMENEX.LANTALIA.Standards.SampleFormula("P", 1);
+                sf.Colorants.Add("W", w);
+                sf.Colorants.Add("C", c);
+                if (t > 0) sf.Colorants.Add("T", t);
+                return new TCCFormula(sf);
+            };
+            var range = WaveLengthRange.Default10nm;
+            var ksMap = new Diffuse8KSMap(range);
+            ksMap.Add("W", new[] { new KS(Geometry.Diffuse8, range, Curve(i => 0.02), Curve(i => 1.0)) });
+            ksMap.Add("C", new[] { new KS(Geometry.Diffuse8, range, Curve(i => i < 18 ? 3.0 : 0.1), Curve(i => 0.5)) });
+            ksMap.Add("T", new[] { new KS(Geometry.Diffuse8, range, Curve(i => i > 15 ? 3.0 : 0.1), Curve(i => 0.5)) });
+            var saunderson = new Saunderson(1, 0, 0, 1);
+            var reflection = Factory.CreateReflectionFacade();
+            // The batch colorant is stronger and lacks the blue of the standard: binder and tinter T correct it.
+            var standard = reflection.GenerateReflectionKM(formula(0.9, 0.1, 0.005), ksMap, saunderson, 0);
+            var batch = reflection.GenerateReflectionKM(formula(0.9, 0.12, 0), ksMap, saunderson, 0);
+            var tintersIn = new BRAMENEX.LANTALIA.Standards.SampleFormula("Tinters", 1);
+            tintersIn.Colorants.Add("T", 0.0);
+            var bounds = new BoundsMap();
+            bounds.Add("T", new BoundsInfo(0, 0.1));
+
+            var result = Factory.CreateOptimizerFacade().OptimizeKMdLCHQC("C", new TCCFormula(tintersIn), bounds, 0.25, 0.2, 0.3, null,
+                new[] { standard }, new[] { batch }, new Formula[] { formula(0.9, 0.1, 0) }, ksMap, saunderson);
+
+            Assert.True(result.Successful, result.ErrorCode);
+            // The first pass leaves the binder below 0.2, so a second pass starts from the first pass's T.
+            Assert.InRange(result.Binder, 0.1999, 0.3001);
+            Assert.InRange(result.Tinters[0].Concentration, 0.01, 0.1);
+        }
     }
 }
