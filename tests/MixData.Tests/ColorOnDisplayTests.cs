@@ -18,18 +18,25 @@ namespace MixData.Tests
     /// </summary>
     public class ColorOnDisplayTests
     {
-        [Fact]
-        public void MetallicMeasurementBecomesAnAddBykMacEffectCallThePaletteTakes()
+        /// <summary>Starts the stand-in with the market database; gives its connection string and the BYK-mac curve columns.</summary>
+        private static SqlServerStandIn.TdsServer StartMarket(out string connection, out List<string> columns)
         {
             SqlServerStandIn.Session.DataDir = Path.Combine(Path.GetTempPath(), "MixData.Tests." + Guid.NewGuid().ToString("N"));
             SqlServerStandIn.Program.LoadScript(Path.Combine(Path.GetDirectoryName(typeof(ColorOnDisplayTests).Assembly.Location), "..", "db", "db20Market.sql"));
             var server = SqlServerStandIn.Program.Start(IPAddress.Loopback, 0);
+            connection = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Initial Catalog=db20Market";
+            columns = new List<string>();
+            foreach (string angle in new[] { "AM15", "A015", "A025", "A045", "A075", "A110" })
+                for (int w = 400; w <= 700; w += 10) columns.Add("BM" + angle + "_R" + w);
+            return server;
+        }
+
+        [Fact]
+        public void MetallicMeasurementBecomesAnAddBykMacEffectCallThePaletteTakes()
+        {
+            var server = StartMarket(out string connection, out List<string> columns);
             try
             {
-                string connection = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Initial Catalog=db20Market";
-                var columns = new List<string>();
-                foreach (string angle in new[] { "AM15", "A015", "A025", "A045", "A075", "A110" })
-                    for (int w = 400; w <= 700; w += 10) columns.Add("BM" + angle + "_R" + w);
                 using (var conn = new SqlConnection(connection))
                 {
                     conn.Open();
@@ -64,16 +71,10 @@ namespace MixData.Tests
         [Fact]
         public void ViewerCommandsWriteDecimalsWithAPointUnderACommaCulture()
         {
-            SqlServerStandIn.Session.DataDir = Path.Combine(Path.GetTempPath(), "MixData.Tests." + Guid.NewGuid().ToString("N"));
-            SqlServerStandIn.Program.LoadScript(Path.Combine(Path.GetDirectoryName(typeof(ColorOnDisplayTests).Assembly.Location), "..", "db", "db20Market.sql"));
-            var server = SqlServerStandIn.Program.Start(IPAddress.Loopback, 0);
+            var server = StartMarket(out string connection, out List<string> columns);
             CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
-                string connection = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Initial Catalog=db20Market";
-                var columns = new List<string>();
-                foreach (string angle in new[] { "AM15", "A015", "A025", "A045", "A075", "A110" })
-                    for (int w = 400; w <= 700; w += 10) columns.Add("BM" + angle + "_R" + w);
                 using (var conn = new SqlConnection(connection))
                 {
                     conn.Open();
