@@ -53,6 +53,14 @@ namespace MixLogic.Tests
             return qi;
         }
 
+        /// <summary>The queue set-up's OK (dataupdatequeues.cli) with every queue of the shop but <paramref name="old"/>, and the given moves of its mixes.</summary>
+        private static void PostQueuesWithout(IUserData manager, ao.Queue old, string queueMoves)
+        {
+            string list = string.Join("~NR~", manager.FillQueues(Shop.Account.GUID).Cast<ao.Queue>().Where(q => q.GUID != old.GUID).Select(q => q.GUID + "~" + q.Name + "~" + q.CreationDate + "~" + q.CreatorName));
+            Shop.Request("dataupdatequeues.cli", new NameValueCollection {
+                { "QueueList", list }, { "QueueMoves", queueMoves }, { "QueueEnabled", "true" } });
+        }
+
         [Fact]
         public void AFinishedMixIsFoundByThePastMixSearch()
         {
@@ -82,9 +90,7 @@ namespace MixLogic.Tests
             QueuedMix(old.GUID, "MOVEDMIX");
 
             // The queue set-up's OK: every queue but the old one, whose mixes go to the new one.
-            string list = string.Join("~NR~", manager.FillQueues(shop.GUID).Cast<ao.Queue>().Where(q => q.GUID != old.GUID).Select(q => q.GUID + "~" + q.Name + "~" + q.CreationDate + "~" + q.CreatorName));
-            Shop.Request("dataupdatequeues.cli", new NameValueCollection {
-                { "QueueList", list }, { "QueueMoves", old.GUID + "~" + target.GUID + "~" + target.Name }, { "QueueEnabled", "true" } });
+            PostQueuesWithout(manager, old, old.GUID + "~" + target.GUID + "~" + target.Name);
 
             string queues = Shop.Request("queuelist.cli", new NameValueCollection());
             int at = queues.IndexOf("tmp.Name = 'I20NewQueue'");
@@ -209,9 +215,7 @@ namespace MixLogic.Tests
             ao.QueueItem mix = QueuedMix(old.GUID, "UNMOVEDMIX");
 
             // The old queue's mixes go back to the account itself, which is no queue.
-            string list = string.Join("~NR~", manager.FillQueues(shop.GUID).Cast<ao.Queue>().Where(q => q.GUID != old.GUID).Select(q => q.GUID + "~" + q.Name + "~" + q.CreationDate + "~" + q.CreatorName));
-            Shop.Request("dataupdatequeues.cli", new NameValueCollection {
-                { "QueueList", list }, { "QueueMoves", old.GUID + "~" + shop.GUID + "~" }, { "QueueEnabled", "true" } });
+            PostQueuesWithout(manager, old, old.GUID + "~" + shop.GUID + "~");
 
             Assert.Contains(mix.GUID, manager.FillQueueItems(old.GUID, "").Cast<ao.QueueItem>().Select(q => q.GUID));
         }
