@@ -39,20 +39,6 @@ namespace MixLogic.Tests
                 }
         }
 
-        private static ao.QueueItem QueuedMix(string queueGuid, string description)
-        {
-            var manager = ApplicationManagement.ManagerFactory.GetManager();
-            ao.QueueItem qi = ao.ObjectMap.ActiveMap.QueueItem;
-            qi.MixType = "Color";
-            qi.MixStatus = "Queued";
-            qi.MixDescription = description;
-            qi.QueueGUID = queueGuid;
-            qi.OwnerGUID = Shop.Account.GUID;
-            qi.LastMixedDate = DateTime.Now.ToShortDateString(); // see MixWorkflowTests
-            manager.SaveQueueItems(qi);
-            return qi;
-        }
-
         /// <summary>The queue set-up's OK (dataupdatequeues.cli) with every queue of the shop but <paramref name="old"/>, and the given moves of its mixes.</summary>
         private static void PostQueuesWithout(IUserData manager, ao.Queue old, string queueMoves)
         {
@@ -65,7 +51,7 @@ namespace MixLogic.Tests
         public void AFinishedMixIsFoundByThePastMixSearch()
         {
             var shop = Shop.Account;
-            ao.QueueItem qi = QueuedMix(ApplicationManagement.ManagerFactory.GetManager().FillQueues(shop.GUID)[0].GUID, "HISTORYMIX");
+            ao.QueueItem qi = Shop.QueuedMix(ApplicationManagement.ManagerFactory.GetManager().FillQueues(shop.GUID)[0].GUID, "HISTORYMIX");
             foreach (string action in new[] { "Start", "Finish" })
                 Shop.Request("dataupdatequeueitem.cli", new NameValueCollection { { "Mix", qi.GUID }, { "Action", action }, { "type", "JavaScript" } });
 
@@ -87,7 +73,7 @@ namespace MixLogic.Tests
             }
             ao.Queue old = manager.FillQueues(shop.GUID).Cast<ao.Queue>().First(q => q.Name == "I20OldQueue");
             ao.Queue target = manager.FillQueues(shop.GUID).Cast<ao.Queue>().First(q => q.Name == "I20NewQueue");
-            QueuedMix(old.GUID, "MOVEDMIX");
+            Shop.QueuedMix(old.GUID, "MOVEDMIX");
 
             // The queue set-up's OK: every queue but the old one, whose mixes go to the new one.
             PostQueuesWithout(manager, old, old.GUID + "~" + target.GUID + "~" + target.Name);
@@ -212,7 +198,7 @@ namespace MixLogic.Tests
             old.Name = "I35OldQueue";
             old.AccountGUID = old.OwnerGUID = shop.GUID;
             manager.SaveQueues(old);
-            ao.QueueItem mix = QueuedMix(old.GUID, "UNMOVEDMIX");
+            ao.QueueItem mix = Shop.QueuedMix(old.GUID, "UNMOVEDMIX");
 
             // The old queue's mixes go back to the account itself, which is no queue.
             PostQueuesWithout(manager, old, old.GUID + "~" + shop.GUID + "~");
@@ -225,14 +211,7 @@ namespace MixLogic.Tests
         {
             var shop = Shop.Account;
             var manager = ApplicationManagement.ManagerFactory.GetManager();
-            ao.QueueItem mix = ao.ObjectMap.ActiveMap.QueueItem;
-            mix.MixType = "Color";
-            mix.MixStatus = "Queued";
-            mix.Usage.IsMeasurement = true;
-            mix.QueueGUID = manager.FillQueues(shop.GUID)[0].GUID;
-            mix.OwnerGUID = shop.GUID;
-            mix.LastMixedDate = DateTime.Now.ToShortDateString(); // see MixWorkflowTests
-            manager.SaveQueueItems(mix);
+            ao.QueueItem mix = Shop.QueuedMix(manager.FillQueues(shop.GUID)[0].GUID, "", m => m.Usage.IsMeasurement = true);
             ao.SpectroWorkItem sample = ao.ObjectMap.ActiveMap.SpectroWorkItem;
             sample.PanelName = "I35PANEL";
             sample.Status = "Sample Mixed";

@@ -57,18 +57,11 @@ namespace MixLogic.Tests
             var manager = ApplicationManagement.ManagerFactory.GetManager();
             var mixes = new List<ao.QueueItem>();
             foreach (string queue in new[] { "History", manager.FillQueues(shop.GUID)[0].GUID })
-            {
-                ao.QueueItem qi = ao.ObjectMap.ActiveMap.QueueItem;
-                qi.MixType = "Color";
-                qi.MixStatus = queue == "History" ? "Complete" : "Queued";
-                qi.MixDescription = "Bob's door {left}";
-                qi.QueueGUID = queue;
-                qi.OwnerGUID = shop.GUID;
-                qi.LastMixedDate = System.DateTime.Now.ToShortDateString(); // see MixWorkflowTests
-                qi.Amount.Clone(UniversalObject.UOM.CreateOneLiter());
-                manager.SaveQueueItems(qi);
-                mixes.Add(qi);
-            }
+                mixes.Add(Shop.QueuedMix(queue, "Bob's door {left}", qi =>
+                {
+                    qi.MixStatus = queue == "History" ? "Complete" : "Queued";
+                    qi.Amount.Clone(UniversalObject.UOM.CreateOneLiter());
+                }));
 
             string page = Shop.Request("mixwizard.cli", new NameValueCollection { { "EditItem", mixes[1].GUID }, { "link", "SplitMix" }, { "SplitFrom", mixes[0].GUID } });
 

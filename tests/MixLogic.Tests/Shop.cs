@@ -69,6 +69,22 @@ namespace MixLogic.Tests
             return sb.ToString();
         }
 
+        /// <summary>A colour mix of the shop queued in the given queue and saved; <paramref name="beforeSave"/> sets more of it first.</summary>
+        public static caldafen.QueueItem QueuedMix(string queueGuid, string description, Action<caldafen.QueueItem> beforeSave = null)
+        {
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            caldafen.QueueItem qi = caldafen.ObjectMap.ActiveMap.QueueItem;
+            qi.MixType = "Color";
+            qi.MixStatus = "Queued";
+            qi.MixDescription = description;
+            qi.QueueGUID = queueGuid;
+            qi.OwnerGUID = Account.GUID;
+            qi.LastMixedDate = DateTime.Now.ToShortDateString(); // see MixWorkflowTests
+            if (beforeSave != null) beforeSave(qi);
+            manager.SaveQueueItems(qi);
+            return qi;
+        }
+
         public static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
