@@ -7,6 +7,21 @@ namespace MixLogic.Tests
     /// <summary>The mixing wizard's steps as it posts them to dataupdatequeueitem.cli.</summary>
     public class MixWorkflowTests
     {
+        /// <summary>Open work orders of the shop with the given numbers, saved together.</summary>
+        private static ao.WorkOrderList SaveOpenWorkOrders(IUserData manager, params string[] numbers)
+        {
+            var orders = ao.ObjectMap.ActiveMap.ListWorkOrder;
+            foreach (string number in numbers)
+            {
+                var wo = ao.ObjectMap.ActiveMap.WorkOrder;
+                wo.Number = number;
+                wo.Status = "Open";
+                orders.Add(wo);
+            }
+            manager.SaveWorkOrder(Shop.Account.GUID, orders);
+            return orders;
+        }
+
         private static ao.QueueItem Step(string mix, string action)
         {
             string reply = Shop.Request("dataupdatequeueitem.cli", new NameValueCollection {
@@ -96,15 +111,7 @@ namespace MixLogic.Tests
         {
             var shop = Shop.Account;
             var manager = ApplicationManagement.ManagerFactory.GetManager();
-            var orders = ao.ObjectMap.ActiveMap.ListWorkOrder;
-            foreach (string number in new[] { "WO-2201", "WO-2202" })
-            {
-                var wo = ao.ObjectMap.ActiveMap.WorkOrder;
-                wo.Number = number;
-                wo.Status = "Open";
-                orders.Add(wo);
-            }
-            manager.SaveWorkOrder(shop.GUID, orders);
+            ao.WorkOrderList orders = SaveOpenWorkOrders(manager, "WO-2201", "WO-2202");
             ao.OwnColor own = ao.ObjectMap.ActiveMap.OwnColor;
             own.OwnerGUID = shop.GUID;
             own.OwnColorType = "Custom Color";
@@ -141,12 +148,8 @@ namespace MixLogic.Tests
         {
             var shop = Shop.Account;
             var manager = ApplicationManagement.ManagerFactory.GetManager();
-            var wo = ao.ObjectMap.ActiveMap.WorkOrder;
-            wo.Number = "WO-2203";
-            wo.Status = "Open";
-            var orders = ao.ObjectMap.ActiveMap.ListWorkOrder;
-            orders.Add(wo);
-            manager.SaveWorkOrder(shop.GUID, orders);
+            ao.WorkOrderList orders = SaveOpenWorkOrders(manager, "WO-2203");
+            ao.WorkOrder wo = orders[0];
             wo.Deleted = true;
             manager.SaveWorkOrder(shop.GUID, orders);
 
