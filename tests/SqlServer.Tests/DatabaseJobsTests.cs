@@ -15,6 +15,15 @@ namespace SqlServer.Tests
         readonly SqlServerFixture _db;
         public DatabaseJobsTests(SqlServerFixture db) { _db = db; }
 
+        /// <summary>The Standards database of Standards.sql as the ORM's connection.</summary>
+        private void UseStandards()
+        {
+            Program.LoadScript(Path.Combine(_db.Root, "tests", "SqlServer.Tests", "Standards.sql"));
+            BRAMENEX.LANTALIA.Dal.DalComponents.DefaultConn.ConnectionString = _db.ConnectionString("Standards");
+        }
+
+        private static string NewInstrumentName() { return "MA68-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
         [Fact]
         public void CheckOwnColorBank_finds_the_own_colours_kept_in_the_own_colour_bank()
         {
@@ -77,9 +86,8 @@ namespace SqlServer.Tests
         [Fact]
         public void Standards_instrument_is_saved_and_loaded_back_through_the_ORM()
         {
-            Program.LoadScript(Path.Combine(_db.Root, "tests", "SqlServer.Tests", "Standards.sql"));
-            BRAMENEX.LANTALIA.Dal.DalComponents.DefaultConn.ConnectionString = _db.ConnectionString("Standards");
-            var instrument = new BRAMENEX.LANTALIA.Standards.Instrument("MA68-" + Guid.NewGuid().ToString("N").Substring(0, 8)) { Remarks = "multi-angle" };
+            UseStandards();
+            var instrument = new BRAMENEX.LANTALIA.Standards.Instrument(NewInstrumentName()) { Remarks = "multi-angle" };
             instrument.Geometries.Add(45, 15);
             instrument.Geometries.Add(45, 75);
 
@@ -94,9 +102,8 @@ namespace SqlServer.Tests
         [Fact]
         public void Standards_instrument_reads_back_an_enum_dimension()
         {
-            Program.LoadScript(Path.Combine(_db.Root, "tests", "SqlServer.Tests", "Standards.sql"));
-            BRAMENEX.LANTALIA.Dal.DalComponents.DefaultConn.ConnectionString = _db.ConnectionString("Standards");
-            var instrument = new BRAMENEX.LANTALIA.Standards.Instrument("MA68-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            UseStandards();
+            var instrument = new BRAMENEX.LANTALIA.Standards.Instrument(NewInstrumentName());
             instrument.SetDimension("CalibrationDay", true, DayOfWeek.Friday);
 
             instrument.Save();
@@ -107,14 +114,13 @@ namespace SqlServer.Tests
         [Fact]
         public void Standards_instrument_copy_after_clearing_a_dimension_saves_without_it()
         {
-            Program.LoadScript(Path.Combine(_db.Root, "tests", "SqlServer.Tests", "Standards.sql"));
-            BRAMENEX.LANTALIA.Dal.DalComponents.DefaultConn.ConnectionString = _db.ConnectionString("Standards");
-            var instrument = new BRAMENEX.LANTALIA.Standards.Instrument("MA68-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            UseStandards();
+            var instrument = new BRAMENEX.LANTALIA.Standards.Instrument(NewInstrumentName());
             instrument.SetDimension("Operator", true, "Anna");
             instrument.SetDimension("Operator", true, null);
 
             var copy = instrument.Copy();
-            copy.Name = "MA68-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            copy.Name = NewInstrumentName();
             copy.Save();
 
             Assert.Null(BRAMENEX.LANTALIA.Standards.Instrument.Load(copy.Name).GetDimension("Operator"));
