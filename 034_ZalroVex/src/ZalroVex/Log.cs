@@ -225,7 +225,11 @@ namespace ZalroVex
         if (_logMonitorThread != null && _logMonitorThread.IsAlive) return;
         _mainThread = Thread.CurrentThread;
         _logMonitorThread = new Thread(LogMonitorThread) { Name = "LoggingThread" };
-        _logMonitorThread.Start();
+        // The worker starts without the caller's execution context. CloseDown may abort it while
+        // it is still starting, and under Mono an abort that lands while that context is being
+        // switched in ends the whole process.
+        using (ExecutionContext.SuppressFlow())
+          _logMonitorThread.Start();
       }
     }
 
