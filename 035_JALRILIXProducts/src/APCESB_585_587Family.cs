@@ -37,7 +37,7 @@ namespace JALRILIX.Products
 			}
 		}
 		/// <summary>
-		/// The family carries the ingredient catalogue of its product APCESB_585_587 (APCESB_585_587.2.cs), whose
+		/// The family carries the ingredient catalogue of its product APCESB_585_587 (APCESB_585_587.Ingredients.cs), whose
 		/// conversion factors map every code to itself.
 		/// </summary>
 		protected override void InitializeIngredients()
