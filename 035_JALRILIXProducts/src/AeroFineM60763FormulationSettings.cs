@@ -3,66 +3,55 @@ using JALRILIX.Common.Engines;
 
 namespace JALRILIX.Products
 {
-    using BaseClass = AeroFineSG60762FamilyFormulationSettings;
-
-    /// <summary>
-    /// Adopts "60763 BASE09" as both the KM and SSM default, but only when the context product
-    /// defines a subset by that name. Otherwise both defaults return null.
-    /// </summary>
-    internal sealed class AeroFineM60763FormulationSettings
-        : BaseClass
+    internal sealed class AeroFineM60763FormulationSettings : AeroFineM60763FamilyFormulationSettings
     {
-        #region Constants
+        /// <summary>
+        /// This is adopted only if the product being attached actually defines a subset with this
+        /// exact name.
+        /// </summary>
+        private string guess_defaultSubsetKM = "BASE09";
+        private string guess_defaultSubsetSSM = "BASE09";
 
-        private const string guess_defaultSubsetKM = "60763 BASE09";
-        private const string guess_defaultSubsetSSM = "60763 BASE09";
-
-        #endregion
-
-        #region Members
-
-        private object context;
-        private string defaultSubsetKM;
-        private string defaultSubsetSSM;
-
-        #endregion
+        private object context = null!;
 
         public override object Context
         {
-            get
-            {
-                return context;
-            }
-            // Non-ICPPProduct values are stored but change neither default. Once adopted, a
-            // default is never cleared by a later Context.
+            get { return this.context; }
+            // Setting the context is what can switch DefaultSubsetKM. If the value is not an
+            // ICPPProduct, or the subset is absent, the default stays null.
             set
             {
-                context = value;
-
-                if ((value as ICPPProduct) != null)
+                this.context = value;
+                ICPPProduct product = value as ICPPProduct;
+                if (product != null && product.GetSubset(this.guess_defaultSubsetKM) != null)
                 {
-                    if ((value as ICPPProduct).GetSubset(guess_defaultSubsetKM) != null)
-                        defaultSubsetKM = guess_defaultSubsetKM;
-
-                    // Checked separately from KM, so each default depends only on its own name
-                    // resolving.
-                    if ((value as ICPPProduct).GetSubset(guess_defaultSubsetSSM) != null)
-                        defaultSubsetSSM = guess_defaultSubsetSSM;
+                    this.defaultSubsetKM = this.guess_defaultSubsetKM;
+                }
+                if (product != null && product.GetSubset(this.guess_defaultSubsetSSM) != null)
+                {
+                    this.defaultSubsetSSM = this.guess_defaultSubsetSSM;
                 }
             }
         }
 
-        #region Overrides
+        private string defaultSubsetKM = null!;
+        /// <summary>
+        /// This overrides the base value "BASE09" and stays null until the context setter assigns
+        /// it.
+        /// </summary>
+        public override string DefaultSubsetKM => this.defaultSubsetKM;
 
-        public override bool EffectBinderhandling { get { return false; } }
-        public override bool FilterHiding { get { return true; } }
-        public override bool AddBinder { get { return true; } }
-        public override bool RemoveBinder { get { return false; } }
-        public override double? MaxBinderConcentration { get { return 1; } }
-        public override string DefaultSubsetKM { get { return defaultSubsetKM; } }
-        public override string DefaultSubsetSSM { get { return defaultSubsetSSM; } }
-        public override string BinderIngredient { get { return "BASE03"; } }
+        private string defaultSubsetSSM = null!;
+        /// <summary>
+        /// This is null rather than the base class's empty string until the context setter assigns it.
+        /// </summary>
+        public override string DefaultSubsetSSM => this.defaultSubsetSSM;
 
-        #endregion
+        public override string BinderIngredient => "BASE03";
+        public override bool EffectBinderhandling => false;
+        public override bool FilterHiding => true;
+        public override bool AddBinder => true;
+        public override bool RemoveBinder => false;
+        public override double? MaxBinderConcentration => 1;
     }
 }
