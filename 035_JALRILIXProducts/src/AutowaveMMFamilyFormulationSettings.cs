@@ -19,7 +19,7 @@ namespace JALRILIX.Products
         public virtual decimal? Gloss { get { return (decimal?)0.032; } }
         public virtual double? MaxBinderConcentration { get { return (double?)1; } }
         public virtual bool EffectBinderhandling { get { return true; } }
-        public virtual double EffectColorantLowerbound { get { return (double)0.001; } }
+        public virtual double EffectColorantLowerbound { get { return 0.001; } }
         public virtual bool FilterHiding { get { return false; } }
         public virtual bool RemoveBinder { get { return false; } }
         public virtual bool KsBykmacAvailable { get { return true; } }

@@ -65,7 +65,7 @@ namespace JALRILIX.Products
 		}
 		public double EffectColorantLowerbound {
 			get {
-				return (double)0.001;
+				return 0.001;
 			}
 		}
 		public bool FilterHiding {
