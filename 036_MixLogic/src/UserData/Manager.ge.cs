@@ -8,7 +8,7 @@ namespace UserData
     // The ge* views of the UserData database answer the grid-edit suggestion lists: for one column, each value
     // that matches the other filters with its row count (or, for the *Count calls, the number of matching rows
     // under the name given). Text filters match from the start and take '*' as a wildcard; date ranges compare
-    // the stored date text as dates. Written from the callers in UserDataStore.2/.3/.4/.5/.6/.7.
+    // the stored date text as dates. Written from their callers, the UserDataStore geSearch* and Count* methods.
     public static partial class Manager
     {
         static Dictionary<string, int> GroupCount(string view, string column, string countName, string[] names, object[] values, string from = null, string to = null, string dateColumn = null)
