@@ -404,7 +404,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
 			{
 				// The two solvers use different numeric codes, so each has its own switch: -4
 				// means NoImprovement here but CorrectWithMaximumIterations for ExecutePamres.
-				e = (long) this.core.ExecutePaglis();
+				e = this.core.ExecutePaglis();
 				switch (e)
 				{
 					case -9:
@@ -476,7 +476,7 @@ namespace BRAMENEX.LANTALIA.Optimizers
 			}
 			else
 			{
-				e = (long) this.core.ExecutePamres();
+				e = this.core.ExecutePamres();
 				switch (e)
 				{
 					case -9:
