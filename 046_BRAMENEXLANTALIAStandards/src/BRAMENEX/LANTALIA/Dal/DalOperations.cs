@@ -117,8 +117,7 @@ namespace BRAMENEX.LANTALIA.Dal {
 			IDbCommand cmd = transaction.Connection.CreateCommand();
 
 			PrepareCommand(cmd, transaction, commandType, commandText, commandParameters);
-			int retval = cmd.ExecuteNonQuery();
-			return retval;
+			return cmd.ExecuteNonQuery();
 		}
 		#endregion
 
