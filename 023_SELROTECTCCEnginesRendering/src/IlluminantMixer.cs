@@ -99,28 +99,28 @@ namespace SELROTEC.TCC.Engines.Rendering {
             this.mixture.Add(observationSetup.Illuminant);
             weights.Add(observationSetup.Weights);
          }
-         double num1 = 0.0;
+         double sum = 0.0;
          this.ratios = new List<double>();
-         foreach (double num2 in ratios) {
-            num1 += num2;
-            this.ratios.Add(num2);
+         foreach (double ratio in ratios) {
+            sum += ratio;
+            this.ratios.Add(ratio);
          }
          // This check happens after both sequences have been fully enumerated, so each one is
          // enumerated only once here.
          if (this.ratios.Count != this.mixture.Count) {
             throw new ArgumentException(string.Format("The number of mixtures ({0}) does not match the number of ratios ({1})", this.mixture.Count, this.ratios.Count));
          }
-         double num3 = 1.0 - num1;
+         double remainder = 1.0 - sum;
          // A tolerance of 1e-14 absorbs rounding, so ratios summing to very slightly over 1.0 are
          // still accepted.
-         if (num3 < -1E-14) {
-            throw new ArgumentException(string.Format("The sum of ratios ({0}) exceeds 1.0", num1), "ratios");
+         if (remainder < -1E-14) {
+            throw new ArgumentException(string.Format("The sum of ratios ({0}) exceeds 1.0", sum), "ratios");
          }
          // A remainder inside the tolerance is dropped and D65 is not added. A larger remainder
          // puts D65 in front, using the base D65 weights.
-         if (num3 > 1E-14) {
+         if (remainder > 1E-14) {
             this.mixture.Insert(0, Illuminants.D65);
-            this.ratios.Insert(0, num3);
+            this.ratios.Insert(0, remainder);
             // this.Weights still holds the unmixed D65 weights at this point, because MixWeights
             // has not run yet.
             weights.Insert(0, this.Weights);
