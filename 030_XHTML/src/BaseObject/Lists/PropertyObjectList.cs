@@ -1,277 +1,95 @@
+#region Using directives
+
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using conv = Conversion.Convert;
+
+#endregion
 
 namespace BaseObject.Lists
 {
     /// <summary>
-    /// String list: each item is Encoded inside &lt;string&gt; tags, so line breaks and markup in
-    /// an item cannot break the line-based format.
+    /// A list to house properties
     /// </summary>
     [Serializable]
-    public class StringList : List<string>, IPropertyObjectList
-    {
+    public class PropertyObjectList : List<PropertyObject>, IPropertyObjectList
+    {	/// <summary>
+        /// adds a list to a StringBuilder, encapsulating each object in objects
+        /// </summary>
+        /// <param name="sb"></param>
         public void AddToStringList(StringBuilder sb)
         {
-            foreach (string a in this)
+            // Each item is wrapped in its own object tag and followed by a CRLF, so an empty list
+            // appends nothing to the builder.
+            foreach (PropertyObject hnd in this)
             {
-                sb.Append("<string>" + PropertyObject.Encode(a) + "</string>\r\n");
+                sb.Append("<object>");
+                hnd.AddToString(sb);
+                sb.Append("</object>\r\n");
             }
-        }
-
-        public string ToStringList()
-        {
-            StringBuilder sb = new StringBuilder();
-
-            foreach (string a in this)
-            {
-                sb.Append("<string>" + PropertyObject.Encode(a) + "</string>\r\n");
-            }
-            return sb.ToString();
-        }
-
-        public void FromNode(ObjectNode nd)
-        {
-            foreach (ObjectNode no1 in nd.SubNodes)
-            {
-                // TextValue is read without a null check here, unlike PropertyObject.FromNode, so
-                // a child with null text throws.
-                if (no1.TextValue.IndexOf("%") >= 0 || no1.TextValue.IndexOf("&") >= 0)
-                {
-                    Add(PropertyObject.DeCode(no1.TextValue));
-                }
-                else
-                {
-                    Add(no1.TextValue);
-                }
-            }
-        }
-
-        public void AddFromStrings(string[] values)
-        {
-            foreach (string e in values)
-            {
-                Add(e);
-            }
-        }
-
-        public object[] List
-        {
-            get
-            {
-                List<object> tmp = new List<object>();
-                foreach (string a in this)
-                {
-                    tmp.Add(a);
-                }
-                return tmp.ToArray();
-            }
-        }
-
-        public object EmptyObject
-        {
-            get { return String.Empty; }
         }
 
         /// <summary>
-        /// Items are not escaped, so a delimiter or quote inside an item makes the output
-        /// ambiguous. An empty list gives "".
+        /// A list of all things in this object, encapsulated by the object tag
         /// </summary>
-        public string ToDelimited(char delimiter, bool singlequoted)
+        /// <returns></returns>
+        public String ToStringList()
         {
-            StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < Count; i++)
-            {
-                if (i > 0)
-                {
-                    sb.Append(delimiter);
-                }
-                if (singlequoted)
-                {
-                    sb.Append("'" + this[i] + "'");
-                }
-                else
-                {
-                    sb.Append(this[i]);
-                }
-            }
-            return sb.ToString();
-        }
-    }
-
-    [Serializable]
-    public class IntList : List<int>, IPropertyObjectList
-    {
-        public void AddToStringList(StringBuilder sb)
-        {
-            foreach (int a in this)
-            {
-                // Integers are written with the current culture's formatting, so reading back must
-                // use a compatible culture.
-                sb.Append("<int>" + a + "</int>\r\n");
-            }
+            StringBuilder result = new StringBuilder();
+            foreach (PropertyObject hnd in this)
+                result.Append("<object>" + hnd + "</object>\r\n");
+            return result.ToString();
         }
 
-        public string ToStringList()
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (int a in this)
-            {
-                sb.Append("<int>" + a + "</int>\r\n");
-            }
-            return sb.ToString();
-        }
-
-        public void FromNode(ObjectNode nd)
-        {
-            foreach (ObjectNode no1 in nd.SubNodes)
-            {
-                // Each child's text must convert to an int, or Conversion.Convert decides the
-                // result on failure.
-                Add(conv.ToInt32(no1.TextValue));
-            }
-        }
-
+        /// <summary>
+        /// Adds a new item built from the given values
+        /// </summary>
+        /// <param name="values"></param>
         public void AddFromStrings(string[] values)
         {
-            foreach (string e in values)
+            PropertyObject eml = new PropertyObject();
+            eml.FromStrings(values);
+            Add(eml);
+        }
+
+        /// <summary>
+        /// adds an item for each subnode of the given node
+        /// </summary>
+        /// <param name="nd"></param>
+        public void FromNode(ObjectNode nd)
+        {
+            foreach (ObjectNode nd2 in nd.SubNodes)
             {
-                Add(conv.ToInt32(e));
+                // EmptyObject hands out a new instance on every read, so each subnode gets its own
+                // item rather than sharing one reference.
+                var eml = EmptyObject as PropertyObject;
+                if (eml != null)
+                {
+                    eml.FromNode(nd2);
+                    Add(eml);
+                }
             }
         }
 
+        /// <summary>
+        /// Returns a fresh array on every read; changing the array leaves the list untouched.
+        /// </summary>
         public object[] List
         {
             get
             {
-                List<object> tmp = new List<object>();
-                foreach (int a in this)
+                var result = new List<object>();
+                foreach (PropertyObject p in this)
                 {
-                    tmp.Add(a);
+                    result.Add(p);
                 }
-                return tmp.ToArray();
+                return result.ToArray();
             }
         }
 
         public object EmptyObject
         {
-            get { return 0; }
-        }
-    }
-
-    [Serializable]
-    public class BoolList : List<bool>, IPropertyObjectList
-    {
-        public void AddToStringList(StringBuilder sb)
-        {
-            foreach (bool a in this)
-            {
-                sb.Append("<bool>" + a + "</bool>\r\n");
-            }
-        }
-
-        public string ToStringList()
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (bool a in this)
-            {
-                sb.Append("<bool>" + a + "</bool>\r\n");
-            }
-            return sb.ToString();
-        }
-
-        public void FromNode(ObjectNode nd)
-        {
-            foreach (ObjectNode no1 in nd.SubNodes)
-            {
-                Add(conv.ToBoolean(no1.TextValue));
-            }
-        }
-
-        public void AddFromStrings(string[] values)
-        {
-            foreach (string e in values)
-            {
-                Add(conv.ToBoolean(e));
-            }
-        }
-
-        public object[] List
-        {
-            get
-            {
-                List<object> tmp = new List<object>();
-                foreach (bool a in this)
-                {
-                    tmp.Add(a);
-                }
-                return tmp.ToArray();
-            }
-        }
-
-        public object EmptyObject
-        {
-            get { return false; }
-        }
-    }
-
-    [Serializable]
-    public class DoubleList : List<double>, IPropertyObjectList
-    {
-        public void AddToStringList(StringBuilder sb)
-        {
-            foreach (double a in this)
-            {
-                // The default ToString of a double follows the current culture, so "1,5" written
-                // under one culture may not read back as 1.5 under another.
-                sb.Append("<double>" + a + "</double>\r\n");
-            }
-        }
-
-        public string ToStringList()
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (double a in this)
-            {
-                sb.Append("<double>" + a + "</double>\r\n");
-            }
-            return sb.ToString();
-        }
-
-        public void FromNode(ObjectNode nd)
-        {
-            foreach (ObjectNode no1 in nd.SubNodes)
-            {
-                Add(conv.ToDouble(no1.TextValue));
-            }
-        }
-
-        public void AddFromStrings(string[] values)
-        {
-            foreach (string e in values)
-            {
-                Add(conv.ToDouble(e));
-            }
-        }
-
-        public object[] List
-        {
-            get
-            {
-                List<object> tmp = new List<object>();
-                foreach (double a in this)
-                {
-                    tmp.Add(a);
-                }
-                return tmp.ToArray();
-            }
-        }
-
-        public object EmptyObject
-        {
-            get { return (double)0; }
+            get { return new PropertyObject(); }
         }
     }
 }
