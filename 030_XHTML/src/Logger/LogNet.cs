@@ -114,7 +114,7 @@ namespace Logger
 
             // The path read back from the appender is the one log4net resolved, which may differ
             // from the combined path given above.
-            _rollerLogFile = ((FileAppender)appender).File;
+            _rollerLogFile = appender.File;
         }
 
         /// <summary>

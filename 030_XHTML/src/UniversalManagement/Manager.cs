@@ -1043,7 +1043,7 @@ namespace UniversalManagement
         #region Accounts
         public void SaveAccounts(AccountList al)
         {
-            PropertyObject po = al[0] as PropertyObject;
+            PropertyObject po = al[0];
             PropertyObject po2 = po["Settings"] as PropertyObject;
             string mix = po2["LastMixNumber"].ToString();
 

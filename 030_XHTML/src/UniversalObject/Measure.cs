@@ -87,13 +87,13 @@ namespace UniversalObject
 			{
 				switch (index)
 				{
-					case 0: Name = (string) Conversion.Convert.ToString(value);break;
-					case 1: TypeOfMeasure = (string) Conversion.Convert.ToString(value);break;
-					case 2: Singular = (string) Conversion.Convert.ToString(value);break;
-					case 3: Plural = (string) Conversion.Convert.ToString(value);break;
-					case 4: AbbreviationSingular = (string) Conversion.Convert.ToString(value);break;
-					case 5: AbbreviationPlural = (string) Conversion.Convert.ToString(value);break;
-					case 6: ConversionToBase = (double) Conversion.Convert.ToDouble(value);break;
+					case 0: Name = Conversion.Convert.ToString(value);break;
+					case 1: TypeOfMeasure = Conversion.Convert.ToString(value);break;
+					case 2: Singular = Conversion.Convert.ToString(value);break;
+					case 3: Plural = Conversion.Convert.ToString(value);break;
+					case 4: AbbreviationSingular = Conversion.Convert.ToString(value);break;
+					case 5: AbbreviationPlural = Conversion.Convert.ToString(value);break;
+					case 6: ConversionToBase = Conversion.Convert.ToDouble(value);break;
 				default: base[index-7] = value;break;
 				}
 			}
@@ -135,13 +135,13 @@ namespace UniversalObject
 			{
 				switch (name.ToLower())
 				{
-					case "name": Name = (string) Conversion.Convert.ToString(value);break;
-					case "typeofmeasure": TypeOfMeasure = (string) Conversion.Convert.ToString(value);break;
-					case "singular": Singular = (string) Conversion.Convert.ToString(value);break;
-					case "plural": Plural = (string) Conversion.Convert.ToString(value);break;
-					case "abbreviationsingular": AbbreviationSingular = (string) Conversion.Convert.ToString(value);break;
-					case "abbreviationplural": AbbreviationPlural = (string) Conversion.Convert.ToString(value);break;
-					case "conversiontobase": ConversionToBase = (double) Conversion.Convert.ToDouble(value);break;
+					case "name": Name = Conversion.Convert.ToString(value);break;
+					case "typeofmeasure": TypeOfMeasure = Conversion.Convert.ToString(value);break;
+					case "singular": Singular = Conversion.Convert.ToString(value);break;
+					case "plural": Plural = Conversion.Convert.ToString(value);break;
+					case "abbreviationsingular": AbbreviationSingular = Conversion.Convert.ToString(value);break;
+					case "abbreviationplural": AbbreviationPlural = Conversion.Convert.ToString(value);break;
+					case "conversiontobase": ConversionToBase = Conversion.Convert.ToDouble(value);break;
 					default: base[name] = value; break;
 				}
 			}

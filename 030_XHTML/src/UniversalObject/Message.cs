@@ -85,12 +85,12 @@ namespace UniversalObject
 			{
 				switch (index)
 				{
-					case 0: AccountGUID = (string) Conversion.Convert.ToString(value);break;
-					case 1: WorkStationGUID = (string) Conversion.Convert.ToString(value);break;
-					case 2: UserGUID = (string) Conversion.Convert.ToString(value);break;
-					case 3: MessageTitle = (string) Conversion.Convert.ToString(value);break;
-					case 4: MessageText = (string) Conversion.Convert.ToString(value);break;
-					case 5: Action = (string) Conversion.Convert.ToString(value);break;
+					case 0: AccountGUID = Conversion.Convert.ToString(value);break;
+					case 1: WorkStationGUID = Conversion.Convert.ToString(value);break;
+					case 2: UserGUID = Conversion.Convert.ToString(value);break;
+					case 3: MessageTitle = Conversion.Convert.ToString(value);break;
+					case 4: MessageText = Conversion.Convert.ToString(value);break;
+					case 5: Action = Conversion.Convert.ToString(value);break;
 				default: base[index-6] = value;break;
 				}
 			}
@@ -130,12 +130,12 @@ namespace UniversalObject
 			{
 				switch (name.ToLower())
 				{
-					case "accountguid": AccountGUID = (string) Conversion.Convert.ToString(value);break;
-					case "workstationguid": WorkStationGUID = (string) Conversion.Convert.ToString(value);break;
-					case "userguid": UserGUID = (string) Conversion.Convert.ToString(value);break;
-					case "messagetitle": MessageTitle = (string) Conversion.Convert.ToString(value);break;
-					case "messagetext": MessageText = (string) Conversion.Convert.ToString(value);break;
-					case "action": Action = (string) Conversion.Convert.ToString(value);break;
+					case "accountguid": AccountGUID = Conversion.Convert.ToString(value);break;
+					case "workstationguid": WorkStationGUID = Conversion.Convert.ToString(value);break;
+					case "userguid": UserGUID = Conversion.Convert.ToString(value);break;
+					case "messagetitle": MessageTitle = Conversion.Convert.ToString(value);break;
+					case "messagetext": MessageText = Conversion.Convert.ToString(value);break;
+					case "action": Action = Conversion.Convert.ToString(value);break;
 					default: base[name] = value; break;
 				}
 			}

@@ -259,7 +259,7 @@ namespace UniversalObject
             // The instance comes from the active ObjectMap, not from CreateUserParameters. Only
             // entries that split into exactly two parts are applied. "a=b" is applied, while "a"
             // and "a=b=c" are skipped silently, so a value containing '=' is dropped.
-            UserParameters n = (UserParameters)ObjectMap.ActiveMap.UserParameters;
+            UserParameters n = ObjectMap.ActiveMap.UserParameters;
             foreach (string s1 in s)
             {
                 string[] p = s1.Split('=');
@@ -299,7 +299,7 @@ namespace UniversalObject
         {
             // The list comes from the active map's ListUserParameters, and the object is added to
             // that instance.
-            UserParametersList list = (UserParametersList)(ObjectMap.ActiveMap.ListUserParameters);
+            UserParametersList list = ObjectMap.ActiveMap.ListUserParameters;
             list.Add(o);
             return list;
         }
@@ -449,7 +449,7 @@ namespace UniversalObject
         {
             foreach (ObjectNode nd1 in nd.SubNodes)
             {
-                UserParameters o = (UserParameters)(ObjectMap.ActiveMap.UserParameters);
+                UserParameters o = ObjectMap.ActiveMap.UserParameters;
                 o.FromNode(nd1);
                 this.Add(o);
             }
@@ -475,7 +475,7 @@ namespace UniversalObject
 
         public void AddFromStrings(string[] values)
         {
-			UserParameters o = (UserParameters)(ObjectMap.ActiveMap.UserParameters);
+			UserParameters o = ObjectMap.ActiveMap.UserParameters;
 			o.FromStrings(values);
 			this.Add(o);
         }

@@ -162,7 +162,7 @@ namespace UniversalObject
         {
             // Only exact "name=value" pairs are applied. A preference value containing '=' splits
             // into three parts and is ignored silently.
-            UserPreference n = (UserPreference)ObjectMap.ActiveMap.UserPreference;
+            UserPreference n = ObjectMap.ActiveMap.UserPreference;
             foreach (string s1 in s)
             {
                 string[] p = s1.Split('=');
@@ -191,7 +191,7 @@ namespace UniversalObject
         public static implicit operator UserPreferenceList(UserPreference o)
         {
             // The object is added to the list instance obtained from the active map.
-            UserPreferenceList list = (UserPreferenceList)(ObjectMap.ActiveMap.ListUserPreference);
+            UserPreferenceList list = ObjectMap.ActiveMap.ListUserPreference;
             list.Add(o);
             return list;
         }
@@ -330,7 +330,7 @@ namespace UniversalObject
         {
             foreach (ObjectNode nd1 in nd.SubNodes)
             {
-                UserPreference o = (UserPreference)(ObjectMap.ActiveMap.UserPreference);
+                UserPreference o = ObjectMap.ActiveMap.UserPreference;
                 o.FromNode(nd1);
                 this.Add(o);
             }
@@ -356,7 +356,7 @@ namespace UniversalObject
 
         public void AddFromStrings(string[] values)
         {
-			UserPreference o = (UserPreference)(ObjectMap.ActiveMap.UserPreference);
+			UserPreference o = ObjectMap.ActiveMap.UserPreference;
 			o.FromStrings(values);
 			this.Add(o);
         }

@@ -159,7 +159,7 @@ namespace UniversalObject
         public static implicit operator Workstation(string[] s)
         {
             // Only exact "name=value" entries are applied, and others are skipped without error.
-            Workstation n = (Workstation)ObjectMap.ActiveMap.Workstation;
+            Workstation n = ObjectMap.ActiveMap.Workstation;
             foreach (string s1 in s)
             {
                 string[] p = s1.Split('=');
@@ -199,7 +199,7 @@ namespace UniversalObject
         public static implicit operator WorkstationList(Workstation o)
         {
             // The object is added to the list instance obtained from the active map.
-            WorkstationList list = (WorkstationList)(ObjectMap.ActiveMap.ListWorkstation);
+            WorkstationList list = ObjectMap.ActiveMap.ListWorkstation;
             list.Add(o);
             return list;
         }
@@ -338,7 +338,7 @@ namespace UniversalObject
         {
             foreach (ObjectNode nd1 in nd.SubNodes)
             {
-                Workstation o = (Workstation)(ObjectMap.ActiveMap.Workstation);
+                Workstation o = ObjectMap.ActiveMap.Workstation;
                 o.FromNode(nd1);
                 this.Add(o);
             }
@@ -364,7 +364,7 @@ namespace UniversalObject
 
         public void AddFromStrings(string[] values)
         {
-			Workstation o = (Workstation)(ObjectMap.ActiveMap.Workstation);
+			Workstation o = ObjectMap.ActiveMap.Workstation;
 			o.FromStrings(values);
 			this.Add(o);
         }

@@ -110,7 +110,7 @@ namespace UniversalObject
         {
             // Only exact "name=value" entries are applied. Every name is resolved by the base
             // indexer.
-            WorkstationController n = (WorkstationController)ObjectMap.ActiveMap.WorkstationController;
+            WorkstationController n = ObjectMap.ActiveMap.WorkstationController;
             foreach (string s1 in s)
             {
                 string[] p = s1.Split('=');
