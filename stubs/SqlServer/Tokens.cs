@@ -132,8 +132,7 @@ namespace SqlServerStandIn
         public static List<Tok> Tree(string s)
         {
             var flat = Flat(s); int p = 0;
-            var r = Nest(flat, ref p, null);
-            return r;
+            return Nest(flat, ref p, null);
         }
 
         static List<Tok> Nest(List<Tok> f, ref int p, string until)

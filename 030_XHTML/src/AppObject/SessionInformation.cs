@@ -135,8 +135,7 @@ namespace AppObject
                 // The stored difference is server ticks minus client ticks, so subtracting it
                 // gives the client's clock.
                 var mill = DateTime.Now.Ticks - Property.LocalDateTimeDifference;
-                var dt = new DateTime(mill);
-                return dt;
+                return new DateTime(mill);
             }
         }
 

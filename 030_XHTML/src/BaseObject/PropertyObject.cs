@@ -1212,8 +1212,7 @@ namespace BaseObject
             try
             {
                 byte[] bs = ToZipped();
-                string s = Convert.ToBase64String(bs);
-                return s;
+                return Convert.ToBase64String(bs);
             }
             catch (Exception e)
             {
@@ -1244,8 +1243,7 @@ namespace BaseObject
         {
             try
             {
-                byte[] buffer = Encoding.Unicode.GetBytes(ToString());
-                return buffer;
+                return Encoding.Unicode.GetBytes(ToString());
             }
             catch (Exception e)
             {

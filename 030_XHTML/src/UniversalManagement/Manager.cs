@@ -459,8 +459,7 @@ namespace UniversalManagement
                     return (UserPreferenceList)up;
                 }
             }
-            UserPreferenceList list = ObjectMap.ActiveMap.ListUserPreference;
-            return list;
+            return ObjectMap.ActiveMap.ListUserPreference;
         }
 
         public virtual UserPreferenceList FillUserPreference(string ownerguid)

@@ -60,8 +60,7 @@ namespace UniversalObject
 		/// </summary>
 		public static Translation CreateTranslation()
 		{
-			Translation o = new Translation();
-			return o;
+			return new Translation();
 		}
 		#endregion
 		#region Overrided Methods

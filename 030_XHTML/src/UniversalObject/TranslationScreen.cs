@@ -59,8 +59,7 @@ namespace UniversalObject
 		/// </summary>
 		public static TranslationScreen CreateTranslationScreen()
 		{
-			TranslationScreen o = new TranslationScreen();
-			return o;
+			return new TranslationScreen();
 		}
 		#endregion
 		#region Overrided Methods

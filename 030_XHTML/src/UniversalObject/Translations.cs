@@ -55,8 +55,7 @@ namespace UniversalObject
 		/// </summary>
 		public static Translations CreateTranslations()
 		{
-			Translations o = new Translations();
-			return o;
+			return new Translations();
 		}
 		#endregion
 		#region Overrided Methods

@@ -36,8 +36,7 @@ namespace XHTML
                 {
                     // The stored value is converted back to an int on each read, so a non-numeric
                     // colspan set elsewhere throws here.
-                    int colspan = Convert.ToInt32(Attributes["colspan"]);
-                    return colspan;
+                    return Convert.ToInt32(Attributes["colspan"]);
                 }
                 else
                     return 1;

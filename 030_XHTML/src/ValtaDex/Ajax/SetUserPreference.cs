@@ -33,8 +33,7 @@ namespace ValtaDex.Ajax
 
     public IDocument Render()
     {
-      TextDocument tDoc = new TextDocument { Text = "OK" };
-      return tDoc;
+      return new TextDocument { Text = "OK" };
     }
   }
 }
