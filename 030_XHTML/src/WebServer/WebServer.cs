@@ -272,7 +272,7 @@ namespace WebServer
 
 				try
 				{
-					skt.BeginReceive(state.Buffer, 0, 16 * 1024, SocketFlags.None, new AsyncCallback(ReadCallback), state);
+					skt.BeginReceive(state.Buffer, 0, StateObject.BufferSize, SocketFlags.None, new AsyncCallback(ReadCallback), state);
 				}
 				catch (Exception ex1)
 				{
@@ -322,7 +322,7 @@ namespace WebServer
 								int bodyLength = headerEnd < 0 ? 0 : received.Length - headerEnd - 4;
 								if (bodyLength < i3)
 								{
-									skt.BeginReceive(state.Buffer, 0, 16 * 1024, SocketFlags.None, ReadCallback, state);
+									skt.BeginReceive(state.Buffer, 0, StateObject.BufferSize, SocketFlags.None, ReadCallback, state);
 									return;
 								}
 							}
@@ -332,7 +332,7 @@ namespace WebServer
 
 					if (skt.Available > 0)
 					{
-						skt.BeginReceive(state.Buffer, 0, 16 * 1024, SocketFlags.None, ReadCallback, state);
+						skt.BeginReceive(state.Buffer, 0, StateObject.BufferSize, SocketFlags.None, ReadCallback, state);
 						return;
 					}
 				}
@@ -342,7 +342,7 @@ namespace WebServer
 
 				if (content.LastIndexOf("\r\n") != content.Length - 2 && skt.Available > 0)
 				{
-					skt.BeginReceive(state.Buffer, 0, 16 * 1024, SocketFlags.None, ReadCallback, state);
+					skt.BeginReceive(state.Buffer, 0, StateObject.BufferSize, SocketFlags.None, ReadCallback, state);
 					return;
 				}
 
@@ -949,7 +949,7 @@ namespace WebServer
 	{
 		public Socket WorkSocket = null;
 		public const int BufferSize = 16 * 1024;
-		public byte[] Buffer = new byte[16 * 1024];
+		public byte[] Buffer = new byte[BufferSize];
 		public StringBuilder Data = new StringBuilder();
 	} // StateObject
 }
