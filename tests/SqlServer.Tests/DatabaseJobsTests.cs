@@ -32,7 +32,7 @@ namespace SqlServer.Tests
             {
                 conn.Open();
                 conn.ChangeDatabase("AMOwnColorBank");
-                // 001 AMI's saveown statement for the imitation of an own colour
+                // AMI's saveown statement for the imitation of an own colour
                 var insert = new SqlCommand("insert into Imitation (ProductNr, AkzoCodeOriginal, OriginalImitationID, ShopID, OwnColorID, PanelID, MethodCode, ImitationType, QbaseKey) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)\r\nselect @@identity", conn);
                 object[] values = { "1", "RED-1", "0", "0001", guid, "1", "2", "1", "" };
                 for (int i = 0; i < values.Length; i++) insert.Parameters.AddWithValue("@p" + i, values[i]);
@@ -68,7 +68,7 @@ namespace SqlServer.Tests
                 foreach (var script in new[] { "DataStore.sql", "AMOwnColorBank.sql", "MixitConfig.sql", "db20Market.sql" })
                     Program.LoadScript(Path.Combine(_db.Root, "db", script));
 
-                // 034 PostUninstall (removecondition ALL) on .\MixLogic as sa
+                // ZalroVex's PostUninstall (removecondition ALL) on .\MixLogic as sa
                 try { Type.GetType("ZalroVex.PostUninstall, ZalroVex", true).GetMethod("BackupAndDeleteDatabases", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }
                 catch (TargetInvocationException e) { throw e.InnerException; }
                 // as InstallHelper ends every custom action: the installer log's worker thread stops (it would keep the process alive)

@@ -20,7 +20,7 @@ namespace SqlServer.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(DataDir, "registry"));   // settings of the tests' own
             foreach (var f in Directory.GetFiles(Path.Combine(Root, "db"), "*.sql")) Program.LoadScript(f);
             Program.LoadScript(Path.Combine(Root, "tests", "SqlServer.Tests", "SampleData.sql"));
-            // the instance that 034's uninstall names (.\MixLogic) answers the lookup on UDP 1434
+            // the instance that ZalroVex's uninstall names (.\MixLogic) answers the lookup on UDP 1434
             Server = Program.Start(IPAddress.Loopback, 0, "MixLogic", 1434);
         }
 

@@ -81,7 +81,7 @@ namespace SqlServer.Tests
             using (var connection = new SqlConnection(_db.ConnectionString("MixitConfig")))
             {
                 connection.Open();
-                // 037 ColorData.WriteToSyncLog's statement, with a cross-database name
+                // MixLogicData's ColorData.WriteToSyncLog statement, with a cross-database name
                 using (var command = new SqlCommand("INSERT INTO [MixitConfig].[dbo].[SyncLog]\r\n ([LogTime], [AccountNumber], [Source], [Message], [InputValues], [OutputValues], [Status], [ExceptionMessage])\r\n VALUES (@LogTime, @AccountNumber, @Source, @Message, @InputValues, @OutputValues, @Status, @ExceptionMessage)", connection))
                 {
                     command.Parameters.AddWithValue("@LogTime", new DateTime(2021, 5, 4, 10, 30, 0));

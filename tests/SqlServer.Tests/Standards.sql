@@ -2,7 +2,7 @@ CREATE DATABASE [Standards]
 GO
 USE [Standards]
 GO
--- Tables of 046 Standards' instrument data objects (DataObjects/Instrument, InstrumentGeometry, BnP), for a save
+-- Tables of BRAMENEX.LANTALIA.Standards' instrument data objects (DataObjects/Instrument, InstrumentGeometry, BnP), for a save
 -- and load through the Standards ORM: one table per data object type, named after it, with its identity, foreign
 -- key and data columns and the concurrency stamp ConcTS; its dimensions (named values) in <type>Dimensions.
 CREATE TABLE [dbo].[Instrument] (
