@@ -148,10 +148,10 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 									// gravity leaves the volume at 0, so the line adds no quantity
 									// and no value.
 									double d = 0.0;
-									double.TryParse(ct2.SpecificGravity, out double num56);
-									if (num56 > 0.0)
+									double.TryParse(ct2.SpecificGravity, out double specificGravity);
+									if (specificGravity > 0.0)
 									{
-										d = (ct2.ActualGrams / num56) / 1000.0 * (billing.Percentage / 100.0);
+										d = (ct2.ActualGrams / specificGravity) / 1000.0 * (billing.Percentage / 100.0);
 									}
 									UOM uom = UOM.CreateAUOM(d, "liter");
 									uom.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
@@ -166,10 +166,10 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 								RTSIngredient productIngredient = item3.Formula.Ratio.ProductIngredient;
 								ReportItem item5 = group.FindItem(productIngredient.IngredientDescription);
 								double d = 0.0;
-								double.TryParse(productIngredient.SpecificGravity, out double num57);
-								if (num57 > 0.0)
+								double.TryParse(productIngredient.SpecificGravity, out double specificGravity);
+								if (specificGravity > 0.0)
 								{
-									d = (productIngredient.ActualGrams / num57) / 1000.0 * (billing.Percentage / 100.0);
+									d = (productIngredient.ActualGrams / specificGravity) / 1000.0 * (billing.Percentage / 100.0);
 								}
 								UOM uom3 = UOM.CreateAUOM(d, "liter");
 								uom3.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
@@ -184,10 +184,10 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 								{
 									ReportItem item6 = group.FindItem(ingredient2.IngredientDescription);
 									double d = 0.0;
-									double.TryParse(ingredient2.SpecificGravity, out double num58);
-									if (num58 > 0.0)
+									double.TryParse(ingredient2.SpecificGravity, out double specificGravity);
+									if (specificGravity > 0.0)
 									{
-										d = (ingredient2.ActualGrams / num58) / 1000.0 * (billing.Percentage / 100.0);
+										d = (ingredient2.ActualGrams / specificGravity) / 1000.0 * (billing.Percentage / 100.0);
 									}
 									UOM uom4 = UOM.CreateAUOM(d, "liter");
 									uom4.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
@@ -211,15 +211,15 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 		}
 
 		WopColumnHeader();
-		double num = 0.0;
+		double totalValue = 0.0;
 		// Counts distinct work order numbers across all providers, so an order seen under two
 		// providers counts once in the total.
-		List<string> list7 = [];
+		List<string> workOrderNumbers = [];
 		foreach (Group2 group3 in data.Groups)
 		{
 			WriteCell(10, 4, 1, _y, group3.Name, ReportAlign.Left);
 			SingleLineAdvance(false);
-			double num2 = 0.0;
+			double providerTotal = 0.0;
 			group3.SubGroups.Sort(new Group1.Group1Comparer());
 			foreach (Group1 group4 in group3.SubGroups)
 			{
@@ -227,13 +227,13 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 				// order count.
 				if (group4.Items.Count != 0)
 				{
-					if (!list7.Contains(group4.Name))
+					if (!workOrderNumbers.Contains(group4.Name))
 					{
-						list7.Add(group4.Name);
+						workOrderNumbers.Add(group4.Name);
 					}
 					WriteCell(10, 4, 1, _y, group4.Name, ReportAlign.Right, 3);
 					SingleLineAdvance(false);
-					double num3 = 0.0;
+					double workOrderSubtotal = 0.0;
 					foreach (ReportItem item7 in group4.Items)
 					{
 						WriteCell(10, 3, 2, _y, item7.Name, ReportAlign.Left);
@@ -241,16 +241,16 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 						if (_showValue)
 						{
 							WriteCell(10, 3, 4, _y, item7.Value.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
-							num3 += item7.Value;
-							num2 += item7.Value;
-							num += item7.Value;
+							workOrderSubtotal += item7.Value;
+							providerTotal += item7.Value;
+							totalValue += item7.Value;
 						}
 						SingleLineAdvance(false);
 					}
 					if (_showValue)
 					{
 						WriteCell(10, 4, 2, _y, (string)(Translation.trx)"Subtotal", ReportAlign.Left);
-						WriteCell(10, 4, 4, _y, num3.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
+						WriteCell(10, 4, 4, _y, workOrderSubtotal.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
 						SingleLineAdvance(false);
 					}
 				}
@@ -258,7 +258,7 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 			if (_showValue)
 			{
 				WriteCell(10, 4, 2, _y, (string)(Translation.trx)"Total" + " " + group3.Name, ReportAlign.Left);
-				WriteCell(10, 4, 4, _y, num2.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
+				WriteCell(10, 4, 4, _y, providerTotal.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
 				SingleLineAdvance(true);
 			}
 		}
@@ -268,9 +268,9 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 			WriteCell(10, 4, 1, _y, (string)(Translation.trx)"Total Work Orders", ReportAlign.Left);
 			// Both cells here use column 2: the count is left-aligned and the label right-aligned
 			// in the same cell.
-			WriteCell(10, 4, 2, _y, list7.Count.ToString(), ReportAlign.Left);
+			WriteCell(10, 4, 2, _y, workOrderNumbers.Count.ToString(), ReportAlign.Left);
 			WriteCell(10, 4, 2, _y, (string)(Translation.trx)"Total Value", ReportAlign.Right);
-			WriteCell(10, 4, 4, _y, num.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
+			WriteCell(10, 4, 4, _y, totalValue.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
 			SingleLineAdvance(true);
 		}
 
@@ -455,17 +455,17 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 		_columns = new int[] { 36, 144, 216, 288, 360, 432, 504, 576 };
 
 		PrColumnHeader();
-		UOM uom3 = UniversalObject.ObjectMap.ActiveMap.UOM;
-		UOM uom4 = UniversalObject.ObjectMap.ActiveMap.UOM;
-		UOM uom5 = UniversalObject.ObjectMap.ActiveMap.UOM;
-		double num = 0.0;
-		List<string> list2 = [];
+		UOM totalCompleted = UniversalObject.ObjectMap.ActiveMap.UOM;
+		UOM totalInProgress = UniversalObject.ObjectMap.ActiveMap.UOM;
+		UOM totalCancelled = UniversalObject.ObjectMap.ActiveMap.UOM;
+		double totalCost = 0.0;
+		List<string> workOrderNumbers = [];
 		foreach (Group group in _gList.SubGroups)
 		{
 			UOM _completed = UniversalObject.ObjectMap.ActiveMap.UOM;
 			UOM _inProgress = UniversalObject.ObjectMap.ActiveMap.UOM;
 			UOM _cancelled = UniversalObject.ObjectMap.ActiveMap.UOM;
-			double num2 = 0.0;
+			double painterCost = 0.0;
 			foreach (ReportItem item2 in group.Items)
 			{
 				// A zero total is treated as unset. The first non-zero item is cloned in and
@@ -500,10 +500,10 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 				}
 				// Each work order's cost is rounded to cents before summing, so totals match the
 				// printed values.
-				num2 += Math.Round(item2.Cost, 2);
-				if (!list2.Contains(item2.Name))
+				painterCost += Math.Round(item2.Cost, 2);
+				if (!workOrderNumbers.Contains(item2.Name))
 				{
-					list2.Add(item2.Name);
+					workOrderNumbers.Add(item2.Name);
 				}
 			}
 			WriteCell(10, 3, 1, _y, group.Name, ReportAlign.Left);
@@ -514,64 +514,64 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 			WriteCell(10, 3, 5, _y, _cancelled.Units.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
 			if (_acct.Settings.UseOwnPricing)
 			{
-				WriteCell(10, 3, 6, _y, num2.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
-				double num3 = num2;
+				WriteCell(10, 3, 6, _y, painterCost.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
+				double painterAverageCost = painterCost;
 				// The average cost is per work order. With no items the total, which is 0, is
 				// shown instead of dividing by zero.
 				if (group.Items.Count > 0)
 				{
-					num3 = num2 / group.Items.Count;
+					painterAverageCost = painterCost / group.Items.Count;
 				}
-				WriteCell(10, 3, 7, _y, num3.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
+				WriteCell(10, 3, 7, _y, painterAverageCost.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
 			}
 			SingleLineAdvance3();
-			if (uom5.Units == 0.0)
+			if (totalCancelled.Units == 0.0)
 			{
-				uom5.CloneFromObject(_cancelled);
-				uom5.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
+				totalCancelled.CloneFromObject(_cancelled);
+				totalCancelled.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
 			}
 			else
 			{
-				uom5.IncreaseBy(_cancelled);
+				totalCancelled.IncreaseBy(_cancelled);
 			}
-			if (uom3.Units == 0.0)
+			if (totalCompleted.Units == 0.0)
 			{
-				uom3.CloneFromObject(_completed);
-				uom3.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
+				totalCompleted.CloneFromObject(_completed);
+				totalCompleted.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
 			}
 			else
 			{
-				uom3.IncreaseBy(_completed);
+				totalCompleted.IncreaseBy(_completed);
 			}
-			if (uom4.Units == 0.0)
+			if (totalInProgress.Units == 0.0)
 			{
-				uom4.CloneFromObject(_inProgress);
-				uom4.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
+				totalInProgress.CloneFromObject(_inProgress);
+				totalInProgress.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
 			}
 			else
 			{
-				uom4.IncreaseBy(_inProgress);
+				totalInProgress.IncreaseBy(_inProgress);
 			}
-			num += Math.Round(num2, 2);
+			totalCost += Math.Round(painterCost, 2);
 		}
 		_pg.DrawLine(_columns[0], _y - 6, _columns[_columns.Length - 1], _y - 6, Color.Black);
 		SingleLineAdvance3();
 		WriteCell(10, 4, 1, _y, (string)(Translation.trx)"Totals:", ReportAlign.Right);
 		// This is the number of distinct work order numbers across painters. A work order split
 		// between two painters counts once here, but once per painter in the rows above.
-		WriteCell(10, 3, 2, _y, list2.Count.ToString(), ReportAlign.Center);
-		WriteCell(10, 3, 3, _y, uom3.Units.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
-		WriteCell(10, 3, 4, _y, uom4.Units.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
-		WriteCell(10, 3, 5, _y, uom5.Units.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
+		WriteCell(10, 3, 2, _y, workOrderNumbers.Count.ToString(), ReportAlign.Center);
+		WriteCell(10, 3, 3, _y, totalCompleted.Units.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
+		WriteCell(10, 3, 4, _y, totalInProgress.Units.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
+		WriteCell(10, 3, 5, _y, totalCancelled.Units.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
 		if (_acct.Settings.UseOwnPricing)
 		{
-			WriteCell(10, 3, 6, _y, num.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
-			double num4 = num;
-			if (list2.Count > 0)
+			WriteCell(10, 3, 6, _y, totalCost.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
+			double averageCost = totalCost;
+			if (workOrderNumbers.Count > 0)
 			{
-				num4 = num / list2.Count;
+				averageCost = totalCost / workOrderNumbers.Count;
 			}
-			WriteCell(10, 3, 7, _y, num4.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
+			WriteCell(10, 3, 7, _y, averageCost.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right, 5);
 		}
 		_report = ao.ObjectMap.ActiveMap.Report;
 		_report.AccountGUID = PageState.SessionInformation.AccountGUID;
