@@ -30,7 +30,7 @@ namespace MixLogic.Ajax
 
             _mixAmountType = User.Settings.ColorOnlyAmountPreference ? "coloronly" : "readytospray";
 
-            if (User.Settings.DefaultMixAmount > (double) 0.09)
+            if (User.Settings.DefaultMixAmount > 0.09)
             _mixAmount = User.Settings.DefaultMixAmount.ToString("F1"); 
 
 

@@ -503,9 +503,9 @@ namespace MixLogic.Reports
             /// </summary>
             public ReportItem()
             {
-                Completed = UOM.CreateAUOM((double)0, "Liter");
-                InProgress = UOM.CreateAUOM((double)0, "Liter");
-                Cancelled = UOM.CreateAUOM((double)0, "Liter");
+                Completed = UOM.CreateAUOM(0, "Liter");
+                InProgress = UOM.CreateAUOM(0, "Liter");
+                Cancelled = UOM.CreateAUOM(0, "Liter");
             }
 
             /// <summary>
@@ -513,9 +513,9 @@ namespace MixLogic.Reports
             /// </summary>
             public ReportItem(string reportUomName)
             {
-                Completed = UOM.CreateAUOM((double)0, reportUomName);
-                InProgress = UOM.CreateAUOM((double)0, reportUomName);
-                Cancelled = UOM.CreateAUOM((double)0, reportUomName);
+                Completed = UOM.CreateAUOM(0, reportUomName);
+                InProgress = UOM.CreateAUOM(0, reportUomName);
+                Cancelled = UOM.CreateAUOM(0, reportUomName);
             }
 
             public class ReportItemComparer : IComparer<ReportItem>

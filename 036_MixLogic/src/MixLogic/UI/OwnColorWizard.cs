@@ -496,15 +496,10 @@ namespace MixLogic.UI
         // added with it false.
         computed1 = true;
 
-        this._header.Columns.Add(UI.Wizard.FloatColumn.Right, computed1, System.Web.UI.WebControls.Unit.Percentage((double)33.33));
+        this._header.Columns.Add(UI.Wizard.FloatColumn.Right, computed1, System.Web.UI.WebControls.Unit.Percentage(33.33));
         this._header.Columns.Current.Cells.AddTextCell(HeaderRight);
-        string text7 = string.Empty;
-        string text6 = text7;
-        string text5 = text7;
-        string text4 = text7;
-        string text3 = text7;
-        this._header.Subheader.LeftCell(text3, text4);
-        this._header.Subheader.RightCell(text5, text6);
+        this._header.Subheader.LeftCell(string.Empty, string.Empty);
+        this._header.Subheader.RightCell(string.Empty, string.Empty);
     }
 
     protected void CreateNavButtons()
