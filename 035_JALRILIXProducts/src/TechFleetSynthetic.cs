@@ -55,47 +55,47 @@ namespace JALRILIX.Products
 		{
 			// Tinting Concentrates
 // White
-			AddIngredient(Toners._7100, new IngredientInfo((IngredientType)2, (double)1.6, (ColorGroup)164, (Availability)1, 926, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate White"));
+			AddIngredient(Toners._7100, new IngredientInfo((IngredientType)2, 1.6, (ColorGroup)164, (Availability)1, 926, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate White"));
 
 // Black
-			AddIngredient(Toners._7800, new IngredientInfo((IngredientType)2, (double)1.012, (ColorGroup)35, (Availability)1, 927, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Black"));
+			AddIngredient(Toners._7800, new IngredientInfo((IngredientType)2, 1.012, (ColorGroup)35, (Availability)1, 927, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Black"));
 
 // Red
-			AddIngredient(Toners._7210, new IngredientInfo((IngredientType)2, (double)1.219, (ColorGroup)141, (Availability)1, 928, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Red ox."));
+			AddIngredient(Toners._7210, new IngredientInfo((IngredientType)2, 1.219, (ColorGroup)141, (Availability)1, 928, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Red ox."));
 			// A density of exactly 1 is also used for both blue concentrates.
-			AddIngredient(Toners._7220, new IngredientInfo((IngredientType)2, (double)1, (ColorGroup)141, (Availability)1, 929, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Red bright"));
+			AddIngredient(Toners._7220, new IngredientInfo((IngredientType)2, 1.0, (ColorGroup)141, (Availability)1, 929, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Red bright"));
 
 // Orange
-			AddIngredient(Toners._7300, new IngredientInfo((IngredientType)2, (double)1.052, (ColorGroup)141, (Availability)1, 931, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Orange"));
+			AddIngredient(Toners._7300, new IngredientInfo((IngredientType)2, 1.052, (ColorGroup)141, (Availability)1, 931, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Orange"));
 // Yellow
-			AddIngredient(Toners._7440, new IngredientInfo((IngredientType)2, (double)1.137, (ColorGroup)166, (Availability)1, 932, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Yellow red"));
-			AddIngredient(Toners._7450, new IngredientInfo((IngredientType)2, (double)1.42, (ColorGroup)166, (Availability)1, 933, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Yellow bright"));
-			AddIngredient(Toners._7400, new IngredientInfo((IngredientType)2, (double)1.204, (ColorGroup)166, (Availability)1, 934, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Yellow ox."));
-			AddIngredient(Toners._7460, new IngredientInfo((IngredientType)2, (double)1.208, (ColorGroup)166, (Availability)1, 935, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Yellow medium"));
+			AddIngredient(Toners._7440, new IngredientInfo((IngredientType)2, 1.137, (ColorGroup)166, (Availability)1, 932, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Yellow red"));
+			AddIngredient(Toners._7450, new IngredientInfo((IngredientType)2, 1.42, (ColorGroup)166, (Availability)1, 933, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Yellow bright"));
+			AddIngredient(Toners._7400, new IngredientInfo((IngredientType)2, 1.204, (ColorGroup)166, (Availability)1, 934, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Yellow ox."));
+			AddIngredient(Toners._7460, new IngredientInfo((IngredientType)2, 1.208, (ColorGroup)166, (Availability)1, 935, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Yellow medium"));
 
 // Green
-			AddIngredient(Toners._7500, new IngredientInfo((IngredientType)2, (double)1.018, (ColorGroup)79, (Availability)1, 936, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Green"));
+			AddIngredient(Toners._7500, new IngredientInfo((IngredientType)2, 1.018, (ColorGroup)79, (Availability)1, 936, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Green"));
 
 // Blue
-			AddIngredient(Toners._7600, new IngredientInfo((IngredientType)2, (double)1, (ColorGroup)0x7FFFFFFF, (Availability)1, 937, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Blue green"));
-			AddIngredient(Toners._7610, new IngredientInfo((IngredientType)2, (double)1, (ColorGroup)37, (Availability)1, 938, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Blue red"));
+			AddIngredient(Toners._7600, new IngredientInfo((IngredientType)2, 1.0, (ColorGroup)0x7FFFFFFF, (Availability)1, 937, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Blue green"));
+			AddIngredient(Toners._7610, new IngredientInfo((IngredientType)2, 1.0, (ColorGroup)37, (Availability)1, 938, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Blue red"));
 
 // Pink and Violet
-			AddIngredient(Toners._7730, new IngredientInfo((IngredientType)2, (double)0.986, (ColorGroup)107, (Availability)1, 939, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Pink"));
-			AddIngredient(Toners._7750, new IngredientInfo((IngredientType)2, (double)0.966, (ColorGroup)107, (Availability)1, 940, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Violet"));
-			AddIngredient(Toners._7760, new IngredientInfo((IngredientType)2, (double)0.995, (ColorGroup)107, (Availability)1, 941, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Violet red"));
+			AddIngredient(Toners._7730, new IngredientInfo((IngredientType)2, 0.986, (ColorGroup)107, (Availability)1, 939, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Pink"));
+			AddIngredient(Toners._7750, new IngredientInfo((IngredientType)2, 0.966, (ColorGroup)107, (Availability)1, 940, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Violet"));
+			AddIngredient(Toners._7760, new IngredientInfo((IngredientType)2, 0.995, (ColorGroup)107, (Availability)1, 941, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Concentrate Violet red"));
 
 // Other formulation items
-			AddIngredient(Toners._8003, new IngredientInfo((IngredientType)1, (double)0.933, (ColorGroup)1, (Availability)1, 978, false, 0.0, (UInt32)0, 1, 0.0, 1, "Drier"));
-			AddIngredient(Toners._8004, new IngredientInfo((IngredientType)1, (double)0.977, (ColorGroup)1, (Availability)1, 979, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Synthetic Binder"));
+			AddIngredient(Toners._8003, new IngredientInfo((IngredientType)1, 0.933, (ColorGroup)1, (Availability)1, 978, false, 0.0, (UInt32)0, 1, 0.0, 1, "Drier"));
+			AddIngredient(Toners._8004, new IngredientInfo((IngredientType)1, 0.977, (ColorGroup)1, (Availability)1, 979, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Synthetic Binder"));
 
 			// The matt binder has ingredient type 1048576 rather than the type 1 of the drier and
 			// plain binder.
-			AddIngredient(Toners._8005, new IngredientInfo((IngredientType)1048576, (double)1.212, (ColorGroup)1, (Availability)1, 980, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Matt Synthetic Binder"));
+			AddIngredient(Toners._8005, new IngredientInfo((IngredientType)1048576, 1.212, (ColorGroup)1, (Availability)1, 980, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Matt Synthetic Binder"));
 			// Aluminium has been deprecated, still required for backward compatibility.
-			AddIngredient(Toners._7910, new IngredientInfo((IngredientType)32, (double)0.967, (ColorGroup)0, (Availability)1, 1541, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Aluminium Fine"));
-			AddIngredient(Toners._7920, new IngredientInfo((IngredientType)32, (double)1.021, (ColorGroup)0, (Availability)1, 1543, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Aluminium Medium"));
-			AddIngredient(Toners._7930, new IngredientInfo((IngredientType)32, (double)1.034, (ColorGroup)0, (Availability)1, 1548, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Aluminium Coarse"));
+			AddIngredient(Toners._7910, new IngredientInfo((IngredientType)32, 0.967, (ColorGroup)0, (Availability)1, 1541, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Aluminium Fine"));
+			AddIngredient(Toners._7920, new IngredientInfo((IngredientType)32, 1.021, (ColorGroup)0, (Availability)1, 1543, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Aluminium Medium"));
+			AddIngredient(Toners._7930, new IngredientInfo((IngredientType)32, 1.034, (ColorGroup)0, (Availability)1, 1548, false, 0.0, (UInt32)0, 0.0, 0.0, 1, "Aluminium Coarse"));
 		}
 
 		/// <summary>

@@ -127,69 +127,69 @@ namespace JALRILIX.Products
             // an integer, three numbers and a display name. Every entry passes false and 0.0 in
             // the sixth and seventh places. All entries pass 10 as the integer, except GK41-1109
             // and GK41-1110, which pass 1, and GK69-1900, which passes 9.
-            AddIngredient(Toners._GJ50_0001, new IngredientInfo(IngredientType.KT, 1.74, ColorGroup.White, Availability.Yes, 4036, false, 0.0, 10, (double)0, (double)0, (double)0, "WHITE"));
-            AddIngredient(Toners._GJ50_0002, new IngredientInfo(IngredientType.Binder, 1.84, ColorGroup.None, Availability.Yes, 4037, false, 0.0, 10, (double)0, (double)0, (double)0, "Extender"));
-            AddIngredient(Toners._GJ50_1001, new IngredientInfo(IngredientType.KT, 1.70, ColorGroup.Yellow, Availability.Yes, 4038, false, 0.0, 10, (double)0, (double)0, (double)0, "OCRA YELLOW"));
-            AddIngredient(Toners._GJ50_1003, new IngredientInfo(IngredientType.KT, 1.11, ColorGroup.Yellow, Availability.Yes, 4039, false, 0.0, 10, (double)0, (double)0, (double)0, "KLONDIKE YELLOW 21"));
-            AddIngredient(Toners._GJ50_1004, new IngredientInfo(IngredientType.KT, 1.36, ColorGroup.Yellow, Availability.Yes, 4040, false, 0.0, 10, (double)0, (double)0, (double)0, "CITROUS YELLOW 19"));
-            AddIngredient(Toners._GJ50_1015, new IngredientInfo(IngredientType.KT, 1.11, ColorGroup.Yellow, Availability.Yes, 4042, false, 0.0, 10, (double)0, (double)0, (double)0, "SPRINGLIKE YELLOW 11"));
-            AddIngredient(Toners._GJ50_1016, new IngredientInfo(IngredientType.KT, 1.07, ColorGroup.Yellow, Availability.Yes, 4043, false, 0.0, 10, (double)0, (double)0, (double)0, "DAWSON YELLOW"));
-            AddIngredient(Toners._GJ50_1019, new IngredientInfo(IngredientType.KT, 1.048, ColorGroup.Yellow, Availability.Yes, 4044, false, 0.0, 10, (double)0, (double)0, (double)0, "SHARP YELLOW"));
-            AddIngredient(Toners._GJ50_1020, new IngredientInfo(IngredientType.KT, 1.121, ColorGroup.Yellow, Availability.Yes, 4045, false, 0.0, 10, (double)0, (double)0, (double)0, "YOT"));
-            AddIngredient(Toners._GJ50_2010, new IngredientInfo(IngredientType.KT, 1.01, ColorGroup.Orange, Availability.Yes, 4047, false, 0.0, 10, (double)0, (double)0, (double)0, "MAE WEST ORANGE 31"));
-            AddIngredient(Toners._GJ50_2037, new IngredientInfo(IngredientType.KT, 1.13, ColorGroup.Orange, Availability.Yes, 4049, false, 0.0, 10, (double)0, (double)0, (double)0, "SUNSET ORANGE"));
-            AddIngredient(Toners._GJ50_3003, new IngredientInfo(IngredientType.KT, 1.76, ColorGroup.Red, Availability.Yes, 4050, false, 0.0, 10, (double)0, (double)0, (double)0, "IRON RED 48"));
-            AddIngredient(Toners._GJ50_3006, new IngredientInfo(IngredientType.KT, 1.02, ColorGroup.Red, Availability.Yes, 4051, false, 0.0, 10, (double)0, (double)0, (double)0, "ROSA LITCHI"));
-            AddIngredient(Toners._GJ50_3013, new IngredientInfo(IngredientType.KT, 1.02, ColorGroup.Red, Availability.Yes, 4052, false, 0.0, 10, (double)0, (double)0, (double)0, "MARKET LIGHT RED"));
-            AddIngredient(Toners._GJ50_3014, new IngredientInfo(IngredientType.KT, 1.18, ColorGroup.Red, Availability.Yes, 4053, false, 0.0, 10, (double)0, (double)0, (double)0, "ROT 32"));
-            AddIngredient(Toners._GJ50_3015, new IngredientInfo(IngredientType.KT, 0.99, ColorGroup.Red, Availability.Yes, 4054, false, 0.0, 10, (double)0, (double)0, (double)0, "ROSSO RUBINO"));
-            AddIngredient(Toners._GJ50_3017, new IngredientInfo(IngredientType.KT, 1.11, ColorGroup.Red, Availability.Yes, 4055, false, 0.0, 10, (double)0, (double)0, (double)0, "SPORT RED 44"));
-            AddIngredient(Toners._GJ50_3032, new IngredientInfo(IngredientType.KT, 1.053, ColorGroup.Red, Availability.Yes, 4056, false, 0.0, 10, (double)0, (double)0, (double)0, "FAST MAROON"));
-            AddIngredient(Toners._GJ50_3047, new IngredientInfo(IngredientType.KT, 1.03, ColorGroup.Red, Availability.Yes, 4058, false, 0.0, 10, (double)0, (double)0, (double)0, "SCARLETTO RED PLUS"));
-            AddIngredient(Toners._GJ50_4029, new IngredientInfo(IngredientType.KT, 1.02, ColorGroup.Purple, Availability.Yes, 4059, false, 0.0, 10, (double)0, (double)0, (double)0, "VIOLETTO II"));
-            AddIngredient(Toners._GJ50_4043, new IngredientInfo(IngredientType.KT, 1.03, ColorGroup.Magenta, Availability.Yes, 4060, false, 0.0, 10, (double)0, (double)0, (double)0, "MAGENTA 43"));
-            AddIngredient(Toners._GJ50_5002, new IngredientInfo(IngredientType.KT, 1.03, ColorGroup.Blue, Availability.Yes, 4061, false, 0.0, 10, (double)0, (double)0, (double)0, "CYAN BLUE 74"));
-            AddIngredient(Toners._GJ50_5007, new IngredientInfo(IngredientType.KT, 1.06, ColorGroup.Blue, Availability.Yes, 4063, false, 0.0, 10, (double)0, (double)0, (double)0, "SEA BLUE"));
-            AddIngredient(Toners._GJ50_5008, new IngredientInfo(IngredientType.KT, 1.07, ColorGroup.Blue, Availability.Yes, 4064, false, 0.0, 10, (double)0, (double)0, (double)0, "VERSAILLES BLUE"));
-            AddIngredient(Toners._GJ50_5014, new IngredientInfo(IngredientType.KT, 1.06, ColorGroup.Blue, Availability.Yes, 4065, false, 0.0, 10, (double)0, (double)0, (double)0, "PHTALO BLUE II"));
-            AddIngredient(Toners._GJ50_6005, new IngredientInfo(IngredientType.KT, 1.09, ColorGroup.Green, Availability.Yes, 4066, false, 0.0, 10, (double)0, (double)0, (double)0, "SCOTLAND GREEN 62"));
+            AddIngredient(Toners._GJ50_0001, new IngredientInfo(IngredientType.KT, 1.74, ColorGroup.White, Availability.Yes, 4036, false, 0.0, 10, 0.0, 0.0, 0.0, "WHITE"));
+            AddIngredient(Toners._GJ50_0002, new IngredientInfo(IngredientType.Binder, 1.84, ColorGroup.None, Availability.Yes, 4037, false, 0.0, 10, 0.0, 0.0, 0.0, "Extender"));
+            AddIngredient(Toners._GJ50_1001, new IngredientInfo(IngredientType.KT, 1.70, ColorGroup.Yellow, Availability.Yes, 4038, false, 0.0, 10, 0.0, 0.0, 0.0, "OCRA YELLOW"));
+            AddIngredient(Toners._GJ50_1003, new IngredientInfo(IngredientType.KT, 1.11, ColorGroup.Yellow, Availability.Yes, 4039, false, 0.0, 10, 0.0, 0.0, 0.0, "KLONDIKE YELLOW 21"));
+            AddIngredient(Toners._GJ50_1004, new IngredientInfo(IngredientType.KT, 1.36, ColorGroup.Yellow, Availability.Yes, 4040, false, 0.0, 10, 0.0, 0.0, 0.0, "CITROUS YELLOW 19"));
+            AddIngredient(Toners._GJ50_1015, new IngredientInfo(IngredientType.KT, 1.11, ColorGroup.Yellow, Availability.Yes, 4042, false, 0.0, 10, 0.0, 0.0, 0.0, "SPRINGLIKE YELLOW 11"));
+            AddIngredient(Toners._GJ50_1016, new IngredientInfo(IngredientType.KT, 1.07, ColorGroup.Yellow, Availability.Yes, 4043, false, 0.0, 10, 0.0, 0.0, 0.0, "DAWSON YELLOW"));
+            AddIngredient(Toners._GJ50_1019, new IngredientInfo(IngredientType.KT, 1.048, ColorGroup.Yellow, Availability.Yes, 4044, false, 0.0, 10, 0.0, 0.0, 0.0, "SHARP YELLOW"));
+            AddIngredient(Toners._GJ50_1020, new IngredientInfo(IngredientType.KT, 1.121, ColorGroup.Yellow, Availability.Yes, 4045, false, 0.0, 10, 0.0, 0.0, 0.0, "YOT"));
+            AddIngredient(Toners._GJ50_2010, new IngredientInfo(IngredientType.KT, 1.01, ColorGroup.Orange, Availability.Yes, 4047, false, 0.0, 10, 0.0, 0.0, 0.0, "MAE WEST ORANGE 31"));
+            AddIngredient(Toners._GJ50_2037, new IngredientInfo(IngredientType.KT, 1.13, ColorGroup.Orange, Availability.Yes, 4049, false, 0.0, 10, 0.0, 0.0, 0.0, "SUNSET ORANGE"));
+            AddIngredient(Toners._GJ50_3003, new IngredientInfo(IngredientType.KT, 1.76, ColorGroup.Red, Availability.Yes, 4050, false, 0.0, 10, 0.0, 0.0, 0.0, "IRON RED 48"));
+            AddIngredient(Toners._GJ50_3006, new IngredientInfo(IngredientType.KT, 1.02, ColorGroup.Red, Availability.Yes, 4051, false, 0.0, 10, 0.0, 0.0, 0.0, "ROSA LITCHI"));
+            AddIngredient(Toners._GJ50_3013, new IngredientInfo(IngredientType.KT, 1.02, ColorGroup.Red, Availability.Yes, 4052, false, 0.0, 10, 0.0, 0.0, 0.0, "MARKET LIGHT RED"));
+            AddIngredient(Toners._GJ50_3014, new IngredientInfo(IngredientType.KT, 1.18, ColorGroup.Red, Availability.Yes, 4053, false, 0.0, 10, 0.0, 0.0, 0.0, "ROT 32"));
+            AddIngredient(Toners._GJ50_3015, new IngredientInfo(IngredientType.KT, 0.99, ColorGroup.Red, Availability.Yes, 4054, false, 0.0, 10, 0.0, 0.0, 0.0, "ROSSO RUBINO"));
+            AddIngredient(Toners._GJ50_3017, new IngredientInfo(IngredientType.KT, 1.11, ColorGroup.Red, Availability.Yes, 4055, false, 0.0, 10, 0.0, 0.0, 0.0, "SPORT RED 44"));
+            AddIngredient(Toners._GJ50_3032, new IngredientInfo(IngredientType.KT, 1.053, ColorGroup.Red, Availability.Yes, 4056, false, 0.0, 10, 0.0, 0.0, 0.0, "FAST MAROON"));
+            AddIngredient(Toners._GJ50_3047, new IngredientInfo(IngredientType.KT, 1.03, ColorGroup.Red, Availability.Yes, 4058, false, 0.0, 10, 0.0, 0.0, 0.0, "SCARLETTO RED PLUS"));
+            AddIngredient(Toners._GJ50_4029, new IngredientInfo(IngredientType.KT, 1.02, ColorGroup.Purple, Availability.Yes, 4059, false, 0.0, 10, 0.0, 0.0, 0.0, "VIOLETTO II"));
+            AddIngredient(Toners._GJ50_4043, new IngredientInfo(IngredientType.KT, 1.03, ColorGroup.Magenta, Availability.Yes, 4060, false, 0.0, 10, 0.0, 0.0, 0.0, "MAGENTA 43"));
+            AddIngredient(Toners._GJ50_5002, new IngredientInfo(IngredientType.KT, 1.03, ColorGroup.Blue, Availability.Yes, 4061, false, 0.0, 10, 0.0, 0.0, 0.0, "CYAN BLUE 74"));
+            AddIngredient(Toners._GJ50_5007, new IngredientInfo(IngredientType.KT, 1.06, ColorGroup.Blue, Availability.Yes, 4063, false, 0.0, 10, 0.0, 0.0, 0.0, "SEA BLUE"));
+            AddIngredient(Toners._GJ50_5008, new IngredientInfo(IngredientType.KT, 1.07, ColorGroup.Blue, Availability.Yes, 4064, false, 0.0, 10, 0.0, 0.0, 0.0, "VERSAILLES BLUE"));
+            AddIngredient(Toners._GJ50_5014, new IngredientInfo(IngredientType.KT, 1.06, ColorGroup.Blue, Availability.Yes, 4065, false, 0.0, 10, 0.0, 0.0, 0.0, "PHTALO BLUE II"));
+            AddIngredient(Toners._GJ50_6005, new IngredientInfo(IngredientType.KT, 1.09, ColorGroup.Green, Availability.Yes, 4066, false, 0.0, 10, 0.0, 0.0, 0.0, "SCOTLAND GREEN 62"));
             // The density is written with extra digits. The double parsed from this literal is the
             // value actually stored.
-            AddIngredient(Toners._GJ50_6006, new IngredientInfo(IngredientType.KT, 1.09400000000000008, ColorGroup.Green, Availability.Yes, 4067, false, 0.0, 10, (double)0, (double)0, (double)0, "LEAF GREEN"));
-            AddIngredient(Toners._GJ50_9002, new IngredientInfo(IngredientType.KT, 1.04, ColorGroup.Black, Availability.Yes, 4068, false, 0.0, 10, (double)0, (double)0, (double)0, "LONDON BLACK"));
-            AddIngredient(Toners._GJ50_9005, new IngredientInfo(IngredientType.KT, 1.05, ColorGroup.Black, Availability.Yes, 4069, false, 0.0, 10, (double)0, (double)0, (double)0, "DARK 5"));
-            AddIngredient(Toners._GJ50_9008, new IngredientInfo(IngredientType.KT, 1.07, ColorGroup.Black, Availability.Yes, 4070, false, 0.0, 10, (double)0, (double)0, (double)0, "WENGE BLACK"));
+            AddIngredient(Toners._GJ50_6006, new IngredientInfo(IngredientType.KT, 1.09400000000000008, ColorGroup.Green, Availability.Yes, 4067, false, 0.0, 10, 0.0, 0.0, 0.0, "LEAF GREEN"));
+            AddIngredient(Toners._GJ50_9002, new IngredientInfo(IngredientType.KT, 1.04, ColorGroup.Black, Availability.Yes, 4068, false, 0.0, 10, 0.0, 0.0, 0.0, "LONDON BLACK"));
+            AddIngredient(Toners._GJ50_9005, new IngredientInfo(IngredientType.KT, 1.05, ColorGroup.Black, Availability.Yes, 4069, false, 0.0, 10, 0.0, 0.0, 0.0, "DARK 5"));
+            AddIngredient(Toners._GJ50_9008, new IngredientInfo(IngredientType.KT, 1.07, ColorGroup.Black, Availability.Yes, 4070, false, 0.0, 10, 0.0, 0.0, 0.0, "WENGE BLACK"));
             // GK41-1109, GK41-1110 and GK69-1900 are added as ingredients but have no entry in
             // InitializeConversionFactors. Adding one there would change what that method
             // registers.
-            AddIngredient(Toners._GK41_1109, new IngredientInfo(IngredientType.Binder, 0.955, ColorGroup.None, Availability.Yes, 4071, false, 0.0, 1, (double)0, (double)0, (double)0, "Convertor"));
-            AddIngredient(Toners._GK41_1110, new IngredientInfo(IngredientType.KT, 1.1140000000000001, ColorGroup.White, Availability.Yes, 4072, false, 0.0, 1, (double)0, (double)0, (double)0, "Convertor FW"));
+            AddIngredient(Toners._GK41_1109, new IngredientInfo(IngredientType.Binder, 0.955, ColorGroup.None, Availability.Yes, 4071, false, 0.0, 1, 0.0, 0.0, 0.0, "Convertor"));
+            AddIngredient(Toners._GK41_1110, new IngredientInfo(IngredientType.KT, 1.1140000000000001, ColorGroup.White, Availability.Yes, 4072, false, 0.0, 1, 0.0, 0.0, 0.0, "Convertor FW"));
             // This is the only entry with a non-zero value, 0.05, in the first of the three
             // trailing numbers. All other ingredients pass 0 there.
-            AddIngredient(Toners._GK69_1900, new IngredientInfo(IngredientType.Filler, 0.89, ColorGroup.None, Availability.Yes, 4073, false, 0.0, 9, 0.05, (double)0, (double)0, "Filler"));
+            AddIngredient(Toners._GK69_1900, new IngredientInfo(IngredientType.Filler, 0.89, ColorGroup.None, Availability.Yes, 4073, false, 0.0, 9, 0.05, 0.0, 0.0, "Filler"));
             // The ids in this file are all distinct. They run from 4036 to 4073 with gaps, then
             // jump to 4533, 4560, 4587, the 16384 to 16446 group and the 23986 to 24240 group. A
             // new ingredient should be given an id that does not repeat any of these.
-            AddIngredient(Toners._GJ50_1103, new IngredientInfo(IngredientType.KT, 1.09, ColorGroup.Yellow, Availability.Yes, 4533, false, 0.0, 10, (double)0, (double)0, (double)0, "Yellow"));
+            AddIngredient(Toners._GJ50_1103, new IngredientInfo(IngredientType.KT, 1.09, ColorGroup.Yellow, Availability.Yes, 4533, false, 0.0, 10, 0.0, 0.0, 0.0, "Yellow"));
             // GJ50-2101 and GJ50-3102 share the display name "Red" but sit in different colour
             // groups, Orange and Red. Only the key and id tell them apart.
-            AddIngredient(Toners._GJ50_2101, new IngredientInfo(IngredientType.KT, 1.1220000000000001, ColorGroup.Orange, Availability.Yes, 4560, false, 0.0, 10, (double)0, (double)0, (double)0, "Red"));
-            AddIngredient(Toners._GJ50_3102, new IngredientInfo(IngredientType.KT, 1.1739999999999999, ColorGroup.Red, Availability.Yes, 4587, false, 0.0, 10, (double)0, (double)0, (double)0, "Red"));
+            AddIngredient(Toners._GJ50_2101, new IngredientInfo(IngredientType.KT, 1.1220000000000001, ColorGroup.Orange, Availability.Yes, 4560, false, 0.0, 10, 0.0, 0.0, 0.0, "Red"));
+            AddIngredient(Toners._GJ50_3102, new IngredientInfo(IngredientType.KT, 1.1739999999999999, ColorGroup.Red, Availability.Yes, 4587, false, 0.0, 10, 0.0, 0.0, 0.0, "Red"));
             // Texturing media, the thickener, matting and effect ingredients come after the
             // coloured toners. Among the toners, GJ50-1103, GJ50-2101 and GJ50-3102 are also
             // placed after the converters, so insertion order does not follow the toner codes.
-            AddIngredient(Toners._GJ50_0032, new IngredientInfo(IngredientType.TexturingMedia, 0.98, ColorGroup.None, Availability.Yes, 16384, false, 0.0, 10, (double)0, (double)0, (double)0, "Texturing Paste"));
-            AddIngredient(Toners._GJ50_0067, new IngredientInfo(IngredientType.Binder, 1.03, ColorGroup.None, Availability.Yes, 16415, false, 0.0, 10, (double)0, (double)0, (double)0, "Zalneno Thickener"));
-            AddIngredient(Toners._GJ50_0030, new IngredientInfo(IngredientType.TexturingMedia, 1.006, ColorGroup.None, Availability.Yes, 16446, false, 0.0, 10, (double)0, (double)0, (double)0, "TXT Flow"));
-            AddIngredient(Toners._GJ50_0004, new IngredientInfo(IngredientType.Matting, 1.12, ColorGroup.None, Availability.Yes, 23986, false, 0.0, 10, (double)0, (double)0, (double)0, "Salcomat 2"));
+            AddIngredient(Toners._GJ50_0032, new IngredientInfo(IngredientType.TexturingMedia, 0.98, ColorGroup.None, Availability.Yes, 16384, false, 0.0, 10, 0.0, 0.0, 0.0, "Texturing Paste"));
+            AddIngredient(Toners._GJ50_0067, new IngredientInfo(IngredientType.Binder, 1.03, ColorGroup.None, Availability.Yes, 16415, false, 0.0, 10, 0.0, 0.0, 0.0, "Zalneno Thickener"));
+            AddIngredient(Toners._GJ50_0030, new IngredientInfo(IngredientType.TexturingMedia, 1.006, ColorGroup.None, Availability.Yes, 16446, false, 0.0, 10, 0.0, 0.0, 0.0, "TXT Flow"));
+            AddIngredient(Toners._GJ50_0004, new IngredientInfo(IngredientType.Matting, 1.12, ColorGroup.None, Availability.Yes, 23986, false, 0.0, 10, 0.0, 0.0, 0.0, "Salcomat 2"));
             // Effect ingredients use ColorGroup.Unset rather than ColorGroup.None, which the
             // binders, filler and media use.
-            AddIngredient(Toners._GJ50_7001, new IngredientInfo(IngredientType.Effect, 1.9199999999999999, ColorGroup.Unset, Availability.Yes, 24235, false, 0.0, 10, (double)0, (double)0, (double)0, "Plate Like"));
-            AddIngredient(Toners._GJ50_9010, new IngredientInfo(IngredientType.Effect, 1.1000000000000001, ColorGroup.Unset, Availability.Yes, 24236, false, 0.0, 10, (double)0, (double)0, (double)0, "SALCOMETAL 6"));
-            AddIngredient(Toners._GJ50_9014, new IngredientInfo(IngredientType.Effect, 1.1000000000000001, ColorGroup.Unset, Availability.Yes, 24237, false, 0.0, 10, (double)0, (double)0, (double)0, "SALCOMETAL 8"));
-            AddIngredient(Toners._GJ50_910H, new IngredientInfo(IngredientType.Effect, 1.1299999999999999, ColorGroup.Unset, Availability.Yes, 24238, false, 0.0, 10, (double)0, (double)0, (double)0, "SALCOMETAL 9"));
-            AddIngredient(Toners._GJ50_920H, new IngredientInfo(IngredientType.Effect, 1.0700000000000001, ColorGroup.Unset, Availability.Yes, 24239, false, 0.0, 10, (double)0, (double)0, (double)0, "SALCOMETAL 10"));
-            AddIngredient(Toners._GJ50_9595, new IngredientInfo(IngredientType.Effect, 1.1499999999999999, ColorGroup.Unset, Availability.Yes, 24240, false, 0.0, 10, (double)0, (double)0, (double)0, "SALCOMETAL 4"));
+            AddIngredient(Toners._GJ50_7001, new IngredientInfo(IngredientType.Effect, 1.9199999999999999, ColorGroup.Unset, Availability.Yes, 24235, false, 0.0, 10, 0.0, 0.0, 0.0, "Plate Like"));
+            AddIngredient(Toners._GJ50_9010, new IngredientInfo(IngredientType.Effect, 1.1000000000000001, ColorGroup.Unset, Availability.Yes, 24236, false, 0.0, 10, 0.0, 0.0, 0.0, "SALCOMETAL 6"));
+            AddIngredient(Toners._GJ50_9014, new IngredientInfo(IngredientType.Effect, 1.1000000000000001, ColorGroup.Unset, Availability.Yes, 24237, false, 0.0, 10, 0.0, 0.0, 0.0, "SALCOMETAL 8"));
+            AddIngredient(Toners._GJ50_910H, new IngredientInfo(IngredientType.Effect, 1.1299999999999999, ColorGroup.Unset, Availability.Yes, 24238, false, 0.0, 10, 0.0, 0.0, 0.0, "SALCOMETAL 9"));
+            AddIngredient(Toners._GJ50_920H, new IngredientInfo(IngredientType.Effect, 1.0700000000000001, ColorGroup.Unset, Availability.Yes, 24239, false, 0.0, 10, 0.0, 0.0, 0.0, "SALCOMETAL 10"));
+            AddIngredient(Toners._GJ50_9595, new IngredientInfo(IngredientType.Effect, 1.1499999999999999, ColorGroup.Unset, Availability.Yes, 24240, false, 0.0, 10, 0.0, 0.0, 0.0, "SALCOMETAL 4"));
         }
 
         /// <summary>

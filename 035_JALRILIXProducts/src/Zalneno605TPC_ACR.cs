@@ -76,77 +76,77 @@ namespace JALRILIX.Products
         /// </summary>
         protected override void InitializeIngredients()
         {
-            AddIngredient("GJ50-0001", new IngredientInfo(IngredientType.PPWhite, (double)1.74, ColorGroup.White, Availability.Both, 4536, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"WHITE"));
-            AddIngredient("GJ50-0002", new IngredientInfo(IngredientType.PPBlack, (double)1.84, ColorGroup.IronOxideRedBluish, Availability.Both, 4537, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"Extender"));
-            AddIngredient("GJ50-1001", new IngredientInfo(IngredientType.PPWhite, (double)1.7, ColorGroup.YellowReddish, Availability.Both, 4538, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"OCRA YELLOW"));
-            AddIngredient("GJ50-1003", new IngredientInfo(IngredientType.PPWhite, (double)1.11, ColorGroup.YellowReddish, Availability.Both, 4539, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"KLONDIKE YELLOW 21"));
-            AddIngredient("GJ50-1004", new IngredientInfo(IngredientType.PPWhite, (double)1.36, ColorGroup.YellowReddish, Availability.Both, 4540, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"CITROUS YELLOW 19"));
-            AddIngredient("GJ50-1015", new IngredientInfo(IngredientType.PPWhite, (double)1.11, ColorGroup.YellowReddish, Availability.Both, 4542, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SPRINGLIKE YELLOW 11"));
-            AddIngredient("GJ50-1016", new IngredientInfo(IngredientType.PPWhite, (double)1.07, ColorGroup.YellowReddish, Availability.Both, 4543, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"DAWSON YELLOW"));
-            AddIngredient("GJ50-1019", new IngredientInfo(IngredientType.PPWhite, (double)1.048, ColorGroup.YellowReddish, Availability.Both, 4544, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SHARP YELLOW"));
-            AddIngredient("GJ50-1020", new IngredientInfo(IngredientType.PPWhite, (double)1.121, ColorGroup.YellowReddish, Availability.Both, 4545, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"YOT"));
-            AddIngredient("GJ50-1021", new IngredientInfo(IngredientType.PPWhite, (double)1.816, ColorGroup.YellowReddish, Availability.Both, 4546, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"CHROME YELLOW III"));
-            AddIngredient("GJ50-2010", new IngredientInfo(IngredientType.PPWhite, (double)1.01, ColorGroup.Orange, Availability.Both, 4547, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"MAE WEST ORANGE 31"));
-            AddIngredient("GJ50-2034", new IngredientInfo(IngredientType.PPWhite, (double)2.01, ColorGroup.Orange, Availability.Both, 4548, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"MOBIBDATO II"));
-            AddIngredient("GJ50-2037", new IngredientInfo(IngredientType.PPWhite, (double)1.13, ColorGroup.Orange, Availability.Both, 4549, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SUNSET ORANGE"));
-            AddIngredient("GJ50-3003", new IngredientInfo(IngredientType.PPWhite, (double)1.76, ColorGroup.RedReddish, Availability.Both, 4550, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"IRON RED 48"));
-            AddIngredient("GJ50-3006", new IngredientInfo(IngredientType.PPWhite, (double)1.02, ColorGroup.RedReddish, Availability.Both, 4551, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"ROSA LITCHI"));
-            AddIngredient("GJ50-3013", new IngredientInfo(IngredientType.PPWhite, (double)1.02, ColorGroup.RedReddish, Availability.Both, 4552, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"MARKET LIGHT RED"));
-            AddIngredient("GJ50-3014", new IngredientInfo(IngredientType.PPWhite, (double)1.18, ColorGroup.RedReddish, Availability.Both, 4553, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"ROT 32"));
-            AddIngredient("GJ50-3015", new IngredientInfo(IngredientType.PPWhite, (double)0.99, ColorGroup.RedReddish, Availability.Both, 4554, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"ROSSO RUBINO"));
-            AddIngredient("GJ50-3017", new IngredientInfo(IngredientType.PPWhite, (double)1.11, ColorGroup.RedReddish, Availability.Both, 4555, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SPORT RED 44"));
-            AddIngredient("GJ50-3032", new IngredientInfo(IngredientType.PPWhite, (double)1.053, ColorGroup.RedReddish, Availability.Both, 4556, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"FAST MAROON"));
-            AddIngredient("GJ50-3047", new IngredientInfo(IngredientType.PPWhite, (double)1.03, ColorGroup.RedReddish, Availability.Both, 4558, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SCARLETTO RED PLUS"));
-            AddIngredient("GJ50-4029", new IngredientInfo(IngredientType.PPWhite, (double)1.02, ColorGroup.Violet, Availability.Both, 4559, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"VIOLETTO II"));
-            AddIngredient("GJ50-4043", new IngredientInfo(IngredientType.PPWhite, (double)1.03, ColorGroup.MagentaRedBluish, Availability.Both, 4560, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"MAGENTA 43"));
-            AddIngredient("GJ50-5002", new IngredientInfo(IngredientType.PPWhite, (double)1.03, ColorGroup.BlueCementCyan, Availability.Both, 4561, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"CYAN BLUE 74"));
-            AddIngredient("GJ50-5005", new IngredientInfo(IngredientType.PPWhite, (double)1d, ColorGroup.BlueCementCyan, Availability.Both, 4562, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"MADISON BLUE"));
-            AddIngredient("GJ50-5007", new IngredientInfo(IngredientType.PPWhite, (double)1.06, ColorGroup.BlueCementCyan, Availability.Both, 4563, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SEA BLUE"));
-            AddIngredient("GJ50-5008", new IngredientInfo(IngredientType.PPWhite, (double)1.07, ColorGroup.BlueCementCyan, Availability.Both, 4564, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"VERSAILLES BLUE"));
-            AddIngredient("GJ50-5014", new IngredientInfo(IngredientType.PPWhite, (double)1.06, ColorGroup.BlueCementCyan, Availability.Both, 4565, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"PHTALO BLUE II"));
-            AddIngredient("GJ50-6005", new IngredientInfo(IngredientType.PPWhite, (double)1.09, ColorGroup.GreenTurquoise, Availability.Both, 4566, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SCOTLAND GREEN 62"));
-            AddIngredient("GJ50-6006", new IngredientInfo(IngredientType.PPWhite, (double)1.094, ColorGroup.GreenTurquoise, Availability.Both, 4567, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"LEAF GREEN"));
-            AddIngredient("GJ50-9002", new IngredientInfo(IngredientType.PPWhite, (double)1.04, ColorGroup.BlackNeutral, Availability.Both, 4568, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"LONDON BLACK"));
-            AddIngredient("GJ50-9005", new IngredientInfo(IngredientType.PPWhite, (double)1.05, ColorGroup.BlackNeutral, Availability.Both, 4569, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"DARK 5"));
-            AddIngredient("GJ50-9008", new IngredientInfo(IngredientType.PPWhite, (double)1.07, ColorGroup.BlackNeutral, Availability.Both, 4570, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"WENGE BLACK"));
-            AddIngredient("GJ50-3102", new IngredientInfo(IngredientType.PPWhite, (double)1.174, ColorGroup.RedReddish, Availability.Both, 4590, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"Red"));
-            AddIngredient("GJ50-1103", new IngredientInfo(IngredientType.PPWhite, (double)1.09, ColorGroup.YellowReddish, Availability.Both, 4591, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"Yellow"));
+            AddIngredient("GJ50-0001", new IngredientInfo(IngredientType.PPWhite, 1.74, ColorGroup.White, Availability.Both, 4536, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"WHITE"));
+            AddIngredient("GJ50-0002", new IngredientInfo(IngredientType.PPBlack, 1.84, ColorGroup.IronOxideRedBluish, Availability.Both, 4537, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"Extender"));
+            AddIngredient("GJ50-1001", new IngredientInfo(IngredientType.PPWhite, 1.7, ColorGroup.YellowReddish, Availability.Both, 4538, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"OCRA YELLOW"));
+            AddIngredient("GJ50-1003", new IngredientInfo(IngredientType.PPWhite, 1.11, ColorGroup.YellowReddish, Availability.Both, 4539, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"KLONDIKE YELLOW 21"));
+            AddIngredient("GJ50-1004", new IngredientInfo(IngredientType.PPWhite, 1.36, ColorGroup.YellowReddish, Availability.Both, 4540, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"CITROUS YELLOW 19"));
+            AddIngredient("GJ50-1015", new IngredientInfo(IngredientType.PPWhite, 1.11, ColorGroup.YellowReddish, Availability.Both, 4542, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SPRINGLIKE YELLOW 11"));
+            AddIngredient("GJ50-1016", new IngredientInfo(IngredientType.PPWhite, 1.07, ColorGroup.YellowReddish, Availability.Both, 4543, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"DAWSON YELLOW"));
+            AddIngredient("GJ50-1019", new IngredientInfo(IngredientType.PPWhite, 1.048, ColorGroup.YellowReddish, Availability.Both, 4544, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SHARP YELLOW"));
+            AddIngredient("GJ50-1020", new IngredientInfo(IngredientType.PPWhite, 1.121, ColorGroup.YellowReddish, Availability.Both, 4545, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"YOT"));
+            AddIngredient("GJ50-1021", new IngredientInfo(IngredientType.PPWhite, 1.816, ColorGroup.YellowReddish, Availability.Both, 4546, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"CHROME YELLOW III"));
+            AddIngredient("GJ50-2010", new IngredientInfo(IngredientType.PPWhite, 1.01, ColorGroup.Orange, Availability.Both, 4547, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"MAE WEST ORANGE 31"));
+            AddIngredient("GJ50-2034", new IngredientInfo(IngredientType.PPWhite, 2.01, ColorGroup.Orange, Availability.Both, 4548, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"MOBIBDATO II"));
+            AddIngredient("GJ50-2037", new IngredientInfo(IngredientType.PPWhite, 1.13, ColorGroup.Orange, Availability.Both, 4549, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SUNSET ORANGE"));
+            AddIngredient("GJ50-3003", new IngredientInfo(IngredientType.PPWhite, 1.76, ColorGroup.RedReddish, Availability.Both, 4550, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"IRON RED 48"));
+            AddIngredient("GJ50-3006", new IngredientInfo(IngredientType.PPWhite, 1.02, ColorGroup.RedReddish, Availability.Both, 4551, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"ROSA LITCHI"));
+            AddIngredient("GJ50-3013", new IngredientInfo(IngredientType.PPWhite, 1.02, ColorGroup.RedReddish, Availability.Both, 4552, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"MARKET LIGHT RED"));
+            AddIngredient("GJ50-3014", new IngredientInfo(IngredientType.PPWhite, 1.18, ColorGroup.RedReddish, Availability.Both, 4553, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"ROT 32"));
+            AddIngredient("GJ50-3015", new IngredientInfo(IngredientType.PPWhite, 0.99, ColorGroup.RedReddish, Availability.Both, 4554, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"ROSSO RUBINO"));
+            AddIngredient("GJ50-3017", new IngredientInfo(IngredientType.PPWhite, 1.11, ColorGroup.RedReddish, Availability.Both, 4555, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SPORT RED 44"));
+            AddIngredient("GJ50-3032", new IngredientInfo(IngredientType.PPWhite, 1.053, ColorGroup.RedReddish, Availability.Both, 4556, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"FAST MAROON"));
+            AddIngredient("GJ50-3047", new IngredientInfo(IngredientType.PPWhite, 1.03, ColorGroup.RedReddish, Availability.Both, 4558, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SCARLETTO RED PLUS"));
+            AddIngredient("GJ50-4029", new IngredientInfo(IngredientType.PPWhite, 1.02, ColorGroup.Violet, Availability.Both, 4559, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"VIOLETTO II"));
+            AddIngredient("GJ50-4043", new IngredientInfo(IngredientType.PPWhite, 1.03, ColorGroup.MagentaRedBluish, Availability.Both, 4560, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"MAGENTA 43"));
+            AddIngredient("GJ50-5002", new IngredientInfo(IngredientType.PPWhite, 1.03, ColorGroup.BlueCementCyan, Availability.Both, 4561, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"CYAN BLUE 74"));
+            AddIngredient("GJ50-5005", new IngredientInfo(IngredientType.PPWhite, (double)1d, ColorGroup.BlueCementCyan, Availability.Both, 4562, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"MADISON BLUE"));
+            AddIngredient("GJ50-5007", new IngredientInfo(IngredientType.PPWhite, 1.06, ColorGroup.BlueCementCyan, Availability.Both, 4563, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SEA BLUE"));
+            AddIngredient("GJ50-5008", new IngredientInfo(IngredientType.PPWhite, 1.07, ColorGroup.BlueCementCyan, Availability.Both, 4564, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"VERSAILLES BLUE"));
+            AddIngredient("GJ50-5014", new IngredientInfo(IngredientType.PPWhite, 1.06, ColorGroup.BlueCementCyan, Availability.Both, 4565, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"PHTALO BLUE II"));
+            AddIngredient("GJ50-6005", new IngredientInfo(IngredientType.PPWhite, 1.09, ColorGroup.GreenTurquoise, Availability.Both, 4566, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SCOTLAND GREEN 62"));
+            AddIngredient("GJ50-6006", new IngredientInfo(IngredientType.PPWhite, 1.094, ColorGroup.GreenTurquoise, Availability.Both, 4567, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"LEAF GREEN"));
+            AddIngredient("GJ50-9002", new IngredientInfo(IngredientType.PPWhite, 1.04, ColorGroup.BlackNeutral, Availability.Both, 4568, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"LONDON BLACK"));
+            AddIngredient("GJ50-9005", new IngredientInfo(IngredientType.PPWhite, 1.05, ColorGroup.BlackNeutral, Availability.Both, 4569, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"DARK 5"));
+            AddIngredient("GJ50-9008", new IngredientInfo(IngredientType.PPWhite, 1.07, ColorGroup.BlackNeutral, Availability.Both, 4570, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"WENGE BLACK"));
+            AddIngredient("GJ50-3102", new IngredientInfo(IngredientType.PPWhite, 1.174, ColorGroup.RedReddish, Availability.Both, 4590, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"Red"));
+            AddIngredient("GJ50-1103", new IngredientInfo(IngredientType.PPWhite, 1.09, ColorGroup.YellowReddish, Availability.Both, 4591, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"Yellow"));
             // The description "Red" is used by both GJ50-2101 and GJ50-3102. The two stay apart
             // only by code and colour group (Orange here, RedReddish there), so anything looked up
             // by description alone cannot tell them apart.
-            AddIngredient("GJ50-2101", new IngredientInfo(IngredientType.PPWhite, (double)1.122, ColorGroup.Orange, Availability.Both, 4592, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"Red"));
-            AddIngredient("GJ50-0049", new IngredientInfo(IngredientType.PPWhite, (double)1.34, ColorGroup.White, Availability.Both, 5172, false, (double)0, (uint)10, (double)0, (double)0, (double)0, "micro titanium white"));
+            AddIngredient("GJ50-2101", new IngredientInfo(IngredientType.PPWhite, 1.122, ColorGroup.Orange, Availability.Both, 4592, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"Red"));
+            AddIngredient("GJ50-0049", new IngredientInfo(IngredientType.PPWhite, 1.34, ColorGroup.White, Availability.Both, 5172, false, 0.0, (uint)10, 0.0, 0.0, 0.0, "micro titanium white"));
             // The two GK46 entries use 1 for the uint argument where every GJ50 entry uses 10.
             // They also have no conversion factor, unlike the GJ50 codes.
-            AddIngredient("GK46-2105", new IngredientInfo(IngredientType.PPBlack, (double)1.19, ColorGroup.IronOxideRedBluish, Availability.Both, 16283, false, (double)0, (uint)1, (double)0, (double)0, (double)0, "Convertor"));
-            AddIngredient("GK46-2405", new IngredientInfo(IngredientType.PPWhite, (double)1.24, ColorGroup.White, Availability.Both, 16284, false, (double)0, (uint)1, (double)0, (double)0, (double)0, "Convertor FW"));
-            AddIngredient("GJ50-0032", new IngredientInfo(IngredientType.PPTexturing, (double)0.98, ColorGroup.IronOxideRedBluish, Availability.Both, 16387, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"Texturing Paste"));
-            AddIngredient("GJ50-0067", new IngredientInfo(IngredientType.PPBlack, (double)1.03, ColorGroup.IronOxideRedBluish, Availability.Both, 16418, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"Zalneno Thickener"));
-            AddIngredient("GJ50-0030", new IngredientInfo(IngredientType.PPTexturing, (double)1.006, ColorGroup.IronOxideRedBluish, Availability.Both, 16449, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"TXT Flow"));
-            AddIngredient("GJ50-0004", new IngredientInfo(IngredientType.PPSalcomat, (double)1.12, ColorGroup.IronOxideRedBluish, Availability.Both, 23991, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"Salcomat2"));
+            AddIngredient("GK46-2105", new IngredientInfo(IngredientType.PPBlack, 1.19, ColorGroup.IronOxideRedBluish, Availability.Both, 16283, false, 0.0, (uint)1, 0.0, 0.0, 0.0, "Convertor"));
+            AddIngredient("GK46-2405", new IngredientInfo(IngredientType.PPWhite, 1.24, ColorGroup.White, Availability.Both, 16284, false, 0.0, (uint)1, 0.0, 0.0, 0.0, "Convertor FW"));
+            AddIngredient("GJ50-0032", new IngredientInfo(IngredientType.PPTexturing, 0.98, ColorGroup.IronOxideRedBluish, Availability.Both, 16387, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"Texturing Paste"));
+            AddIngredient("GJ50-0067", new IngredientInfo(IngredientType.PPBlack, 1.03, ColorGroup.IronOxideRedBluish, Availability.Both, 16418, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"Zalneno Thickener"));
+            AddIngredient("GJ50-0030", new IngredientInfo(IngredientType.PPTexturing, 1.006, ColorGroup.IronOxideRedBluish, Availability.Both, 16449, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"TXT Flow"));
+            AddIngredient("GJ50-0004", new IngredientInfo(IngredientType.PPSalcomat, 1.12, ColorGroup.IronOxideRedBluish, Availability.Both, 23991, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"Salcomat2"));
             // Mica entries carry ColorGroup.Unknown, so colour-group logic does not place them
             // with any hue.
-            AddIngredient("GJ50-7001", new IngredientInfo(IngredientType.PPMica, (double)1.92, ColorGroup.Unknown, Availability.Both, 28152, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"Plate  Like"));
-            AddIngredient("GJ50-9010", new IngredientInfo(IngredientType.PPMica, (double)1.1, ColorGroup.Unknown, Availability.Both, 28153, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SALCOMETAL 6"));
-            AddIngredient("GJ50-9014", new IngredientInfo(IngredientType.PPMica, (double)1.1, ColorGroup.Unknown, Availability.Both, 28154, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SALCOMETAL 8"));
-            AddIngredient("GJ50-910H", new IngredientInfo(IngredientType.PPMica, (double)1.13, ColorGroup.Unknown, Availability.Both, 28155, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SALCOMETL 9"));
-            AddIngredient("GJ50-9595", new IngredientInfo(IngredientType.PPMica, (double)1.15, ColorGroup.Unknown, Availability.Both, 28156, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SALCOMETAL 4"));
-            AddIngredient("GJ50-9301", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.27, ColorGroup.RedReddish, Availability.Both, 28157, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"RUSSET PEARL"));
-            AddIngredient("GJ50-9303", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.25, ColorGroup.BlueCementCyan, Availability.Both, 28158, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"BLUE PEARL"));
-            AddIngredient("GJ50-9305", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.25, ColorGroup.GreenTurquoise, Availability.Both, 28159, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"GREEN PEARL"));
-            AddIngredient("GJ50-9308", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.228, ColorGroup.Turquoise, Availability.Both, 28160, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"WHITE PEARL"));
-            AddIngredient("GJ50-9309", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.256, ColorGroup.RedReddish, Availability.Both, 28161, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"RED PEARL"));
-            AddIngredient("GJ50-9311", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.157, ColorGroup.RedReddish, Availability.Both, 28163, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"COPPER PEARL"));
-            AddIngredient("GJ50-9312", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.233, ColorGroup.Violet, Availability.Both, 28164, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"VIOLETT PEARL"));
-            AddIngredient("GJ50-9313", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.243, ColorGroup.YellowReddish, Availability.Both, 28165, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"YELLOW PEARL"));
-            AddIngredient("GJ50-920H", new IngredientInfo(IngredientType.PPMica, (double)1.07, ColorGroup.Unknown, Availability.Both, 28166, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"SALCOMETAL 10"));
-            AddIngredient("GJ50-9314", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.251, ColorGroup.Turquoise, Availability.Both, 28167, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"FINE SILVER PEARL"));
-            AddIngredient("GJ50-9315", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.25, ColorGroup.BlueCementCyan, Availability.Both, 28168, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"FINE BLUE PEARL"));
-            AddIngredient("GJ50-9316", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.248, ColorGroup.YellowReddish, Availability.Both, 28169, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"FINE GOLD PEARL"));
+            AddIngredient("GJ50-7001", new IngredientInfo(IngredientType.PPMica, 1.92, ColorGroup.Unknown, Availability.Both, 28152, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"Plate  Like"));
+            AddIngredient("GJ50-9010", new IngredientInfo(IngredientType.PPMica, 1.1, ColorGroup.Unknown, Availability.Both, 28153, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SALCOMETAL 6"));
+            AddIngredient("GJ50-9014", new IngredientInfo(IngredientType.PPMica, 1.1, ColorGroup.Unknown, Availability.Both, 28154, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SALCOMETAL 8"));
+            AddIngredient("GJ50-910H", new IngredientInfo(IngredientType.PPMica, 1.13, ColorGroup.Unknown, Availability.Both, 28155, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SALCOMETL 9"));
+            AddIngredient("GJ50-9595", new IngredientInfo(IngredientType.PPMica, 1.15, ColorGroup.Unknown, Availability.Both, 28156, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SALCOMETAL 4"));
+            AddIngredient("GJ50-9301", new IngredientInfo(IngredientType.PPMultiRefractive, 1.27, ColorGroup.RedReddish, Availability.Both, 28157, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"RUSSET PEARL"));
+            AddIngredient("GJ50-9303", new IngredientInfo(IngredientType.PPMultiRefractive, 1.25, ColorGroup.BlueCementCyan, Availability.Both, 28158, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"BLUE PEARL"));
+            AddIngredient("GJ50-9305", new IngredientInfo(IngredientType.PPMultiRefractive, 1.25, ColorGroup.GreenTurquoise, Availability.Both, 28159, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"GREEN PEARL"));
+            AddIngredient("GJ50-9308", new IngredientInfo(IngredientType.PPMultiRefractive, 1.228, ColorGroup.Turquoise, Availability.Both, 28160, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"WHITE PEARL"));
+            AddIngredient("GJ50-9309", new IngredientInfo(IngredientType.PPMultiRefractive, 1.256, ColorGroup.RedReddish, Availability.Both, 28161, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"RED PEARL"));
+            AddIngredient("GJ50-9311", new IngredientInfo(IngredientType.PPMultiRefractive, 1.157, ColorGroup.RedReddish, Availability.Both, 28163, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"COPPER PEARL"));
+            AddIngredient("GJ50-9312", new IngredientInfo(IngredientType.PPMultiRefractive, 1.233, ColorGroup.Violet, Availability.Both, 28164, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"VIOLETT PEARL"));
+            AddIngredient("GJ50-9313", new IngredientInfo(IngredientType.PPMultiRefractive, 1.243, ColorGroup.YellowReddish, Availability.Both, 28165, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"YELLOW PEARL"));
+            AddIngredient("GJ50-920H", new IngredientInfo(IngredientType.PPMica, 1.07, ColorGroup.Unknown, Availability.Both, 28166, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"SALCOMETAL 10"));
+            AddIngredient("GJ50-9314", new IngredientInfo(IngredientType.PPMultiRefractive, 1.251, ColorGroup.Turquoise, Availability.Both, 28167, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"FINE SILVER PEARL"));
+            AddIngredient("GJ50-9315", new IngredientInfo(IngredientType.PPMultiRefractive, 1.25, ColorGroup.BlueCementCyan, Availability.Both, 28168, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"FINE BLUE PEARL"));
+            AddIngredient("GJ50-9316", new IngredientInfo(IngredientType.PPMultiRefractive, 1.248, ColorGroup.YellowReddish, Availability.Both, 28169, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"FINE GOLD PEARL"));
             // GJ50-9310 is the only entry in ColorGroup.RedIronOxide. It is added last here but
             // sits among the other pearl codes in the factor list, so list order is not relied on
             // to match between the two methods.
-            AddIngredient("GJ50-9310", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.1d, ColorGroup.RedIronOxide, Availability.Both, 28170, false, (double)0, (uint)10, (double)0, (double)0, (double)0, @"GOLD PEARL"));
+            AddIngredient("GJ50-9310", new IngredientInfo(IngredientType.PPMultiRefractive, (double)1.1d, ColorGroup.RedIronOxide, Availability.Both, 28170, false, 0.0, (uint)10, 0.0, 0.0, 0.0, @"GOLD PEARL"));
         }
 
         protected override void InitializeConversionFactors()

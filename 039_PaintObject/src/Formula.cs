@@ -4202,7 +4202,7 @@ namespace PaintObject
             FormulaColorant fC50Entry = this.ColorantPresent("1KMAT", this.Colorants);
             // 1K2016 is fixed at 5 % and the rest is scaled to 95 %. When 1KMAT is absent or
             // empty, 1KQDP is set to 40 % and the remainder to 55 %.
-            f1K2016Entry.WeightPct = (double)5;
+            f1K2016Entry.WeightPct = 5.0;
             this.SetColorantPercent(0.95, f1K2016Entry, null, null, false);
             double c10WeightPct = (fC10Entry == null) ? 0 : fC10Entry.WeightPct / 100;
             double c50WeightPct = (fC50Entry == null) ? 0 : fC50Entry.WeightPct / 100;
@@ -4218,7 +4218,7 @@ namespace PaintObject
                     fC10Entry = this.ColorantPresent("1KQDP", productFamilyColorants);
                     this.Colorants.Add(fC10Entry);
                 }
-                fC10Entry.WeightPct = (double)40;
+                fC10Entry.WeightPct = 40.0;
                 this.SetColorantPercent(0.55, f1K2016Entry, fC10Entry, null, false);
             }
             else // Processing the Groups that have more than just the qdp-1k and qdp-1kmat
@@ -4269,7 +4269,7 @@ namespace PaintObject
             FormulaColorant f2025Entry = this.ColorantPresent("PTYPE", this.Colorants);
             FormulaColorant fC50Entry = this.ColorantPresent("1KMAT", this.Colorants);
             // Same pattern as ProcessMasonQdp1K with PTYPE, 3 % / 97 %, 39 % and 58 %.
-            f1K2016Entry.WeightPct = (double)3;
+            f1K2016Entry.WeightPct = 3.0;
             this.SetColorantPercent(0.97, f1K2016Entry, null, null, false);
             double c10WeightPct = (f2025Entry == null) ? 0 : f2025Entry.WeightPct / 100;
             double c50WeightPct = (fC50Entry == null) ? 0 : fC50Entry.WeightPct / 100;
@@ -4285,7 +4285,7 @@ namespace PaintObject
                     this.Colorants.Add(f2025Entry);
                 }
 
-                f2025Entry.WeightPct = (double)39;
+                f2025Entry.WeightPct = 39.0;
                 this.SetColorantPercent(0.58, f1K2016Entry, f2025Entry, null, false);
             }
             else // Processing the Groups that have more than just the bj-bsl-60 and bj-bsl-50

@@ -668,7 +668,7 @@ namespace JALRILIX.Common.Engines.BasePaints
             var factor = basePaintRule.Ratio / mix[basePaintRule.TonerName];
             // When the factor is within 1e-10 of 1, the white share is already at Ratio and the
             // mixture is left unchanged.
-            if (Math.Abs(1 - factor) < (double)1E-10)
+            if (Math.Abs(1 - factor) < 1E-10)
             {
                 return false;
             }

@@ -271,7 +271,7 @@ namespace BaseObject.Lists
 
         public object EmptyObject
         {
-            get { return (double)0; }
+            get { return 0.0; }
         }
     }
 }

@@ -236,7 +236,7 @@ namespace MixLogic.Reports
           _dateDisplay = $"{(trx)"Quarter To Date"} ({now.Date.ToString(PageState.SessionInformation.LocalShortDatePattern)})";
           // First month of the current quarter, e.g. May: floor((5 - 1) / 3) = 1, 3 * 1 + 1 = 4,
           // so the range starts April 1.
-          _fromTicks = new DateTime(now.Year, 3 * (int)Math.Floor((now.Month - 1) / (double)3) + 1, 1).Ticks;
+          _fromTicks = new DateTime(now.Year, 3 * (int)Math.Floor((now.Month - 1) / 3.0) + 1, 1).Ticks;
           break;
         case "cbYearTD":
           _dateDisplay = $"{(trx)"Year To Date"} ({now.Date.ToString(PageState.SessionInformation.LocalShortDatePattern)})";
