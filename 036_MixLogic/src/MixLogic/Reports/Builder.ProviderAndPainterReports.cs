@@ -59,7 +59,7 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 		// always created.
 		foreach (string thisProvider in providers.Split('\t'))
 		{
-			Group2 group2 = data.FindGroup(thisProvider);
+			Group2 providerGroup = data.FindGroup(thisProvider);
 			// Starts empty. If a named provider is not found, the list stays empty and the
 			// provider prints with no work orders.
 			ao.WorkOrderList list = ao.ObjectMap.ActiveMap.ListWorkOrder;
@@ -74,125 +74,125 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 						list.Add(o);
 					}
 				}
-				group2.Name = thisProvider;
+				providerGroup.Name = thisProvider;
 			}
 			else
 			{
-				ao.WorkProviderList list2 = _mgr.FillWorkProvider("", PageState.SessionInformation.AccountGUID, "", "", "", thisProvider);
-				if (list2.Count > 0)
+				ao.WorkProviderList workProviders = _mgr.FillWorkProvider("", PageState.SessionInformation.AccountGUID, "", "", "", thisProvider);
+				if (workProviders.Count > 0)
 				{
-					list = _mgr.FillWorkOrder("", PageState.SessionInformation.AccountGUID, list2[0].GUID, "", "", "", "", "", "", "", "", DateTime.MinValue.Ticks, DateTime.MaxValue.Ticks, "", "", "", "", "");
+					list = _mgr.FillWorkOrder("", PageState.SessionInformation.AccountGUID, workProviders[0].GUID, "", "", "", "", "", "", "", "", DateTime.MinValue.Ticks, DateTime.MaxValue.Ticks, "", "", "", "", "");
 				}
 			}
 
-			foreach (ao.WorkOrder order2 in list)
+			foreach (ao.WorkOrder workOrder in list)
 			{
-				Group1 group = group2.FindSubGroup(order2.Number);
+				Group1 group = providerGroup.FindSubGroup(workOrder.Number);
 				// Collects the kept mixes for each work order. It is filled here but never read
 				// again in this method.
-				ao.QueueItemList list3 = ao.ObjectMap.ActiveMap.ListQueueItem;
-				foreach (ao.Billing billing in _mgr.FillBillings(PageState.SessionInformation.AccountGUID, "", order2.Number))
+				ao.QueueItemList keptMixes = ao.ObjectMap.ActiveMap.ListQueueItem;
+				foreach (ao.Billing billing in _mgr.FillBillings(PageState.SessionInformation.AccountGUID, "", workOrder.Number))
 				{
-					ao.QueueItemList list4 = _mgr.FillQueueItems(PageState.SessionInformation.AccountGUID, billing.MixGUID, "", "", "", "", "", "", "", fromDateTicks, toDateTicks);
+					ao.QueueItemList mixes = _mgr.FillQueueItems(PageState.SessionInformation.AccountGUID, billing.MixGUID, "", "", "", "", "", "", "", fromDateTicks, toDateTicks);
 					// Filtering happens before the count check below, so a billing whose only
 					// mixes are cancelled contributes nothing.
 					if (hideCancelled)
 					{
-						ao.QueueItemList list5 = ao.ObjectMap.ActiveMap.ListQueueItem;
-						foreach (ao.QueueItem item in list4)
+						ao.QueueItemList notCancelled = ao.ObjectMap.ActiveMap.ListQueueItem;
+						foreach (ao.QueueItem item in mixes)
 						{
 							if (string.Compare(item.MixStatus, "Cancelled", true) != 0)
 							{
-								list5.Add(item);
+								notCancelled.Add(item);
 							}
 						}
-						list4 = list5;
+						mixes = notCancelled;
 					}
 					// The brand filter uses the ld_Brand field, not the brand parameter.
 					if (ld_Brand != "")
 					{
-						ao.QueueItemList list6 = ao.ObjectMap.ActiveMap.ListQueueItem;
-						foreach (ao.QueueItem item2 in list4)
+						ao.QueueItemList brandMixes = ao.ObjectMap.ActiveMap.ListQueueItem;
+						foreach (ao.QueueItem item in mixes)
 						{
-							if (strcmp(item2.Brand.Name, ld_Brand))
+							if (strcmp(item.Brand.Name, ld_Brand))
 							{
-								list6.Add(item2);
+								brandMixes.Add(item);
 							}
 						}
-						list4 = list6;
+						mixes = brandMixes;
 					}
 					// Only the first kept mix of each billing is counted.
-					if (list4.Count > 0)
+					if (mixes.Count > 0)
 					{
-						ao.QueueItem item3 = list4[0];
+						ao.QueueItem mix = mixes[0];
 						// The date range is checked again against the last mixed date. A mix whose
 						// date cannot be parsed is skipped.
-						if (DateTime.TryParse(item3.LastMixedDate, out DateTime time) && ((time.Ticks >= fromDateTicks) && (time.Ticks <= toDateTicks)))
+						if (DateTime.TryParse(mix.LastMixedDate, out DateTime time) && ((time.Ticks >= fromDateTicks) && (time.Ticks <= toDateTicks)))
 						{
 							// The mix value and amount are scaled by the billing's share. For
 							// example, 40 percent of a 2.5 liter mix counts as 1.0 liter.
-							item3.MixValue *= billing.Percentage / 100.0;
-							item3.Amount.Units *= billing.Percentage / 100.0;
+							mix.MixValue *= billing.Percentage / 100.0;
+							mix.Amount.Units *= billing.Percentage / 100.0;
 							// The object from the list is modified in place, so the scaled values
 							// stay on that mix object.
-							item3.Amount.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
-							list3.Add(item3);
-							if ((item3.MixType == "Color") || (item3.MixType == "Color RTS"))
+							mix.Amount.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
+							keptMixes.Add(mix);
+							if ((mix.MixType == "Color") || (mix.MixType == "Color RTS"))
 							{
-								foreach (FormulaColorant ct2 in item3.Formula.Colorants)
+								foreach (FormulaColorant colorant in mix.Formula.Colorants)
 								{
-									ReportItem item4 = group.FindItem(ct2.IngredientDescription);
+									ReportItem colorantItem = group.FindItem(colorant.IngredientDescription);
 									// Grams divided by specific gravity gives milliliters, and
 									// dividing by 1000 gives liters. For example, 500 g at gravity
 									// 1.25 with a 50 percent share gives 0.2 L. A missing or zero
 									// gravity leaves the volume at 0, so the line adds no quantity
 									// and no value.
 									double d = 0.0;
-									double.TryParse(ct2.SpecificGravity, out double specificGravity);
+									double.TryParse(colorant.SpecificGravity, out double specificGravity);
 									if (specificGravity > 0.0)
 									{
-										d = (ct2.ActualGrams / specificGravity) / 1000.0 * (billing.Percentage / 100.0);
+										d = (colorant.ActualGrams / specificGravity) / 1000.0 * (billing.Percentage / 100.0);
 									}
 									UOM uom = UOM.CreateAUOM(d, "liter");
 									uom.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
-									item4.Quantity += uom.Units;
+									colorantItem.Quantity += uom.Units;
 									// The value uses liters before unit conversion, because the
 									// price is per liter.
-									item4.Value += (_priceChangeFactor * d) * ct2.PricePerLiter;
+									colorantItem.Value += (_priceChangeFactor * d) * colorant.PricePerLiter;
 								}
 							}
-							if (item3.MixType == "Product RTS")
+							if (mix.MixType == "Product RTS")
 							{
-								RTSIngredient productIngredient = item3.Formula.Ratio.ProductIngredient;
-								ReportItem item5 = group.FindItem(productIngredient.IngredientDescription);
+								RTSIngredient productIngredient = mix.Formula.Ratio.ProductIngredient;
+								ReportItem productItem = group.FindItem(productIngredient.IngredientDescription);
 								double d = 0.0;
 								double.TryParse(productIngredient.SpecificGravity, out double specificGravity);
 								if (specificGravity > 0.0)
 								{
 									d = (productIngredient.ActualGrams / specificGravity) / 1000.0 * (billing.Percentage / 100.0);
 								}
-								UOM uom3 = UOM.CreateAUOM(d, "liter");
-								uom3.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
-								item5.Quantity += uom3.Units;
-								item5.Value += (_priceChangeFactor * d) * productIngredient.PricePerLiter;
+								UOM uom = UOM.CreateAUOM(d, "liter");
+								uom.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
+								productItem.Quantity += uom.Units;
+								productItem.Value += (_priceChangeFactor * d) * productIngredient.PricePerLiter;
 							}
 							// Colour RTS mixes pass both the colorant loop and this ratio loop, so
 							// both parts are counted.
-							if ((item3.MixType == "Product RTS") || (item3.MixType == "Color RTS"))
+							if ((mix.MixType == "Product RTS") || (mix.MixType == "Color RTS"))
 							{
-								foreach (RTSIngredient ingredient2 in item3.Formula.Ratio.Ingredients)
+								foreach (RTSIngredient ingredient in mix.Formula.Ratio.Ingredients)
 								{
-									ReportItem item6 = group.FindItem(ingredient2.IngredientDescription);
+									ReportItem ingredientItem = group.FindItem(ingredient.IngredientDescription);
 									double d = 0.0;
-									double.TryParse(ingredient2.SpecificGravity, out double specificGravity);
+									double.TryParse(ingredient.SpecificGravity, out double specificGravity);
 									if (specificGravity > 0.0)
 									{
-										d = (ingredient2.ActualGrams / specificGravity) / 1000.0 * (billing.Percentage / 100.0);
+										d = (ingredient.ActualGrams / specificGravity) / 1000.0 * (billing.Percentage / 100.0);
 									}
-									UOM uom4 = UOM.CreateAUOM(d, "liter");
-									uom4.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
-									item6.Quantity += uom4.Units;
-									item6.Value += (_priceChangeFactor * d) * ingredient2.PricePerLiter;
+									UOM uom = UOM.CreateAUOM(d, "liter");
+									uom.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
+									ingredientItem.Quantity += uom.Units;
+									ingredientItem.Value += (_priceChangeFactor * d) * ingredient.PricePerLiter;
 								}
 							}
 						}
@@ -215,35 +215,35 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 		// Counts distinct work order numbers across all providers, so an order seen under two
 		// providers counts once in the total.
 		List<string> workOrderNumbers = [];
-		foreach (Group2 group3 in data.Groups)
+		foreach (Group2 providerGroup in data.Groups)
 		{
-			WriteCell(10, 4, 1, _y, group3.Name, ReportAlign.Left);
+			WriteCell(10, 4, 1, _y, providerGroup.Name, ReportAlign.Left);
 			SingleLineAdvance(false);
 			double providerTotal = 0.0;
-			group3.SubGroups.Sort(new Group1.Group1Comparer());
-			foreach (Group1 group4 in group3.SubGroups)
+			providerGroup.SubGroups.Sort(new Group1.Group1Comparer());
+			foreach (Group1 workOrderGroup in providerGroup.SubGroups)
 			{
 				// Work orders with no ingredient rows are left out entirely, including from the
 				// order count.
-				if (group4.Items.Count != 0)
+				if (workOrderGroup.Items.Count != 0)
 				{
-					if (!workOrderNumbers.Contains(group4.Name))
+					if (!workOrderNumbers.Contains(workOrderGroup.Name))
 					{
-						workOrderNumbers.Add(group4.Name);
+						workOrderNumbers.Add(workOrderGroup.Name);
 					}
-					WriteCell(10, 4, 1, _y, group4.Name, ReportAlign.Right, 3);
+					WriteCell(10, 4, 1, _y, workOrderGroup.Name, ReportAlign.Right, 3);
 					SingleLineAdvance(false);
 					double workOrderSubtotal = 0.0;
-					foreach (ReportItem item7 in group4.Items)
+					foreach (ReportItem ingredientItem in workOrderGroup.Items)
 					{
-						WriteCell(10, 3, 2, _y, item7.Name, ReportAlign.Left);
-						WriteCell(10, 3, 3, _y, item7.Quantity.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
+						WriteCell(10, 3, 2, _y, ingredientItem.Name, ReportAlign.Left);
+						WriteCell(10, 3, 3, _y, ingredientItem.Quantity.ToString("N3", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
 						if (_showValue)
 						{
-							WriteCell(10, 3, 4, _y, item7.Value.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
-							workOrderSubtotal += item7.Value;
-							providerTotal += item7.Value;
-							totalValue += item7.Value;
+							WriteCell(10, 3, 4, _y, ingredientItem.Value.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
+							workOrderSubtotal += ingredientItem.Value;
+							providerTotal += ingredientItem.Value;
+							totalValue += ingredientItem.Value;
 						}
 						SingleLineAdvance(false);
 					}
@@ -257,7 +257,7 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 			}
 			if (_showValue)
 			{
-				WriteCell(10, 4, 2, _y, (string)(Translation.trx)"Total" + " " + group3.Name, ReportAlign.Left);
+				WriteCell(10, 4, 2, _y, (string)(Translation.trx)"Total" + " " + providerGroup.Name, ReportAlign.Left);
 				WriteCell(10, 4, 4, _y, providerTotal.ToString("N2", MixLogicSettings.Settings.UserCulture), ReportAlign.Right);
 				SingleLineAdvance(true);
 			}
