@@ -407,16 +407,16 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 					uom.Units = Math.Round(uom.Units, 2);
 					foreach (RTSIngredient ri in mix.Formula.Ratio.Ingredients)
 					{
-						UOM uom2 = ri.VolumeFromGrams(ri.ActualGrams);
+						UOM ingredientVolume = ri.VolumeFromGrams(ri.ActualGrams);
 						// Ingredient volumes are converted using the unit Name, while other
 						// conversions use Singular.
-						uom2.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Name);
-						uom2.Units *= billing.Percentage / 100.0;
-						uom2.Units = Math.Round(uom2.Units, 2);
-						uom.IncreaseBy(uom2);
-						double c2 = ((ri.ActualGrams * ri.PricePerGram) * billing.Percentage) / 100.0;
-						c2 = Math.Round(c2, 2);
-						c += c2;
+						ingredientVolume.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Name);
+						ingredientVolume.Units *= billing.Percentage / 100.0;
+						ingredientVolume.Units = Math.Round(ingredientVolume.Units, 2);
+						uom.IncreaseBy(ingredientVolume);
+						double ingredientCost = ((ri.ActualGrams * ri.PricePerGram) * billing.Percentage) / 100.0;
+						ingredientCost = Math.Round(ingredientCost, 2);
+						c += ingredientCost;
 						c = Math.Round(c, 2);
 					}
 					// The status match ignores case. Any other status still adds to the cost but
@@ -466,44 +466,44 @@ partial class Builder : App.StandardPage, AppObject.IUIPage
 			UOM _inProgress = UniversalObject.ObjectMap.ActiveMap.UOM;
 			UOM _cancelled = UniversalObject.ObjectMap.ActiveMap.UOM;
 			double painterCost = 0.0;
-			foreach (ReportItem item2 in group.Items)
+			foreach (ReportItem workOrderItem in group.Items)
 			{
 				// A zero total is treated as unset. The first non-zero item is cloned in and
 				// converted to the report unit, and later items are added to it. Repeated zero
 				// items keep triggering the clone.
 				if (_completed.Units == 0.0)
 				{
-					_completed.CloneFromObject(item2.Completed);
+					_completed.CloneFromObject(workOrderItem.Completed);
 					_completed.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
 				}
 				else
 				{
-					_completed.IncreaseBy(item2.Completed);
+					_completed.IncreaseBy(workOrderItem.Completed);
 				}
 				if (_inProgress.Units == 0.0)
 				{
-					_inProgress.CloneFromObject(item2.InProgress);
+					_inProgress.CloneFromObject(workOrderItem.InProgress);
 					_inProgress.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
 				}
 				else
 				{
-					_inProgress.IncreaseBy(item2.InProgress);
+					_inProgress.IncreaseBy(workOrderItem.InProgress);
 				}
 				if (_cancelled.Units == 0.0)
 				{
-					_cancelled.CloneFromObject(item2.Cancelled);
+					_cancelled.CloneFromObject(workOrderItem.Cancelled);
 					_cancelled.ConvertTo(_acct.Settings.ReportUnitOfMeasure.Singular);
 				}
 				else
 				{
-					_cancelled.IncreaseBy(item2.Cancelled);
+					_cancelled.IncreaseBy(workOrderItem.Cancelled);
 				}
 				// Each work order's cost is rounded to cents before summing, so totals match the
 				// printed values.
-				painterCost += Math.Round(item2.Cost, 2);
-				if (!workOrderNumbers.Contains(item2.Name))
+				painterCost += Math.Round(workOrderItem.Cost, 2);
+				if (!workOrderNumbers.Contains(workOrderItem.Name))
 				{
-					workOrderNumbers.Add(item2.Name);
+					workOrderNumbers.Add(workOrderItem.Name);
 				}
 			}
 			WriteCell(10, 3, 1, _y, group.Name, ReportAlign.Left);
