@@ -258,10 +258,10 @@ namespace MixLogic.Reports
 
           // TryParse is used for the display text, so an unparsable date shows as
           // DateTime.MinValue rather than throwing.
-          DateTime.TryParse(ld_FromDate, out var x1);
-          DateTime.TryParse(ld_ToDate, out var x2);
+          DateTime.TryParse(ld_FromDate, out var fromDate);
+          DateTime.TryParse(ld_ToDate, out var toDate);
 
-          _dateDisplay = $"{(trx)"From"} {x1.ToString(PageState.SessionInformation.LocalShortDatePattern)}  {(trx)"To"} {x2.ToString(PageState.SessionInformation.LocalShortDatePattern)}";
+          _dateDisplay = $"{(trx)"From"} {fromDate.ToString(PageState.SessionInformation.LocalShortDatePattern)}  {(trx)"To"} {toDate.ToString(PageState.SessionInformation.LocalShortDatePattern)}";
           break;
       } // switch(ld_DateType)
 
