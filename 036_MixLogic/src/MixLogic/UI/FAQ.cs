@@ -95,8 +95,8 @@ namespace MixLogic.UI
                     {
                         string id = parts[0];
                         string parentId = parts[1];
-                        string text2 = parts[2];
-                        CategoryNode CategoryNode = new(parentId, id, text2);
+                        string categoryText = parts[2];
+                        CategoryNode CategoryNode = new(parentId, id, categoryText);
                         _allFAQCategories.Add(CategoryNode);
                     }
                     // lesson line
@@ -105,7 +105,7 @@ namespace MixLogic.UI
                         _ = parts[0];
                         _ = parts[1];
                         _ = parts[2];
-                        string text1 = parts[3];
+                        string assimaLanguageCode = parts[3];
                         string languageCode = parts[4];
                         _ = parts[5];
                         _ = parts[6];
@@ -114,7 +114,7 @@ namespace MixLogic.UI
                         // OpenFAQ.
                         if (string.Compare(languageCode, UserLanguage, true) == 0)
                         {
-                            _userAssimaLanguageCode = text1;
+                            _userAssimaLanguageCode = assimaLanguageCode;
                         }
                         lessons.Add(text);
                     }
@@ -156,9 +156,9 @@ namespace MixLogic.UI
                     || languagePieces[0] == "en")
                 {
                     bool languageFound = false;
-                    foreach (string str2 in _lessons.ToArray())
+                    foreach (string keptLesson in _lessons.ToArray())
                     {
-                        var tokens = str2.Split('\t');
+                        var tokens = keptLesson.Split('\t');
                         if (tokens[2] == title)
                         {
                             languageFound = true;
