@@ -735,27 +735,27 @@ namespace MixLogic.UI
         // for "grey"; other groups are passed to the style as they are.
         if (string.Compare(this["type"], "createowncolor", true) != 0)    // Possibly Own Variants, Edit Color Details, Save as own variant and such
         {
-            var flag2 = false;
-            foreach (var option2 in colorOptions)
+            var exactMatchFound = false;
+            foreach (var option in colorOptions)
             {
-                string text8 = option2.Value;
-                if (text8 == this.m_OwnColor.Usage.ColorGroup.ToLower())
+                string optionValue = option.Value;
+                if (optionValue == this.m_OwnColor.Usage.ColorGroup.ToLower())
                 {
-                    option2.Selected = true;
+                    option.Selected = true;
                     color.Style.backgroundColor_rgb((this.m_OwnColor.Usage.ColorGroup.ToLower() == "grey") ? "gray" : this.m_OwnColor.Usage.ColorGroup);
                     color.Style.display_block();
-                    flag2 = true;
+                    exactMatchFound = true;
                     break;
                 }
             }
-            if (!flag2)
+            if (!exactMatchFound)
             {
-                foreach (var option3 in colorOptions)
+                foreach (var option in colorOptions)
                 {
-                    string text9 = option3.Value;
-                    if (text9.Length > 0 && this.m_OwnColor.Usage.ColorGroup.ToLower().IndexOf(text9) == 0)
+                    string optionValue = option.Value;
+                    if (optionValue.Length > 0 && this.m_OwnColor.Usage.ColorGroup.ToLower().IndexOf(optionValue) == 0)
                     {
-                        option3.Selected = true;
+                        option.Selected = true;
                         color.Style.backgroundColor_rgb((this.m_OwnColor.Usage.ColorGroup.ToLower() == "grey") ? "gray": this.m_OwnColor.Usage.ColorGroup);
                         color.Style.display_block();
                         break;
@@ -801,15 +801,15 @@ namespace MixLogic.UI
     protected string GetCommaSeparatedString(params string[] arry)
     {
         var builder1 = new StringBuilder();
-        foreach (var text1 in arry)
+        foreach (var part in arry)
         {
-            if (text1.Length > 0)
+            if (part.Length > 0)
             {
                 if (builder1.Length > 0)
                 {
                     builder1.Append(",");
                 }
-                builder1.Append(text1);
+                builder1.Append(part);
             }
         }
         return builder1.ToString();
@@ -820,8 +820,8 @@ namespace MixLogic.UI
         base.Load();
 
         var manager1 = ApplicationManagement.ManagerFactory.GetManager();
-        string text4 = null;
-        var num2 = 0;
+        string mixLogicCode = null;
+        var mixNumber = 0;
         if (this["dataid"] != string.Empty)
         {
             var storageTable = this.GetStateObject(this["dataid"]) as Hashtable;
@@ -851,7 +851,7 @@ namespace MixLogic.UI
         if ((string.Compare(this["type"], "savemixasown", true) == 0) || (string.Compare(this["type"], "savepreviousformula", true) == 0))
         {
             ao.QueueItem queueItem1 = null;
-            var list1 = this.GetStateObject("PastMixes") as ao.QueueItemList;
+            var mixes = this.GetStateObject("PastMixes") as ao.QueueItemList;
             var searchFormulas = (Hashtable)this.GetStateObject(this.PageState.SessionInformation.SessionGUID + "_SearchFormulas");
             var variants = (Hashtable)this.GetStateObject(this.PageState.SessionInformation.SessionGUID + "_Variants");
             if (searchFormulas == null)
@@ -866,16 +866,16 @@ namespace MixLogic.UI
             // by "guid". The "PastMixes" list read above is replaced by this fetch.
             if (queueItem1 == null)
             {
-                list1 = manager1.FillQueueItems(string.Empty, this["guid"]);
-                if (list1.Count > 0)
+                mixes = manager1.FillQueueItems(string.Empty, this["guid"]);
+                if (mixes.Count > 0)
                 {
-                    queueItem1 = list1[0];
+                    queueItem1 = mixes[0];
                 }
             }
             if (queueItem1 != null)
             {
-                num2 = queueItem1.MixNumber;
-                text4 = queueItem1.MixLogicCode;
+                mixNumber = queueItem1.MixNumber;
+                mixLogicCode = queueItem1.MixLogicCode;
                 Formula formula1 = PaintObject.ObjectMap.ActiveMap.Formula;
                 formula1.CloneFromObject(queueItem1.Formula);
                 formula1.Ratio = PaintObject.ObjectMap.ActiveMap.Ratio;
@@ -884,15 +884,15 @@ namespace MixLogic.UI
                     // For a saved mix, the actually dispensed grams become the base, and each
                     // weight percent is that colorant's share of the total. Example: 30 g and 10 g
                     // give 75 and 25. If the total is zero, the division yields NaN percentages.
-                    double num1 = 0;
+                    double totalActualGrams = 0;
                     foreach (FormulaColorant colorant1 in formula1.Colorants)
                     {
                         colorant1.BaseGrams = colorant1.ActualGrams;
-                        num1 += colorant1.ActualGrams;
+                        totalActualGrams += colorant1.ActualGrams;
                     }
                     foreach (FormulaColorant colorant2 in formula1.Colorants)
                     {
-                        colorant2.WeightPct = (colorant2.BaseGrams / num1) * 100.0;
+                        colorant2.WeightPct = (colorant2.BaseGrams / totalActualGrams) * 100.0;
                     }
                     formula1.ResetIngredients();
                 }
@@ -900,14 +900,14 @@ namespace MixLogic.UI
                 {
                     // A previous formula is rescaled from its original grams instead. Its base
                     // grams are left as they are, and its ingredients are not reset.
-                    double num3 = 0;
+                    double totalOriginalGrams = 0;
                     foreach (FormulaColorant colorant4 in formula1.Colorants)
                     {
-                        num3 += colorant4.OriginalGrams;
+                        totalOriginalGrams += colorant4.OriginalGrams;
                     }
                     foreach (FormulaColorant colorant5 in formula1.Colorants)
                     {
-                        colorant5.WeightPct = (colorant5.OriginalGrams / num3) * 100.0;
+                        colorant5.WeightPct = (colorant5.OriginalGrams / totalOriginalGrams) * 100.0;
                     }
                 }
                 // The fetched formula and usage are stored under the fixed key "1", replacing any
@@ -935,8 +935,8 @@ namespace MixLogic.UI
         }
         if (string.Compare(this["type"], "createowncolor", true) != 0)
         {
-            object obj1 = this.GetStateObject(this.PageState.SessionInformation.SessionGUID + "_SEARCHMETHOD");
-            this.LastSearchMethod = (obj1 == null) ? string.Empty : obj1.ToString();
+            object searchMethod = this.GetStateObject(this.PageState.SessionInformation.SessionGUID + "_SEARCHMETHOD");
+            this.LastSearchMethod = (searchMethod == null) ? string.Empty : searchMethod.ToString();
         }
         var user1 = (ao.User)manager1.FillUsers(State.SessionInformation.AccountGroupGUID, State.SessionInformation.UserGUID)[0];
         
@@ -950,9 +950,9 @@ namespace MixLogic.UI
             this.m_OwnColor = ao.ObjectMap.ActiveMap.OwnColor;
             if (string.Compare(this["type"], "savemixasown", true) == 0 || string.Compare(this["type"], "savepreviousformula", true) == 0) {
                 m_OwnColor.MixType = "Color";
-                if (!string.IsNullOrEmpty(text4)) {
-                    m_OwnColor.MixLogicCode = text4;
-                    m_OwnColor.Usage.MixLogicCode = text4;
+                if (!string.IsNullOrEmpty(mixLogicCode)) {
+                    m_OwnColor.MixLogicCode = mixLogicCode;
+                    m_OwnColor.Usage.MixLogicCode = mixLogicCode;
                     m_OwnColor.OwnColorType = "Own Variant";
                 }
                 else {
@@ -962,7 +962,7 @@ namespace MixLogic.UI
             else {
                 m_OwnColor.OwnColorType = "Variant";
             }
-            this.m_OwnColor.OwnMixNumber = num2.ToString();
+            this.m_OwnColor.OwnMixNumber = mixNumber.ToString();
             this.m_OwnColor.OwnCreatedDate = PageState.SessionInformation.GetLocalDateTime.ToShortDateString();
             this.m_OwnColor.Formula.Version = PageState.SessionInformation.GetLocalDateTime.ToShortDateString();
             m_OwnColor.Amount.Units = Conversion.Convert.ToDouble(this.ld_mixamount);
@@ -1002,7 +1002,7 @@ namespace MixLogic.UI
                 var brandName1 = this.GetStateObject(this.PageState.SessionInformation.SessionGUID + "_Brand") as string;
                 foreach (var brand1 in colorData1.Brands(true)) {
                     if ((brand1.Name == brandName1) || (string.Compare(brand1.Name, brandName1, true) == 0)) {
-                        bool flag1 = false;
+                        bool productLineFound = false;
                         foreach (var family1 in brand1.Families) {
                             if (family1.IsColorCoat && this.m_OwnColor.Formula.ProductNr == family1.ProductNumber) {
                                 this.m_MixProductLine = family1.Name;
@@ -1010,11 +1010,11 @@ namespace MixLogic.UI
                                 m_OwnColor.MixProductNumber = family1.ProductNumber;
                                 m_OwnColor.BrandName = brand1.Name;
 
-                                flag1 = true;
+                                productLineFound = true;
                                 break;
                             }
                         }
-                        if (flag1) {
+                        if (productLineFound) {
                             break;
                         }
                     }
@@ -1033,7 +1033,7 @@ namespace MixLogic.UI
                 var brandName1 = this.GetStateObject(this.PageState.SessionInformation.SessionGUID + "_Brand") as string;
                 foreach (var brand1 in colorData1.Brands(true)) {
                     if ((brand1.Name == brandName1)  || (string.Compare(brand1.Name, brandName1, true) == 0)) {
-                        bool flag1 = false;
+                        bool productLineFound = false;
                         foreach (var family1 in brand1.Families) {
                             if (family1.IsColorCoat && this.m_OwnColor.Formula.ProductNr == family1.ProductNumber) {
                                 this.m_MixProductLine = family1.Name;
@@ -1041,11 +1041,11 @@ namespace MixLogic.UI
                                 m_OwnColor.MixProductNumber = family1.ProductNumber;
                                 m_OwnColor.BrandName = brand1.Name;
 
-                                flag1 = true;
+                                productLineFound = true;
                                 break;
                             }
                         }
-                        if (flag1) {
+                        if (productLineFound) {
                             break;
                         }
                     }
