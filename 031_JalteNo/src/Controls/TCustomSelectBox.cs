@@ -85,7 +85,7 @@ namespace JalteNo.Controls
             {
                 this.Left += tcb.Left;
                 this.Top += tcb.Top;
-                ((TPanel)tcb).Components.Add((TControlBase)this);
+                ((TPanel)tcb).Components.Add(this);
             }
             this.Init();
         }
@@ -163,22 +163,21 @@ namespace JalteNo.Controls
             // never fits.
             while (this.GetBottom(this.SelectedItem) > this.Height && this.RowTop < this.Items.Count - 1)
             {
-                int rowTop2 = this.RowTop;
-                this.RowTop = rowTop2 + 1;
+                ++this.RowTop;
             }
             // A scroll shifts every row, so the whole area is cleared and all visible rows are
             // redrawn.
             if (rowTop1 != this.RowTop)
             {
                 flag = true;
-                CommandLib.DrawArea((int)this.Left, (int)this.Top, (int)this.Width, (int)this.Height, 0);
+                CommandLib.DrawArea(this.Left, this.Top, this.Width, this.Height, 0);
             }
             // Counts how many rows starting at RowTop fit entirely inside Height. If none fit,
             // RowsToShow keeps its previous value.
             for (int rowTop2 = this.RowTop; rowTop2 <= this.Items.Count - 1; ++rowTop2)
             {
                 int bottom = this.GetBottom(rowTop2);
-                if (bottom <= (int)this.Height)
+                if (bottom <= this.Height)
                     this.RowsToShow = rowTop2 - this.RowTop + 1;
                 else
                     break;
@@ -186,7 +185,7 @@ namespace JalteNo.Controls
             this.RowBottom = this.RowTop + this.RowsToShow - 1;
             // Visible width in characters, used for padding and inversion. Example: Width 128,
             // Indent 8, font width 6 gives 20.
-            this.maxTextLen = (int)(((int)this.Width - this.Indent) / CommandLib.GetFontWidth((int)this.Font));
+            this.maxTextLen = (this.Width - this.Indent) / CommandLib.GetFontWidth(this.Font);
             if (flag || this.AutoClear)
             {
                 for (int index = 0; index < this.RowTop; ++index)
@@ -212,9 +211,9 @@ namespace JalteNo.Controls
                     // rows are repainted; the other rows stay as drawn.
                     if (this.refreshing && !this.AutoClear && (index != this.SelectedItem && index != this.prevItem && rowTop1 == this.RowTop)){}
                     else if ((bool)this.isRegion[index])
-                        CommandLib.DrawText((int)this.Left, top + this.GetTop(index), str.ToUpper(), (int)this.RegionFont);
+                        CommandLib.DrawText(this.Left, top + this.GetTop(index), str.ToUpper(), this.RegionFont);
                     else
-                        CommandLib.DrawText((int)this.Left + (int)this.Indent, top + this.GetTop(index), this.PadText(str, this.maxTextLen), (int)this.Font);
+                        CommandLib.DrawText(this.Left + this.Indent, top + this.GetTop(index), this.PadText(str, this.maxTextLen), this.Font);
                 }
             }
             if (this.ShowSelected && this.SelectedItem < this.Items.Count)
@@ -223,9 +222,9 @@ namespace JalteNo.Controls
                 // toggles. This is skipped after AutoClear or a scroll, since the area was cleared
                 // and redrawn unhighlighted.
                 if (this.prevItem != this.SelectedItem && this.prevItem < this.Items.Count && (this.prevItem >= 0 && !(bool)this.isRegion[this.prevItem]) && !this.AutoClear && !flag){
-                    CommandLib.InvertText((int)this.Left + (int)this.Indent, top + this.GetTop(this.prevItem), this.maxTextLen, (int)this.Font);
+                    CommandLib.InvertText(this.Left + this.Indent, top + this.GetTop(this.prevItem), this.maxTextLen, this.Font);
                 }
-                CommandLib.InvertText((int)this.Left + (int)this.Indent, top + this.GetTop(this.SelectedItem), this.maxTextLen, (int)this.Font);
+                CommandLib.InvertText(this.Left + this.Indent, top + this.GetTop(this.SelectedItem), this.maxTextLen, this.Font);
             }
             // prevItem records the highlighted row for the next call's un-invert step and for the
             // change check in Render.
@@ -313,7 +312,7 @@ namespace JalteNo.Controls
             int key = 0;
 
             if (this.AutoClear){
-                CommandLib.DrawArea((int)this.Left, (int)this.Top, (int)this.Width, (int)this.Height, 0);
+                CommandLib.DrawArea(this.Left, this.Top, this.Width, this.Height, 0);
             }
             if (this.Items.Count > 0)
             {
@@ -399,13 +398,13 @@ namespace JalteNo.Controls
 
         public void AddRegion(string title)
         {
-            this.Items.Add((object)Translation.Translator.Trx(title));
-            this.isRegion.Add((object)true);
+            this.Items.Add(Translation.Translator.Trx(title));
+            this.isRegion.Add(true);
         }
         public void Add(string title)
         {
-            this.Items.Add((object)Translation.Translator.Trx(title));
-            this.isRegion.Add((object)false);
+            this.Items.Add(Translation.Translator.Trx(title));
+            this.isRegion.Add(false);
         }
         /// <summary>
         /// Right-aligns the shortcut key's name within the row width. 3 columns are reserved for
@@ -414,7 +413,7 @@ namespace JalteNo.Controls
         /// </summary>
         public void Add(string title, TKEYS shortCutKey)
         {
-            int num = (int)this.Width / CommandLib.GetFontWidth((int)this.Font);
+            int num = this.Width / CommandLib.GetFontWidth(this.Font);
             if (this.NumerotateItems)
                 num -= 3;
             int length = num - title.Length - shortCutKey.ToString().Length;
@@ -423,8 +422,8 @@ namespace JalteNo.Controls
                 title += new string(' ', length);
                 title += shortCutKey.ToString();
             }
-            this.Items.Add((object)title);
-            this.isRegion.Add((object)false);
+            this.Items.Add(title);
+            this.isRegion.Add(false);
         }
         public void AddwithExit(string title, int exitkey){
             this.AddwithExit(title, exitkey, true);
@@ -435,10 +434,10 @@ namespace JalteNo.Controls
         /// </summary>
         public void AddwithExit(string title, int exitkey, bool translate)
         {
-            this.Items.Add((object)(exitkey.ToString() + "> " + (translate ? Translation.Translator.Trx(title).ToString() : title)));
-            this.AddExitKey((int)exitkey + 48);
-            this.ExitMaps.Add(new TCustomSelectBox.Exit_Map((int)exitkey, this.Items.Count - 1));
-            this.isRegion.Add((object)false);
+            this.Items.Add(exitkey.ToString() + "> " + (translate ? Translation.Translator.Trx(title) : title));
+            this.AddExitKey(exitkey + 48);
+            this.ExitMaps.Add(new TCustomSelectBox.Exit_Map(exitkey, this.Items.Count - 1));
+            this.isRegion.Add(false);
         }
         /// <summary>
         /// The three lists are index-aligned and must be cleared together.
