@@ -114,14 +114,14 @@ namespace JalteNo.Controls
                 if (exitMap.exit == index)
                     return exitMap.row;
             }
-            int num1 = 0;
-            int index1;
-            for (index1 = 0; num1 < index; ++index1)
+            int count = 0;
+            int row;
+            for (row = 0; count < index; ++row)
             {
-                if (!(bool)this.isRegion[index1])
-                    ++num1;
+                if (!(bool)this.isRegion[row])
+                    ++count;
             }
-            return index1 - 1;
+            return row - 1;
         }
         /// <summary>
         /// Reverse of the exit mapping: the exit number bound to a row, or 0 when the row has none.
@@ -148,11 +148,11 @@ namespace JalteNo.Controls
         /// </summary>
         private void ShowListItems()
         {
-            bool flag = false;
+            bool scrolled = false;
             int top = this.Top;
-            int num1 = 0;
+            int regionsAbove = 0;
             string str = "";
-            int rowTop1 = this.RowTop;
+            int oldRowTop = this.RowTop;
             // Scrolling up: the selected row becomes the first visible row.
             if (this.SelectedItem < this.RowTop)
             {
@@ -167,18 +167,18 @@ namespace JalteNo.Controls
             }
             // A scroll shifts every row, so the whole area is cleared and all visible rows are
             // redrawn.
-            if (rowTop1 != this.RowTop)
+            if (oldRowTop != this.RowTop)
             {
-                flag = true;
+                scrolled = true;
                 CommandLib.DrawArea(this.Left, this.Top, this.Width, this.Height, 0);
             }
             // Counts how many rows starting at RowTop fit entirely inside Height. If none fit,
             // RowsToShow keeps its previous value.
-            for (int rowTop2 = this.RowTop; rowTop2 <= this.Items.Count - 1; ++rowTop2)
+            for (int row = this.RowTop; row <= this.Items.Count - 1; ++row)
             {
-                int bottom = this.GetBottom(rowTop2);
+                int bottom = this.GetBottom(row);
                 if (bottom <= this.Height)
-                    this.RowsToShow = rowTop2 - this.RowTop + 1;
+                    this.RowsToShow = row - this.RowTop + 1;
                 else
                     break;
             }
@@ -186,30 +186,30 @@ namespace JalteNo.Controls
             // Visible width in characters, used for padding and inversion. Example: Width 128,
             // Indent 8, font width 6 gives 20.
             this.maxTextLen = (this.Width - this.Indent) / CommandLib.GetFontWidth(this.Font);
-            if (flag || this.AutoClear)
+            if (scrolled || this.AutoClear)
             {
                 for (int index = 0; index < this.RowTop; ++index)
                 {
                     if ((bool)this.isRegion[index])
-                        ++num1;
+                        ++regionsAbove;
                 }
                 for (int index = this.RowTop; index <= this.RowBottom; ++index)
                 {
                     str = this.Items[index].ToString();
                     if (this.NeedsTranslate)
                         str = this.Translate(str);
-                    // Numbers count only non-region rows. num1 counts regions above the row,
+                    // Numbers count only non-region rows. regionsAbove counts regions above the row,
                     // including those above RowTop.
                     if (this.NumerotateItems)
                     {
                         if (!(bool)this.isRegion[index])
-                            str = (index + 1 - num1).ToString() + "> " + str;
+                            str = (index + 1 - regionsAbove).ToString() + "> " + str;
                         else
-                            ++num1;
+                            ++regionsAbove;
                     }
                     // On a plain highlight move without scrolling, only the old and new selected
                     // rows are repainted; the other rows stay as drawn.
-                    if (this.refreshing && !this.AutoClear && (index != this.SelectedItem && index != this.prevItem && rowTop1 == this.RowTop)){}
+                    if (this.refreshing && !this.AutoClear && (index != this.SelectedItem && index != this.prevItem && oldRowTop == this.RowTop)){}
                     else if ((bool)this.isRegion[index])
                         CommandLib.DrawText(this.Left, top + this.GetTop(index), str.ToUpper(), this.RegionFont);
                     else
@@ -221,7 +221,7 @@ namespace JalteNo.Controls
                 // Inverting the previous row again undoes its highlight, because inversion
                 // toggles. This is skipped after AutoClear or a scroll, since the area was cleared
                 // and redrawn unhighlighted.
-                if (this.prevItem != this.SelectedItem && this.prevItem < this.Items.Count && (this.prevItem >= 0 && !(bool)this.isRegion[this.prevItem]) && !this.AutoClear && !flag){
+                if (this.prevItem != this.SelectedItem && this.prevItem < this.Items.Count && (this.prevItem >= 0 && !(bool)this.isRegion[this.prevItem]) && !this.AutoClear && !scrolled){
                     CommandLib.InvertText(this.Left + this.Indent, top + this.GetTop(this.prevItem), this.maxTextLen, this.Font);
                 }
                 CommandLib.InvertText(this.Left + this.Indent, top + this.GetTop(this.SelectedItem), this.maxTextLen, this.Font);
@@ -241,30 +241,30 @@ namespace JalteNo.Controls
         private int GetTop(int index)
         {
             // Padding above and below each region header.
-            int num1 = 4;
+            int regionPadding = 4;
             if (this.Items.Count == 0)
                 return index;
-            int num2 = this.RowSpacing;
-            int pos = CommandLib.GetFontHeight(this.Font);
-            int num4 = CommandLib.GetFontHeight(this.RegionFont);
+            int offset = this.RowSpacing;
+            int fontHeight = CommandLib.GetFontHeight(this.Font);
+            int regionFontHeight = CommandLib.GetFontHeight(this.RegionFont);
             int rowTop = this.RowTop;
             while (rowTop < index)
             {
                 if ((bool)this.isRegion[rowTop])
                 {
-                    num2 += num4 + this.RowSpacing + 2 * num1;
+                    offset += regionFontHeight + this.RowSpacing + 2 * regionPadding;
                 }
                 else
                 {
-                    num2 += pos + this.RowSpacing;
+                    offset += fontHeight + this.RowSpacing;
                 }
                 ++rowTop;
             }
             if ((bool)this.isRegion[index])
             {
-                num2 += num1;
+                offset += regionPadding;
             }
-            return num2;
+            return offset;
         }
         /// <summary>
         /// Bottom edge of a row in pixels from Top: its top offset plus its font height, plus the
@@ -274,19 +274,19 @@ namespace JalteNo.Controls
         {
             if (this.Items.Count == 0)
                 return index;
-            int num1 = CommandLib.GetFontHeight(this.Font);
-            int num2 = CommandLib.GetFontHeight(this.RegionFont);
-            int num3 = 4;
-            int num4 = this.GetTop(index);
+            int fontHeight = CommandLib.GetFontHeight(this.Font);
+            int regionFontHeight = CommandLib.GetFontHeight(this.RegionFont);
+            int regionPadding = 4;
+            int bottom = this.GetTop(index);
             if ((bool)this.isRegion[index])
             {
-                num4 += num2 + num3;
+                bottom += regionFontHeight + regionPadding;
             }
             else
             {
-                num4 += num1;
+                bottom += fontHeight;
             }
-            return num4;
+            return bottom;
         }
 
         private void NewRowTop()
@@ -385,9 +385,9 @@ namespace JalteNo.Controls
             // are reported as key 10.
             if (key >= 49 && key <= 57)
             {
-                int num = this.SelectedItem;
+                int previousItem = this.SelectedItem;
                 this.SelectedItem = this.TranslateIndex(key - 48);
-                if (num != this.SelectedItem && this.Items.Count > 0)
+                if (previousItem != this.SelectedItem && this.Items.Count > 0)
                     this.ShowListItems();
                 key = 10;
             }
@@ -413,10 +413,10 @@ namespace JalteNo.Controls
         /// </summary>
         public void Add(string title, TKEYS shortCutKey)
         {
-            int num = this.Width / CommandLib.GetFontWidth(this.Font);
+            int columns = this.Width / CommandLib.GetFontWidth(this.Font);
             if (this.NumerotateItems)
-                num -= 3;
-            int length = num - title.Length - shortCutKey.ToString().Length;
+                columns -= 3;
+            int length = columns - title.Length - shortCutKey.ToString().Length;
             if (length > 0)
             {
                 title += new string(' ', length);
