@@ -63,7 +63,7 @@ namespace JalteNo.Screens.Mixing
             {
                 AddExitKey(Key.F10);
 
-                string ss = (string)Translation.Translator.Trx("New Container");
+                string ss = Translation.Translator.Trx("New Container");
                 int w = BitmapInfo.GetBitmapInfo("f10").Width + tScreen.CommandLib.MeasureText(ss).Width + 3;
                 TButton btnNewContainer = new JalteNo.Controls.TButton(tScreen, "btnNewContainer", 10, 190, w, 20, "f10", ss, 0);
                 btnNewContainer.NeedsTranslate = false;

@@ -206,11 +206,11 @@ namespace JalteNo.Screens.Mixing
                 }
                 if (fc1 == null)
                 {
-                    lblNextComponent.Text = (string)Translation.Translator.Trx("Last Component");
+                    lblNextComponent.Text = Translation.Translator.Trx("Last Component");
                 }
                 else
                 {
-                    lblNextComponent.Text = (string)Translation.Translator.Trx("Next") + ": " + fc1.Name + " " + fc1.Description;
+                    lblNextComponent.Text = Translation.Translator.Trx("Next") + ": " + fc1.Name + " " + fc1.Description;
                 }
 
                 string newbutton = "Next";
