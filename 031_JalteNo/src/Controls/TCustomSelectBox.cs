@@ -349,7 +349,7 @@ namespace JalteNo.Controls
                     key = CommandLib.ReadKeyCode();
                     // Key 168 moves down past headers. On the last row it jumps back to prevItem,
                     // so the highlight does not wrap to the top.
-                    if (key == 168 && this.Items.Count > 0)
+                    if (key == (int)TKEYS.DOWN && this.Items.Count > 0)
                     {
                         do
                         {
@@ -361,7 +361,7 @@ namespace JalteNo.Controls
                         while ((bool)this.isRegion[this.SelectedItem]);
                     }
                     // Key 166 moves up past headers. On row 0 it returns to prevItem.
-                    if (key == 166 && this.Items.Count > 0)
+                    if (key == (int)TKEYS.UP && this.Items.Count > 0)
                     {
                         do
                         {

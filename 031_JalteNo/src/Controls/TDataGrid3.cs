@@ -89,7 +89,8 @@ namespace JalteNo.Controls
 		{
 			if (HasFocus)
 			{
-				foreach (int key in new[] { (int)TKEYS.LEFT, (int)TKEYS.RIGHT, (int)TKEYS.BACKSPACE, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 46 })
+				foreach (int key in new[] { (int)TKEYS.LEFT, (int)TKEYS.RIGHT, (int)TKEYS.BACKSPACE, (int)TKEYS._0, (int)TKEYS._1, (int)TKEYS._2, (int)TKEYS._3, (int)TKEYS._4,
+					(int)TKEYS._5, (int)TKEYS._6, (int)TKEYS._7, (int)TKEYS._8, (int)TKEYS._9, 46 })
 				{
 					AddExitKey(key);
 				}
@@ -125,7 +126,7 @@ namespace JalteNo.Controls
 					_cells[row][c] = options[i] + cell.Substring(tab);
 					edited = true;
 				}
-				else if (_columnTypes[c] == ItemType.TextBox && ((key >= 48 && key <= 57) || key == 46 || key == (int)TKEYS.BACKSPACE))
+				else if (_columnTypes[c] == ItemType.TextBox && ((key >= (int)TKEYS._0 && key <= (int)TKEYS._9) || key == 46 || key == (int)TKEYS.BACKSPACE))
 				{
 					_cells[row][c] = key == (int)TKEYS.BACKSPACE ? (cell.Length > 0 ? cell.Substring(0, cell.Length - 1) : cell) : cell + (char)key;
 					edited = true;
