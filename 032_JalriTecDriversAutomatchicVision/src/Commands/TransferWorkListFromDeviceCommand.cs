@@ -73,11 +73,11 @@ namespace JalriTec.Drivers.AutomatchicVision.Commands
                         }
                         if (workListRecord.Contains("ColorCode"))
                         {
-                            String num = ((DataValueString)workListRecord.GetItem("ColorCode")).Value;
+                            String colorCode = ((DataValueString)workListRecord.GetItem("ColorCode")).Value;
                             // An empty colour code keeps the default empty string, not null.
-                            if (!String.IsNullOrEmpty(num))
+                            if (!String.IsNullOrEmpty(colorCode))
                             {
-                                record.ColorCode = num;
+                                record.ColorCode = colorCode;
                             }
                         }
                         if (workListRecord.Contains("MeasureRef"))
