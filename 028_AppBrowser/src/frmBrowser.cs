@@ -534,7 +534,7 @@ namespace AppBrowser
 			  /* Save cookies */
 			  HtUserWindows.Add(curuserid, wb);
 			  if ((wb.Document == null) || (wb.Document.Cookie == null))
-			    HtUserCookies.Add(curuserid, (string)"");
+			    HtUserCookies.Add(curuserid, "");
 			  else
 			    HtUserCookies.Add(curuserid, wb.Document.Cookie);
 			}

@@ -34,7 +34,7 @@ namespace AMI
                         // A null id is sent as an empty string, because AddWithValue with a null
                         // value would leave the parameter without a value and the command would
                         // fail.
-                        command.Parameters.AddWithValue("@guid", (object)ownColorId ?? string.Empty);
+                        command.Parameters.AddWithValue("@guid", ownColorId ?? string.Empty);
                         using (System.Data.SqlClient.SqlDataReader reader = command.ExecuteReader())
                         {
                             // Only the first matching row is read; any further rows are ignored.
