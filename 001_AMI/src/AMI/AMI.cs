@@ -16,7 +16,6 @@ using SELROTEC.Automatchic.Facade;
 using SELROTEC.Automatchic.Facade.Output;
 using SELROTEC.Instrument.Domain;
 using SELROTEC.Instruments;
-using AMVIMInstrument = AMI.AMVIMInstrument;
 using Measurement = SELROTEC.Automatchic.Domain.Measurement;
 using Reflection = SELROTEC.Automatchic.Domain.Reflection;
 using ReflectionValue = SELROTEC.Automatchic.Domain.ReflectionValue;
