@@ -17,7 +17,7 @@ namespace WebPages.Tests
         private static List<string> PageNames()
         {
             string src = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(PageTests).Assembly.Location),
-                "..", "036_MixLogic", "src", "MixLogic", "Startup.cs"));
+                "..", "MixLogic", "src", "MixLogic", "Startup.cs"));
             src = src.Substring(src.IndexOf("private IAppPage GetAppPage("));
             var names = new List<string>();
             foreach (Match m in Regex.Matches(src, "^ {20}case \"([^\"]+)\":", RegexOptions.Multiline))
