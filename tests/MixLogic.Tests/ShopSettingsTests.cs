@@ -7,7 +7,7 @@ using Xunit;
 
 namespace MixLogic.Tests
 {
-    /// <summary>Settings, translations, scales and sync pages of the shop (issue 22).</summary>
+    /// <summary>Settings, translations, scales and sync pages of the shop.</summary>
     public class ShopSettingsTests
     {
         static void Market(string sql, params object[] values)
