@@ -11,8 +11,9 @@ using Xunit;
 namespace Instruments.Tests
 {
     /// <summary>
-    /// AMI.exe's engine (E) and database (D) jobs through AMI.Program.RunIt, with the 014 Facade and the SQL Server
-    /// stand-in holding AmiBank.sql (derived product 375 of family 1054; imitation FR001 of Ford, 90% S900 10% S106).
+    /// AMI.exe's engine (E) and database (D) jobs through AMI.Program.RunIt, with the SELROTEC.Automatchic.Facade and
+    /// the SQL Server stand-in holding AmiBank.sql (derived product 375 of family 1054; imitation FR001 of Ford, 90%
+    /// S900 10% S106).
     /// </summary>
     [Collection("Device")]
     public class AmiEngineTests

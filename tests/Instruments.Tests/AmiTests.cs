@@ -10,8 +10,8 @@ using Xunit;
 namespace Instruments.Tests
 {
     /// <summary>
-    /// AMI.exe's instrument commands through AMI.Program.RunIt (as 036 calls it) and the in-process AMI.Instrument
-    /// (as 028 calls it), against the AutomatchicVision stand-in.
+    /// AMI.exe's instrument commands through AMI.Program.RunIt (as MixLogic calls it) and the in-process AMI.Instrument
+    /// (as AppBrowser calls it), against the AutomatchicVision stand-in.
     /// </summary>
     [Collection("Device")]
     public class AmiTests

@@ -7,8 +7,8 @@ using Xunit;
 namespace Instruments.Tests
 {
     /// <summary>
-    /// The instrument jobs through 017's IInstrument for the AutomatchicVision (032 driver, Byk SDK, native library)
-    /// against the instrument stand-in.
+    /// The instrument jobs through SELROTEC.Instruments' IInstrument for the AutomatchicVision
+    /// (JalriTec.Drivers.AutomatchicVision driver, Byk SDK, native library) against the instrument stand-in.
     /// </summary>
     [Collection("Device")]
     public class AutomatchicVisionTests

@@ -6,8 +6,8 @@ using Xunit;
 namespace Instruments.Tests
 {
     /// <summary>
-    /// AMI.exe's instrument commands (AMI.Program.RunIt) and 017's MeasureColor for the BYK-mac AM3 and AM6
-    /// (bykusbcom.dll) and the MacBeth G630 (MB32.dll), against their stand-ins.
+    /// AMI.exe's instrument commands (AMI.Program.RunIt) and SELROTEC.Instruments' MeasureColor for the BYK-mac AM3 and
+    /// AM6 (bykusbcom.dll) and the MacBeth G630 (MB32.dll), against their stand-ins.
     /// </summary>
     [Collection("Device")]
     public class SerialInstrumentsTests

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace MatchingEngine.Tests
 {
-    /// <summary>009 instrument conversions and their input rules.</summary>
+    /// <summary>SELROTEC.Automatchic.Colorimetrics.Utilities instrument conversions and their input rules.</summary>
     public class ConversionTests
     {
         private static Measurement Measurement(params int[] codes)

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace MatchingEngine.Tests
 {
-    /// <summary>The 015 dialogs, with the inputs 014 passes them, open, run their search against the stand-in database and close (under Xvfb).</summary>
+    /// <summary>The SELROTEC.Automatchic dialogs, with the inputs SELROTEC.Automatchic.Facade passes them, open, run their search against the stand-in database and close (under Xvfb).</summary>
     [Collection("automatchic-db")]
     public class DialogTests
     {

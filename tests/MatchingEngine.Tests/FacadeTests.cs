@@ -6,7 +6,7 @@ using AutomatchicFacade = SELROTEC.Automatchic.Facade.Facade;
 
 namespace MatchingEngine.Tests
 {
-    /// <summary>The calculation jobs of the 014 Facade as AMI calls them.</summary>
+    /// <summary>The calculation jobs of the SELROTEC.Automatchic.Facade as AMI calls them.</summary>
     [Collection("automatchic-db")]
     public class FacadeTests
     {

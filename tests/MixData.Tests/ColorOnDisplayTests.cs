@@ -14,7 +14,7 @@ namespace MixData.Tests
 {
     /// <summary>
     /// Color On Display: the partial command ColorData builds from a BYK-mac measurement of the market database
-    /// (SQL Server stand-in) is completed as 036 completes it and played on the page's ComPaintPalette control.
+    /// (SQL Server stand-in) is completed as MixLogic completes it and played on the page's ComPaintPalette control.
     /// </summary>
     public class ColorOnDisplayTests
     {

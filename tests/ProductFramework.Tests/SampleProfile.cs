@@ -1,5 +1,5 @@
-// A small product profile plug-in (family 9001 with derived product 9101) in the shape of the 035 profiles:
-// the tests load this assembly through MEF like DigitalPassports.dll.
+// A small product profile plug-in (family 9001 with derived product 9101) in the shape of the DigitalPassports
+// profiles: the tests load this assembly through MEF like DigitalPassports.dll.
 using System;
 using System.IO;
 using System.Text;

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Products.Tests
 {
-    /// <summary>Mixing rules of a DigitalPassports product through 002's engines, and 005's conversion contexts.</summary>
+    /// <summary>Mixing rules of a DigitalPassports product through JALRILIX.Common.Engines' engines, and SELROTEC.Automatchic.Calculation's conversion contexts.</summary>
     public class MixingAndContextTests
     {
         private static DcppFactory Dcpp()

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Products.Tests
 {
-    /// <summary>The product profiles of DigitalPassports.dll, loaded from bin/ as 012 loads them.</summary>
+    /// <summary>The product profiles of DigitalPassports.dll, loaded from bin/ as SELROTEC.Automatchic.DCPP loads them.</summary>
     public class ProductsTests
     {
         private static DcppFactory Dcpp()

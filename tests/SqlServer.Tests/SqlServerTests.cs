@@ -109,7 +109,7 @@ namespace SqlServer.Tests
         }
 
         [Fact]
-        public void Stored_procedure_returns_the_latest_AM_version_as_037_reads_it()
+        public void Stored_procedure_returns_the_latest_AM_version_as_MixLogicData_reads_it()
         {
             using (var connection = new SqlConnection(_db.ConnectionString("db20Market")))
             {

@@ -7,9 +7,9 @@ using Xunit;
 namespace Workstation.Tests
 {
     /// <summary>
-    /// 033: "WSLauncher configure" asks the server typed in for its account (GetAccountInfo.cli) through the window's
-    /// WebBrowser control and writes the server and account into the settings. The control's page engine is the
-    /// stand-in of stubs/MonoBrowserEngine.
+    /// WSLauncher: "WSLauncher configure" asks the server typed in for its account (GetAccountInfo.cli) through the
+    /// window's WebBrowser control and writes the server and account into the settings. The control's page engine is
+    /// the stand-in of stubs/MonoBrowserEngine.
     /// </summary>
     [Collection("Service")]
     public class ConfigureTests

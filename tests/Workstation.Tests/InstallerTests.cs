@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>034: the installer's custom actions, run the way the Windows installer runs them (ZalroVexExample).</summary>
+    /// <summary>ZalroVex: the installer's custom actions, run the way the Windows installer runs them (ZalroVexExample).</summary>
     public class InstallerTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "zalrovex-" + Guid.NewGuid().ToString("N"));

@@ -58,7 +58,7 @@ namespace Workstation.Tests
     }
 
     /// <summary>
-    /// 031: the scale terminal's data requests (Screens.Data) against MixLogicService on 127.0.0.1: the SQL Server
+    /// JalteNo: the scale terminal's data requests (Screens.Data) against MixLogicService on 127.0.0.1: the SQL Server
     /// stand-in with the schemas of db/, a shop made by the login's own CreateAccount, a workstation and its session
     /// (as the browser login leaves them; the licence check before it is not passed here).
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>033: after the configuration wizard's OK, WSLauncher starts itself again with "pc" (the PC workstation).</summary>
+    /// <summary>WSLauncher: after the configuration wizard's OK, WSLauncher starts itself again with "pc" (the PC workstation).</summary>
     public class LauncherTests
     {
         /// <summary>Child processes of this one whose command line names the program.</summary>

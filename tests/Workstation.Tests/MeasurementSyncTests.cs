@@ -4,9 +4,9 @@ using Xunit;
 namespace Workstation.Tests
 {
     /// <summary>
-    /// 028/036: Synchronize Worklist in the workstation's browser (headless Chromium here, with the host's calls
-    /// recorded): for an instrument other than AM3/AMV the sync opens AppBrowser's wait window ("amsyncstart"), which
-    /// closes on the CloseAMSyncWindow event raised through the host's RaiseEvent.
+    /// AppBrowser/MixLogic: Synchronize Worklist in the workstation's browser (headless Chromium here, with the host's
+    /// calls recorded): for an instrument other than AM3/AMV the sync opens AppBrowser's wait window ("amsyncstart"),
+    /// which closes on the CloseAMSyncWindow event raised through the host's RaiseEvent.
     /// </summary>
     [Collection("Service")]
     public class MeasurementSyncTests

@@ -8,9 +8,9 @@ using Xunit;
 namespace Workstation.Tests
 {
     /// <summary>
-    /// 028/040: the workstation's PC scale as the pages call it (window.external = AppBrowser's WorkStationInfo): an
-    /// Ixtera PMA scale through 040's PMA7500 and the vendor's scal_cli.dll (the stand-in libscal_cli.so and the
-    /// scale PmaScaleDevice on 127.0.0.1).
+    /// AppBrowser/Scale: the workstation's PC scale as the pages call it (window.external = AppBrowser's
+    /// WorkStationInfo): an Ixtera PMA scale through Scale's PMA7500 and the vendor's scal_cli.dll (the stand-in
+    /// libscal_cli.so and the scale PmaScaleDevice on 127.0.0.1).
     /// </summary>
     public class ScaleTests
     {
@@ -88,7 +88,7 @@ namespace Workstation.Tests
             Assert.True(scale.ScaleThread.Join(TimeSpan.FromSeconds(30)), "the scale's worker thread still runs");
         }
 
-        /// <summary>031: the scale terminal's own scale (JalteNo.Scale.CommandLib) on a system with a comma decimal separator.</summary>
+        /// <summary>JalteNo: the scale terminal's own scale (JalteNo.Scale.CommandLib) on a system with a comma decimal separator.</summary>
         [Fact]
         public void TerminalScale_ReadsAndPresetsWeightsUnderACommaDecimalCulture()
         {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>031: an alert on the scale terminal stays on its display until the terminal's OK (Enter).</summary>
+    /// <summary>JalteNo: an alert on the scale terminal stays on its display until the terminal's OK (Enter).</summary>
     [Collection("Service")]
     public class TerminalAlertTests
     {

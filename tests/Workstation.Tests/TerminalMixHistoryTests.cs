@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>031: a mix poured on the scale terminal (Screens.Data, against the service of JalteNoDataTests) is in the mix history afterwards.</summary>
+    /// <summary>JalteNo: a mix poured on the scale terminal (Screens.Data, against the service of JalteNoDataTests) is in the mix history afterwards.</summary>
     [Collection("Service")]
     public class TerminalMixHistoryTests
     {

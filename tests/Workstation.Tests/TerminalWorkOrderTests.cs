@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>031: the scale terminal's work-order search (Screens.Data.SearchWorkOrders) against the service.</summary>
+    /// <summary>JalteNo: the scale terminal's work-order search (Screens.Data.SearchWorkOrders) against the service.</summary>
     [Collection("Service")]
     public class TerminalWorkOrderTests
     {
