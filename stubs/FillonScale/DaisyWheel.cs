@@ -1,8 +1,9 @@
 // Stand-in for a Fillon DaisyWheel mixing scale on the shop network (device not here): the scale's JSON-RPC 2.0 interface
-// (POST to http://address/) that 036's NetworkScale.FillonDaisyWheel calls through FillonWebRequest on 127.0.0.1 (AddJob,
-// IsThereAJobInProgress, GetJobInfo, DeleteJob). It holds the jobs it is sent; the operator takes the next new job at the
-// scale and pours it (Enter in its console): each toner gets its target weight and the job is closed. That job stays
-// the one in progress until it is deleted. Replies are written as the scale writes them, with ": " between key and value.
+// (POST to http://address/) that MixLogic's NetworkScale.FillonDaisyWheel calls through FillonWebRequest on 127.0.0.1
+// (AddJob, IsThereAJobInProgress, GetJobInfo, DeleteJob). It holds the jobs it is sent; the operator takes the next new
+// job at the scale and pours it (Enter in its console): each toner gets its target weight and the job is closed. That
+// job stays the one in progress until it is deleted. Replies are written as the scale writes them, with ": " between
+// key and value.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

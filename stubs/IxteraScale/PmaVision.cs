@@ -1,5 +1,5 @@
 // Stand-in for an Ixtera PMA.Vision mixing scale on the shop network (device not here): the scale's web interface that
-// 036's NetworkScale.IxteraNetwork drives over HTTP on 127.0.0.1 (GET /Status, POST and GET /Jobs, GET /Result,
+// MixLogic's NetworkScale.IxteraNetwork drives over HTTP on 127.0.0.1 (GET /Status, POST and GET /Jobs, GET /Result,
 // POST /DeleteResult, POST /DeleteJob). It holds the jobs it is sent; the operator mixes the next job at the scale (Enter
 // in its console), pouring each component's target weight, and the job becomes a result until it is deleted.
 using System;

@@ -1,8 +1,9 @@
-/* Stand-in for the MacBeth ColorChecker G630 library MB32.dll (Windows, vendor; not available), which 017 calls for
- * the instrument on a COM port. Built as libMB32.so, which Mono's DllImport("MB32.dll") finds beside the assemblies.
- * Every call that needs the instrument goes over TCP to the instrument's stand-in (MB32.dll, run with mono, 127.0.0.1,
- * port MB32_DEVICE_PORT or 47112): request = 4-byte length + "function\nport\nargument...", answer = 2-byte status +
- * 4-byte length + "field\nfield...", reflectances as integers in millionths. No stand-in listening = not connected (-4). */
+/* Stand-in for the MacBeth ColorChecker G630 library MB32.dll (Windows, vendor; not available), which
+ * SELROTEC.Instruments calls for the instrument on a COM port. Built as libMB32.so, which Mono's DllImport("MB32.dll")
+ * finds beside the assemblies. Every call that needs the instrument goes over TCP to the instrument's stand-in
+ * (MB32.dll, run with mono, 127.0.0.1, port MB32_DEVICE_PORT or 47112): request = 4-byte length +
+ * "function\nport\nargument...", answer = 2-byte status + 4-byte length + "field\nfield...", reflectances as integers
+ * in millionths. No stand-in listening = not connected (-4). */
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>

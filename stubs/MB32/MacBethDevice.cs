@@ -1,7 +1,7 @@
 // Stand-in for the MacBeth ColorChecker G630 spectrophotometer on a COM port (device not here): one instrument holding
-// a work list, a car make list, its readings and calibration state, answering the calls 017's MacbethInstrumentG630
-// makes through the MB32 stand-in (libMB32.so) over TCP on 127.0.0.1.
-// This assembly is also the "MB32.dll" whose file version 017 reads from the program folder.
+// a work list, a car make list, its readings and calibration state, answering the calls SELROTEC.Instruments'
+// MacbethInstrumentG630 makes through the MB32 stand-in (libMB32.so) over TCP on 127.0.0.1.
+// This assembly is also the "MB32.dll" whose file version SELROTEC.Instruments reads from the program folder.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

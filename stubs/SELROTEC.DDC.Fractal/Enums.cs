@@ -1,5 +1,7 @@
 // Stand-in for the enums of the outside library SELROTEC.DDC.Fractal (not available).
-// Generated from the member names that the calling code (002-005, 012, 035) uses; values are this stand-in's own.
+// Generated from the member names that the calling code (JALRILIX.Common.Engines, JALRILIX.Common,
+// JALRILIX.Common.Core, SELROTEC.Automatchic.Calculation, SELROTEC.Automatchic.DCPP, DigitalPassports) uses; values are
+// this stand-in's own.
 // Flag-style members (those combined with | by callers, and those used as filters) are single bits; the rest are
 // plain values with the top bit set, which FractalFlags.Matches compares by equality.
 namespace SELROTEC.DDC.Fractal

@@ -1,7 +1,7 @@
 // Stand-in for the BYK-mac spectrophotometers on USB (devices not here): one AM3 and one AM6 instrument, each holding
-// a work list, a car make list, its readings and calibration state, answering the commands 017's BykInstrumentAM3 and
-// BykInstrumentAM6 send through the bykusbcom stand-in (libbykusbcom.so) over TCP on 127.0.0.1.
-// This assembly is also the "bykusbcom.dll" whose file version 017 reads from the program folder.
+// a work list, a car make list, its readings and calibration state, answering the commands SELROTEC.Instruments'
+// BykInstrumentAM3 and BykInstrumentAM6 send through the bykusbcom stand-in (libbykusbcom.so) over TCP on 127.0.0.1.
+// This assembly is also the "bykusbcom.dll" whose file version SELROTEC.Instruments reads from the program folder.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -151,7 +151,7 @@ namespace bykusbcom
 
         private static string Text(byte[] data, int start, int length) => Encoding.ASCII.GetString(data, start, Math.Max(0, Math.Min(length, data.Length - start))).TrimEnd();
 
-        /// <summary>Runs one command (code and parameter bytes as 017 builds them); the answer is a tab-separated text.</summary>
+        /// <summary>Runs one command (code and parameter bytes as SELROTEC.Instruments builds them); the answer is a tab-separated text.</summary>
         public int Execute(int command, byte[] p, out string reply)
         {
             reply = "";

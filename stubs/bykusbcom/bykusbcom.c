@@ -1,8 +1,9 @@
-/* Stand-in for BYK's native USB library bykusbcom.dll (Windows, vendor; not available), which 017 calls for the
- * BYK-mac AM3 and AM6 spectrophotometers. Built as libbykusbcom.so, which Mono's DllImport("bykusbcom.dll") finds
- * beside the assemblies. Every call goes over TCP to the instruments' stand-in (bykusbcom.dll, run with mono,
- * 127.0.0.1, port BYKUSB_DEVICE_PORT or 47111): request = 4-byte length + 4-byte function + 4-byte handle + bytes,
- * answer = 4-byte status + 4-byte length + bytes. No stand-in listening = no instrument on the USB bus. */
+/* Stand-in for BYK's native USB library bykusbcom.dll (Windows, vendor; not available), which SELROTEC.Instruments
+ * calls for the BYK-mac AM3 and AM6 spectrophotometers. Built as libbykusbcom.so, which Mono's
+ * DllImport("bykusbcom.dll") finds beside the assemblies. Every call goes over TCP to the instruments' stand-in
+ * (bykusbcom.dll, run with mono, 127.0.0.1, port BYKUSB_DEVICE_PORT or 47111): request = 4-byte length + 4-byte
+ * function + 4-byte handle + bytes, answer = 4-byte status + 4-byte length + bytes. No stand-in listening = no
+ * instrument on the USB bus. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>

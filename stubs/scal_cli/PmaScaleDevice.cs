@@ -1,5 +1,5 @@
 // Stand-in for an Ixtera PMA mixing scale on a COM port (device not here): one scale holding the weight on its pan and a
-// tare, answering the commands 040's PMA7500 and 031's EcoController send through the scal_cli stand-in
+// tare, answering the commands Scale's PMA7500 and JalteNo's EcoController send through the scal_cli stand-in
 // (libscal_cli.so) over TCP on 127.0.0.1.
 using System;
 using System.Globalization;

@@ -1,9 +1,10 @@
 /* Stand-in for the Ixtera scale library scal_cli.dll (Windows, vendor; not available) and its server SRVCOM.EXE, which
- * 040's PMA7500 (Scale_open, Scale_close, Scale_command) and 031's EcoController (scale_open, scale_close, scale_write,
- * scale_read, scale_command, scale_force_exit) call. Built as libscal_cli.so, which Mono's DllImport("scal_cli.dll")
- * finds beside the assemblies. Every call goes over TCP to the scale's stand-in (PmaScaleDevice.exe, run with mono,
- * 127.0.0.1, port PMA_SCALE_PORT or 47113): request = 4-byte length + 4-byte function + 4-byte handle + bytes,
- * answer = 4-byte status + 4-byte length + bytes. No stand-in listening = no server (-2, "Cannot connect server"). */
+ * Scale's PMA7500 (Scale_open, Scale_close, Scale_command) and JalteNo's EcoController (scale_open, scale_close,
+ * scale_write, scale_read, scale_command, scale_force_exit) call. Built as libscal_cli.so, which Mono's
+ * DllImport("scal_cli.dll") finds beside the assemblies. Every call goes over TCP to the scale's stand-in
+ * (PmaScaleDevice.exe, run with mono, 127.0.0.1, port PMA_SCALE_PORT or 47113): request = 4-byte length + 4-byte
+ * function + 4-byte handle + bytes, answer = 4-byte status + 4-byte length + bytes. No stand-in listening = no server
+ * (-2, "Cannot connect server"). */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
