@@ -10,7 +10,7 @@ using WebServer;
 namespace MixLogicService
 {
     /// <summary>
-    /// The application server of MixLogic: the web server of 030 answers the browsers, and every
+    /// The application server of MixLogic: the web server of XHTML answers the browsers, and every
     /// .cli request goes to MixLogic.Startup. GET stopservice.cli (sent by the uninstaller) stops it.
     /// </summary>
     public static class Program

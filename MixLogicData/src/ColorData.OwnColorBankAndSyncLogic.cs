@@ -8,7 +8,7 @@ using System.Globalization;
 namespace MixLogicData
 {
     /// <summary>
-    /// The members 036 calls for the own colour bank, Color On Display, the first-run defaults and
+    /// The members MixLogic calls for the own colour bank, Color On Display, the first-run defaults and
     /// the SyncLogic server pages (account information, Automatchic updates).
     /// </summary>
     public partial class ColorData

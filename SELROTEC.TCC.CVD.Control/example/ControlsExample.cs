@@ -1,9 +1,10 @@
-// Plays the part of the browser page of 036 (MixLogic ColorSearch), which embeds ComPaintPalette as "codMain"
+// Plays the part of the browser page of MixLogic (ColorSearch), which embeds ComPaintPalette as "codMain"
 // (Color On Display) and ComCVDViewer as "cvdViewer" (Color Variant Descriptor) as ActiveX controls: each control
 // gets its own window, its <param> values, then the page script's calls in the page's order, made by name with
 // positional arguments as the script host does through IDispatch (names match case-insensitively). The control
 // events the page binds with <script for=... event=...> are written to the console. The page's volume estimation
-// pane ("volumeestimation", the volume-advice Viewer of 027) gets a window beside them, below the palette.
+// pane ("volumeestimation", the volume-advice Viewer of SELROTEC.TCC.VA.Viewer) gets a window beside them, below the
+// palette.
 // Usage: mono ControlsExample.exe [web root holding images/, default bin/web] [--close-after SECONDS]
 using System;
 using System.Collections.Generic;

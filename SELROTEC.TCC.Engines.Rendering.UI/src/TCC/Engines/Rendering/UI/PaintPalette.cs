@@ -107,7 +107,7 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 			StripTwilight,
 			StripSpotLight,
 			Custom,
-			// Name used by 015's smart search palettes: their own settings, as Custom.
+			// Name used by SELROTEC.Automatchic's smart search palettes: their own settings, as Custom.
 			White = Custom
 		}
 
@@ -141,7 +141,7 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 			SingleLine,
 			DisplayedInfo,
 			CompleteInfo,
-			// Name used by 015's smart search palettes.
+			// Name used by SELROTEC.Automatchic's smart search palettes.
 			Adaptive = CompleteInfo
 		}
 		private ToolTipStyle infoToolTipStyle = ToolTipStyle.SingleLine;
@@ -723,7 +723,7 @@ namespace SELROTEC.TCC.Engines.Rendering.UI {
 			ColorTypeLightness,
 			ColorTypeChroma,
 			ColorTypeHue,
-			// Name used by 015's smart search palettes: items stay in the order they were added.
+			// Name used by SELROTEC.Automatchic's smart search palettes: items stay in the order they were added.
 			DisplayIndex = None
 		}
 		private SortMode sorting = SortMode.ColorTypeLightnessDecreasing;
