@@ -2,11 +2,11 @@ CREATE DATABASE [AMOwnColorBank]
 GO
 USE [AMOwnColorBank]
 GO
--- Automatchic own colour bank: the measured own colours of the shop. Written by 001 AMI (database saveown: measurement,
+-- Automatchic own colour bank: the measured own colours of the shop. Written by AMI (database saveown: measurement,
 -- reflections with their values and Lab, panel, imitation, formula, layer, formula colorants; read back by getown and
--- by OwnColorId), checked by 037 ColorData.CheckOwnColorBank (Imitation.OwnColorId) and cleared by 036 DeleteOwnColor
--- (layers of the imitations of an own colour). The columns follow 011's own-bank INSERT scripts (DataAccessBase) and
--- the types 001 reads them with (LayerNr as Int16, MethodCode/DeviceType/ShopID as text).
+-- by OwnColorId), checked by MixLogicData's ColorData.CheckOwnColorBank (Imitation.OwnColorId) and cleared by MixLogic's DeleteOwnColor
+-- (layers of the imitations of an own colour). The columns follow SELROTEC.Automatchic.DataAccess's own-bank INSERT scripts (DataAccessBase) and
+-- the types AMI reads them with (LayerNr as Int16, MethodCode/DeviceType/ShopID as text).
 CREATE TABLE [dbo].[Measurement] (
     [MeasurementID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ModelTypeID] [int] NULL,               -- 1 solid, 2 effect

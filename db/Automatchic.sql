@@ -2,12 +2,12 @@ CREATE DATABASE [Automatchic]
 GO
 USE [Automatchic]
 GO
--- Automatchic colour bank of 011 DataAccess (DataLoader): products with colorants, K/S data and parameters, subsets,
+-- Automatchic colour bank of SELROTEC.Automatchic.DataAccess (DataLoader): products with colorants, K/S data and parameters, subsets,
 -- imitations (Fenbelix bank and own bank) with layers, formulas, panels and measurements. The own-bank INSERT
 -- scripts of DataAccessBase write Measurement, Reflection, ReflectionValue, Lab, Panel, Imitation, Formula,
 -- FormulaColorant and Layer; their rows are own colours (IsOwn defaults to 1, the Fenbelix bank is loaded with 0).
 -- Filters arrive as XML <f><v>value</v>...</f> (NULL: no filter). WeightPercentage is in percent.
--- The colour bank's version, read by 033 WSLauncher before it starts the scale terminal (ecomix) or the browser (pc).
+-- The colour bank's version, read by WSLauncher before it starts the scale terminal (ecomix) or the browser (pc).
 CREATE TABLE [dbo].[DBVersion] (
     [AMRegionCode] [nvarchar](10) NULL,
     [VersionNr] [nvarchar](50) NULL,

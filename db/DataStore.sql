@@ -2,7 +2,7 @@ CREATE DATABASE [DataStore]
 GO
 USE [DataStore]
 GO
--- Key/value record store of 030 DataStore.Manager and 036 ApplicationManagement (insert without a column list:
+-- Key/value record store of XHTML's DataStore.Manager and MixLogic's ApplicationManagement (insert without a column list:
 -- the column order below is the order of the values in Manager.UpdateRecord).
 CREATE TABLE [dbo].[tblApplicationData] (
     [OwnerGUID] [nvarchar](50) NOT NULL,
@@ -39,14 +39,14 @@ CREATE INDEX [IX_tblApplicationData_Owner] ON [tblApplicationData] ([OwnerGUID],
 GO
 CREATE INDEX [IX_tblApplicationData_Record] ON [tblApplicationData] ([RecordGUID])
 GO
--- Session store of 030 AppObject.Globals (database session mode)
+-- Session store of XHTML's AppObject.Globals (database session mode)
 CREATE TABLE [dbo].[tblSession] (
     [id] [nvarchar](100) NOT NULL PRIMARY KEY,
     [sessionvalue] [nvarchar](max) NULL,
     [CreateDateTime] [datetime] NULL
 )
 GO
--- TheRecord holds the record as base64 of its UTF-16 text (PropertyObject.ConvertToZippedUUEncode); 036's
+-- TheRecord holds the record as base64 of its UTF-16 text (PropertyObject.ConvertToZippedUUEncode); MixLogic's
 -- DirectDataStore and ApplicationManagement read it back as text with dbo.Decode(theRecord).
 CREATE FUNCTION [dbo].[Decode] (@data nvarchar(max))
 RETURNS nvarchar(max)

@@ -2,8 +2,8 @@ CREATE DATABASE [db20Market]
 GO
 USE [db20Market]
 GO
--- Market colour database (one per market, named db20...): the tables and columns that 029 ColorDB
--- (StoredProcedures.MXP*, FormulaFinder, UsageFinder, GuidedExploration), 037 ColorData and 036
+-- Market colour database (one per market, named db20...): the tables and columns that ColorDB
+-- (StoredProcedures.MXP*, FormulaFinder, UsageFinder, GuidedExploration), MixLogicData's ColorData and MixLogic's
 -- ApplicationManagement read. Sample rows for tries and tests live with the tests (tests/SqlServer.Tests).
 
 CREATE TABLE [dbo].[lkuLookup] (
@@ -309,7 +309,7 @@ CREATE TABLE [dbo].[MarketingItemPrice] (
     [lkuCurrencyId] [int] NULL
 )
 GO
--- Price regions of the market (029 MXPStockItems and MXPStockItemsByProducts: PriceRegion.Description by RegionId)
+-- Price regions of the market (ColorDB's MXPStockItems and MXPStockItemsByProducts: PriceRegion.Description by RegionId)
 CREATE TABLE [dbo].[Region] (
     [RegionId] [int] NOT NULL PRIMARY KEY,
     [RegionCode] [nvarchar](50) NULL,
@@ -317,7 +317,7 @@ CREATE TABLE [dbo].[Region] (
 )
 GO
 -- In the application server the configuration connection is this database: the account login reads the licence's
--- customer and features here after its check (ColorData.GetAccountInformation), and its check (029 MXPVerifyAccount) and
+-- customer and features here after its check (ColorData.GetAccountInformation), and its check (ColorDB's MXPVerifyAccount) and
 -- market (MXPMarketDB) read them too. No rows ship: no key passes the check until the operator registers one.
 CREATE TABLE [dbo].[Customer] (
     [CustomerId] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -442,7 +442,7 @@ CREATE TABLE [dbo].[AMImitationLookup] (
 )
 GO
 
--- read whole (029 MXPTranslation) by 037 LoadTranslation: columns 3, 4 and 5 are context, key and text
+-- read whole (ColorDB's MXPTranslation) by MixLogicData's LoadTranslation: columns 3, 4 and 5 are context, key and text
 CREATE TABLE [dbo].[Translations] (
     [Language] [nvarchar](50) NULL,
     [LanguageId] [int] NULL,
