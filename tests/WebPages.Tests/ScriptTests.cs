@@ -295,8 +295,8 @@ namespace WebPages.Tests
         }
 
         /// <summary>
-        /// The user login page checks the user through validateuser.cli: a wrong password of a user that needs one is
-        /// refused and the session's user stays; the right one logs in.
+        /// The user login page checks the user through validateuser.cli and its post: a wrong password of a user that
+        /// needs one is refused and the session's user stays; the right one logs in.
         /// </summary>
         [Fact]
         public void UserLoginRefusesAWrongPassword()
@@ -312,6 +312,9 @@ namespace WebPages.Tests
             manager.SaveUsers(users);
             var session = (AppObject.SessionInformation)AppObject.Globals.GetStateObject(Shop.SessionId);
             string manager1 = session.UserGUID;
+            // the page's own post (pb_userlogin.cli) checks the password as well
+            Shop.Request("pb_userlogin.cli", new System.Collections.Specialized.NameValueCollection { { "userlogin", "PAINTER" }, { "userpassword", "wrong" } });
+            Assert.Equal(manager1, ((AppObject.SessionInformation)AppObject.Globals.GetStateObject(Shop.SessionId)).UserGUID);
             string url = StartService();
             try
             {

@@ -660,19 +660,19 @@ namespace MixLogic
 
         private bool ValidateLogin(UserLogin pg, string workstationid, string login, string password)
         {
-            //securityvalidateremove no need to validate password
+            // as validateuser.cli does: the password counts for a user that needs one at login
             foreach (caldafen.User u in GetUsers(pg.PageState.SessionInformation.AccountGUID))
             {
-                if (u.Login == login)
+                if (u.Login == login && (!u.RequirePasswordAtLogin || u.Password == password))
                 {
                     pg.PageState.SessionInformation.UserGUID = u.GUID;
                     pg.PageState.SessionInformation.TranslationLanguage = u.Settings.Language.Name;
                     pg.PageState.SessionInformation.IsAdmin = u.IsAdministrator;
-                    break;
+                    pg.ValidLoginRedirectPage = "main.cli";
+                    return true;
                 }
             }
-            pg.ValidLoginRedirectPage = "main.cli";
-            return true;
+            return false;
         }
         #endregion
 
