@@ -96,6 +96,10 @@ namespace WebPages.Tests
                     chromium.WaitFor("location.pathname == '/mixwizard.cli' && location.search.indexOf('EditItem=') > 0");
 
                     chromium.Open(url + "mixwizard.cli?EditItem=" + mix.GUID);
+                    // The password step asks the server; the user's password is not in the page.
+                    Assert.DoesNotContain("'sm'", (string)chromium.Eval("document.documentElement.outerHTML"));
+                    Assert.Equal("dvUserPassword|dvSpecifyQueue", chromium.Eval("window.DoStandardAlert = function () { }; var p = gebi('dvUserPassword').getElementsByTagName('input')[0], r = []; " +
+                        "$ShowView($View.Password); p.value = 'wrong'; MWNavigate(1); r.push(CurrentView); p.value = 'sm'; MWNavigate(1); r.push(CurrentView); r.join('|')"));
                     Assert.Equal("Mix # " + (shop.Settings.LastMixNumber + 1), chromium.Eval("MWStartMix(); gebi('dvMixNumber').innerHTML"));
                     Assert.Equal("In Progress", manager.FillQueueItems(string.Empty, mix.GUID)[0].MixStatus);
                     // "Set as default" on the empty container step keeps the weighed can (dataupdatedefaultcanweight.cli).

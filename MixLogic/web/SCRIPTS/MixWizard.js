@@ -111,7 +111,7 @@ function $MWDone() { $ScaleClose(); if (window.frameElement) CloseDialog(true); 
 var $View = { Password: 'dvUserPassword', ClearScale: 'dvClearScale', EmptyContainer: 'dvEmptyContainer', OriginalContainer: 'dvOriginalContainer',
   SplitMix: 'dvSplitMix', TintColor: 'dvTintColor', BusinessRules: 'dvBusinessRules', BusinessRules1: 'dvBusinessRules1', MixInProgress: 'dvMixInProgress', SaveAsMixed: 'dvSaveAsMixed',
   TonerStock: 'dvTonerStock', SpecifyQueue: 'dvSpecifyQueue', ProductLine: 'dvProductLine', SpecifyBilling: 'dvSpecifyBilling' };
-var CurrentView = $View.ClearScale, FirstView = $View.ClearScale, $PasswordNeeded = false, $WorkFlow = '', $PWord = '', $Link = '', $SplitDescription = '';
+var CurrentView = $View.ClearScale, FirstView = $View.ClearScale, $PasswordNeeded = false, $WorkFlow = '', $UserLogin = '', $Link = '', $SplitDescription = '';
 // Split A Mix (MixWizard.cs: billing~password~clear~empty~split) pours the new mix's part after the empty container.
 function $Steps() {
   var order = [$View.Password, $View.SpecifyQueue, $View.ProductLine, $View.SpecifyBilling, $View.ClearScale, $View.EmptyContainer, $View.SplitMix, $View.MixInProgress, $View.SaveAsMixed], r = [];
@@ -126,7 +126,7 @@ function $ShowView(v) {
 function IniatePage() { $ShowView(CurrentView); }
 function MWNavigate(d) {
   var s = $Steps(), i = s.indexOf(CurrentView);
-  if (CurrentView == $View.Password) { var p = gebi('dvUserPassword').getElementsByTagName('input')[0]; if (d > 0 && p && p.value != $PWord) { DoStandardAlert('Invalid password'); return; } }
+  if (CurrentView == $View.Password) { var p = gebi('dvUserPassword').getElementsByTagName('input')[0]; if (d > 0 && p && HTTP.postObjectImmediate('validateuser.cli', { UserName: $UserLogin, UserPassword: p.value, context: 'mixing' }) != 'valid') { DoStandardAlert('Invalid password'); return; } }
   if (i + d >= 0 && i + d < s.length) $ShowView(s[i + d]);
 }
 // A mix step (Start, Pause, Finish ...) goes to dataupdatequeueitem.cli; its answer, the mix record as

@@ -1210,7 +1210,7 @@ namespace MixLogic.UI
 					s.Append("$SplitDescription = '';");
 			}
 			s.Append("$WorkFlow = '" + (string)(JString)strStates + "';");
-			s.Append("$PWord = '" + (string)(JString)User.Password + "';");
+			s.Append("$UserLogin = '" + (string)(JString)User.Login + "';");
 			s.Append("$Link = '" + (string)(JString)this["link"] + "';");
 			if (User.Settings.RequireUserPasswordAtMixing)
 			{
