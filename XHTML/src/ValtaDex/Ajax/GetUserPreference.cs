@@ -51,7 +51,7 @@ namespace ValtaDex.Ajax
     {
       base.Load();
 
-      if (this["userguid"] != "")
+      if (this["userguid"] != "" && this["userguid"] == State.SessionInformation.UserGUID)
       {
         this.PreferenceValue = GetPreferenceValue(this["userguid"], this["prefname"]);
       }

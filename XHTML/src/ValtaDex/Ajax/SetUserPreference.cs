@@ -12,7 +12,7 @@ namespace ValtaDex.Ajax
       base.Load();
 
       IUniversalManager myManager = Manager.CreateManager();
-      if (this["userguid"] != "")
+      if (this["userguid"] != "" && this["userguid"] == State.SessionInformation.UserGUID)
       {
         UserPreferenceList lst = myManager.FillUserPreference(this["userguid"], this["prefname"]);
         UserPreference usrpref;
