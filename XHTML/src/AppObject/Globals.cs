@@ -378,11 +378,10 @@ namespace AppObject
                         {
                             var o = HtCommonObjects[id];
                             o.GetType().GetMethod("Revive").Invoke(o, new object[] { });
+                            return o;
                         }
                     }
 #pragma warning restore 162
-                    // Hashtable entries are revived but never returned; this branch always yields
-                    // null.
                     return null;
                 }
                 var di = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)
