@@ -62,11 +62,12 @@ namespace Database
             // returned unchanged.
             if (data.Length < 3) return data;
 
+            // Every stored break comes back as CRLF, whatever kind of line break was encoded. Breaks
+            // go before "&lt;" and "&gt;", so a "<br/>" that was in the text itself stays as it was.
+            if (data.IndexOf("<br/>") >= 0) { data = data.Replace("<br/>", "\r\n"); }
             if (data.IndexOf("&lt;") >= 0) { data = data.Replace("&lt;", "<"); }
             if (data.IndexOf("&gt;") >= 0) { data = data.Replace("&gt;", ">"); }
             if (data.IndexOf("&tab;") >= 0) { data = data.Replace("&tab;", "\t"); }
-            // Every stored break comes back as CRLF, whatever kind of line break was encoded.
-            if (data.IndexOf("<br/>") >= 0) { data = data.Replace("<br/>", "\r\n"); }
             if (data.IndexOf("&quot;") >= 0) { data = data.Replace("&quot;", "\""); }
             if (data.IndexOf("&#91;") >= 0) { data = data.Replace("&#91;", "["); }
             if (data.IndexOf("&#93;") >= 0) { data = data.Replace("&#93;", "]"); }
