@@ -141,6 +141,16 @@ namespace MixLogic.Tests
             Assert.Equal("Booth Seven", settings.ShopName);
         }
 
+        [Fact]
+        public void AccountsAreLookedUpByTheirLogin()
+        {
+            var shop = Shop.Account;
+            var manager = new UniversalManagement.Manager("Global");
+
+            Assert.Equal(0, manager.FillAccounts("NOSUCHSHOP").Count);
+            Assert.Equal(shop.GUID, manager.FillAccounts(shop.Login)[0].GUID);
+        }
+
         static bool EarlierDateSortsFirst<T>(T early, T late, string field, System.Collections.Generic.IComparer<T> sorter) where T : BaseObject.PropertyObject
         {
             early[field] = "2026-03-02";

@@ -349,7 +349,7 @@ namespace UniversalManagement
         public virtual AccountList FillAccounts(string accountGroupGUID, string accountGUID, string name, string login)
         {
             AccountList list = ObjectMap.ActiveMap.ListAccount;
-            FillListFromApplicationData(list, typeof(Account).ToString(), accountGroupGUID, accountGUID);
+            FillListFromApplicationData(list, typeof(Account).ToString(), accountGroupGUID, accountGUID, name, login);
             return list;
         }
 
