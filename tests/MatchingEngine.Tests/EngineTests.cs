@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELROTEC.Automatchic.Colorimetrics.Engine;
+using SELROTEC.Automatchic.Colorimetrics.Engine.Filters;
+using SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common;
 using SELROTEC.Automatchic.Colorimetrics.Engine.Input;
+using SELROTEC.Automatchic.Colorimetrics.Engine.Methods;
+using SELROTEC.Automatchic.Colorimetrics.Engine.ProductProfile;
 using SELROTEC.Automatchic.Colorimetrics.TccDomain;
 using SELROTEC.Automatchic.Domain;
 using Xunit;
@@ -78,6 +82,28 @@ namespace MatchingEngine.Tests
                 var formula = InMemoryLoader.Formula(0.9, 0, 0.1, 0);
                 Assert.True(optimize(formula));
                 Assert.Equal(new[] { 0.0, 1.0 }, formula.FormulaColorants.Select(c => c.Concentration));
+            }
+        }
+
+        [Fact]
+        public void FiltersLeaveTheFormulaAsItIsWhenNoTonerCanTakeTheRemainderWithinItsBounds()
+        {
+            var loader = new InMemoryLoader();
+            var target = InMemoryLoader.AsAm3(loader.Predict(InMemoryLoader.Formula(0.85, 0, 0.15, 0)));
+            var method = ProfileFactory.CreateProfile(InMemoryLoader.ProductNr, PhysicalModelType.Solid).GetGenerateMethod(new GenerateDetails(target, 10, loader));
+            method.Initialize();
+            var context = (IMethodContext<IDataLoader>)method;
+
+            foreach (var filter in new IFormulationFilter[] { new NormalizationRoundingFilter(context), new NormalizationFilter(context), new SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Solid.OptimizerPreparationFilter(context) })
+            {
+                var formula = InMemoryLoader.Formula(0.5, 0, 0.42, 0);
+                formula.FormulaColorants.Add(new FormulaColorant(ColorantType.GlossCorrector) { ColorantName = "G", Concentration = 0.03 });
+                var candidate = new Candidate { Formulas = { formula } };
+                candidate.CandidateBoundsMap = new Dictionary<string, Bounds> { { "W", new Bounds(0, 0.5) }, { "R", new Bounds(0, 0.42) }, { "G", new Bounds(0.03, 0.03) } };
+
+                filter.ExecuteFilter(candidate);
+
+                Assert.Equal(new[] { 0.5, 0.42 }, candidate.Formulas[0].FormulaColorants.Where(c => c.ColorantName != "G").Select(c => c.Concentration));
             }
         }
 

@@ -29,12 +29,12 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
             }
 
             var incr = 1 - totalConc;
-            // An all-zero formula is left alone. When no colorant can take the remainder within
-            // its bounds, the first colorant is set to 0.
+            // An all-zero formula is left alone, and so is one where no colorant can take the
+            // remainder within its bounds.
             if (Math.Abs(incr) > 0 && totalConc != 0)
             {
                 double max = 0;
-                int maxInd = 0;
+                int maxInd = -1;
 
                 for (int i = 0; i < colorants.Count; i++)
                 {
@@ -52,7 +52,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
                         }
                     }
                 }
-                colorants[maxInd].Concentration = max;
+                if (maxInd >= 0)
+                    colorants[maxInd].Concentration = max;
             }
 
             return new CandidateResult[] { new CandidateResult(candidate) };

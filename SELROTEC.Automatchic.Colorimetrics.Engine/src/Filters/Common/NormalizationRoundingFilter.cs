@@ -42,12 +42,11 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
 
             var incr = 1 - totalConc;
             // The remainder goes to the colorant with the largest adjusted value that stays within
-            // bounds, rounded to 6 decimals. If none qualifies, max stays 0 and the first colorant
-            // is set to 0.
+            // bounds, rounded to 6 decimals. If none qualifies, the formula is left unchanged.
             if (Math.Abs(incr) > 0 && totalConc != 0)
             {
                 double max = 0;
-                int maxInd = 0;
+                int maxInd = -1;
 
                 for (int i = 0; i < colorants.Count; i++)
                 {
@@ -63,7 +62,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
                         }
                     }
                 }
-                colorants[maxInd].Concentration = max;
+                if (maxInd >= 0)
+                    colorants[maxInd].Concentration = max;
             }
 
             return new CandidateResult[] { new CandidateResult(candidate) };

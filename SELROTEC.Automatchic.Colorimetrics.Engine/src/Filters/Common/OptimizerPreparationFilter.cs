@@ -45,13 +45,13 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
                 var incr = 1 - createdDissection;
                 // When the rebuilt total is over 1 or leaves less than 10% headroom, the
                 // difference is put on one colorant instead of rescaling. Failing to find a
-                // fitting colorant sets the first one to 0.
+                // fitting colorant leaves the formula as it is.
                 if (createdDissection > 1 || incr < 0.1)
                 { // One colorant bigger than 1 or one functional component would end up below its MinQuantity.                    
                     if (Math.Abs(incr) > 0 && createdDissection != 0)
                     {
                         double max = 0;
-                        int maxInd = 0;
+                        int maxInd = -1;
 
                         for (int i = 0; i < candidate.Formulas[0].FormulaColorants.Count; i++)
                         {
@@ -67,7 +67,8 @@ namespace SELROTEC.Automatchic.Colorimetrics.Engine.Filters.Common
                                 }
                             }
                         }
-                        candidate.Formulas[0].FormulaColorants[maxInd].Concentration = max;
+                        if (maxInd >= 0)
+                            candidate.Formulas[0].FormulaColorants[maxInd].Concentration = max;
                     }
                 }
                 else if (createdDissection > 0.00000000000001 && Math.Abs(createdDissection - data.FormulaAnalysis.Total) > 0.00000000000001)
