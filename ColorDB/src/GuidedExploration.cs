@@ -487,6 +487,14 @@ namespace ColorDB
                     {
                         stringBuilder.Append("INNER JOIN dbo.ColorDescription ON dbo.Color.ColorId = dbo.ColorDescription.ColorId ");
                     }
+                    // The code system is reached through the colour's owner codes, under an alias
+                    // of its own, as the colour-code join may have joined that table already.
+                    if (codeSystem != null || (string.Compare(whichfield, "codesystem", true) == 0))
+                    {
+                        stringBuilder.Append("INNER JOIN dbo.Color_CodeSystemOwner AS CodeSystemColor ON dbo.Color.ColorId = CodeSystemColor.ColorId " +
+                                             "INNER JOIN dbo.CodeSystem_Owner ON CodeSystemColor.CodeSystemOwnerId = dbo.CodeSystem_Owner.CodeSystemOwnerId " +
+                                             "INNER JOIN dbo.CodeSystem ON dbo.CodeSystem_Owner.CodeSystemId = dbo.CodeSystem.CodeSystemId ");
+                    }
 
                     // Usage rows classed as Documentation are always left out of the counts.
                     stringBuilder.Append(" where (UsageClass.StandardDescription <> N'Documentation') ");

@@ -47,15 +47,20 @@ namespace SqlServer.Tests
         }
 
         [Fact]
-        public void Guided_exploration_counts_the_colours_of_each_make()
+        public void Guided_exploration_counts_the_colours_of_each_make_and_code_system()
         {
             if (MixLogicData.ColorData.Context == null) MixLogicData.ColorData.Context = new MixLogicData.DataContext();
             MixLogicData.ColorData.Context.ConnectionString = _db.ConnectionString("db20Market");
             string e = string.Empty;
+            var data = MixLogicData.ColorData.GetPaintData(string.Empty);
 
-            var makes = MixLogicData.ColorData.GetPaintData(string.Empty).geUsageCount("make", e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+            var makes = data.geUsageCount("make", e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+            var codeSystems = data.geUsageCount("codesystem", e, e, e, e, e, e, e, e, e, e, e, e, e, "Sample", e, e, e);
+            var makesOfCodeSystem = data.geUsageCount("make", e, e, e, e, e, e, e, e, e, e, e, e, e, "Sample System", e, e, e);
 
             Assert.Equal("1", makes["Sample Make"]);
+            Assert.Equal("1", codeSystems["Sample System"]);
+            Assert.Equal("1", makesOfCodeSystem["Sample Make"]);
         }
 
         [Fact]

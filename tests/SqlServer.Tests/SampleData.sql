@@ -1,5 +1,5 @@
 -- Small sample data set for tries and tests: one colour (SMP-001) with one two-toner basecoat formula in the
--- market colour database, used on one car model (guided exploration), the AM versions of a region, the regions in the configuration database.
+-- market colour database, used on one car model and known by one owner code of one code system (guided exploration), the AM versions of a region, the regions in the configuration database.
 USE [db20Market]
 GO
 INSERT INTO [lkuLookupType] ([LookupTypeId], [Description]) VALUES (1, N'LayerType')
@@ -29,6 +29,9 @@ INSERT INTO [Usage] ([UsageId], [Description], [MasterUsageId], [lkuUsageClassId
 INSERT INTO [Usage] ([UsageId], [Description], [MasterUsageId], [lkuUsageClassId]) VALUES (2, N'Sample Model', 1, 3)
 INSERT INTO [ColorSource] ([ColorSourceId], [ColorId], [UsageId], [YearFirstUsed], [YearLastUsed]) VALUES (1, 1, 2, '2019-01-01', '2021-12-31')
 INSERT INTO [ColorSourcePosition] ([ColorId], [ColorSourceId], [UsagePositionId]) VALUES (1, 1, 1)
+INSERT INTO [CodeSystem] ([CodeSystemId], [StandardDescription]) VALUES (1, N'Sample System')
+INSERT INTO [CodeSystem_Owner] ([CodeSystemOwnerId], [CodeSystemId], [OwnerGroupOwnerId]) VALUES (1, 1, 1)
+INSERT INTO [Color_CodeSystemOwner] ([CodeSystemOwnerId], [ColorId], [OwnerColorCode]) VALUES (1, 1, N'SMP-OEM-1')
 INSERT INTO [Formula] ([FormulaId], [ProductFamilyMemberId], [VersionDate], [AlternateNumber], [TotalRespray], [FormulaExists]) VALUES (1, 1, '2020-03-15', 0, 0, 1)
 INSERT INTO [Color_Formula] ([ColorFormulaId], [ColorId], [FormulaId], [LayerNumber], [lkuLayerTypeId], [Profiler]) VALUES (1, 1, 1, 1, 1, N'')
 INSERT INTO [ColorFormula_Ingredient] ([ColorFormulaId], [IngredientId], [Sequence], [WeightPercentage]) VALUES (1, 1, 1, 60.0)
