@@ -114,6 +114,17 @@ namespace AppObject
         private static Double Life => SessionInformationLocation == SessionInformationStorageLocation.TimedCache ? TimedCacheLife : ObjectLife;
         private static DateTime _dtLastCheck = DateTime.Now;
         private static readonly List<StateObject> StateObjects = new List<StateObject>();
+        /// <summary>
+        /// What the stored session objects hold besides the application's own types: their
+        /// collections, and the holders that write the unknown-property handler (a delegate) of
+        /// the records that the object maps hand out.
+        /// </summary>
+        private static readonly KnownTypesBinder SessionTypes = new KnownTypesBinder(true,
+            typeof(Hashtable), typeof(List<>), typeof(Dictionary<,>), typeof(KeyValuePair<,>), typeof(Stack<>),
+            Type.GetType("System.Collections.Generic.GenericEqualityComparer`1"),
+            Type.GetType("System.Collections.Generic.ObjectEqualityComparer`1"),
+            Type.GetType("System.DelegateSerializationHolder"),
+            Type.GetType("System.Reflection.MemberInfoSerializationHolder"));
 
         public static string AddStateObject(string id, object data)
         {
@@ -393,7 +404,7 @@ namespace AppObject
                 var fio = new FileInfo(fi);
                 if (fio.Exists)
                 {
-                    var dat = new BinaryFormatter();
+                    var dat = new BinaryFormatter { Binder = SessionTypes };
                     object ret;
                     var by = File.ReadAllBytes(fio.FullName);
                     var ms = new MemoryStream(by);
@@ -401,7 +412,7 @@ namespace AppObject
                     {
                         ms.Seek(0, SeekOrigin.Begin);
                         // The file contents are deserialized with BinaryFormatter, so the stored
-                        // type must be available and compatible.
+                        // type must be available and compatible, and one of the session types.
                         ret = dat.Deserialize(ms);
                     }
                     finally
@@ -422,7 +433,7 @@ namespace AppObject
                             $"Select * from tblSession where id = N'{id.Replace("'", "''")}'");
                     if (dr.Length == 1)
                     {
-                        var data = new BinaryFormatter();
+                        var data = new BinaryFormatter { Binder = SessionTypes };
                         object obj;
 
                         var ms =
