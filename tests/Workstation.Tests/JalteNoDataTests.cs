@@ -77,5 +77,37 @@ namespace Workstation.Tests
             Assert.Contains(data.GetUsers(), u => u.Login == MixLogic.MixLogicConfiguration.ShopManagerName);
             Assert.NotEmpty(UniversalObject.Measure.Measures);
         }
+
+        [Fact]
+        public void Terminal_ReadsTheUsersTranslatorFromTheService()
+        {
+            var data = new JalteNo.Screens.Data();
+            var manager = ApplicationManagement.ManagerFactory.GetManager();
+            UniversalObject.UserList users = manager.FillUsers("", data.GetUsers()[0].GUID);
+            var user = (caldafen.User)users[0];
+            var table = new System.Collections.Hashtable { { "save", "Sichern" } };
+            var german = new Translation.Translator();
+            german.AddTranslationContext(Translation.TranslationContext.EcoMix, table);
+            var request = Translation.Translator.RequestTranslator;
+            var current = Translation.Translator.CurrentTranslator;
+            user.Settings.Language.Name = "Deutsch";
+            manager.SaveUsers(users);
+            Translation.Translator.RequestTranslator = name => name == "deutsch" ? german : null;
+            try
+            {
+                Assert.Equal("Sichern", data.GetTranslator(user).GetTrx("Save"));
+
+                // a reply whose table holds something other than text is not read
+                table["save"] = new Version(1, 0);
+                Assert.Null(data.GetTranslator(user));
+            }
+            finally
+            {
+                Translation.Translator.RequestTranslator = request;
+                Translation.Translator.CurrentTranslator = current;
+                user.Settings.Language.Name = "";
+                manager.SaveUsers(users);
+            }
+        }
     }
 }

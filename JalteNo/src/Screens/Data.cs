@@ -822,7 +822,12 @@ namespace JalteNo.Screens
                 try
                 {
                     object tr = null;
+                    // The reply holds a translator: its contexts, their tables of strings and the
+                    // collections that keep them.
                     BinaryFormatter serializer = new BinaryFormatter();
+                    serializer.Binder = new AppObject.KnownTypesBinder(false, typeof(Translation.Translator), typeof(Translation.TranslationContext),
+                        typeof(System.Collections.Hashtable), typeof(Dictionary<,>), typeof(KeyValuePair<,>), typeof(Stack<>),
+                        Type.GetType("System.Collections.Generic.ObjectEqualityComparer`1"));
                     byte[] bytes = Convert.FromBase64String(retval);
                     MemoryStream ms = new MemoryStream(bytes);
                     ms.Seek(0, SeekOrigin.Begin);
