@@ -1,9 +1,10 @@
 using BRAMENEX.LANTALIA.Standards.ColorDescriptors;
+using BRAMENEX.LANTALIA.Standards.Construction;
 using Xunit;
 
 namespace Colorimetrics.Tests
 {
-    /// <summary>Colour descriptors of the Standards layer, used directly.</summary>
+    /// <summary>Colour descriptors of the Standards layer, used directly and as stored dimension values.</summary>
     public class StandardsTests
     {
         [Fact]
@@ -15,6 +16,18 @@ namespace Colorimetrics.Tests
             // The interpolated weights keep the white's Y at 100 and X near D65/10°'s 94.8.
             Assert.Equal(100.0, setup.Whitepoint[1], 6);
             Assert.InRange(setup.Whitepoint[0], 94.5, 95.1);
+        }
+
+        [Fact]
+        public void Dimension_ReadsStoredColourDescriptorsAndLeavesOtherTypesAsText()
+        {
+            var lch = new DimensionItem("EffectBinderOptimizerEffects", true, false, new TLCh(50, 20, 90));
+            var labs = new DimensionItem("QCStandardLabs", true, false, new[] { new TLab(40, 1, 2) });
+            var other = new DimensionItem("Other", true, false, new System.Uri("http://localhost/"));
+
+            Assert.Equal(90, ((TLCh)new DimensionItem(lch.Name, true, false, lch.GetSerializedValue(), lch.ValueType).Value)[2]);
+            Assert.Equal(40, ((TLab[])new DimensionItem(labs.Name, true, false, labs.GetSerializedValue(), labs.ValueType).Value)[0][0]);
+            Assert.IsType<string>(new DimensionItem(other.Name, true, false, other.GetSerializedValue(), other.ValueType).Value);
         }
     }
 }

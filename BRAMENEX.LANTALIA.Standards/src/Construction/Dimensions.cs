@@ -370,6 +370,21 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
   }
 
   /// <summary>
+  /// Lets the formatter build only the colour descriptors (TLab, TLCh and their kin, alone or in
+  /// arrays) that class-valued dimensions hold; stored text naming any other type is not read.
+  /// </summary>
+  internal sealed class DimensionValueBinder : SerializationBinder
+  {
+    public override Type BindToType(string assemblyName, string typeName)
+    {
+      Type type = Type.GetType(typeName + ", " + assemblyName);
+      if (type == null || type.Assembly != typeof(ColorDescriptors.TLab).Assembly || type.Namespace != typeof(ColorDescriptors.TLab).Namespace)
+        throw new SerializationException("Not a dimension value type: " + typeName + ", " + assemblyName);
+      return type;
+    }
+  }
+
+  /// <summary>
   /// A single named dimension value of a data object.
   /// </summary>
   public class DimensionItem
@@ -385,7 +400,7 @@ namespace BRAMENEX.LANTALIA.Standards.Construction
     string valueType;
 
     internal static Encoding encoding = Encoding.UTF8;
-    internal static IFormatter formatter = new SoapFormatter();
+    internal static IFormatter formatter = new SoapFormatter { Binder = new DimensionValueBinder() };
 
     #region Properties
     /// <summary>
