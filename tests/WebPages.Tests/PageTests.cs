@@ -40,6 +40,8 @@ namespace WebPages.Tests
             {
                 var values = new NameValueCollection();
                 if (name == "loadscript") values["scriptname"] = "standard.js"; // the script it hands out by name
+                if (name == "setcurrentuser") // the user it makes the session's (JalteNo's Data sends its logged-in user): the shop manager stays
+                    values["userguid"] = ((AppObject.SessionInformation)AppObject.Globals.GetStateObject(Shop.SessionId)).UserGUID;
                 string reply = Shop.Request(name + ".cli", values);
                 if (Regex.IsMatch(reply, "resource not found|MissingManifestResource|Parameter name: stream"))
                     missing.Add(name + ": " + reply);
