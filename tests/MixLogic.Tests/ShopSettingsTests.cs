@@ -169,6 +169,7 @@ namespace MixLogic.Tests
             Assert.True(EarlierDateSortsFirst(map.MixingScale, map.MixingScale, "DateCreated", new caldafen.MixingScaleList.MixingScaleSorter("DateCreated")));
             Assert.True(EarlierDateSortsFirst(map.SyncSyncLogic, map.SyncSyncLogic, "SyncLogicUpdateNumber", new caldafen.SyncSyncLogicList.SyncSyncLogicSorter("SyncLogicUpdateNumber")));
             Assert.True(EarlierDateSortsFirst(map.SyncUpSync, map.SyncUpSync, "SyncDateOfLastUpload", new caldafen.SyncUpSyncList.SyncUpSyncSorter("SyncDateOfLastUpload")));
+            Assert.True(EarlierDateSortsFirst(map.SystemData, map.SystemData, "OSVersion", new caldafen.SystemDataList.SystemDataSorter("OSVersion")));
         }
     }
 }

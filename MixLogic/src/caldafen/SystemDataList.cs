@@ -237,9 +237,9 @@ namespace caldafen
                     {
                          // An earlier date sorts first when ascending; equal dates fall through to
                          // the next field.
-                         if(y1.Ticks-x1.Ticks > 0)
+                         if(x1.Ticks-y1.Ticks > 0)
     			             return desc;
-                         else if(y1.Ticks-x1.Ticks < 0)
+                         else if(x1.Ticks-y1.Ticks < 0)
     			             return -1 * desc;
                     }
                     else
