@@ -137,4 +137,18 @@ namespace Foundation.Tests
             }
         }
     }
+
+    /// <summary>XHTML elements that the served pages are built from.</summary>
+    public class PageElementTests
+    {
+        [Fact]
+        public void CalendarRenderedAgainKeepsTheChosenDay()
+        {
+            var calendar = new XHTML.Calendar(null, "cal", "Due", new DateTime(2024, 5, 17));
+            string first = calendar.ToString();
+
+            Assert.Contains("value=\"17\"", first);
+            Assert.Equal(first, calendar.ToString());
+        }
+    }
 }

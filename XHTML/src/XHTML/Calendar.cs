@@ -21,8 +21,8 @@ namespace XHTML
 		}
 
 		/// <summary>
-		/// Calling this also moves the stored start date to the first of its month, so the built
-		/// output depends on that state.
+		/// Builds the month of the stored start date with its day highlighted; the stored date is
+		/// left as it is, so each call gives the same output.
 		/// </summary>
 		public override string ToString()
 		{
@@ -57,16 +57,16 @@ namespace XHTML
 			TD tdfwd = tr.AddCell(imgfwd);
 			imgfwd.Style.float_right();
 
-			// The original day is kept before the date is reset, so it can be highlighted and
-			// written to the day input.
+			// The chosen day is highlighted and written to the day input; the first of its month
+			// only places the grid.
 			int indays = this._dtStart.Day;
 			 
-			this._dtStart = new DateTime(this._dtStart.Year, this._dtStart.Month, 1); // immutable
+			DateTime dtFirst = new DateTime(this._dtStart.Year, this._dtStart.Month, 1); // immutable
 
 			// Column of day 1 with Sunday as column 0; for a month starting on Wednesday the first
 			// three cells of the first row stay blank.
 			int beg = 0;
-			switch (this._dtStart.DayOfWeek)
+			switch (dtFirst.DayOfWeek)
 			{
 				case DayOfWeek.Sunday: 
 					beg = 0;
@@ -172,7 +172,7 @@ namespace XHTML
 				}
 			}
 
-			// The month and year come from the reset date; the day is the original one.
+			// The month, year and day all come from the stored start date.
 			TextInput tiMonth = new TextInput(null, this._calendarId + "_Month", this._dtStart.Month.ToString());
 			TextInput tiDay = new TextInput(null, this._calendarId + "_Day", indays.ToString());
 			TextInput tiYear = new TextInput(null, this._calendarId + "_Year", this._dtStart.Year.ToString());
