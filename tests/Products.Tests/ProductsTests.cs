@@ -100,6 +100,24 @@ namespace Products.Tests
             Assert.Throws<ConversionNotPossibleException>(() => engine.Convert(Recipe(dtm, family, mix)));
         }
 
+        // Rule: Zalneno 326 back conversion on the GK41-1110 path takes a GJ50-0002 down to what a family formula without
+        // GJ50-0002 gives (0.02 - 0.455 * 0.02 = 0.0109) and refuses less, which would give the family a negative GJ50-0002.
+        [Fact]
+        public void Zalneno326BackConversionRefusesGJ50BelowWhatAFamilyFormulaGives()
+        {
+            ZENBEZAProduct s326;
+            ProductFamily family;
+            Assert.True(Dcpp().TryGetDerivedProduct(310, out s326));
+            Assert.True(Dcpp().TryGetFamilyProductByDerivedProductNumber(310, out family));
+            var engine = s326.GetConversionHandlers().First().CreateFormulaConversionEngine();
+
+            var back = engine.Invert(engine.Convert(Recipe(s326, family, new Mixture(new Toner(family, "GK46-2403", 0.98), new Toner(family, "GJ50-1001", 0.02)))));
+            Assert.Equal(0.02, back.Basecoat.Toners.Single(t => t.Name == "GJ50-1001").Concentration, 9);
+
+            var derived = new Mixture(new Toner(s326, "GJ50-1001", 0.01), new Toner(s326, "GJ50-0002", 0.01), new Toner(s326, "GK41-1110", 0.93), new Toner(s326, "GK69-1900", 0.05));
+            Assert.Throws<System.NotSupportedException>(() => engine.Invert(Recipe(s326, family, derived)));
+        }
+
         [Theory]
         [InlineData(12, "Q878NW")]
         [InlineData(110, "338NS")]

@@ -208,7 +208,8 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
 
         private void ConvertFromGK411110Rule(ref Mixture mixture, RuleContext context)
         {
-            // Toner GJ50-0002 should be present in formula with minimal 0.0091
+            // Toner GJ50-0002 should be present in formula with minimal 0.0109 (0.02 - 0.455 * 0.02),
+            // the amount a family formula without GJ50-0002 gives; less gives a negative base amount.
             double gj50 = 0;
             if (mixture.Ingredients.Contains("GJ50-0002"))
             {
@@ -216,10 +217,10 @@ namespace JALRILIX.Products.Customizations.FormulaConversion
             }
 
             // This threshold is checked before GJ50-0002 is extracted, because its amount feeds
-            // the base amount computed below.
-            if (gj50 < 91 / 10000.0)
+            // the base amount computed below. delta absorbs the rounding of the forward balancing.
+            if (gj50 < 109 / 10000.0 - delta)
             {
-                throw new NotSupportedException($"Minimum concentration of toner GJ50-0002 should not less then 0.0091% but was {gj50:F4}.");
+                throw new NotSupportedException($"Minimum concentration of toner GJ50-0002 should not less then 0.0109% but was {gj50:F4}.");
             }
 
             mixture = mixture.Extract("GK41-1110");
