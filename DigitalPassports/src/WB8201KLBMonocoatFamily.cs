@@ -640,7 +640,7 @@ namespace JALRILIX.Products {
 
 			/// </summary>
 
-			internal const string _5P973 = "5P973"; //41306
+			internal const string _5P973 = "5P973"; //41307
 
 			/// <summary>
 
@@ -648,7 +648,7 @@ namespace JALRILIX.Products {
 
 			/// </summary>
 
-			internal const string _5P983 = "5P983"; //41305
+			internal const string _5P983 = "5P983"; //41306
 
 			/// <summary>
 
@@ -656,7 +656,7 @@ namespace JALRILIX.Products {
 
 			/// </summary>
 
-			internal const string _5P989 = "5P989"; //41307
+			internal const string _5P989 = "5P989"; //41305
 
 			/// <summary>
 
