@@ -179,7 +179,7 @@ namespace MixLogic.Measurement
 
 				// A profile list with one entry or none gets no productprofiles attributes and
 				// adds nothing to the profile list; only lines with two or more comma separated
-				// profiles do.
+				// profiles get them, and only the preselected one fills the profile list.
 				string[] profileParts = lineParts[2].Split(',');
 
 				if (profileParts.Length > 1)
@@ -202,17 +202,17 @@ namespace MixLogic.Measurement
 					option.SetAttribute("productprofiles", lineParts[2]);
 					option.SetAttribute("trxproductprofiles", string.Join(",", productProfile));
 
-					// The profile label and list start hidden and are shown only when the
-					// preselected product line has several profiles.
+					// The profile label and list start hidden and are shown, with the profiles of
+					// the preselected product line only, when that line has several profiles.
 					if (option.Selected)
 					{
 						lblProductProfile.Style.display_inline();
 						cmbProductProfile.Style.display_inline();
-					}
 
-					for (int p = 0; p < profileParts.Length; p++)
-					{
-						new Option(cmbProductProfile, "cmbProductProfile", profileParts[p], productProfile[p]);
+						for (int p = 0; p < profileParts.Length; p++)
+						{
+							new Option(cmbProductProfile, "cmbProductProfile", profileParts[p], productProfile[p]);
+						}
 					}
 				}
 			}
