@@ -77,6 +77,7 @@ namespace MixLogic.Reports
                             item.VOCTotal = cl.VOCTotal;
                             item.VOCTotalME = cl.VOCTotalMinusExempt;
                             double.TryParse(cl.SpecificGravity, out specificGravity);
+                            item.FinalColActualGrams = specificGravity > 0.0 ? item.FinalColActualGrams / specificGravity : 0.0;
                             item.Ratio = qItem.RatioString().Replace(" ", string.Empty);
                             item.ProductCategory = cl.ProductCategoryDescription;
                             item.RTSIngredient = cl.RTSIngredient.ToString();
@@ -100,6 +101,7 @@ namespace MixLogic.Reports
                         item.VOCTotal = cl.VOCTotal;
                         item.VOCTotalME = cl.VOCTotalMinusExempt;
                         double.TryParse(cl.SpecificGravity, out specificGravity);
+                        item.FinalColActualGrams = specificGravity > 0.0 ? item.FinalColActualGrams / specificGravity : 0.0;
                         item.Ratio = qItem.RatioString().Replace(" ", string.Empty);
                         item.ProductCategory = cl.ProductCategoryDescription;
                         item.RTSIngredient = cl.RTSIngredient.ToString();
@@ -124,6 +126,7 @@ namespace MixLogic.Reports
                             item.VOCTotal = cl.VOCTotal;
                             item.VOCTotalME = cl.VOCTotalMinusExempt;
                             double.TryParse(cl.SpecificGravity, out specificGravity);
+                            item.FinalColActualGrams = specificGravity > 0.0 ? item.FinalColActualGrams / specificGravity : 0.0;
                             item.Ratio = qItem.RatioString().Replace(" ", string.Empty);
                             item.ProductCategory = cl.ProductCategoryDescription;
                             item.RTSIngredient = cl.RTSIngredient.ToString();
@@ -168,10 +171,10 @@ namespace MixLogic.Reports
             double rl_TotalLiters             = 0;
             double rl_TotalVOCMinExempt       = 0;
             double rl_TotalVOCBlendMinExempt  = 0;
-            // Uses the specific gravity parsed last in the collection loop, for every mix. For
-            // liters, 0.001 / SG turns grams into liters; 1000 g at SG 1.0 gives 1 liter. If no
-            // ingredient parsed, specificGravity is still 0 here.
-            double rl_blendWeight             = 0.001 / specificGravity;
+            // Each item's amount is already its grams divided by its own specific gravity
+            // (millilitres; 0 when the gravity is missing or zero), so 0.001 turns it into liters;
+            // 1000 g at SG 1.0 gives 1 liter.
+            double rl_blendWeight             = 0.001;
             double rl_coatingWeightExemptVal  = 1;
             //Named groups are printed in the first pass, unnamed groups in the second
             for (int pass = 0; pass < 2; pass++)
@@ -237,15 +240,15 @@ namespace MixLogic.Reports
 
                         if (IsVocUnitLbsGallon)
                         {
-                            // For lbs/gallon, grams become gallons by dividing by 3785.4118 mL per
-                            // gallon times SG. 1000 g at SG 1.0 gives about 0.264 gallon.
-                            rl_blendWeight           = 1 / (3785.4118 * specificGravity);
+                            // For lbs/gallon, millilitres become gallons by dividing by 3785.4118 mL
+                            // per gallon. 1000 g at SG 1.0 gives about 0.264 gallon.
+                            rl_blendWeight           = 1 / 3785.4118;
                             // Turns a g/L VOC value into lbs/gallon, so 420 g/L prints as about
                             // 3.50. In liter mode the factor stays 1 and values pass through
                             // unchanged.
                             rl_coatingWeightExemptVal = 0.0083454;
                         }
-                        // Overwrites the gram amount with a volume rounded to 3 places. Every
+                        // Overwrites the millilitre amount with a volume rounded to 3 places. Every
                         // later use of FinalColActualGrams in this loop is a volume, not grams.
                         item.FinalColActualGrams = Math.Round((item.FinalColActualGrams * rl_blendWeight), 3);
                         item.VOCDryMinExempt     = item.VOCDryMinExempt * rl_coatingWeightExemptVal;
