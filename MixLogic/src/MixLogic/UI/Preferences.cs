@@ -152,14 +152,13 @@ namespace MixLogic.UI
 
       List<string> featureGUIDs = new List<string>();
 
-      // Only the names of posted variables are read. A feature select posted as "Disabled" is
-      // still collected here.
+      // Every feature select posts, so only those posted as "Enabled" are collected here.
       foreach (string str in PageState.PostVariableNames)
       {
         // Feature selects are named "SOFTWAREFEATURE_" plus the feature GUID in Render. The prefix
         // test ignores case, and the GUID is taken as the second '_' piece, so the GUID itself
         // must contain no underscore.
-        if (str.ToLower().IndexOf("softwarefeature_") == 0)
+        if (str.ToLower().IndexOf("softwarefeature_") == 0 && PageState[str] == "Enabled")
         {
           string[] stuff = str.Split('_');
           featureGUIDs.Add(stuff[1]);
