@@ -109,5 +109,23 @@ namespace UserData.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void FillsOnlyTheAccountsOfTheGivenAccountGroup()
+        {
+            string group = Guid.NewGuid().ToString();
+            var list = caldafen.ObjectMap.ActiveMap.ListAccount;
+            foreach (string owner in new[] { group, Guid.NewGuid().ToString() })
+            {
+                var account = caldafen.ObjectMap.ActiveMap.Account;
+                account.OwnerGUID = owner;
+                account.Name = "Global Account";
+                list.Add(account);
+            }
+            store.SaveAccounts(new UniversalObject.AccountList(list));
+
+            var back = store.FillAccounts(group, "", "", "");
+            Assert.Equal(group, Assert.Single(back).OwnerGUID);
+        }
     }
 }

@@ -378,7 +378,7 @@ namespace UserData
 
             // Passwords are stored enciphered, so each account password is deciphered with the
             // "account" key before the list is handed out.
-            lst = xLoadAccountList(null, null, aSPRAYBOOTHLIMIT, aPRIMARYQUEUELIMIT, aSECONDARYQUEUELIMIT, aHISTORYQUEUELIMIT, aSECURITYCANMODIFYQUEUE, aNAME, aLOGIN, null, aPASSWORD, aACCOUNTGUID, aAUTOLOAD_ACCOUNT, null, null, null, null);
+            lst = xLoadAccountList(aACCOUNTGROUPGUID, null, aSPRAYBOOTHLIMIT, aPRIMARYQUEUELIMIT, aSECONDARYQUEUELIMIT, aHISTORYQUEUELIMIT, aSECURITYCANMODIFYQUEUE, aNAME, aLOGIN, null, aPASSWORD, aACCOUNTGUID, aAUTOLOAD_ACCOUNT, null, null, null, null);
 
             foreach (ao.Account ac in lst)
             {
