@@ -127,5 +127,37 @@ namespace UserData.Tests
             var back = store.FillAccounts(group, "", "", "");
             Assert.Equal(group, Assert.Single(back).OwnerGUID);
         }
+
+        /// <summary>
+        /// The ratio selector's stock query (run on the market database, reading the store's InventoryItem) keeps a
+        /// combination product that only other accounts hold in stock, unselected for this account.
+        /// </summary>
+        [Fact]
+        public void StockQueryKeepsACombinationProductThatOnlyAnotherAccountStocks()
+        {
+            string root = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(UserDataStoreTests).Assembly.Location), "..");
+            SqlServerStandIn.Program.LoadScript(System.IO.Path.Combine(root, "tests", "MixLogic.Tests", "MarketColours.sql"));
+            MixLogicSettings.Settings.gs.DataStoreName = "UserData";
+            var item = PaintObject.ObjectMap.ActiveMap.InventoryItem;
+            item.MarketingItemNumber = "I20M3"; // the clearcoat of ratio 7, combination 1
+            item.IsSelected = true;
+            var items = PaintObject.ObjectMap.ActiveMap.ListInventoryItem;
+            items.Add(item);
+            store.SaveInventoryItems(Guid.NewGuid().ToString(), items);
+
+            var rows = new System.Collections.Generic.List<string>();
+            string market = MixLogicSettings.Settings.gs.DataStoreConnectionString.Replace("Initial Catalog=UserData", "Initial Catalog=db20Market");
+            foreach (string query in new[] { store.CrossDBQueryBaseRatioCombinationNumbersWithSelectedStock(Guid.NewGuid().ToString()),
+                store.CrossDBQueryBaseRatioNumbersWithSelectedStock(Guid.NewGuid().ToString()) })
+                using (var c = new System.Data.SqlClient.SqlConnection(market))
+                using (var cmd = new System.Data.SqlClient.SqlCommand(query, c))
+                {
+                    c.Open();
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read())
+                            rows.Add(r[0] + "/" + r[1] + "/" + (r.IsDBNull(2) ? "unselected" : r[2].ToString()) + "/" + r[3]);
+                }
+            Assert.Equal(new[] { "7/1/unselected/I20CC", "7/1/unselected/I20CC" }, rows);
+        }
     }
 }

@@ -121,9 +121,8 @@ namespace UserData
         }
 
         /// <summary>
-        /// The LEFT OUTER JOIN keeps combination products that have no inventory row. Those rows
-        /// come back with IsSelected and OwnerGUID NULL, which is why the WHERE clause also accepts
-        /// OwnerGUID IS NULL.
+        /// The LEFT OUTER JOIN keeps combination products that have no inventory row of the
+        /// account (the account is a join condition). Those rows come back with IsSelected NULL.
         /// </summary>
         public string CrossDBQueryBaseRatioCombinationNumbersWithSelectedStock(string accountguid)
         {
@@ -135,8 +134,7 @@ namespace UserData
                 dbo.MarketingItemHierarchy ON dbo.Product.ProductId = dbo.MarketingItemHierarchy.ProductId INNER JOIN
                 dbo.MarketingItem ON dbo.MarketingItemHierarchy.MarketingItemId = dbo.MarketingItem.MarketingItemId INNER JOIN
                 dbo.BaseRatioCombination ON dbo.BaseRatioCombinationRatio.BaseRatioCombinationId = dbo.BaseRatioCombination.BaseRatioCombinationId LEFT OUTER JOIN
-                {0}.dbo.InventoryItem ON dbo.MarketingItem.MarketingItemNumber = {0}.dbo.InventoryItem.MarketingItemNumber
-                WHERE ({0}.dbo.InventoryItem.OwnerGUID = N'{1}') OR ({0}.dbo.InventoryItem.OwnerGUID IS NULL)
+                {0}.dbo.InventoryItem ON dbo.MarketingItem.MarketingItemNumber = {0}.dbo.InventoryItem.MarketingItemNumber AND ({0}.dbo.InventoryItem.OwnerGUID = N'{1}')
                 ORDER BY dbo.BaseRatio.BaseRatioNumber, dbo.BaseRatioCombination.CombinationNumber, dbo.Product.ProductNumber", MixLogicSettings.Settings.gs.DataStoreName, EscapeSqlLiteral(accountguid));
         }
 
@@ -155,8 +153,7 @@ namespace UserData
                 dbo.MarketingItemHierarchy ON dbo.Product.ProductId = dbo.MarketingItemHierarchy.ProductId INNER JOIN
                 dbo.MarketingItem ON dbo.MarketingItemHierarchy.MarketingItemId = dbo.MarketingItem.MarketingItemId INNER JOIN
                 dbo.BaseRatioCombination ON dbo.BaseRatioCombinationRatio.BaseRatioCombinationId = dbo.BaseRatioCombination.BaseRatioCombinationId LEFT OUTER JOIN
-                {0}.dbo.InventoryItem ON dbo.MarketingItem.MarketingItemNumber = {0}.dbo.InventoryItem.MarketingItemNumber
-                WHERE ({0}.dbo.InventoryItem.OwnerGUID = N'{1}') OR ({0}.dbo.InventoryItem.OwnerGUID IS NULL)
+                {0}.dbo.InventoryItem ON dbo.MarketingItem.MarketingItemNumber = {0}.dbo.InventoryItem.MarketingItemNumber AND ({0}.dbo.InventoryItem.OwnerGUID = N'{1}')
                 ORDER BY dbo.BaseRatio.BaseRatioNumber, dbo.BaseRatioCombination.CombinationNumber, dbo.Product.ProductNumber", MixLogicSettings.Settings.gs.DataStoreName, EscapeSqlLiteral(accountguid));
         }
 
