@@ -1493,6 +1493,20 @@ CREATE VIEW [dbo].[SearchQueueItemMixProductNumber] AS
 SELECT QueueItem_Id AS SearchQueueItemMixProductNumber_Id, GUID AS QueueItemGUID, MixProductNumber
 FROM QueueItem
 GO
+CREATE VIEW [dbo].[SearchOwnColor] AS
+SELECT o.OwnColor_Id, o.Name, o.QueueGUID, o.MixDescription, o.BrandName, o.Brand_Id, o.MixProduct, o.MixProductNumber, o.UOM_Amount_Id,
+       o.UOM_AmountOriginalSearch_Id, o.UOM_AmountPoured_Id, o.UOM_AmountLeft_Id, o.UOM_AmountOfFinalColor_Id, o.UOM_AmountOfPreTintColor_Id,
+       o.UOM_AmountSprayed_Id, o.UOM_AmountWasted_Id, o.FinalColorDataSaved, o.BillingType, o.BillingNumber, o.DistributionMethod, o.MixType,
+       o.OriginalMixType, o.MixRegistered, o.RegisterDate, o.MixStatus, o.MixingStage, o.WorkOrder, o.MixNumber, o.ListOrder, o.Message,
+       o.CreatedBy, o.CreationDate, o.MixOwner, o.ColorMixedBy, o.ColorMixedDate, o.RTSMixedBy, o.RTSMixedDate, o.LastMixedDate, o.CanWeight,
+       o.MixLogicCode, o.SprayoutIdLocation, o.SprayoutAvailable, o.TintingAttempts, o.ColorSplits, o.Formula_Id, o.UsageResult_Usage_Id,
+       o.UsageSearchCriteria_Id, o.Notes, o.OwnCustomerReference, o.OwnColorDescription, o.OwnColorNumber, o.OwnCreatedDate, o.OwnColorType,
+       o.OwnMixNumber, o.OwnFormulaGUID, o.OriginalColorDescription, o.OriginalColorMixlogicCode, o.OriginalColorVersion, o.OriginalColorLayer,
+       o.MixValue, o.SplitFromQueueItemGUID, o.CombinedMixDescription, o.GUID, o.OwnerGUID, o.Deleted, o.DateCreated, o.DateChanged,
+       o.DateDeleted, o.RecordType, o.LoadSequence, o.Context, u.ColorGroup, o.OwnCreatedDate AS OwnCreatedDateFrom,
+       o.OwnCreatedDate AS OwnCreatedDateTo, o.OwnColor_Id AS SearchOwnColor_Id, u.ColorGroup AS OwnColorFamily
+FROM OwnColor o LEFT OUTER JOIN UsageResult u ON o.UsageResult_Usage_Id = u.UsageResult_Id
+GO
 -- dbo.SplitString(list, delimiter): the non-empty, trimmed parts of a delimited list, as column Data
 CREATE FUNCTION [dbo].[SplitString] (@List nvarchar(max), @Delimiter nvarchar(10))
 RETURNS TABLE

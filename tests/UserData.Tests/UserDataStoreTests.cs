@@ -111,6 +111,35 @@ namespace UserData.Tests
         }
 
         [Fact]
+        public void FindsOnlyTheOwnColoursCreatedInTheGivenDateRangeUnderADayFirstCulture()
+        {
+            string account = Guid.NewGuid().ToString();
+            var list = caldafen.ObjectMap.ActiveMap.ListOwnColor;
+            foreach (string created in new[] { "03/10/2026", "03/20/2026" })
+            {
+                var colour = caldafen.ObjectMap.ActiveMap.OwnColor;
+                colour.OwnerGUID = account;
+                colour.OwnColorNumber = created;
+                colour.OwnCreatedDate = created;
+                list.Add(colour);
+            }
+            store.SaveOwnColor(list);
+
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var back = store.GetOwnColorsGuids(account, "", "", "", "", "", "", "", "",
+                    new DateTime(2026, 3, 18).Ticks, new DateTime(2026, 3, 25).Ticks, "", "", "");
+                Assert.Equal(((caldafen.OwnColor)list[1]).GUID, Assert.Single(back));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void FillsOnlyTheAccountsOfTheGivenAccountGroup()
         {
             string group = Guid.NewGuid().ToString();

@@ -48,13 +48,14 @@ namespace UserData
             return v;
         }
 
+        /// <summary>Each filter is a column compared with "=", or a condition in which {0} stands for the value.</summary>
         static string Where(string[] filters, object[] values)
         {
             var sb = new StringBuilder();
             for (int i = 0; i < filters.Length; i++)
             {
                 if (values[i] == null || filters[i].Length == 0 || (values[i] is INVarChar && values[i].ToString() == null)) continue;
-                sb.Append(sb.Length == 0 ? " WHERE " : " AND ").Append('[').Append(filters[i]).Append("] = ").Append(Param(values[i]));
+                sb.Append(sb.Length == 0 ? " WHERE " : " AND ").Append(filters[i].Contains("{0}") ? string.Format(filters[i], Param(values[i])) : "[" + filters[i] + "] = " + Param(values[i]));
             }
             return sb.ToString();
         }

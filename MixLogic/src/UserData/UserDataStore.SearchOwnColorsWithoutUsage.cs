@@ -70,8 +70,8 @@ namespace UserData
             // Select returns the head of a linked chain of rows, and Next walks it. A null head
             // means no matches, and the empty list is returned.
             Manager.SearchOwnColor row = null;
-			// The bounds are sent as short date strings in the current culture, so the time of day
-			// is dropped and the format follows the machine's regional settings.
+			// The bounds are sent as yyyyMMdd date strings, so the time of day is dropped and the
+			// format does not follow the machine's regional settings.
 			// OwnCreatedDateStartRange and OwnCreatedDateEndRange are accepted but never passed to
 			// the query.
 			for (row = Manager.SearchOwnColor.Select(
@@ -88,7 +88,7 @@ namespace UserData
 					, OwnFormulaGUID, OriginalColorDescription, OriginalColorMixlogicCode
 					, OriginalColorVersion, OriginalColorLayer, MixValue, SplitFromQueueItemGUID, CombinedMixDescription
 					, GUID, OwnerGUID, Deleted, DateCreated, DateChanged, DateDeleted, RecordType
-					, null, Context, OwnColorFamily, dateMin.ToShortDateString(), dateMax.ToShortDateString());
+					, null, Context, OwnColorFamily, dateMin.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), dateMax.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture));
 				row != null; row = row.Next)
 			{
 				// A fresh object is taken from the map for every row. Adding the same instance
