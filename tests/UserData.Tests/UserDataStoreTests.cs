@@ -132,6 +132,8 @@ namespace UserData.Tests
                 var back = store.GetOwnColorsGuids(account, "", "", "", "", "", "", "", "",
                     new DateTime(2026, 3, 18).Ticks, new DateTime(2026, 3, 25).Ticks, "", "", "");
                 Assert.Equal(((caldafen.OwnColor)list[1]).GUID, Assert.Single(back));
+                // The search page then loads the found colours by GUID.
+                Assert.Equal("03/20/2026", ((caldafen.OwnColor)Assert.Single(store.dds_OwncolorInfo(account, back))).OwnColorNumber);
             }
             finally
             {

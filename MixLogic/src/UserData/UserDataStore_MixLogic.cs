@@ -357,7 +357,7 @@ WHERE
 
         // Bound to the first filter slot. Null leaves that filter off.
         int? queue = null;
-        nvarchar50? d1SQ = d1.ToShortDateString(), d2SQ = d2.ToShortDateString();
+        nvarchar50? d1SQ = d1.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), d2SQ = d2.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
         nvarchar50? n = OwnerGUID, c = Context;
 
         // The arguments are positional and follow the filter order expected by
