@@ -10,7 +10,8 @@ using Xunit;
 
 namespace Workstation.Tests
 {
-    /// <summary>JalteNo: an alert on the scale terminal stays on its display until the terminal's OK (Enter).</summary>
+    /// <summary>JalteNo's scale terminal screens as its display and keypad drive them: an alert stays on the display until
+    /// the terminal's OK (Enter); the colour results.</summary>
     [Collection("Service")]
     public class TerminalAlertTests
     {
@@ -44,28 +45,47 @@ namespace Workstation.Tests
             }
         }
 
-        [Fact]
-        public void Alert_WaitsForTheTerminalsEnter()
+        /// <summary>Runs the screen on the terminal for the session set beforehand, then drops both.</summary>
+        private static View Drive(Terminal terminal, View screen)
         {
-            var terminal = new Terminal(Key.Enter);
             var factory = (CommandLibFactory)Activator.CreateInstance(typeof(CommandLibFactory), true);
             typeof(CommandLibFactory).GetField("ecoCommandLib", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(factory, terminal.GetTransparentProxy());
             CommandLibFactory.inst = factory;
             try
             {
-                Data.currentSession = new Data.ScaleSession();
-                // The ratio amount screen without a chosen ratio alerts and goes back.
-                Assert.Equal(View.Backup, ScreenController.GetScreen(View.RatioSetAmount).Start());
+                return ScreenController.GetScreen(screen).Start();
             }
             finally
             {
                 CommandLibFactory.inst = null;
                 Data.currentSession = null;
             }
+        }
+
+        [Fact]
+        public void Alert_WaitsForTheTerminalsEnter()
+        {
+            var terminal = new Terminal(Key.Enter);
+            Data.currentSession = new Data.ScaleSession();
+            // The ratio amount screen without a chosen ratio alerts and goes back.
+            Assert.Equal(View.Backup, Drive(terminal, View.RatioSetAmount));
 
             int shown = terminal.Log.IndexOf("text No Ratio Selected");
             Assert.True(shown >= 0, string.Join("|", terminal.Log));
             Assert.Equal(new[] { "key", "restore popup" }, terminal.Log.GetRange(shown + 1, terminal.Log.Count - shown - 1).FindAll(e => e == "key" || e.StartsWith("restore")));
+        }
+
+        [Fact]
+        public void OwnColorResults_F10StaysOnTheList()
+        {
+            var terminal = new Terminal(Key.F10, Key.Esc);
+            Data.currentSession = new Data.ScaleSession();
+            Data.currentSession.CurrentSearch.tabGroup = "3";
+            Data.currentSession.OwnColors.Add(caldafen.ObjectMap.ActiveMap.OwnColor);
+
+            // An own colour has no related colours, so F10 leaves the list as it is and Esc goes back.
+            Assert.Equal(View.Backup, Drive(terminal, View.ColorResult));
+            Assert.Equal(2, terminal.Log.FindAll(e => e == "key").Count);
         }
     }
 }

@@ -296,7 +296,8 @@ namespace JalteNo.Screens.Search.Color
                     }
                     else if (nextFunction == (int)QuickKeys.F10) // view related color
                     {
-                        if (dgColors.Rowcount > 0)
+                        // Own colours (group 3) have no related colours, as the hidden button shows.
+                        if (tabGroup != "3" && dgColors.Rowcount > 0)
                         {
                             // This sets CurrentUsage without the clearing done on Enter. The
                             // related screen reads RelatedUsages from this usage.
