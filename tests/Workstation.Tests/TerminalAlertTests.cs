@@ -11,7 +11,7 @@ using Xunit;
 namespace Workstation.Tests
 {
     /// <summary>JalteNo's scale terminal screens as its display and keypad drive them: an alert stays on the display until
-    /// the terminal's OK (Enter); the colour results.</summary>
+    /// the terminal's OK (Enter); the colour results; the simulator's display.</summary>
     [Collection("Service")]
     public class TerminalAlertTests
     {
@@ -86,6 +86,18 @@ namespace Workstation.Tests
             // An own colour has no related colours, so F10 leaves the list as it is and Esc goes back.
             Assert.Equal(View.Backup, Drive(terminal, View.ColorResult));
             Assert.Equal(2, terminal.Log.FindAll(e => e == "key").Count);
+        }
+
+        [Fact]
+        public void Simulator_RestoresAStoredAreaEachTimeItIsAsked()
+        {
+            Assert.True(UiThread.Run(() =>
+            {
+                var simulator = new JalteNo.Simulator.CommandLib();
+                simulator.BitmapStorefromScreen(109, 59, 102, 42, "message");
+                Assert.Equal("1", simulator.BitmapDisplay(109, 59, false, "message"));
+                Assert.Equal("1", simulator.BitmapDisplay(109, 59, false, "message"));
+            }, TimeSpan.FromMinutes(1)));
         }
     }
 }

@@ -346,10 +346,9 @@ namespace JalteNo.Simulator
 
         public string BitmapDisplay(int x, int y, bool invert, string internalName)
         {
-            // Each stored bitmap can be shown only once, because it is removed from the table
-            // after drawing. Names are case-insensitive.
+            // A stored bitmap stays in the table after drawing, as on the terminal, so it can be
+            // shown again until a new store replaces it. Names are case-insensitive.
             Globals.gr.DrawImage(Ht[internalName.ToLower()] as Bitmap, x, y);
-            Ht.Remove(internalName.ToLower());
             Globals.TS.Invalidate();
             return "1";
         }
