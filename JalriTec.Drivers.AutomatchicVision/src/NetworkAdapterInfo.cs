@@ -51,22 +51,12 @@ namespace JalriTec.Drivers.AutomatchicVision
         }
 
         /// <summary>
-        /// Mixes all six properties, while equality compares only Id. Two adapters that are equal
-        /// can therefore hash differently if their other fields differ. Throws when
-        /// BroadcastAddress, Description, Id, LocalIPAddress or Name is null.
+        /// Hashes the Id only, as equality compares only Id, so two adapters that are equal hash
+        /// alike whatever their other fields. A null Id hashes to 0.
         /// </summary>
         public int GetHashCode(NetworkAdapterInfo obj)
         {
-            unchecked
-            {
-                var hashCode = (3 * 5) + obj.AdapterType.GetHashCode();
-                hashCode = (hashCode * 5) + obj.BroadcastAddress.GetHashCode();
-                hashCode = (hashCode * 5) + obj.Description.GetHashCode();
-                hashCode = (hashCode * 5) + obj.Id.GetHashCode();
-                hashCode = (hashCode * 5) + obj.LocalIPAddress.GetHashCode();
-                hashCode = (hashCode * 5) + obj.Name.GetHashCode();
-                return hashCode;
-            }
+            return obj.Id == null ? 0 : obj.Id.GetHashCode();
         }
         #endregion IEqualityComparer<NetworkAdapterInfo> Members
 

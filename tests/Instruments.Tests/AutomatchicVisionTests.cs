@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using NetworkAdapterInfo = JalriTec.Drivers.AutomatchicVision.NetworkAdapterInfo;
 using SELROTEC.Instrument.Domain;
 using SELROTEC.Instruments;
 using Xunit;
@@ -31,6 +34,26 @@ namespace Instruments.Tests
             workList.WorkListRecords.Add(new WorkListRecord("  Door", null, "VW", "3", "LA7W"));
             workList.WorkListRecords.Add(new WorkListRecord("> Hood", null, "BMW", "", "300"));
             return workList;
+        }
+
+        private static NetworkAdapterInfo Adapter(string id, string name, string address)
+        {
+            var adapter = (NetworkAdapterInfo)Activator.CreateInstance(typeof(NetworkAdapterInfo), true);
+            typeof(NetworkAdapterInfo).GetProperty("Id").SetValue(adapter, id);
+            typeof(NetworkAdapterInfo).GetProperty("Name").SetValue(adapter, name);
+            typeof(NetworkAdapterInfo).GetProperty("Description").SetValue(adapter, "Intel(R) Ethernet");
+            typeof(NetworkAdapterInfo).GetProperty("LocalIPAddress").SetValue(adapter, IPAddress.Parse(address));
+            typeof(NetworkAdapterInfo).GetProperty("BroadcastAddress").SetValue(adapter, IPAddress.Parse("192.168.1.255"));
+            return adapter;
+        }
+
+        [Fact]
+        public void AnAdapterWhoseAddressChangedIsTheSameKeyOfASet()
+        {
+            var first = Adapter("{4D36E972}", "Ethernet", "192.168.1.20");
+            var set = new HashSet<NetworkAdapterInfo>(first) { first, Adapter("{4D36E972}", "Ethernet 2", "192.168.1.21") };
+
+            Assert.Single(set);
         }
 
         [Fact]
