@@ -223,9 +223,9 @@ namespace PaintObject
                     else if (DateTime.TryParse(sx, out xd) && DateTime.TryParse(sy, out yd))
                     {
                         if (DateTime.Compare(xd, yd) < 0)
-                            return 1 * d;
-                        else if (DateTime.Compare(xd, yd) > 0)
                             return -1 * d;
+                        else if (DateTime.Compare(xd, yd) > 0)
+                            return 1 * d;
                     }
                     else
                     {

@@ -129,6 +129,21 @@ namespace MixData.Tests
         }
 
         [Fact]
+        public void FamilyAndFleetSortersPutTheEarlierDateFirstWhenAscending()
+        {
+            Family earlyFamily = ObjectMap.ActiveMap.Family, lateFamily = ObjectMap.ActiveMap.Family;
+            earlyFamily.Message = "2026-03-02";
+            lateFamily.Message = "2026-03-20";
+            FleetCompanyDetail earlyFleet = ObjectMap.ActiveMap.FleetCompanyDetail, lateFleet = ObjectMap.ActiveMap.FleetCompanyDetail;
+            earlyFleet.FleetGroup = "2026-03-02";
+            lateFleet.FleetGroup = "2026-03-20";
+
+            Assert.True(new FamilyList.FamilySorter("Message").Compare(earlyFamily, lateFamily) < 0);
+            Assert.True(new FamilyList.FamilySorter("-Message").Compare(earlyFamily, lateFamily) > 0);
+            Assert.True(new FleetCompanyDetailList.FleetCompanyDetailSorter("FleetGroup").Compare(earlyFleet, lateFleet) < 0);
+        }
+
+        [Fact]
         public void PageScriptWritesDecimalsWithAPointUnderACommaCulture()
         {
             FormulaColorant fc = Colorant("A", 12.5, "1.0");
