@@ -263,11 +263,10 @@ namespace MixLogicData
                     {
                         string oldMember = !reader.IsDBNull(3) ? reader[3].ToString() : string.Empty;
                         string oldNumber = !reader.IsDBNull(5) ? reader[5].ToString() : string.Empty;
-                        // Only the first row is used. A null or non-numeric old number makes
-                        // Convert.ToInt32 throw here: null converts to 0, but the empty-string
-                        // fallback does not. Both keys are added together, so either both are
-                        // cached or neither is.
-                        HtBridgeTable.Add(productFamilyMemberNumber, Convert.ToInt32(oldNumber));
+                        // Only the first row is used. A null old number is cached as 0, the same
+                        // as no row; a non-numeric one makes Convert.ToInt32 throw here. Both keys
+                        // are added together, so either both are cached or neither is.
+                        HtBridgeTable.Add(productFamilyMemberNumber, (oldNumber == string.Empty) ? 0 : Convert.ToInt32(oldNumber));
                         HtBridgeTable.Add(productFamilyMemberNumber + "ProductFamilyMember", oldMember);
                         break;
                     }
