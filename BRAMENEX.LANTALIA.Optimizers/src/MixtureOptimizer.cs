@@ -188,8 +188,9 @@ namespace BRAMENEX.LANTALIA.Optimizers {
             }
 
             // Initialization is only feasible when the summed lower bounds lie between 0 and
-            // SumBound; otherwise the mixture is left unchanged and false is returned.
-            if (largestSum >= lowestSum && (lowestSum >= 0 && lowestSum <= SumBound)) {
+            // SumBound and the summed upper bounds reach SumBound; otherwise the mixture is left
+            // unchanged and false is returned.
+            if (largestSum >= SumBound && (lowestSum >= 0 && lowestSum <= SumBound)) {
                 // This is the shared fraction k of each free range. For example, lower bounds 0.1
                 // and 0.2 and upper bounds 0.5 and 0.8 with SumBound 1 give k = (1-0.3)/(1.3-0.3)
                 // = 0.7. Equal sums of lower and upper bounds make this a division by zero.

@@ -1253,9 +1253,9 @@ namespace BRAMENEX.LANTALIA.Optimizers
 				if (pAuxvar[NP*(NP + 1)/2] != 0.0)
 					PPOptimizer.debug("\npAUX overflow");
 
-				// A run that never finished an iteration gives 13, which replaces any code set
-				// earlier.
-				if (control.Iterations == 0)
+				// A run that never finished an iteration gives 13, which replaces the code it ended
+				// with; a positive code from the input checks is kept.
+				if (control.Iterations == 0 && OK <= 0)
 					OK = 13;
 
 				return OK;

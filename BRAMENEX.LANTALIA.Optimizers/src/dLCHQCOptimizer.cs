@@ -336,10 +336,11 @@ namespace BRAMENEX.LANTALIA.Optimizers
       if (Standard != null && Standard.Length != Batch.Length) throw new ApplicationException(
         @"Number of measurements in standard and batch must be equal");
 
-      if (Scenes == null) throw new ApplicationException("No scenes specified");
+      if (Scenes == null) return OptimizationError(throwExceptions,
+        ErrorCode.NoScenesProvided, "No scenes specified", null);
       // A null SceneWeights is allowed and means weight 1 for every scene in LoadTarget.
-      if (SceneWeights != null && Scenes.Length != SceneWeights.Length) 
-        throw new ApplicationException("Number of scenes and sceneweights differ");
+      if (SceneWeights != null && Scenes.Length != SceneWeights.Length) return OptimizationError(throwExceptions,
+        ErrorCode.InvalidWeights, "Number of scenes and sceneweights differ", null);
 
       // This counts raw reflection values, not the 3-per-scene target points that LoadTarget
       // builds.

@@ -56,14 +56,12 @@ namespace BRAMENEX.LANTALIA.Optimizers {
         /// Checks whether the optimizer has been initialized properly
         /// </summary>
         /// <returns>An error code which equals 0 if the optimizer is initialized properly.</returns>
-        /// <exception cref="ApplicationException">Thrown if scenes is null or if scene weights have an incorrect number of elements.</exception>
+        /// <exception cref="OptimizationException">Thrown, when throwExceptions is true, if scenes is null or if scene weights have an incorrect number of elements.</exception>
         public override ErrorCode CheckInput(bool throwExceptions) {
             ErrorCode e = base.CheckInput(throwExceptions);
             if (e!=ErrorCode.Correct) return e;
-            // This throws whatever throwExceptions says, unlike the base check, which can return
-            // an error code instead.
-            if (Scenes == null) throw new ApplicationException("No scenes specified");
-            if (SceneWeights != null && Scenes.Length != SceneWeights.Length) throw new ApplicationException("Number of scenes and sceneweights differ");
+            if (Scenes == null) return OptimizationError(throwExceptions, ErrorCode.NoScenesProvided, "No scenes specified", null);
+            if (SceneWeights != null && Scenes.Length != SceneWeights.Length) return OptimizationError(throwExceptions, ErrorCode.InvalidWeights, "Number of scenes and sceneweights differ", null);
             return ErrorCode.Correct;
         }
 

@@ -22,8 +22,8 @@ namespace BRAMENEX.LANTALIA.Standards {
         // Public methods ---------------------------------------------------------
         public void Delete() { base.InternalDelete(); }
 
-        public new ProductCharacteristic Parent {
-            get { return (ProductCharacteristic)base.Parent; }
+        public new ProductCharacteristicValue Parent {
+            get { return (ProductCharacteristicValue)base.Parent; }
         }
 
         // Private properties -----------------------------------------------------

@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Linq;
 using BRAMENEX.LANTALIA.Common;
+using BRAMENEX.LANTALIA.Optimizers;
 using BRAMENEX.LANTALIA.Optimizers.PaintKS;
 using BRAMENEX.LANTALIA.Standards;
 using BRAMENEX.LANTALIA.Standards.ColorDescriptors;
@@ -8,7 +10,7 @@ using Xunit;
 
 namespace Colorimetrics.Tests
 {
-    /// <summary>K&amp;S fit of one colorant (PaintKS.OptimizeKM), built as the optimizer facade builds it.</summary>
+    /// <summary>K&amp;S fit of one colorant (PaintKS.OptimizeKM) and mixture fits, built as the optimizer facade builds them.</summary>
     public class OptimizerStepTests
     {
         static readonly TRange Range = new TRange(400, 10, 31);
@@ -62,6 +64,74 @@ namespace Colorimetrics.Tests
             var red = optimizer.PhysicalModel.Colorants["R"].Geometries[0].Characteristics;
             Assert.Equal(0.4, red[ProductCharacteristic.Types.K].Values[25].Value, 2);
             Assert.Equal(0.5, red[ProductCharacteristic.Types.S].Values[25].Value, 2);
+        }
+
+        [Fact]
+        public void InitializeMixture_UpperBoundsSummingBelowTheSumBound_ReturnsFalse()
+        {
+            var mixture = new SampleFormula("VirtualProduct", 1);
+            mixture.Colorants.Add("W", 0.5);
+            mixture.Colorants.Add("R", 0.5);
+            var optimizer = new KMReflectionMixtureOptimizer
+            {
+                Mixture = mixture,
+                Bounds = new Hashtable { { "W", new MixtureOptimizer.ColorantBounds(0, 0.3) }, { "R", new MixtureOptimizer.ColorantBounds(0, 0.3) } }
+            };
+
+            Assert.False(optimizer.InitializeMixture());
+            Assert.Equal(0.5, optimizer.Mixture.Colorants[0].Concentration);
+        }
+
+        [Fact]
+        public void dLChSubstitution_CheckInputWithoutExceptions_ReturnsTheSceneErrors()
+        {
+            var mixture = new SampleFormula("VirtualProduct", 1);
+            mixture.Colorants.Add("W", 0.5);
+            mixture.Colorants.Add("R", 0.5);
+            var sample = new Sample("mixture", "1", "-", DateTime.Now, "façade", "conversion") { Formula = mixture.Copy() };
+            var target = new ReflectionMeasurement { NormalizedFlag = true };
+            target.Geometries.Add(new ReflectionGeometry(0, 8, 0, 1)).ReflectionValues.Add(Range, Enumerable.Repeat(0.5, 31).ToArray());
+            var optimizer = new KMdLCHSubstitutionOptimizer { OriginalColorant = "R", Mixture = mixture, Samples = new[] { sample }, Targets = new[] { target } };
+            var scene = new ObservationSetup(Illuminants.D65, Observers.CIE10degree, Range);
+
+            var noScenes = optimizer.CheckInput(false);
+            optimizer.Scenes = new[] { scene, scene };
+            optimizer.SceneWeights = new[] { 1.0 };
+            var weightsMismatch = optimizer.CheckInput(false);
+
+            Assert.Equal(ErrorCode.NoScenesProvided, noScenes);
+            Assert.Equal(ErrorCode.InvalidWeights, weightsMismatch);
+        }
+
+        // With no colorant in the sum bound the mixture fit runs PAMRES, whose input checks stop before any iteration.
+        [Fact]
+        public void MixtureFit_ZeroWeightOrConcentrationsAboveUpperBounds_ReportTheirOwnCodes()
+        {
+            var km = Model(0.4, 0.4);
+            Func<double, double, double, KMReflectionMixtureOptimizer> optimizer = (w, r, wUpper) =>
+            {
+                var mixture = new SampleFormula("VirtualProduct", 1);
+                mixture.Colorants.Add("W", w);
+                mixture.Colorants.Add("R", r);
+                var curve = TheoreticalReflection.CalcKMReflection(mixture.Colorants, km, new object[] { 0.0, 8.0, 0.0, 1.0 });
+                var target = new ReflectionMeasurement { NormalizedFlag = true };
+                target.Geometries.Add(new ReflectionGeometry(0, 8, 0, 1)).ReflectionValues.Add(Range, curve.ToDoubleArray());
+                return new KMReflectionMixtureOptimizer
+                {
+                    Target = target, Product = km.Parent, Mixture = mixture, SumBound = 0,
+                    Bounds = new Hashtable { { "W", new MixtureOptimizer.ColorantBounds(0, wUpper, false) }, { "R", new MixtureOptimizer.ColorantBounds(0, 1, false) } }
+                };
+            };
+            var zeroWeight = optimizer(0.7, 0.3, 1);
+            Weights.SetWeight(zeroWeight.Target.Geometries[0].ReflectionValues[5], 0.0);
+            // W is 1e-8 above its upper bound: within the optimizer's bounds precision, outside the solver's.
+            var aboveBound = optimizer(0.5 + 1e-8, 0.3, 0.5);
+
+            zeroWeight.Run();
+            aboveBound.Run();
+
+            Assert.Equal(ErrorCode.InvalidWeights, zeroWeight.LastError);
+            Assert.Equal(ErrorCode.Impossible, aboveBound.LastError);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using BRAMENEX.LANTALIA.Standards;
 using BRAMENEX.LANTALIA.Standards.ColorDescriptors;
 using BRAMENEX.LANTALIA.Standards.Construction;
 using Xunit;
@@ -28,6 +30,22 @@ namespace Colorimetrics.Tests
             Assert.Equal(90, ((TLCh)new DimensionItem(lch.Name, true, false, lch.GetSerializedValue(), lch.ValueType).Value)[2]);
             Assert.Equal(40, ((TLab[])new DimensionItem(labs.Name, true, false, labs.GetSerializedValue(), labs.ValueType).Value)[0][0]);
             Assert.IsType<string>(new DimensionItem(other.Name, true, false, other.GetSerializedValue(), other.ValueType).Value);
+        }
+
+        [Fact]
+        public void CoVarianceOfACharacteristicValue_Parent_IsThatValue()
+        {
+            var product = new Product("VirtualProduct", 1, "SP", DateTime.Now);
+            var km = product.PhysicalModels.Add(ProductPhysicalModel.Types.KM, "-");
+            var geo = km.Geometries.Add(0, 8, 0, 1);
+            var colorant = km.Colorants.Add(product.Colorants.Add("R", ProductColorant.Types.Diffuse8, 1, "0")).Geometries.Add(geo);
+            var values = colorant.Characteristics.Add(ProductCharacteristic.Types.K).Values;
+            values.Add(new TRange(400, 10, 2), new[] { 0.5, 0.6 });
+            var value = values[0];
+
+            var coVariance = value.CoVariances.Add("R", "K", 0.01);
+
+            Assert.Same(value, coVariance.Parent);
         }
     }
 }
