@@ -163,5 +163,27 @@ namespace WebPages.Tests
             foreach (string page in new[] { "srchfleet.cli", "srchoemccsearch.cli" })
                 Assert.Equal(page + ": ", page + ": " + Shop.Request(page, new System.Collections.Specialized.NameValueCollection { { "type", "EcoMix" } }));
         }
+
+        /// <summary>An EcoMix formula request (srchformulas.cli) answers the formulas of the session's table, each under the GUID it is kept by there.</summary>
+        [Fact]
+        public void AnEcoMixFormulaRequestAnswersTheSessionsFormulas()
+        {
+            var shop = Shop.Account;
+            PaintObject.Formula formula = PaintObject.ObjectMap.ActiveMap.Formula;
+            formula.ProductNr = "I20ECOMIX";
+            var table = new System.Collections.Hashtable { { Guid.NewGuid().ToString(), formula } };
+            string key = (Shop.SessionId + "_SearchFormulas").ToLower();
+            AppObject.Globals.AddStateObject(key, table);
+            try
+            {
+                string reply = Shop.Request("srchformulas.cli", new System.Collections.Specialized.NameValueCollection { { "type", "EcoMix" } });
+                Assert.NotEqual("", reply);
+                PaintObject.Formula answered = PaintObject.ObjectMap.ActiveMap.Formula;
+                answered.FromZippedUUEncode(reply);
+                Assert.Equal("I20ECOMIX", answered.ProductNr);
+                Assert.Same(formula, table[answered.GUID]);
+            }
+            finally { AppObject.Globals.RemoveStateObject(key); }
+        }
     }
 }

@@ -145,9 +145,9 @@ namespace MixLogic.Search
 			//##20080229 - 7.5.2 - EcoMix fix
 			if(this["type"]=="EcoMix")
 			{
-				// _lstFormulas is only filled by the non-EcoMix branch of an earlier render of
-				// this same object; on a fresh page this writes nothing.
-				foreach(Formula f in _lstFormulas)
+				// The formulas of the session table, copied first as each is added to it again
+				// under a new key below.
+				foreach(Formula f in new ArrayList(ht.Values))
 				{
 					string s=Guid.NewGuid().ToString();
 					// Hashtable.Add throws on a duplicate key, and a fresh GUID keeps keys unique.
