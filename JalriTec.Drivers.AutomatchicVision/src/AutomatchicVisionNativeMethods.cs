@@ -128,7 +128,7 @@ namespace JalriTec.Drivers.AutomatchicVision
         public static extern void registerEventMessage(uint commandId);
 
         [DllImport("BykCommunication.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern void getLogFolderName(string Interface, uint dataLength);
+        public static extern void getLogFolderName(string Interface, byte[] bytes, uint dataLength);
 
         [DllImport("BykCommunication.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern void isBusy(string Interface);

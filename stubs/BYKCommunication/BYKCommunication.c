@@ -137,5 +137,5 @@ void getConnectionInfo(const char *iface, unsigned char *bytes, uint32_t length)
 void reset(const char *iface, uint32_t flags) { }
 void resetCommunication(const char *iface) { }
 void registerEventMessage(uint32_t commandId) { }
-void getLogFolderName(const char *iface, uint32_t length) { }
+void getLogFolderName(const char *iface, unsigned char *bytes, uint32_t length) { if (length) bytes[0] = 0; }
 void isBusy(const char *iface) { }
